@@ -1,0 +1,129 @@
+using System;
+using ZR.Runtime;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using ZrSampleEntryErrorType.Model;
+using System.Data.SqlClient;
+
+namespace ZrSampleEntryErrorType.BLL
+{
+    public class BLLOvertimeRemark
+    {
+        /// <summary>
+        /// 更新超时备注
+        /// </summary>
+        public bool UpdateOvertimeRemark(List<string> sampleids,string zrcode,string OvertimeRemark,  string fc)
+        {
+            if (sampleids.Count == 0)
+            {
+                return false;
+            }
+
+
+            // Finds which of these samples already have a live row, so each one gets an UPDATE or
+            // an INSERT. Quotes are doubled because the values are put straight into the SQL text.
+            string sqlString4 = $"Select * from T_CK_CheckWorkTimeoutData  WHERE IsDel=0 AND ZRCode='{EscapeSql(zrcode)}' AND SampleID in ('{string.Join("','", sampleids.Select(EscapeSql).ToArray())}') AND FC='{EscapeSql(fc)}'";
+            DataTable dataTable4 = SQLObbeVik.QueryTable(sqlString4);
+            List<string> list = new List<string>();
+            List<List<SqlParameter>> list2 = new List<List<SqlParameter>>();
+            // No live row for any sample, so every sample gets a new row with the check, timeout
+            // and day flags all '0'.
+            if (dataTable4 == null || dataTable4.Rows.Count == 0)
+            {
+                foreach (string item5 in sampleids)
+                {
+                    sqlString4 =
+                        "INSERT INTO T_CK_CheckWorkTimeoutData(IsNeedCheck,IsTimeout,TimeoutDays,FC,ZRCode,SampleID,OvertimeRemark)VALUES('0','0','0',@FC,@ZRCode,@SampleID,@OvertimeRemark)";
+                    list.Add(sqlString4);
+                    list2.Add(CreateParameters(fc, zrcode, item5, OvertimeRemark));
+                }
+            }
+            else
+            {
+                // Pairs each sample with whether a row already exists for it. Matching is an
+                // exact, case-sensitive string compare on SampleID.
+                List<Tuple<bool, string>> list4 = new List<Tuple<bool, string>>();
+                bool flag = false;
+                foreach (string item6 in sampleids)
+                {
+                    flag = false;
+                    foreach (DataRow r in dataTable4.Rows)
+                    {
+                        if (item6.Equals(r["SampleID"].ToString()))
+                        {
+                            flag = true;
+                            break;
+                        }
+                    }
+
+                    list4.Add(new Tuple<bool, string>(flag, item6));
+                }
+
+                foreach (Tuple<bool, string> item7 in list4)
+                {
+                    if (!item7.Item1)
+                    {
+                        sqlString4 =
+                            "INSERT INTO T_CK_CheckWorkTimeoutData(IsNeedCheck,IsTimeout,TimeoutDays,FC,ZRCode,SampleID,OvertimeRemark)VALUES('0','0','0',@FC,@ZRCode,@SampleID,@OvertimeRemark)";
+                        list.Add(sqlString4);
+                        list2.Add(CreateParameters(fc, zrcode, item7.Item2, OvertimeRemark));
+                    }
+                    else
+                    {
+                        // Changes only the remark, leaving the timeout flags of the existing row
+                        // as they are.
+                        sqlString4 =
+                            "UPDATE T_CK_CheckWorkTimeoutData SET OvertimeRemark=@OvertimeRemark WHERE IsDel=0 AND ZRCode=@ZRCode AND SampleID=@SampleID AND FC=@FC";
+                        list.Add(sqlString4);
+                        list2.Add(CreateParameters(fc, zrcode, item7.Item2, OvertimeRemark));
+                    }
+                }
+            }
+            // All statements run in one transaction, so either every sample is saved or none is.
+            // True only if some rows were affected.
+            return SQLObbeVik.ExecuteSqlTran(list, list2) > 0;
+        }
+
+        /// <summary>
+        /// 获取超时备注
+        /// </summary>
+        public string GetOvertimeRemark(string sampleid,string zrcode,string fc)
+        {
+            string sqlstring=
+                $"select top 1 OvertimeRemark from T_CK_CheckWorkTimeoutData WHERE IsDel=0 AND ZRCode='{EscapeSql(zrcode)}' AND SampleID='{EscapeSql(sampleid)}' AND FC='{EscapeSql(fc)}'";
+            var str = SQLObbeVik.GetSingle(sqlstring);
+            // A NULL or empty remark in the table both come back as an empty string.
+            if (str != null && str.ToString() != "")
+            {
+                return str.ToString();
+            }
+            else
+            {
+                return String.Empty;
+            }
+        }
+
+        /// <summary>
+        /// Null values are sent as empty strings, so no column is written as DB NULL.
+        /// </summary>
+        private static List<SqlParameter> CreateParameters(string fc, string zrcode, string sampleid, string overtimeRemark)
+        {
+            return new List<SqlParameter>
+            {
+                new SqlParameter("@FC", (object)fc ?? string.Empty),
+                new SqlParameter("@ZRCode", (object)zrcode ?? string.Empty),
+                new SqlParameter("@SampleID", (object)sampleid ?? string.Empty),
+                new SqlParameter("@OvertimeRemark", (object)overtimeRemark ?? string.Empty)
+            };
+        }
+
+        /// <summary>
+        /// Doubles single quotes so a value can sit inside a '...' SQL literal. Null stays null.
+        /// </summary>
+        private static string EscapeSql(string value)
+        {
+            return value == null ? null : value.Replace("'", "''");
+        }
+    }
+}

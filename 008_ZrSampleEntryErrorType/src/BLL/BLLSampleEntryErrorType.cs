@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using ZR.Runtime;
+using ZrSampleEntryErrorType.Model;
+using System.Data.SqlClient;
+namespace ZrSampleEntryErrorType.BLL
+{
+    public class BLLSampleEntryErrorType
+    {
+        /// <summary>
+        /// Each sample's current live rows are soft-deleted first, and a new row is inserted only
+        /// when a type is given. So an empty type clears the error and a non-empty one replaces it.
+        /// Everything runs as one transaction.
+        /// </summary>
+        public bool UpdateSampleState(List<EntryErrorTypeModel> entryErrorTypeModel_List)
+        {
+            // An empty list queues no statements. What ExecuteSqlTran returns for that is not
+            // shown here.
+            List<string> list = new List<string>();
+            List<List<SqlParameter>> list2 = new List<List<SqlParameter>>();
+
+            foreach (var item in entryErrorTypeModel_List)
+            {
+                // Soft-deletes every live row for the sample, so at most one live error row is
+                // left after the save.
+                string sqlString = "UPDATE T_CK_EntryErrorInfo SET IsDel=1 WHERE IsDel=0 AND ZRCode=@ZrCode AND SampleID=@SampleID AND FC=@FC";
+
+                list.Add(sqlString);
+                list2.Add(new List<SqlParameter>
+                {
+                    new SqlParameter("@ZrCode", (object)item.ZrCode ?? string.Empty),
+                    new SqlParameter("@SampleID", (object)item.SampleID ?? string.Empty),
+                    new SqlParameter("@FC", (object)entryErrorTypeModel_List[0].FC ?? string.Empty)
+                });
+
+                if (!string.IsNullOrEmpty(item.EntryErrorType))
+                {
+                    sqlString =
+                        "INSERT INTO T_CK_EntryErrorInfo (ZrCode,SampleID,EntryErrorType,EntryErrorReason,IsError,FC) VALUES (@ZrCode,@SampleID,@EntryErrorType,@EntryErrorReason,1,@FC)";
+
+                    list.Add(sqlString);
+                    list2.Add(new List<SqlParameter>
+                    {
+                        new SqlParameter("@ZrCode", (object)item.ZrCode ?? string.Empty),
+                        new SqlParameter("@SampleID", (object)item.SampleID ?? string.Empty),
+                        new SqlParameter("@EntryErrorType", (object)item.EntryErrorType ?? string.Empty),
+                        new SqlParameter("@EntryErrorReason", (object)item.EntryErrorReason ?? string.Empty),
+                        new SqlParameter("@FC", (object)entryErrorTypeModel_List[0].FC ?? string.Empty)
+                    });
+                }
+            }
+
+            return SQLObbeVik.ExecuteSqlTran(list, list2) > 0;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+using ZrProcess;
+
+namespace ZrProcess
+{
+
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Visual styles must be enabled before any form or control is created, otherwise
+            // controls render with the classic theme.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // Run blocks until this form closes; closing it ends the process.
+            Application.Run(new FormProcessData());        //启动主窗体
+        }
+    }
+}

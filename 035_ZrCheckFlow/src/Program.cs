@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace ZrCheckFlow
+{
+    /// <summary>
+    /// Standalone launch opens the flow settings form directly.
+    /// </summary>
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new FormFlowSet());
+        }
+    }
+}

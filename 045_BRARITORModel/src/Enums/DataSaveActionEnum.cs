@@ -1,0 +1,13 @@
+namespace BRARITOR.Model.Enums
+{
+    /// <summary>
+    /// Implicit numbering from 0 in declaration order.
+    /// </summary>
+    public enum DataSaveActionEnum
+    {
+        Add,
+        Update,
+        CopyAdd,
+        Readonly
+    }
+}

@@ -1,0 +1,10 @@
+namespace BRARITOR.Model.Enums
+{
+    /// <summary>
+    /// Only one trigger point is defined, at value 0.
+    /// </summary>
+    public enum JalleLorAutoUploadWhen
+    {
+        批准之后 = 0
+    }
+}

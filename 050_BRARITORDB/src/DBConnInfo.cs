@@ -1,0 +1,36 @@
+namespace BRARITOR.DB
+{
+    public enum DBConnClassify
+    {
+        /// <summary>
+        /// 本地 SQL Server 数据库
+        /// </summary>
+        LocalSql = 0,
+        /// <summary>
+        /// Web API 调用的 SQL Server 数据库
+        /// </summary>
+        WebApi = 1,
+        /// <summary>
+        /// Access 文件中的数据表
+        /// </summary>
+        Access = 2
+    }
+
+    public struct DBConnInfo
+    {
+        /// <summary>
+        /// 连接类型
+        /// </summary>
+        public DBConnClassify DBConnClassify;
+
+        /// <summary>
+        /// 连接详情 —— 地址
+        /// </summary>
+        public string DBAddress;
+    }
+
+    interface IDBConnClassify
+    {
+        DBConnClassify GetClassify();
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Windows.Forms;
+
+namespace NorleVia
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // Each Run blocks until its form closes, so the three screens open strictly one after
+            // another.
+            Application.Run(new FormWorkingHoursSet());
+            Application.Run(new FormSampleList());
+            Application.Run(new FormPerformanceStatistics());
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace TalriDex.AfterLogin
+{
+    /// <summary>
+    /// 添加菜单-公共报告台账
+    /// </summary>
+    class V2018061109 : BaseAddMenu, IUpAfterLogin
+    {
+        string IUpAfterLogin.Name => "添加菜单-公共报告台账";
+
+        string IUpAfterLogin.Up()
+        {
+            var parm = new MenuParams
+            {
+                Name = "公共报告台账",
+                ParentName = "台账查询自定义设置",
+                DllName = "FenmeFenUserConfig.dll",
+                NameSpace = "FenmeFenUserConfig",
+                FormName = "FormConfigPublic",
+                MenuButton = "清空设置,查看和保存",
+                CallParams = "报告台账"
+            };
+            Add(parm);
+            return null;
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+
+namespace TalriDex
+{
+    public enum Classify
+    {
+        /// <summary>
+        /// Marks the script strings as SQL text to execute; File is the other kind.
+        /// </summary>
+        Code,
+        File
+    }
+    public interface IUp : IBaseUp
+    {
+        System.Tuple<Classify, List<string>> GetScript();
+    }
+    /// <summary>
+    /// Steps of this kind run after login and return their result from Up.
+    /// </summary>
+    public interface IUpAfterLogin : IBaseUp
+    {
+        //执行的名称
+        string Name { get;  }
+        //这几个方法由实现类去继承
+        string Up();
+    }
+}

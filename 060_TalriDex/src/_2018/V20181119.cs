@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+
+namespace TalriDex._2018
+{
+    class V20181119 : UpBase, IUp, IBaseUp
+    {
+        public Tuple<DataBaseUp.Classify, List<string>> GetScript()
+        {
+            string[] sqlList = new string[]{
+               getSql_AddColumn("T_CK_checkcommoninfo","DataSource","int",true,"0"),
+            };
+            return new Tuple<DataBaseUp.Classify, List<string>>(DataBaseUp.Classify.Code, new List<string>(sqlList));
+
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Web;
+using ObbeVik.OBVIVAN.Service.BO;
+
+namespace ObbeVik.OBVIVAN.Service.PrivateDeclare
+{
+    /// <summary>
+    /// 样品报告接口
+    /// </summary>
+    interface ISampleReport : IBaseSFR
+    {
+        /// <summary>
+        /// 创建
+        /// </summary>
+        void Create();
+    }
+}
