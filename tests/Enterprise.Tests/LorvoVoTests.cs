@@ -1,0 +1,61 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using lorvoVo;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    [lorvoVo(TableName = "T_CK_Sample")]
+    public class SampleVo
+    {
+        public int RowID { get; set; }
+
+        [lorvoVo(IsSelect = true, HeaderText = "样品名称")]
+        public string SampleName { get; set; }
+
+        [lorvoVo(IsSelect = true)]
+        public bool IsPass { get; set; }
+
+        public string Remark { get; set; }
+    }
+
+    public class LorvoVoTests
+    {
+        [Fact]
+        public void FieldListsComeFromTheAttributes()
+        {
+            var fields = lorvoVoBase.GetTableFields<SampleVo>();
+            Assert.Equal("T_CK_Sample", fields.Item1);
+            Assert.Equal("SampleName 样品名称,IsPass ", fields.Item2);
+
+            var page = lorvoVoBase.GetTableFieldsForPage<SampleVo>("s");
+            Assert.Equal("T_CK_Sample s", page.Item1);
+            Assert.Equal("s.SampleName,s.IsPass", page.Item3);
+        }
+
+        [Fact]
+        public void ModelGoesToControlsAndBack()
+        {
+            var panel = new Panel();
+            var name = new TextBox { Name = "txtSampleName" };
+            var pass = new CheckBox { Name = "chkIsPass" };
+            panel.Controls.Add(name);
+            panel.Controls.Add(pass);
+            var parents = new List<Control> { panel };
+            var helper = new lorvoVoHelper<SampleVo>();
+
+            var errors = helper.SetModel(new SampleVo { SampleName = "水泥", IsPass = true }, parents, new List<string> { "Remark" });
+            Assert.Empty(errors);
+            Assert.Equal("水泥", name.Text);
+            Assert.True(pass.Checked);
+
+            name.Text = "砂";
+            var back = new SampleVo();
+            errors = helper.GetModel(back, parents, null);
+            Assert.Equal("砂", back.SampleName);
+            Assert.True(back.IsPass);
+            // Remark has no control, so it is the one property reported.
+            Assert.Equal(new[] { "Remark 没有找到值" }, errors);
+        }
+    }
+}
