@@ -3,7 +3,7 @@ namespace ZrControl
     /// <summary>
     /// Every member is read-only except ZrExplain, which callers can also set.
     /// </summary>
-    public interface IZrControlPropertyInputBase
+    public interface IZrControlPropertyInputBase : IZrControl
     {
         string ZrTable { get; }
 
