@@ -7,7 +7,7 @@ namespace prireRen {
     /// Converter registered under the tag "Aspose18"; the shared conversion flow lives in
     /// BaseOfficeToPdf, and this class only supplies the Word and spreadsheet steps.
     /// </summary>
-    public class Aspose18ToPdf : BaseOfficeToPdf {
+    public class Aspose18ToPdf : BaseOfficeToPdf, IOfficeToPdf {
         #region IOfficeToPdf 成员
 
         string IOfficeToPdf.Tag {
