@@ -80,6 +80,7 @@ namespace BRARITOR.Base.CommonFunctions
             lb.Font = new Font("宋体", 12);//display word's style
             // When the window closes, the handle is animated with these flags over 100 ms.
             f.FormClosed += (s, e) => AnimateWindow(f.Handle, 100, 589824 | 0x00010000);
+            IntPtr handle = f.Handle;//建立窗口句柄，Show 只在句柄存在时显示（Mono 的 Screen.GetWorkingArea 不建立句柄）
             isInit = true;
         }
         /// <summary>
@@ -262,10 +263,10 @@ namespace BRARITOR.Base.CommonFunctions
             lb.Text = paras[0].ToString();//传入信息的具体内容
             lb.Parent = pmsg;//信息的确切位置为在控件里
             lb.Font = new Font("宋体", 12);//display word's style
-            f.FormClosed += (s, e) => AnimateWindow(f.Handle, 100, 589824 | 0x00010000);
+            f.FormClosed += (s, e) => animateWindow(f.Handle, 100, 589824 | 0x00010000);
             // Reading f.Handle creates the window handle, so the animation runs before Show is
             // called.
-            AnimateWindow(f.Handle, 100, 131080);
+            animateWindow(f.Handle, 100, 131080);
             f.Show();
             // The window belongs to this worker thread. DoEvents keeps it painting while the
             // thread sleeps between seconds.
@@ -273,6 +274,26 @@ namespace BRARITOR.Base.CommonFunctions
             {
                 Application.DoEvents();//ui实时加载事件
                 Thread.Sleep(1000);
+            }
+        }
+
+        /// <summary>
+        /// AnimateWindow where user32 exists; elsewhere (Mono on Linux) the window simply shows
+        /// without animation.
+        /// </summary>
+        private static bool animateWindow(IntPtr hwnd, int dwTime, int dwFlags)
+        {
+            try
+            {
+                return AnimateWindow(hwnd, dwTime, dwFlags);
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
+            catch (EntryPointNotFoundException)
+            {
+                return false;
             }
         }
 

@@ -19,6 +19,18 @@ namespace BRARITOR.Model
         /// 抽检检测
         /// </summary>
         [CheckTypeForTrustID(Code = "CS", Remark = "国家抽检", Enterprise = "")]
-        抽检检测 = 2
+        抽检检测 = 2,
+        /// <summary>
+        /// 老龄化评估
+        /// </summary>
+        老龄化评估 = 3,
+        /// <summary>
+        /// 适老化改造
+        /// </summary>
+        适老化改造 = 4,
+        /// <summary>
+        /// 长期照护管理
+        /// </summary>
+        长期照护管理 = 5
     }
 }

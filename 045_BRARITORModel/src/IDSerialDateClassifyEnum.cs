@@ -7,5 +7,6 @@ namespace BRARITOR.Model
     {
         SystemDate = 0,
         TrustDate = 1,
+        MarkReceiveDate = TrustDate,
     }
 }

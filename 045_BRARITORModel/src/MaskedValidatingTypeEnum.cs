@@ -8,5 +8,6 @@ namespace BRARITOR.Model
         None = 0,
         DateTime = 1,
         Int32 = 2,
+        Int = Int32,
     }
 }

@@ -13,5 +13,8 @@ namespace BRARITOR.Model
         /// 龄期
         /// </summary>
         AgeDay=1,
+        // 其他模块使用的同值名称
+        Global = JalleLorYaoQiu,
+        ChiBiao = AgeDay,
     }
 }

@@ -291,7 +291,8 @@ namespace BRARITOR.DB
         }
         public override int GetMaxID(string fieldName, string tableName)
         {
-            throw new NotImplementedException();
+            object obj = GetSingle("select max(" + fieldName + ")+1 from " + tableName);
+            return string.IsNullOrEmpty(obj?.ToString()) ? 1 : int.Parse(obj.ToString());
         }
         public override object GetSingle(string sql, params SqlParameter[] parameters)
         {

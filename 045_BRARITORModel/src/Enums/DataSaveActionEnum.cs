@@ -8,6 +8,12 @@ namespace BRARITOR.Model.Enums
         Add,
         Update,
         CopyAdd,
-        Readonly
+        Readonly,
+        // 其他模块使用的同值名称
+        Edit = Update,
+        /// <summary>
+        /// 指定编号新增
+        /// </summary>
+        AddWithId = 4
     }
 }

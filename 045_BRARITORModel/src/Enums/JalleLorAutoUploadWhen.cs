@@ -5,6 +5,11 @@ namespace BRARITOR.Model.Enums
     /// </summary>
     public enum JalleLorAutoUploadWhen
     {
-        批准之后 = 0
+        批准之后 = 0,
+        HasBeenInterface = 批准之后,
+        /// <summary>
+        /// 保存时
+        /// </summary>
+        form_save = 1
     }
 }

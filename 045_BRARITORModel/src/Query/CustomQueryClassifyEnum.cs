@@ -26,5 +26,8 @@ namespace BRARITOR.Model.Query
             HaveAgeDayColumns = "ReportDate,CheckResultValue,CheckResultContent",
             HideColumns = "ZRCode,AllFlow")]
         校审批 = 2,
+        // 其他模块按名称使用的查询分类（按名称取配置，故各自成值）
+        TrialProcess = 3,
+        样品审核 = 4,
     }
 }

@@ -2,6 +2,7 @@ using System;
 using BRARITOR.Base.CommonFunctions;
 using BRARITOR.DB;
 using BRARITOR.DB.WebApi;
+using ExSqlLog = BRARITOR.DB.ExSqlLog;
 
 namespace BRARITOR
 {

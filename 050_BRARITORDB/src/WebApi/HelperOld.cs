@@ -290,7 +290,7 @@ namespace BRARITOR.DB.WebApi
             httpClient.DefaultRequestHeaders.Add("appid", request.Token.AppID);
             httpClient.DefaultRequestHeaders.Add("timestamp", timeStamp);
             httpClient.DefaultRequestHeaders.Add("nonce", nonce);
-            httpClient.DefaultRequestHeaders.Add("fc", BRARITOR.DB.Runtime.FC);
+            httpClient.DefaultRequestHeaders.Add("fc", BRARITOR.Runtime.FC);
 
             if (!string.IsNullOrEmpty(request.UserAgent))
             {

@@ -65,7 +65,7 @@ namespace BRARITOR.DB.WebApi
         /// <typeparam name="T"></typeparam>
         /// <param name="result"></param>
         /// <returns></returns>
-        public static T Actual<T>(this ZrResponseInfo result, ZrRequestInfo request, bool isZip,
+        public static T Actual<T>(this ZrResponseInfo result, ZrRequestInfo request, bool isZip = false,
             bool isIgnoreError = false)
         {
             if (result == null)

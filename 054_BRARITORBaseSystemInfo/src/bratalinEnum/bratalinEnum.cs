@@ -16,6 +16,8 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         WebApi_SoftUpdate,
         WebApi_ZrOPM,
+        // 其他模块使用的同值名称
+        Api = WebApi,
     }
 
     /// <summary>
@@ -114,6 +116,22 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// 任务编号
         /// </summary>
         TaskID = 5,
+        // 其他模块使用的同值名称
+        Report = ReportID,
+        Sample = SampleID,
+        委托 = TrustID,
+        检测 = InspectID,
+        Inspect = InspectID,
+        SendTestID = InspectID,
+        根据当前样品编号查询 = SampleID,
+        /// <summary>
+        /// 样品文件按试验区分（无对应的编号类型）
+        /// </summary>
+        试验 = 6,
+        /// <summary>
+        /// 样品文件按取样区分（无对应的编号类型）
+        /// </summary>
+        取样 = 7,
     }
 
     /// <summary>
@@ -145,6 +163,11 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// 委托任务编号
         /// </summary>
         任务编号 = 5,
+        // 编号设置导入时的分类名，排在原有名称之后，不改变按序号取名称的结果
+        样品编号类 = 6,
+        报告编号类 = 7,
+        委托编号类 = 8,
+        记录编号类 = 9,
     }
 
     /// <summary>
@@ -163,7 +186,19 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// <summary>
         /// 流水号逐日编写
         /// </summary>
-        逐日流水 = 2
+        逐日流水 = 2,
+        // 其他模块使用的同值名称
+        每年重置 = 逐年流水,
+        每月重置 = 逐月流水,
+        每天重置 = 逐日流水,
+        年内从001开始流水 = 逐年流水,
+        月内从001开始流水 = 逐月流水,
+        日内从001开始流水 = 逐日流水,
+        年度维持 = 逐年流水,
+        月度维持 = 逐月流水,
+        日重置 = 逐日流水,
+        Year = 逐年流水,
+        YearMonth2 = 逐月流水,
     }
     /// <summary>
     /// 报告编号重写规则
@@ -182,7 +217,21 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         审核通过 = 4,
         批准通过 = 5,
         报告退回 = 6,
-        跨龄期退回 = 7
+        跨龄期退回 = 7,
+        // 其他模块使用的同值名称
+        WeiTuoDanChongGeng = 委托保存,
+        Trial = 打开试验,
+        TrialPass = 试验通过,
+        KaoShiChongGeng = 试验通过,
+        重编序列号后六位 = 试验通过,
+        BaoGaoChongGeng = 校核通过,
+        Create = 校核通过,
+        批准 = 批准通过,
+        DeleteTempReport = 批准通过,
+        FlowBack = 报告退回,
+        ChongGeng审批不成功 = 报告退回,
+        ReportBack = 跨龄期退回,
+        ZuoFeiBaoGao = 跨龄期退回,
     }
 
     /// <summary>
@@ -204,6 +253,11 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// of SampleIdModal.
         /// </summary>
         取委托编号 = 2,
+        // 其他模块使用的同值名称
+        使用样品编号 = 取样品编号,
+        Sample = 取样品编号,
+        使用流水号 = 按流水号,
+        Custom = 取委托编号,
     }
     /// <summary>
     /// 样品编号计算规则
@@ -224,6 +278,10 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// 手工编号，由套打时录入
         /// </summary>
         手工编号 = 2,
+        // 其他模块使用的同值名称
+        使用流水号 = 按流水号,
+        ModalSelect = 按流水号,
+        TrustID = 取委托编号,
     }
     /// <summary>
     /// 记录编号计算规则
@@ -241,7 +299,9 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// <summary>
         /// 逐年顺序编制
         /// </summary>    
-        按流水号 = 2
+        按流水号 = 2,
+        // 其他模块使用的同值名称
+        使用流水号 = 按流水号
     }
     /// <summary>
     /// 台账类型
@@ -259,13 +319,30 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         工时统计台账 = 5,
         台账统计 = 6,
         用户委托申请台账 = 7,
+        // 其他模块使用的同值名称
+        Charge = 收费台账,
+        CollectionCharge = 收费台账,
+        Trust = 委托台账,
+        Trial = 试验台账,
+        Report = 报告台账,
+        Working = 工时统计台账,
+        WordCount = 工时统计台账,
+        // 另行区分的查询
+        委托编制 = 8,
+        MFC_ReportPrintNo = 9,
+        NoCompletedSampleList = 10,
+        新委托 = 11,
+        DCZ = 12,
+        委托回退 = 13,
+        入库委托书 = 14,
     }
     /// <summary>
     /// A byte-backed enum with one member, whose value is 0.
     /// </summary>
     public enum TriggerGistEnum : byte
     {
-        检测依据
+        检测依据,
+        CheckStandard = 检测依据
     }
     /// <summary>
     /// 试验项目判定结果描述文字
@@ -353,6 +430,11 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// 单价录入系统，自动计算金额后，再下浮优惠
         /// </summary>
         优惠价,
+        // 收费界面按序号取用的计价方式，排在原有名称之后
+        fixedPrice = 3,
+        accodingQty = 4,
+        accodingTotlaprice = 5,
+        HandInput = 6,
     }
     /// <summary>
     /// 委托网站编辑报告信息保存后 用户审批价格信息
@@ -384,7 +466,8 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
     public enum PrintTargetEnum
     {
         报告打印,
-        归档打印
+        归档打印,
+        归档 = 归档打印
     }
 
     public enum ReportModifyStatusEnum
@@ -398,6 +481,16 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         已授权 = 2,
         修改中 = 3,
         已完成 = 4,
+        // 其他模块使用的同值名称
+        无申请记录 = 未申请,
+        Applying = 申请中,
+        已申请待授权 = 申请中,
+        Back = 已驳回,
+        已拒绝 = 已驳回,
+        Approving = 已授权,
+        已批准未修改 = 已授权,
+        Modifying = 修改中,
+        修改或终止 = 修改中,
     }
 
     public enum CheckWorkTimeOutApplyStatusEnum
@@ -411,6 +504,17 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         已授权 = 2,
         修改中 = 3,
         已完成 = 4,
+        // 其他模块使用的同值名称
+        NotExist = 未申请,
+        Applying = 申请中,
+        Applied = 申请中,
+        Cancel = 已驳回,
+        Disagree = 已驳回,
+        OK = 已授权,
+        /// <summary>
+        /// 工时未超时，无需申请
+        /// </summary>
+        工时未超时 = 5,
     }
 
     /// <summary>
@@ -423,7 +527,9 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         被其他人完成,
         被退回,
-        被转派
+        被转派,
+        BackSample = 被退回,
+        重新分配 = 被转派
     }
 
     /// <summary>
@@ -443,6 +549,11 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         NotStartsWith,
         EndsWith,
         NotEndsWith,
+        // 其他模块使用的同值名称
+        Eq = Equals,
+        NotEq = NotEquals,
+        Contain = Contains,
+        NotContain = NotContains,
 
     }
 
@@ -544,7 +655,20 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         月份,
         日期,
         流水号,
-        帐套号
+        帐套号,
+        // 编号设置项中的其他名称，排在原有名称之后
+        合同编号,
+        自定义,
+        账户编码,
+        四位年,
+        两位年,
+        自定义日期格式,
+        动态公式,
+        流水链,
+        文本串,
+        年,
+        月,
+        日
     }
     /// <summary>
     /// 试样编号配置项分类
@@ -556,7 +680,28 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         逐个阶段指派,
         组长统一指派,
-        工程指定试验员
+        工程指定试验员,
+        // 其他模块使用的同值名称
+        StepTask = 逐个阶段指派,
+        ZrTaskAllotClassify0 = 逐个阶段指派,
+        AssignImpose = 逐个阶段指派,
+        None = 逐个阶段指派,
+        自由任务 = 逐个阶段指派,
+        Normal = 逐个阶段指派,
+        ZrTaskAllotClassify1 = 组长统一指派,
+        GroupLeader = 组长统一指派,
+        AssignNoImpose = 组长统一指派,
+        Enable = 组长统一指派,
+        Manager = 组长统一指派,
+        强制指定法 = 组长统一指派,
+        编制人 = 组长统一指派,
+        分管领导分配 = 组长统一指派,
+        WebApiJobBook = 组长统一指派,
+        NoAssign = 工程指定试验员,
+        ProjectLeader = 工程指定试验员,
+        随机任务 = 工程指定试验员,
+        客户指定人 = 工程指定试验员,
+        WebApiTrustID = 工程指定试验员
     }
     /// <summary>
     /// 报告编号生成时机-触发点
@@ -568,7 +713,13 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// Two members, 0 and 1, in the same order as WhenRecordIDCreate.
         /// </summary>
         TrustSave,
-        TrialSave
+        TrialSave,
+        // 其他模块使用的同值名称
+        Default = TrustSave,
+        新建登记 = TrustSave,
+        领样登记 = TrialSave,
+        试验通过 = TrialSave,
+        调用 = TrialSave
     }
     /// <summary>
     /// 报告编号生成时机-生成什么时刻
@@ -580,7 +731,8 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// Member order matches WhenRecordIDCreateAction: TrustSave = 0, TrialSave = 1.
         /// </summary>
         委托保存时生成,
-        试验通过时生成
+        试验通过时生成,
+        Trial = 试验通过时生成
     }
     /// <summary>
     /// 报告编号生成时机-触发点
@@ -593,7 +745,14 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         TrustSave,
         TrialSave,
-        CheckPass
+        CheckPass,
+        // 其他模块使用的同值名称
+        Default = TrustSave,
+        新建登记 = TrustSave,
+        领样登记 = TrialSave,
+        调用 = TrialSave,
+        检测中技术员点击检测中 = CheckPass,
+        WhenCheck = CheckPass
     }
     /// <summary>
     /// 报告编号生成时机-生成什么时刻
@@ -606,7 +765,13 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         委托保存时生成,
         试验通过时生成,
-        校核通过时生成
+        校核通过时生成,
+        // 其他模块使用的同值名称
+        AfterAuth = 委托保存时生成,
+        KaoShiKaiShi = 试验通过时生成,
+        Trial = 试验通过时生成,
+        RuKu = 校核通过时生成,
+        WhenCheck = 校核通过时生成
     }
     /// <summary>
     /// SampleReport = 0 and TrustReport = 1.
@@ -644,6 +809,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         UnKnow = 255,
         Word = 0,
         Excel,
-        Pdf
+        Pdf,
+        NotOfficeFile = UnKnow
     }
 }
