@@ -9,18 +9,5 @@ namespace BRARITOR.Model
         Attachment,//附件类型（提供原始记录界面查询）
         Template,//模板类型（提供检测数据查询界面使用）
         Excel,//Excel数据
-        // 其他模块使用的同值名称
-        DynamicAll = Develop,
-        NotCommon = Develop,
-        Culture = Develop,
-        Currency = Attachment,
-        RcFile = Attachment,
-        OriginalRecord = Attachment,
-        Generic = Attachment,
-        Concrete = Attachment,
-        CommomXLS = Template,
-        Placard = Template,
-        DynamicNomal = Excel,
-        Soil = Excel,
     }
 }

@@ -20,8 +20,5 @@ namespace BRARITOR.Model
         SampleTag=11,
 
         WebTrustFile = 12,
-        // 其他模块使用的同值名称
-        Report = TrustReport,
-        ReportExcel = ReportSource,
     }
 }

@@ -7,6 +7,5 @@ namespace BRARITOR.Model
     {
         SystemDate = 0,
         TrustDate = 1,
-        MarkReceiveDate = TrustDate,
     }
 }

@@ -8,6 +8,5 @@ namespace BRARITOR.Model
         None = 0,
         DateTime = 1,
         Int32 = 2,
-        Int = Int32,
     }
 }

@@ -13,8 +13,5 @@ namespace BRARITOR.Model
         /// 龄期
         /// </summary>
         AgeDay=1,
-        // 其他模块使用的同值名称
-        Global = JalleLorYaoQiu,
-        ChiBiao = AgeDay,
     }
 }

@@ -16,8 +16,5 @@ namespace BRARITOR.Model
         /// </summary>
         [UserButtonEvent(Remark = "选择见证人员，取样人员，操作人员等等，取值表 T_SYS_Witness", InParams = "输入参数填写人员类型：见证人员,取样人员,等等", OutParams = "赋值控件用英文逗号分隔，0：编号文本框；1：姓名文本框；2：单位文本框；3：电话文本框")]
         见证操作等人员查询事件 = 1,
-        // 其他模块使用的同值名称
-        QuerySample = 样品查询事件,
-        QueryWitness = 见证操作等人员查询事件,
     }
 }

@@ -43,10 +43,10 @@ namespace BRARITOR.Model
         {
             // The match against the enum names is exact and case-sensitive. Anything else, such as
             // "Year+Seal", gets default(SerialModal).
-            if (serialModal == SerialModal.Year.ToString())
-                this.SerialModal = SerialModal.Year;
-            else if (serialModal == SerialModal.YearMonth2.ToString())
-                this.SerialModal = SerialModal.YearMonth2;
+            if (serialModal == SerialModal.逐年流水.ToString())
+                this.SerialModal = SerialModal.逐年流水;
+            else if (serialModal == SerialModal.逐月流水.ToString())
+                this.SerialModal = SerialModal.逐月流水;
             else
                 this.SerialModal = default(SerialModal);
             this.SerialLength = serialLength;

@@ -6,7 +6,7 @@ namespace ObbeVik.OBVIVAN.Declare.Model
     /// Serializing any of these types throws unless SampleInfo is also marked Serializable.
     /// </summary>
     [Serializable]
-    public class BaseModel : BRARITOR.Model.SampleInfo
+    public partial class BaseModel : BRARITOR.Model.SampleInfo
     {
         public BaseModel()
         {
@@ -15,10 +15,10 @@ namespace ObbeVik.OBVIVAN.Declare.Model
     }
 
     /// <summary>
-    /// Adds no members; its serialized content is exactly the inherited SampleInfo fields.
+    /// Its own members (the step, the operator, the return reason) are in SampleFlowingMembers.cs.
     /// </summary>
     [Serializable]
-    public class SampleFlowing : BaseModel
+    public partial class SampleFlowing : BaseModel
     {
         public SampleFlowing()
         {
@@ -29,7 +29,7 @@ namespace ObbeVik.OBVIVAN.Declare.Model
     /// @summary 文件信息
     /// </summary>
     [Serializable]
-    public class SampleFile : BaseModel
+    public partial class SampleFile : BaseModel
     {
         public SampleFile()
         {

@@ -74,11 +74,6 @@ namespace BRARITOR.Model.Enums
         BackAuditThreadPool = 23,
         BackApproveThreadPool = 24,
         BackReportThreadPool = 25,
-        // 其他模块使用的同值名称
-        SampleBoardCreate = AtTrial,
-        SampleBoardAfterTrial = AfterTrial,
-        ApproveWindow = AfterApprove,
-        Web = RecreateAtApi,
         /// <summary>
         /// 历史记录中打开PDF
         /// </summary>

@@ -9,8 +9,6 @@ namespace BRARITOR.Model.Enums
         Update,
         CopyAdd,
         Readonly,
-        // 其他模块使用的同值名称
-        Edit = Update,
         /// <summary>
         /// 指定编号新增
         /// </summary>

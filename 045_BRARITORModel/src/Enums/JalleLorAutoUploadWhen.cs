@@ -6,7 +6,6 @@ namespace BRARITOR.Model.Enums
     public enum JalleLorAutoUploadWhen
     {
         批准之后 = 0,
-        HasBeenInterface = 批准之后,
         /// <summary>
         /// 保存时
         /// </summary>

@@ -7,7 +7,6 @@ namespace BRARITOR.Model.Enums
     {
         按委托编号 = 0,
         按样品编号 = 1,
-        按报告编号 = 2,
-        CreateByTrustID = 按委托编号
+        按报告编号 = 2
     }
 }

@@ -48,7 +48,7 @@ namespace BRARITOR.Model.Enums
         /// Report names are routed by isBySampleID: true gives 样品报告, false gives 报告, even when the
         /// input is "样品报告". All other names fall through to ToSampleFileEnum.
         /// </summary>
-        public static SampleFileEnum ToSampleFileEnumSpecial(string name, bool isBySampleID)
+        public static SampleFileEnum ToSampleFileEnumSpecial(string name, bool isBySampleID = true)
         {
             switch (name)
             {

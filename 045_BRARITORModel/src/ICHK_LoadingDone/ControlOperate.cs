@@ -9,8 +9,5 @@ namespace BRARITOR.Model.ICHK_LoadingDone
         Hide,
         Remove,
         Update,
-        // 其他模块使用的同值名称
-        Add = Create,
-        Dispose = Remove,
     }
 }

@@ -9,12 +9,6 @@ namespace BRARITOR.Model.ICHK_LoadingDone
         多行文本框,
         下拉框,
         日期,
-        Label文本,
-        // 其他模块使用的同值名称
-        Lable = 单行文本框,
-        TextBox = 多行文本框,
-        ComboBox = 下拉框,
-        DateTime = 日期,
-        Label = Label文本
+        Label文本
     }
 }

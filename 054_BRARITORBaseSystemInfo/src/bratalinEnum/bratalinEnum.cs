@@ -16,8 +16,6 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         WebApi_SoftUpdate,
         WebApi_ZrOPM,
-        // 其他模块使用的同值名称
-        Api = WebApi,
     }
 
     /// <summary>
@@ -116,14 +114,6 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// 任务编号
         /// </summary>
         TaskID = 5,
-        // 其他模块使用的同值名称
-        Report = ReportID,
-        Sample = SampleID,
-        委托 = TrustID,
-        检测 = InspectID,
-        Inspect = InspectID,
-        SendTestID = InspectID,
-        根据当前样品编号查询 = SampleID,
         /// <summary>
         /// 样品文件按试验区分（无对应的编号类型）
         /// </summary>
@@ -186,19 +176,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// <summary>
         /// 流水号逐日编写
         /// </summary>
-        逐日流水 = 2,
-        // 其他模块使用的同值名称
-        每年重置 = 逐年流水,
-        每月重置 = 逐月流水,
-        每天重置 = 逐日流水,
-        年内从001开始流水 = 逐年流水,
-        月内从001开始流水 = 逐月流水,
-        日内从001开始流水 = 逐日流水,
-        年度维持 = 逐年流水,
-        月度维持 = 逐月流水,
-        日重置 = 逐日流水,
-        Year = 逐年流水,
-        YearMonth2 = 逐月流水,
+        逐日流水 = 2
     }
     /// <summary>
     /// 报告编号重写规则
@@ -217,21 +195,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         审核通过 = 4,
         批准通过 = 5,
         报告退回 = 6,
-        跨龄期退回 = 7,
-        // 其他模块使用的同值名称
-        WeiTuoDanChongGeng = 委托保存,
-        Trial = 打开试验,
-        TrialPass = 试验通过,
-        KaoShiChongGeng = 试验通过,
-        重编序列号后六位 = 试验通过,
-        BaoGaoChongGeng = 校核通过,
-        Create = 校核通过,
-        批准 = 批准通过,
-        DeleteTempReport = 批准通过,
-        FlowBack = 报告退回,
-        ChongGeng审批不成功 = 报告退回,
-        ReportBack = 跨龄期退回,
-        ZuoFeiBaoGao = 跨龄期退回,
+        跨龄期退回 = 7
     }
 
     /// <summary>
@@ -253,11 +217,6 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// of SampleIdModal.
         /// </summary>
         取委托编号 = 2,
-        // 其他模块使用的同值名称
-        使用样品编号 = 取样品编号,
-        Sample = 取样品编号,
-        使用流水号 = 按流水号,
-        Custom = 取委托编号,
     }
     /// <summary>
     /// 样品编号计算规则
@@ -278,10 +237,6 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// 手工编号，由套打时录入
         /// </summary>
         手工编号 = 2,
-        // 其他模块使用的同值名称
-        使用流水号 = 按流水号,
-        ModalSelect = 按流水号,
-        TrustID = 取委托编号,
     }
     /// <summary>
     /// 记录编号计算规则
@@ -299,9 +254,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// <summary>
         /// 逐年顺序编制
         /// </summary>    
-        按流水号 = 2,
-        // 其他模块使用的同值名称
-        使用流水号 = 按流水号
+        按流水号 = 2
     }
     /// <summary>
     /// 台账类型
@@ -319,14 +272,6 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         工时统计台账 = 5,
         台账统计 = 6,
         用户委托申请台账 = 7,
-        // 其他模块使用的同值名称
-        Charge = 收费台账,
-        CollectionCharge = 收费台账,
-        Trust = 委托台账,
-        Trial = 试验台账,
-        Report = 报告台账,
-        Working = 工时统计台账,
-        WordCount = 工时统计台账,
         // 另行区分的查询
         委托编制 = 8,
         MFC_ReportPrintNo = 9,
@@ -341,8 +286,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
     /// </summary>
     public enum TriggerGistEnum : byte
     {
-        检测依据,
-        CheckStandard = 检测依据
+        检测依据
     }
     /// <summary>
     /// 试验项目判定结果描述文字
@@ -466,8 +410,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
     public enum PrintTargetEnum
     {
         报告打印,
-        归档打印,
-        归档 = 归档打印
+        归档打印
     }
 
     public enum ReportModifyStatusEnum
@@ -481,16 +424,6 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         已授权 = 2,
         修改中 = 3,
         已完成 = 4,
-        // 其他模块使用的同值名称
-        无申请记录 = 未申请,
-        Applying = 申请中,
-        已申请待授权 = 申请中,
-        Back = 已驳回,
-        已拒绝 = 已驳回,
-        Approving = 已授权,
-        已批准未修改 = 已授权,
-        Modifying = 修改中,
-        修改或终止 = 修改中,
     }
 
     public enum CheckWorkTimeOutApplyStatusEnum
@@ -504,13 +437,6 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         已授权 = 2,
         修改中 = 3,
         已完成 = 4,
-        // 其他模块使用的同值名称
-        NotExist = 未申请,
-        Applying = 申请中,
-        Applied = 申请中,
-        Cancel = 已驳回,
-        Disagree = 已驳回,
-        OK = 已授权,
         /// <summary>
         /// 工时未超时，无需申请
         /// </summary>
@@ -527,9 +453,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         被其他人完成,
         被退回,
-        被转派,
-        BackSample = 被退回,
-        重新分配 = 被转派
+        被转派
     }
 
     /// <summary>
@@ -549,11 +473,6 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         NotStartsWith,
         EndsWith,
         NotEndsWith,
-        // 其他模块使用的同值名称
-        Eq = Equals,
-        NotEq = NotEquals,
-        Contain = Contains,
-        NotContain = NotContains,
 
     }
 
@@ -680,28 +599,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         逐个阶段指派,
         组长统一指派,
-        工程指定试验员,
-        // 其他模块使用的同值名称
-        StepTask = 逐个阶段指派,
-        ZrTaskAllotClassify0 = 逐个阶段指派,
-        AssignImpose = 逐个阶段指派,
-        None = 逐个阶段指派,
-        自由任务 = 逐个阶段指派,
-        Normal = 逐个阶段指派,
-        ZrTaskAllotClassify1 = 组长统一指派,
-        GroupLeader = 组长统一指派,
-        AssignNoImpose = 组长统一指派,
-        Enable = 组长统一指派,
-        Manager = 组长统一指派,
-        强制指定法 = 组长统一指派,
-        编制人 = 组长统一指派,
-        分管领导分配 = 组长统一指派,
-        WebApiJobBook = 组长统一指派,
-        NoAssign = 工程指定试验员,
-        ProjectLeader = 工程指定试验员,
-        随机任务 = 工程指定试验员,
-        客户指定人 = 工程指定试验员,
-        WebApiTrustID = 工程指定试验员
+        工程指定试验员
     }
     /// <summary>
     /// 报告编号生成时机-触发点
@@ -713,13 +611,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// Two members, 0 and 1, in the same order as WhenRecordIDCreate.
         /// </summary>
         TrustSave,
-        TrialSave,
-        // 其他模块使用的同值名称
-        Default = TrustSave,
-        新建登记 = TrustSave,
-        领样登记 = TrialSave,
-        试验通过 = TrialSave,
-        调用 = TrialSave
+        TrialSave
     }
     /// <summary>
     /// 报告编号生成时机-生成什么时刻
@@ -731,8 +623,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// Member order matches WhenRecordIDCreateAction: TrustSave = 0, TrialSave = 1.
         /// </summary>
         委托保存时生成,
-        试验通过时生成,
-        Trial = 试验通过时生成
+        试验通过时生成
     }
     /// <summary>
     /// 报告编号生成时机-触发点
@@ -745,14 +636,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         TrustSave,
         TrialSave,
-        CheckPass,
-        // 其他模块使用的同值名称
-        Default = TrustSave,
-        新建登记 = TrustSave,
-        领样登记 = TrialSave,
-        调用 = TrialSave,
-        检测中技术员点击检测中 = CheckPass,
-        WhenCheck = CheckPass
+        CheckPass
     }
     /// <summary>
     /// 报告编号生成时机-生成什么时刻
@@ -765,13 +649,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         委托保存时生成,
         试验通过时生成,
-        校核通过时生成,
-        // 其他模块使用的同值名称
-        AfterAuth = 委托保存时生成,
-        KaoShiKaiShi = 试验通过时生成,
-        Trial = 试验通过时生成,
-        RuKu = 校核通过时生成,
-        WhenCheck = 校核通过时生成
+        校核通过时生成
     }
     /// <summary>
     /// SampleReport = 0 and TrustReport = 1.
@@ -800,6 +678,16 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         DynamicIP = 2,
         DynamicDomain = 3
     }
+    /// <summary>
+    /// 编号对照（T_CK_IDContrast.Classify）：临时报告流程记下 0 委托编号、1 样品编号、2 报告编号 的原号与新号
+    /// </summary>
+    public enum IDContrastClassify
+    {
+        /// <summary>
+        /// 修改报告时记录的样品编号对照
+        /// </summary>
+        修改报告编号 = 1,
+    }
     public enum OfficeClassify : byte
     {
         /// <summary>
@@ -809,7 +697,6 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         UnKnow = 255,
         Word = 0,
         Excel,
-        Pdf,
-        NotOfficeFile = UnKnow
+        Pdf
     }
 }

@@ -10,7 +10,15 @@ namespace ObbeVik.Infrastructure.Enums
         /// </summary>
         福建省监管整合数据 = 0,
         //明文上传的分类
-        海迈平台整合数据 = 1
+        海迈平台整合数据 = 1,
+        /// <summary>
+        /// 全部分类
+        /// </summary>
+        ALL = 2,
+        /// <summary>
+        /// 手工发起的整合
+        /// </summary>
+        ByHandle = 3
     }
 
 }

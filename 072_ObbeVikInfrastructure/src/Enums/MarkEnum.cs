@@ -93,6 +93,10 @@ namespace ObbeVik.Infrastructure.Enums
         M1022 = 81,
         M1110 = 82,
         M1111 = 83,
+        // 数据录入服务的日志标志，接在末尾
+        QueryTable = 84,
+        QueryFJCheckKinds = 85,
+        QueryFJCheckKindsError = 86,
 
 
     }

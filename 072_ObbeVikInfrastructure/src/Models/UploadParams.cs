@@ -1,0 +1,9 @@
+namespace ObbeVik.Infrastructure.Models
+{
+    /// <summary>
+    /// IFileStore.Upload 的参数
+    /// </summary>
+    public class UploadParams
+    {
+    }
+}
