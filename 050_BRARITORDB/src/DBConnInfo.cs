@@ -15,18 +15,6 @@ namespace BRARITOR.DB
         /// </summary>
         Access = 2,
         /// <summary>
-        /// 直连（同 LocalSql）
-        /// </summary>
-        Direct = LocalSql,
-        /// <summary>
-        /// 服务端（同 WebApi）
-        /// </summary>
-        API = WebApi,
-        /// <summary>
-        /// 其它站点的 Web API 数据库（同 WebApi）
-        /// </summary>
-        WebApiForTeledataDB = WebApi,
-        /// <summary>
         /// MySQL 数据库（Init 不选用）
         /// </summary>
         Mysql = 3,
