@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Starts the application server stand-in (stubs/ZrWebApiServer) when it is not answering on the
-# address in bin/Settings.ini, then the program under Mono: the main program by default, or the
+# address in bin/Settings.ini, and the FTP stand-in (stubs/FtpServer) on 2121, then the program under Mono: the main program by default, or the
 # program named as the first argument (ZrProcess, ZrMachineManage, ZrTrialTaskManage,
 # ZrCheckConclusion, ZrCheckFlow, NorleVia). With no display it runs inside xvfb-run.
 set -u
@@ -16,6 +16,12 @@ if [ -n "$address" ] && ! curl -s -m 2 "$address/Api/Test/Index" >/dev/null; the
         curl -s -m 2 "$address/Api/Test/Index" >/dev/null && break
         sleep 0.5
     done
+fi
+
+# The file server's stand-in on the port that Database/schema_075.sql sets (TBMFileExplainFtpPort).
+if ! (exec 3<>/dev/tcp/127.0.0.1/2121) 2>/dev/null; then
+    mkdir -p FtpRoot
+    /usr/bin/python3 ftpd.py 2121 FtpRoot >ftpd.log 2>&1 &
 fi
 
 if [ -z "${DISPLAY:-}" ]; then

@@ -119,8 +119,11 @@ namespace ZrLog4Net
         /// </summary>
         M3000,
         M3001,
-        M3002
+        M3002,
         #endregion
+        FJJG_RecordParam,
+        commonSql,
+        trustIDSql
     }
 
 

@@ -6,6 +6,7 @@ using BRARITOR.SystemExtendFunction;
 using BRARITOR.Base.CommonFunctions;
 using System.Data;
 using ZrDbComponent;
+using ZrScriptUpdateVersion.BLL;
 
 namespace ZrScriptUpdateVersion
 {

@@ -70,6 +70,17 @@ namespace ZrCache
         ProjectName,
         MachineName,
         ZRCodePath,
+        NoDomain,
+        IsAlreadyCreateSTID,
+        BaseRecord_IsOuterTrial,
+        SampleFileConfig,
+        Other,
+        DataBase,
+        PdfUrl,
+        Tables,
+        ReadWait,
+        CommonDataModel,
+        CommonTable,
     }
 
 }

@@ -4,9 +4,7 @@ using BRARITOR.SystemExtendFunction;
 using System.Collections.Generic;
 using ZrPayRecord.Model;
 using ZrPayRecord.Bll;
-using BRARITOR.Model.SystemManage;
 using BRARITOR.Base.CommonFunctions;
-using ZR.Control.CommonControl;
 using ZrApplicationMap;
 
 namespace ZrPayRecord

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ZrUserFormBase;
 using ZrDbComponent;
 using BRARITOR.Base.CommonFunctions;
-using ZrControl.DataShowControl;
 using ZrApplicationMap;
 
 namespace ZrWitnessManage

@@ -300,7 +300,7 @@ namespace ZrWitnessManage
             this.txbKey.Size = new System.Drawing.Size(122, 21);
             this.txbKey.TabIndex = 59;
             this.txbKey.ZrDescription = null;
-            this.txbKey.ZrEnumType = ZrControl.EnumType.None;
+            this.txbKey.ZrEnumType = 0;
             this.txbKey.ZrExplain = null;
             this.txbKey.ZrField = null;
             this.txbKey.ZrFieldLength = 0;
@@ -308,7 +308,7 @@ namespace ZrWitnessManage
             this.txbKey.ZrIsNotNull = false;
             this.txbKey.ZrIsReadOnly = false;
             this.txbKey.ZrShowLabelName = null;
-            this.txbKey.ZrShowMode = ZrControl.ShowMode.Default;
+            this.txbKey.ZrShowMode = 0;
             this.txbKey.ZrTable = null;
             this.txbKey.ZrVerify = null;
             // 
@@ -458,7 +458,7 @@ namespace ZrWitnessManage
             this.cmbUserType.Size = new System.Drawing.Size(120, 20);
             this.cmbUserType.TabIndex = 64;
             this.cmbUserType.ZrDescription = null;
-            this.cmbUserType.ZrEnumType = ZrControl.EnumType.None;
+            this.cmbUserType.ZrEnumType = 0;
             this.cmbUserType.ZrExplain = null;
             this.cmbUserType.ZrField = null;
             this.cmbUserType.ZrFieldLength = 0;

@@ -58,7 +58,7 @@ namespace ZrAuthentication
         {
             // 保存到数据库
             bool r = this.bllAuth.Save(this.ucAuth1, ApplicationData.FC1);
-            Helper.ShowOperateResult(r);
+            ZrUserFormBase.Helper.ShowOperateResult(r);
 
             // The caller's card is updated only after a successful save, so a failed save leaves
             // it untouched.
@@ -80,7 +80,7 @@ namespace ZrAuthentication
             if (!MsgShow.MsgOK("确认使用自定义的图片吗？", "系统消息"))
                 return;
 
-            string imagePath = Helper.SelectImage();
+            string imagePath = ZrUserFormBase.Helper.SelectImage();
 
             if (string.IsNullOrEmpty(imagePath))
                 return;
@@ -98,7 +98,7 @@ namespace ZrAuthentication
                 }
                 else
                 {
-                    Helper.ShowOperateResult(false);
+                    ZrUserFormBase.Helper.ShowOperateResult(false);
                 }
 
             }

@@ -37,6 +37,7 @@ namespace ZrCurve
             this.Data1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.BendDestoryValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Rp02 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AutoID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.删除该曲线ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
@@ -63,7 +64,8 @@ namespace ZrCurve
             this.Data3,
             this.Data1,
             this.BendDestoryValue,
-            this.Rp02});
+            this.Rp02,
+            this.AutoID});
             this.dgvData.GridColor = System.Drawing.Color.LightGray;
             this.dgvData.Location = new System.Drawing.Point(4, 4);
             this.dgvData.Margin = new System.Windows.Forms.Padding(4);
@@ -122,6 +124,13 @@ namespace ZrCurve
             this.Rp02.Name = "Rp02";
             this.Rp02.ReadOnly = true;
             this.Rp02.Visible = false;
+            // 
+            // AutoID
+            // 
+            this.AutoID.HeaderText = "AutoID";
+            this.AutoID.Name = "AutoID";
+            this.AutoID.ReadOnly = true;
+            this.AutoID.Visible = false;
             // 
             // contextMenuStrip1
             // 
@@ -199,5 +208,6 @@ namespace ZrCurve
         private System.Windows.Forms.ToolStripMenuItem 全部删除ToolStripMenuItem;
         private System.Windows.Forms.DataGridViewTextBoxColumn BendDestoryValue;
         private System.Windows.Forms.DataGridViewTextBoxColumn Rp02;
+        private System.Windows.Forms.DataGridViewTextBoxColumn AutoID;
     }
 }

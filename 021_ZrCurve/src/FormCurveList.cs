@@ -35,7 +35,7 @@ namespace ZrCurve
             _curveType = curveType;
             _zrCode = zrCode;
             SetDataGridViewBinding(dgvData, null);
-            specialPassword = GetValue.Get(ConfigKey.FormCurveList_DelSpecialDataPassword, FC1: ApplicationData.FC1);
+            specialPassword = GetValue.Get(ConfigKey.试验采集数据特殊操作密码, null, null, ApplicationData.FC1);
             if(specialPassword.IsBlank())
                 dgvData.ContextMenuStrip = null;
             else
@@ -68,9 +68,9 @@ namespace ZrCurve
                 modelT_LineData.Data1 = dgvData.SelectedRows[0].Cells["Data1"].Value.ObjectToString();
                 modelT_LineData.Data2 = dgvData.SelectedRows[0].Cells["Data2"].Value.ObjectToString();
                 modelT_LineData.Data3 = dgvData.SelectedRows[0].Cells["Data3"].Value.ObjectToString();
-                // ZeroCurve holds comma separated SampleID patterns where '%' matches anything; a
+                // 曲线单位为N holds comma separated SampleID patterns where '%' matches anything; a
                 // match shows the curve in N instead of the set type.
-                List<string> jbsxVal = GetValue.Get( ConfigKey.ZeroCurve,FC1: ApplicationData.FC1).Split(',').ToList<string>();
+                List<string> jbsxVal = GetValue.Get( ConfigKey.曲线单位为N, null, null, ApplicationData.FC1).Split(',').ToList<string>();
                 foreach (var item in jbsxVal)
                 {
                     // Empty entries would make the pattern match only an empty SampleID, so they
@@ -127,7 +127,8 @@ namespace ZrCurve
             curveInfo.MaxValueString = addBendDestoryValueAndRp02Str(_zrCode, curveInfo.MaxValueString, modelT_LineData.SampleID, ApplicationData.FC1,modelT_LineData.SerialNo.ToString());
             curveInfo.PointDatas = pointDatas;
             formCurve.ShowFormCurve(curveInfo,isSetBend);
-            formCurve.TopLevel = true;
+            // Already top level; setting it again shows the form under Mono before ShowDialog.
+            if (!formCurve.TopLevel) formCurve.TopLevel = true;
             var r = formCurve.MyShowDialog();
             return r;
         }

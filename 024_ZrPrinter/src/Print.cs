@@ -53,7 +53,7 @@ namespace ZrPrinter
         public Print(string printSettingFileName)
         {
             PrinterParams = new PrinterParams(printSettingFileName);
-            this.printOutType = ZrSystemSet.GetValue.Get(ConfigKey.报告打印方式, "默认", null, appName: ApplicationData.FC1);
+            this.printOutType = ZrSystemSet.GetValue.Get(ConfigKey.打印输出方式, "默认", null, fc: ApplicationData.FC1);
             // A new PrintDocument reports the current system default printer, so this must run
             // before setDefaultPrinterFromUserSettings changes it.
             _systemDefaultPrinter = new PrintDocument().PrinterSettings.PrinterName;

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BRARITOR.Base.CommonFunctions;
+using BRARITOR.Base.CommonFunctions.Enums;
 using ZrLog4Net;
 using ZrResources.Properties;
 using ZrUserFormBase;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Model;
 
 namespace ZrSerialNumberSet

@@ -1,4 +1,5 @@
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 
 namespace ZrSerialNumberSet
 {

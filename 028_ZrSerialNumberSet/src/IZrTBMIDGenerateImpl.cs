@@ -50,7 +50,7 @@ namespace ZrSerialNumberSet
         {
             get
             {
-                if (_idClassify == IDClassifyEnum.检测)
+                if (_idClassify == IDClassifyEnum.InspectID)
                 {
                     return ApplicationData.IsInspectIDByZrCode;
                 }
@@ -243,9 +243,9 @@ namespace ZrSerialNumberSet
 
             // Half-open ranges [start, next start) cover the whole period up to its final second.
             // A serial modal not listed here adds no date filter, so the count never restarts.
-            if (idConfigSerialModel.SerialModal == SerialModal.年内从001开始流水) sb.AppendFormat(" AND {0}>='{1}' AND {0}<'{2}'", dateZdName, new DateTime(now.Year, 1, 1).ToZrDateTimeAndSecond(), new DateTime(now.Year + 1, 1, 1).ToZrDateTimeAndSecond());
-            else if (idConfigSerialModel.SerialModal == SerialModal.月内从001开始流水) sb.AppendFormat(" AND {0}>='{1}' AND {0}<'{2}'", dateZdName, new DateTime(now.Year, now.Month, 1).ToZrDateTimeAndSecond(), new DateTime(now.Year, now.Month, 1).AddMonths(1).ToZrDateTimeAndSecond());
-            else if (idConfigSerialModel.SerialModal == SerialModal.日内从001开始流水) sb.AppendFormat(" AND {0}>='{1}' AND {0}<'{2}'", dateZdName, new DateTime(now.Year, now.Month, now.Day).ToZrDateTimeAndSecond(), now.AddDays(1).ToZrDateTime0Hour());
+            if (idConfigSerialModel.SerialModal == SerialModal.逐年流水) sb.AppendFormat(" AND {0}>='{1}' AND {0}<'{2}'", dateZdName, new DateTime(now.Year, 1, 1).ToZrDateTimeAndSecond(), new DateTime(now.Year + 1, 1, 1).ToZrDateTimeAndSecond());
+            else if (idConfigSerialModel.SerialModal == SerialModal.逐月流水) sb.AppendFormat(" AND {0}>='{1}' AND {0}<'{2}'", dateZdName, new DateTime(now.Year, now.Month, 1).ToZrDateTimeAndSecond(), new DateTime(now.Year, now.Month, 1).AddMonths(1).ToZrDateTimeAndSecond());
+            else if (idConfigSerialModel.SerialModal == SerialModal.逐日流水) sb.AppendFormat(" AND {0}>='{1}' AND {0}<'{2}'", dateZdName, new DateTime(now.Year, now.Month, now.Day).ToZrDateTimeAndSecond(), now.AddDays(1).ToZrDateTime0Hour());
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace ZrSerialNumberSet
         /// </summary>
         protected virtual void SetNextSerialWhereSpecial(StringBuilder sb)
         {
-            if (_idClassify == IDClassifyEnum.检测)
+            if (_idClassify == IDClassifyEnum.InspectID)
             {
                 if (Extend.IsBlank(_idParams.AccountNumber)) sb.Append(" AND ISNULL(AccountNumber,'')=''");
                 else sb.AppendFormat(" AND AccountNumber='{0}'", escapeSql(_idParams.AccountNumber));

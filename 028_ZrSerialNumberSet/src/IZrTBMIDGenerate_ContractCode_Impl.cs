@@ -21,7 +21,7 @@ namespace ZrSerialNumberSet
         /// </summary>
         protected override void SetNextSerialWhereSpecial(System.Text.StringBuilder sb)
         {
-            if (_idClassify == IDClassifyEnum.检测)
+            if (_idClassify == IDClassifyEnum.InspectID)
             {
                 // A check id cannot be numbered without a contract, because an empty value would
                 // mix contracts together.

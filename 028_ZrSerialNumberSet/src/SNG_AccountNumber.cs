@@ -1,5 +1,6 @@
 using System;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Model;
 using BRARITOR.SystemExtendFunction;
 
@@ -30,7 +31,7 @@ namespace ZrSerialNumberSet
 
         protected override string GetQueryMaxSerialNumberWhere(bratalinEnum.IDClassifyEnum st, bratalinEnum.SerialModal serialModal)
         {
-            if (st == bratalinEnum.IDClassifyEnum.Report || st == bratalinEnum.IDClassifyEnum.Sample)
+            if (st == bratalinEnum.IDClassifyEnum.ReportID || st == bratalinEnum.IDClassifyEnum.SampleID)
             {
                 string where = base.GetQueryMaxSerialNumberWhere(st, serialModal);
                 // A blank account number matches rows whose column is NULL or empty, so unprefixed

@@ -1,4 +1,5 @@
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Model;
 using BRARITOR.SystemExtendFunction;
 
@@ -38,7 +39,7 @@ namespace ZrSerialNumberSet
         {
             // Only report and sample serials are counted per contract code; other kinds share the
             // unfiltered sequence.
-            if (st == bratalinEnum.IDClassifyEnum.Report || st == bratalinEnum.IDClassifyEnum.Sample)
+            if (st == bratalinEnum.IDClassifyEnum.ReportID || st == bratalinEnum.IDClassifyEnum.SampleID)
             {
                 string where = base.GetQueryMaxSerialNumberWhere(st, serialModal);
                 where += string.Format(" AND ContractCode='{0}'", (contractCode ?? string.Empty).Replace("'", "''"));

@@ -85,12 +85,12 @@ namespace ZrSerialNumberSet
         protected override string GetQueryMaxSerialNumberWhere(IDClassifyEnum st,SerialModal serialModal)
         {
             // Only trust ids are restricted; every other classification uses the base filter.
-            if (st == IDClassifyEnum.委托)
+            if (st == IDClassifyEnum.TrustID)
             {
                 string where = null;
                 if (_idParams.CheckType == CheckTypeForTrustIDEnum.老龄化评估.ToString())
                 {
-                    where = base.GetQueryMaxSerialNumberWhere(st,SerialModal.年内从001开始流水);
+                    where = base.GetQueryMaxSerialNumberWhere(st,SerialModal.逐年流水);
                 }
                 else if (_idParams.CheckType == CheckTypeForTrustIDEnum.适老化改造.ToString() || _idParams.CheckType==CheckTypeForTrustIDEnum.长期照护管理.ToString())
                 {

@@ -10,12 +10,10 @@ using ZrLog4Net;
 using ZrLog4Net;
 using ZrApplicationMap;
 using BRARITOR.Model;
-using ZrApplicationMap.SerialNumberGenerateExtend;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using System.Collections.Generic;
-using BRARITOR.Model.zrLog;
 using System;
-using BRARITOR.Model.zrLog;
 using System;
 using System;
 using IDClassifyEnum = BRARITOR.Base.SystemInfo.bratalinEnum.IDClassifyEnum;
@@ -175,7 +173,7 @@ namespace ZrSerialNumberSet
                 // Sample IDs must use the serial mode, except in SNG_SYNETIA, which has its own
                 // scheme. The exact type is compared, so a subclass of SNG_SYNETIA is held to the
                 // base rule.
-                if (_dtSettingSampleReportID.Rows[0]["SampleID_Mode"].ToString() != bratalinEnum.SampleIdModal.使用流水号.ToString()
+                if (_dtSettingSampleReportID.Rows[0]["SampleID_Mode"].ToString() != bratalinEnum.SampleIdModal.按流水号.ToString()
                     && GetType() != typeof(SNG_SYNETIA))
                 {
                     //该模块暂时没有验证，后续观察验证
@@ -193,7 +191,7 @@ namespace ZrSerialNumberSet
                 {
                     if (forSNG_SYNETIA)
                     {
-                        if (reportID_Mode != bratalinEnum.ReportIdModal.使用样品编号.ToString())
+                        if (reportID_Mode != bratalinEnum.ReportIdModal.取样品编号.ToString())
                         {
                             //该模块暂时没有验证，后续观察验证
                             listError.Add($"SNG_SYNETIA 报告编号设置未能正确识别:{reportID_Mode}");
@@ -204,14 +202,14 @@ namespace ZrSerialNumberSet
                         // Outside SNG_SYNETIA, the sample-based report mode is rejected here even
                         // though GetNextReportID can build it. Blank or unknown modes that are
                         // neither value pass this check.
-                        if (reportID_Mode == bratalinEnum.ReportIdModal.使用流水号.ToString())
+                        if (reportID_Mode == bratalinEnum.ReportIdModal.按流水号.ToString())
                         {
                             if (Array.IndexOf(SerialModals, _dtSettingSampleReportID.Rows[0]["ReportID_SerialMode"].ToString()) == -1)
                             {
                                 listError.Add("报告编号流水号方式设置未能正确识别");
                             }
                         }
-                        else if (reportID_Mode == bratalinEnum.ReportIdModal.使用样品编号.ToString())
+                        else if (reportID_Mode == bratalinEnum.ReportIdModal.取样品编号.ToString())
                         {
                             //该模块暂时没有验证，后续观察验证
                             listError.Add("报告编号设置未能正确识别:" + reportID_Mode);
@@ -230,7 +228,7 @@ namespace ZrSerialNumberSet
                 {
                     string recordID_SerialMode = _dtSettingRecordID.Rows[0]["RecordID_SerialMode"].ToString();
                     //RecordID_Mode = 使用流水号
-                    if (_dtSettingRecordID.Rows[0]["RecordID_Mode"].ToString() == bratalinEnum.RecordIdModal.使用流水号.ToString())
+                    if (_dtSettingRecordID.Rows[0]["RecordID_Mode"].ToString() == bratalinEnum.RecordIdModal.按流水号.ToString())
                     {
                         if (string.IsNullOrEmpty(recordID_SerialMode))
                         {
@@ -244,7 +242,7 @@ namespace ZrSerialNumberSet
                 }
             }
             //样品领单 或者 接收日期流水号
-            if (ApplicationData.IsUsingAccountNumber || ApplicationData.IDSerialDateClassify == IDSerialDateClassifyEnum.MarkReceiveDate)
+            if (ApplicationData.IsUsingAccountNumber || ApplicationData.IDSerialDateClassify == IDSerialDateClassifyEnum.TrustDate)
             {
                 var whenReportIDCreate = BRARITOR.Sample.Extend.Extend.WhenReportIDCreate(_zrcode, _fc);
                 if (whenReportIDCreate != default(bratalinEnum.WhenReportIDCreate))
@@ -329,9 +327,9 @@ namespace ZrSerialNumberSet
         {
             DataRow row = _dtSettingSampleReportID.Rows[0];
             //报告编号创建时机
-            canCreateReportID = ((row["whenReportIDCreate"].ToString() == "0" || string.IsNullOrEmpty(row["whenReportIDCreate"].ToString())) && whenReportIDCreateAction == bratalinEnum.WhenReportIDCreateAction.新建登记)
-                || (row["whenReportIDCreate"].ToString() == "1" && whenReportIDCreateAction == bratalinEnum.WhenReportIDCreateAction.领样登记)
-                || (row["whenReportIDCreate"].ToString() == "2" && whenReportIDCreateAction == bratalinEnum.WhenReportIDCreateAction.检测中技术员点击检测中);
+            canCreateReportID = ((row["whenReportIDCreate"].ToString() == "0" || string.IsNullOrEmpty(row["whenReportIDCreate"].ToString())) && whenReportIDCreateAction == bratalinEnum.WhenReportIDCreateAction.TrustSave)
+                || (row["whenReportIDCreate"].ToString() == "1" && whenReportIDCreateAction == bratalinEnum.WhenReportIDCreateAction.TrialSave)
+                || (row["whenReportIDCreate"].ToString() == "2" && whenReportIDCreateAction == bratalinEnum.WhenReportIDCreateAction.CheckPass);
             if (canCreateReportID)
             {
                 // Any mode whose text contains "样品" builds the report ID from the sample ID,
@@ -368,8 +366,8 @@ namespace ZrSerialNumberSet
             DataRow row = _dtSettingSampleReportID.Rows[0];
             DataRow row2 = _dtSettingRecordID.Rows[0];
             //记录编号创建时机
-            canCreateRecordID = ((row["whenRecordIDCreate"].ToString() == "0" || string.IsNullOrEmpty(row["whenRecordIDCreate"].ToString())) && whenRecordIDCreateAction == bratalinEnum.WhenRecordIDCreateAction.新建登记)
-                           || (row["whenRecordIDCreate"].ToString() == "1" && whenRecordIDCreateAction == bratalinEnum.WhenRecordIDCreateAction.领样登记);
+            canCreateRecordID = ((row["whenRecordIDCreate"].ToString() == "0" || string.IsNullOrEmpty(row["whenRecordIDCreate"].ToString())) && whenRecordIDCreateAction == bratalinEnum.WhenRecordIDCreateAction.TrustSave)
+                           || (row["whenRecordIDCreate"].ToString() == "1" && whenRecordIDCreateAction == bratalinEnum.WhenRecordIDCreateAction.TrialSave);
             if (canCreateRecordID)
             {
                 // The mode text is checked for the sample wording first, then the report wording;
@@ -585,7 +583,7 @@ namespace ZrSerialNumberSet
         public bratalinEnum.SampleIdModal GetSampleIdModal()
         {
             // A blank mode means serial numbers. Unknown text throws from Enum.Parse.
-            if (_dtSettingSampleReportID.Rows[0]["SampleID_Mode"].ToString().IsBlank()) return bratalinEnum.SampleIdModal.使用流水号;
+            if (_dtSettingSampleReportID.Rows[0]["SampleID_Mode"].ToString().IsBlank()) return bratalinEnum.SampleIdModal.按流水号;
             else return (bratalinEnum.SampleIdModal)Enum.Parse(typeof(bratalinEnum.SampleIdModal), _dtSettingSampleReportID.Rows[0]["SampleID_Mode"].ToString());
         }
         /// <summary>
@@ -594,7 +592,7 @@ namespace ZrSerialNumberSet
         /// <returns></returns>
         public bratalinEnum.ReportIdModal GetReportIdModal()
         {
-            if (_dtSettingSampleReportID.Rows[0]["ReportID_Mode"].ToString().IsBlank()) return bratalinEnum.ReportIdModal.使用流水号;
+            if (_dtSettingSampleReportID.Rows[0]["ReportID_Mode"].ToString().IsBlank()) return bratalinEnum.ReportIdModal.按流水号;
             else return (bratalinEnum.ReportIdModal)Enum.Parse(typeof(bratalinEnum.ReportIdModal), _dtSettingSampleReportID.Rows[0]["ReportID_Mode"].ToString());
         }
         private void init()
@@ -605,7 +603,7 @@ namespace ZrSerialNumberSet
         private void getSerialModal()
         {
             _trustIDSerialModal = (bratalinEnum.SerialModal)Enum.Parse(typeof(bratalinEnum.SerialModal), _dtSettingTrustID.Rows[0]["TrustID_SerialMode"].ToString());
-            if (GetSampleIdModal() == bratalinEnum.SampleIdModal.使用流水号)
+            if (GetSampleIdModal() == bratalinEnum.SampleIdModal.按流水号)
             {
                 // The sample serial mode is parsed only in serial mode. Otherwise it keeps its
                 // default value.
@@ -618,7 +616,7 @@ namespace ZrSerialNumberSet
             else
             {
                 // A blank report or record serial mode falls back to a yearly reset.
-                _reportIDSerialModal = bratalinEnum.SerialModal.每年重置;
+                _reportIDSerialModal = bratalinEnum.SerialModal.逐年流水;
             }
             if (ApplicationData.IsUsingRecordID)
             {
@@ -628,7 +626,7 @@ namespace ZrSerialNumberSet
                 }
                 else
                 {
-                    _recordIDSerialModal = bratalinEnum.SerialModal.每年重置;
+                    _recordIDSerialModal = bratalinEnum.SerialModal.逐年流水;
                 }
             }
         }
@@ -828,7 +826,7 @@ namespace ZrSerialNumberSet
             string timeField = null;//bug此处对采用样品领单模式，会需要查询当前状态是技术员检测中的样品，读取到同日月年的样品编号
             // With the receive-date setting, every type takes its period from TrustDate, so all
             // types reset on the same dates.
-            if (ApplicationData.IDSerialDateClassify == IDSerialDateClassifyEnum.MarkReceiveDate)
+            if (ApplicationData.IDSerialDateClassify == IDSerialDateClassifyEnum.TrustDate)
             {
                 //若采用样品领单 或 接收日期流水号，就会存在这样的需求，（年月日的语义和领样、接收档的日期相关）
                 //此处不存在领样时间，有需要时参考 Extend.Extend.GetUsedQuerySoon 中的领样时间字段
@@ -842,18 +840,18 @@ namespace ZrSerialNumberSet
             {
                 timeField = "CreateDateTime";
             }
-            if (serialModal == bratalinEnum.SerialModal.每年重置)
+            if (serialModal == bratalinEnum.SerialModal.逐年流水)
             {
                 // The yearly window is half-open, from Jan 1 of the year up to (but not including)
                 // Jan 1 of the next year; for 2024-06-15 that is 2024-01-01 to 2025-01-01.
                 // AddMonths in the monthly branch moves December into January of the next year.
                 year = $" AND {timeField}>='{new DateTime(dt.Year, 1, 1).ToZrDateTimeAndSecond()}' AND {timeField}<'{new DateTime(dt.Year + 1, 1, 1).ToZrDateTimeAndSecond()}'";
             }
-            else if (serialModal == bratalinEnum.SerialModal.每月重置)
+            else if (serialModal == bratalinEnum.SerialModal.逐月流水)
             {
                 year = $" AND {timeField}>='{new DateTime(dt.Year, dt.Month, 1).ToZrDateTimeAndSecond()}' AND {timeField}<'{new DateTime(dt.Year, dt.Month, 1).AddMonths(1).ToZrDateTimeAndSecond()}'";
             }
-            else if (serialModal == bratalinEnum.SerialModal.每天重置)
+            else if (serialModal == bratalinEnum.SerialModal.逐日流水)
             {
                 // The daily bounds come from the ToZrDateTime0Hour and ToZrDateTime23Hour helpers
                 // on the same date.

@@ -19,7 +19,7 @@ namespace ZrSerialNumberSet
                 // default is used when the setting stays blank.
                 if (Extend.IsBlank(serialNumberGenerateName))
                 {
-                    serialNumberGenerateName = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.SerialNumberGenerateName);
+                    serialNumberGenerateName = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.委托样品报告记录编号生成类名);
                     if (Extend.IsBlank(serialNumberGenerateName)) serialNumberGenerateName = "SerialNumberGenerate";
                 }
                 return serialNumberGenerateName;
@@ -33,7 +33,7 @@ namespace ZrSerialNumberSet
             {
                 if (Extend.IsBlank(iSerialNumberGenerateName))
                 {
-                    iSerialNumberGenerateName = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.ISerialNumberGenerate);
+                    iSerialNumberGenerateName = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.送检任务编号生成类名);
                     if (Extend.IsBlank(iSerialNumberGenerateName)) iSerialNumberGenerateName = "ISNG_AccountNumber";
                 }
                 return iSerialNumberGenerateName;

@@ -1,10 +1,10 @@
 using System;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Model;
 using ZR.Runtime;
 using BRARITOR.SystemExtendFunction;
 using ZrApplicationMap;
-using ZrStaticData;
 using ZrSystemSet;
 
 namespace ZrSerialNumberSet
@@ -36,7 +36,7 @@ namespace ZrSerialNumberSet
             return text == null ? null : text.Replace("'", "''");
         }
 
-        public static Tuple<string, IZrSerialNumber> CreateInstace(string ZrCode, string qualificationClassify, string fc)
+        public static Tuple<string, IZrSerialNumber> CreateInstace(string ZrCode, string qualificationClassify = null, string fc = null)
         {
             IDParams idParams = new IDParams(ZrCode,fc);
             idParams.QualificationClassify = qualificationClassify;

@@ -69,7 +69,7 @@ namespace ZrUserFormBase
         {
             this.Activate();
             Point main = this.PointToScreen(this.Location);
-            MouseEvent.MouseLefClickEventWithRecover(main.X+10, main.Y + 10);
+            MouseEvent.MouseLefClickEventWithRecover(main.X+10, main.Y + 10, 0);
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace ZrUserFormBase
         /// Tells an edit dialog whether it is creating a new record, changing one, or adding from a
         /// copy.
         /// </summary>
-        public enum OperateType { Add, Update, CopyAdd };
+        public enum OperateType { Add, Update, CopyAdd, Edit };
         public bool baseIsLoadDone = false;
         private System.ComponentModel.IContainer components = null;
         public bool BaseIsSaved = false;

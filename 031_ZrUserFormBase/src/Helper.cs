@@ -45,7 +45,7 @@ namespace ZrUserFormBase
         {
             Process.Start("explorer.exe", folder);
         }
-        public static void ExportGridViewToExcel(DataGridView dgv, bool isDisplayBackgroundColor, string defaultFileName = null, bool isUsingFormattedValuer = false)
+        public static void ExportGridViewToExcel(DataGridView dgv, bool isDisplayBackgroundColor = false, string defaultFileName = null, bool isUsingFormattedValuer = false)
         {
             // Nothing is exported from an empty grid, and no save dialog is shown.
             if (dgv.Rows.Count == 0)
@@ -125,7 +125,7 @@ namespace ZrUserFormBase
         #endregion
 
         #region 成功失败显示
-        public static void ShowOperateResult(bool operateResult)
+        public static void ShowOperateResult(this bool operateResult)
         {
             if (operateResult)
             {
@@ -597,7 +597,7 @@ namespace ZrUserFormBase
             };
         }
 
-        public static void DGV_HideColumns(DataGridView dgv,params string[] hidelist)
+        public static void DGV_HideColumns(this DataGridView dgv,params string[] hidelist)
         {
             for (int i = dgv.ColumnCount - 1; i >= 0; i--)
             {
@@ -734,7 +734,7 @@ namespace ZrUserFormBase
         }
 
         #region 添加DataGridViewCheckBoxAllColumn
-        public static void DGV_AddColumnSelect(DataGridView dgv, int width = 30, bool defaultSelected = false)
+        public static void DGV_AddColumnSelect(this DataGridView dgv, int width = 30, bool defaultSelected = false)
         {
             if (!dgv.Columns.Contains("选择"))
             {

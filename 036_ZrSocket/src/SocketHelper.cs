@@ -186,7 +186,7 @@ namespace ZrSocket
 				return;
 			}
 			// A buffer with NUL at both ends counts as holding no message.
-			if (text.StartsWith("\0") && text.EndsWith("\0"))
+			if (text.StartsWith("\0", StringComparison.Ordinal) && text.EndsWith("\0", StringComparison.Ordinal))
 			{
 				return;
 			}

@@ -17,10 +17,10 @@ namespace FenmeFenUserConfig
     /// </summary>
     public class BllFenmeFenUserConfig
     {
-        DataBaseRemark.Helper helper;
+        DataBaseRemark.BllDataBaseRemark helper;
         public BllFenmeFenUserConfig()
         {
-            helper = new Helper();
+            helper = new BllDataBaseRemark();
         }
         /// <summary>
         /// Doubles every single quote so the value can sit inside a quoted SQL literal. For

@@ -21,7 +21,7 @@ namespace FenmeFenUserConfig
     {
         CustomQueryClassifyEnum otherQyeryClassify;
         private readonly int model;
-        private readonly DataBaseRemark.Helper helper;
+        private readonly DataBaseRemark.BllDataBaseRemark helper;
         private readonly BllFenmeFenUserConfig bll;
         private readonly BllConfigTable bllConfigTable;
         Dictionary<string, string> dictTables;
@@ -36,7 +36,7 @@ namespace FenmeFenUserConfig
         {
             InitializeComponent();
             bll = new BllFenmeFenUserConfig();
-            helper = new DataBaseRemark.Helper();
+            helper = new DataBaseRemark.BllDataBaseRemark();
             bllConfigTable = new BllConfigTable();
             Shown += (s, e) => showConfig();
         }

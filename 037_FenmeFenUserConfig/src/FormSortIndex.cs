@@ -87,7 +87,7 @@ namespace FenmeFenUserConfig
             {
                 // An empty 查询条件 value is read as "0", i.e. not a search field; any other value
                 // must be convertible by Convert.ToBoolean or this throws.
-                bool isSearch = System.Convert.ToBoolean(dtCopy.Rows[i]["查询条件"].GetNullValueForEmpty("0"));
+                bool isSearch = System.Convert.ToBoolean(StringTool.GetNullValueForEmpty(dtCopy.Rows[i]["查询条件"], "0"));
                 if (isSearch)
                 {
                     // The condition grid is filled by hand rather than bound, so its rows can be

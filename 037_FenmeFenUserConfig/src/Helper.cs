@@ -4,7 +4,7 @@ using ZR.ExternalSystemInterface;
 using ZR.ExternalSystemInterface.ColumnPoperty;
 using ZR.ExternalSystemInterface.DomainModel;
 using BRARITOR.SystemExtendFunction;
-using static BRARITOR.Base.SystemInfo.bratalinEnum;
+using BRARITOR.Base.SystemInfo.bratalinEnum;
 
 namespace FenmeFenUserConfig
 {

@@ -7,11 +7,10 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using BRARITOR.Model;
-using BRARITOR.Model.Sample;
+using static BRARITOR.Model.Sample;
 using ZR.Runtime;
 using BRARITOR.Sample.Extend;
 using BRARITOR.SystemExtendFunction;
-using ZrReport.Extend;
 using LogFile = ZrLog4Net.File;
 using ZrSampleExtend = BRARITOR.Sample.Extend.Extend;
 
@@ -39,7 +38,7 @@ namespace ZrReportCommon
         }
         public string UploadFile(string filePath, string sampleID, string ageday, string zrCode, string reportID, string fc)
         {
-            var fileExplain = FileExplainInstance.GetBySampleID(sampleID, fc, zrCode, ageday, FileExplainTagEnum.ReportExcel, filePath: filePath);
+            var fileExplain = FileExplainInstance.GetBySampleID(sampleID, fc, zrCode, ageday, FileExplainTagEnum.ReportSource, absoultePath: filePath);
             if (ZrSampleExtend.IsUploadFtp(fileExplain.ZRCode, fileExplain.FC))
             {
                 string ftpResult = Ftp.Upload(fileExplain);
@@ -155,7 +154,7 @@ namespace ZrReportCommon
         {
             if (ZrSampleExtend.IsUploadFtp(zrCode, fc))
             {
-                var fileExplain = FileExplainInstance.GetBySampleID(sampleID, fc, zrCode, ageday, FileExplainTagEnum.ReportExcel);
+                var fileExplain = FileExplainInstance.GetBySampleID(sampleID, fc, zrCode, ageday, FileExplainTagEnum.ReportSource);
                 string sql = fileExplain.ToGetUploadFileNameSql();
                 string fileName = BRARITOR.SystemExtendFunction.Extend.ObjectToString(SQLObbeVik.GetSingle(sql));
                 if (string.IsNullOrEmpty(fileName))

@@ -4,8 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using BRARITOR.Model.Sys;
-using BRARITOR.Runtime;
+using static BRARITOR.Runtime;
 using BRARITOR.SystemExtendFunction;
 using static BRARITOR.Sample.Extend.Extend;
 
@@ -106,7 +105,7 @@ namespace ZrReportCommon
                 case "附件报告编号图标":
                     return getReportIDImage(zrCode, value, fc, Color.Black, Color.White);
                 case "项目名称":
-                    return CKName(zrCode, fc);
+                    return BRARITOR.Sample.Extend.Extend.CKName(zrCode, fc);
                 case "其他图标":
                     return getAuthImage(zrCode, ZrAuthentication.AuthClassify.Other, value.ObjectToDate(), fc);
                 case "CMA整章":
@@ -126,13 +125,13 @@ namespace ZrReportCommon
                             {
                                 sampleid = list[1].ObjectToString();
                                 ageDay = list[2].ObjectToString();
-                                var step = SampleIDGetNowAgeDayAndStep(sampleid, zrCode, fc);
+                                var step = BRARITOR.Sample.Extend.Extend.SampleIDGetNowAgeDayAndStep(sampleid, zrCode, fc);
                                 // The placeholder is only used when the age day in the value
                                 // matches the sample's current age day, so placeholders never
                                 // replace seals on reports for other age days.
                                 if (ageDay == step.Item1)
                                 {
-                                    if (!StepIsReport(step.Item2))//设置了开启审核后是否显示二维码且 当前审核步骤在报告步骤之前 时显示占位图
+                                    if (!BRARITOR.Sample.Extend.Extend.StepIsReport(step.Item2))//设置了开启审核后是否显示二维码且 当前审核步骤在报告步骤之前 时显示占位图
                                     {
                                         return getErrorQrCodeImageFromResource(ErrorQrCodeImageClassifyEnum.CMAPlaceholder);
                                     }
@@ -144,14 +143,14 @@ namespace ZrReportCommon
                     // DBNull means no report date was bound, so the undated seal is used.
                     return value.IsDBNull() ? getAuthUnify(tagName, fc) : getAuthUnify(tagName, fc, value);
                 case "样品组数":
-                    int sampleCount = GetTrustCount(trustID, zrCode, fc);
+                    int sampleCount = BRARITOR.Sample.Extend.Extend.GetTrustCount(trustID, zrCode, fc);
                     return sampleCount.ToString();
                 case "同委托样品编号":
                 case "样品编号组":
                     // A blank trust ID yields null rather than an empty string, so the bookmark
                     // stays unfilled.
                     if (trustID.IsBlank()) return null;
-                    return string.Join(",", TrustID2SampleIDArray(trustID, zrCode, fc, true));
+                    return string.Join(",", BRARITOR.Sample.Extend.Extend.TrustID2SampleIDArray(trustID, zrCode, fc, true));
                 default:
                     // Unrecognised tags fall back to the raw value: the first element of an array,
                     // otherwise ToString, and an empty string for null.
@@ -296,12 +295,12 @@ namespace ZrReportCommon
 
             if (Config.IsAfterApproveShowQRCode(fc))
             {
-                var step = SampleIDGetNowAgeDayAndStep(sampleid, zrCode, fc);
+                var step = BRARITOR.Sample.Extend.Extend.SampleIDGetNowAgeDayAndStep(sampleid, zrCode, fc);
                 // The placeholder applies only to the age day currently in the workflow; other age
                 // days still get their real code.
                 if (ageDay == step.Item1)
                 {
-                    if (!StepIsReport(step.Item2))//设置了开启审核后是否显示二维码且 当前审核步骤在报告步骤之前 时显示占位图
+                    if (!BRARITOR.Sample.Extend.Extend.StepIsReport(step.Item2))//设置了开启审核后是否显示二维码且 当前审核步骤在报告步骤之前 时显示占位图
                     {
                         return getErrorQrCodeImageFromResource(ErrorQrCodeImageClassifyEnum.QRCodePlaceholder);
                     }
@@ -312,7 +311,7 @@ namespace ZrReportCommon
             // every sample goes to the default generator.
             if (SampleConfigs.IsUsingCustomQRCode && SampleConfigs.CustomQRCodeServerUrl.IsNotBlank())
             {
-                if (IsCustomQRCode(sampleid, zrCode, fc))
+                if (BRARITOR.Sample.Extend.Extend.IsCustomQRCode(sampleid, zrCode, fc))
                 {
                     ///如果启用了自定义二维码功能，则当前样品编号做得的样品都走自己的二维码生成地址
                     return getQRCodeForCustom(zrCode, sampleid, ageDay, fc);
@@ -332,7 +331,7 @@ namespace ZrReportCommon
         {
             // A blank report ID returns null instead of a placeholder image, unlike the default
             // route.
-            string reportID = SampleID2ReportID(sampleID, zrCode, ageDay, fc);
+            string reportID = BRARITOR.Sample.Extend.Extend.SampleID2ReportID(sampleID, zrCode, ageDay, fc);
 
             if (reportID.IsBlank())
             {
@@ -363,18 +362,18 @@ namespace ZrReportCommon
             if (v.IsBlank())
             {
                 ZrLog4Net.File.WriteLine($"{sampleID} {ageDay} 没有取得二维码字符串");
-                string nowStep = GetNowStep(sampleID, zrCode, fc, ageDay);
+                string nowStep = BRARITOR.Sample.Extend.Extend.GetNowStep(sampleID, zrCode, fc, ageDay);
                 // Once the sample is at approval or report stage a missing code string is treated
                 // as fatal; earlier stages get an error image so drafts can still be produced.
-                if (StepIsApprove(nowStep) || StepIsReport(nowStep))
+                if (BRARITOR.Sample.Extend.Extend.StepIsApprove(nowStep) || BRARITOR.Sample.Extend.Extend.StepIsReport(nowStep))
                     throw new Exception($"样品编号：{sampleID.ToString()}, ZRCode:{zrCode} 没有取得二维码字符串。");
                 return getErrorQrCodeImageFromResource(ErrorQrCodeImageClassifyEnum.NoQRCode);
             }
             else if (v == "noreportid")
             {
                 ZrLog4Net.File.WriteLine($"{sampleID} {ageDay} 没有报告编号");
-                string nowStep = GetNowStep(sampleID, zrCode, fc, ageDay);
-                if (StepIsApprove(nowStep) || StepIsReport(nowStep))
+                string nowStep = BRARITOR.Sample.Extend.Extend.GetNowStep(sampleID, zrCode, fc, ageDay);
+                if (BRARITOR.Sample.Extend.Extend.StepIsApprove(nowStep) || BRARITOR.Sample.Extend.Extend.StepIsReport(nowStep))
                     throw new Exception($"样品编号：{sampleID.ToString()}, ZRCode:{zrCode} 没有报告编号。");
                 return getErrorQrCodeImageFromResource(ErrorQrCodeImageClassifyEnum.NoReportID);
             }
@@ -438,7 +437,7 @@ namespace ZrReportCommon
             string trustIDPar = dt.Rows[0]["TrustID"].ToString();
             ZrLog4Net.File.WriteLine($"TrustID.GetReportID:{trustIDPar},{zrCode},{ageDay},{fc}");
             //根据老数据委托ID取得单个报告编号
-            string reportid = TrustID2ReportID(trustIDPar, zrCode, ageDay, fc);
+            string reportid = BRARITOR.Sample.Extend.Extend.TrustID2ReportID(trustIDPar, zrCode, ageDay, fc);
             //如果委托ID查不到报告编号，则按报告编号2查询
             if (reportid.IsBlank())
                 reportid = dt.Rows[0]["ReportID"].ToString();
@@ -629,7 +628,7 @@ namespace ZrReportCommon
         /// </summary>
         private string getQualificationChapter(string zrcode, string fc)
         {
-            if (!IsShowSeal(zrcode, fc)) return ""; //判断是否有权限看这个项目
+            if (!BRARITOR.Sample.Extend.Extend.IsShowSeal(zrcode, fc)) return ""; //判断是否有权限看这个项目
 
             var newImagePath = ReportTool.GetNewImageFilePath();
             //生成资质图片
@@ -641,7 +640,7 @@ namespace ZrReportCommon
         /// </summary>
         private string getQualificationChapter(string zrcode, string fc, object reportDate)
         {
-            if (!IsShowSeal(zrcode, fc)) return ""; //判断是否有权限看这个项目
+            if (!BRARITOR.Sample.Extend.Extend.IsShowSeal(zrcode, fc)) return ""; //判断是否有权限看这个项目
 
             // Only the first element of an array is the report date; a value that is not a
             // DateTime uses the undated seal.
@@ -659,7 +658,7 @@ namespace ZrReportCommon
         /// </summary>
         private string getAuthImage(string zrCode, ZrAuthentication.AuthClassify classify, DateTime reportDate, string fc)
         {
-            if (IsAuth(zrCode, classify.ToString(), fc))
+            if (BRARITOR.Sample.Extend.Extend.IsAuth(zrCode, classify.ToString(), fc))
             {
                 var image = ZrAuthentication.Helper.GetImage(classify, reportDate, fc);
                 // No image for this classification and date leaves the bookmark empty.
@@ -679,7 +678,7 @@ namespace ZrReportCommon
         /// </summary>
         private string getAuthTitle(string zrcode, ZrAuthentication.AuthClassify classify, DateTime date, string fc)
         {
-            if (IsAuth(zrcode, classify.ToString(), fc))
+            if (BRARITOR.Sample.Extend.Extend.IsAuth(zrcode, classify.ToString(), fc))
             {
                 return ZrAuthentication.Helper.GetTitle(classify, date, fc).Item1;
             }
@@ -692,7 +691,7 @@ namespace ZrReportCommon
         /// </summary>
         private string getAuthSubhead(string zrcode, ZrAuthentication.AuthClassify classify, DateTime date, string fc)
         {
-            if (IsAuth(zrcode, classify.ToString(), fc))
+            if (BRARITOR.Sample.Extend.Extend.IsAuth(zrcode, classify.ToString(), fc))
             {
                 return ZrAuthentication.Helper.GetTitle(classify, date, fc).Item2;
             }
@@ -756,7 +755,7 @@ namespace ZrReportCommon
             if (string.IsNullOrEmpty(sampleid)) return "";
 
 
-            var reportID = SampleID2ReportID(sampleid, zrcode, ageDay, fc).GetOriginalIDIfTempReport();  //缩小报告编号
+            var reportID = BRARITOR.Sample.Extend.Extend.SampleID2ReportID(sampleid, zrcode, ageDay, fc).GetOriginalIDIfTempReport();  //缩小报告编号
             if (reportID.IsBlank()) return "";
 
             if (fontjson.IsNotBlank())

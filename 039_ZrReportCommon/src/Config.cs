@@ -1,5 +1,6 @@
 using ZrCache;
 using ZrSystemSet;
+using Helper = ZrCache.Helper;
 using BRARITOR.SystemExtendFunction;
 
 namespace ZrReportCommon
@@ -33,7 +34,7 @@ namespace ZrReportCommon
             else
             {
                 // An unset value defaults to "否"; only the exact string "是" turns the feature on.
-                var v = GetValue.Get(ConfigKey.IsAfterApproveShowQRCode, "否", null, fc);
+                var v = GetValue.Get(ConfigKey.批准后显示二维码, "否", null, fc);
                 Helper.Set(key, v, 24*3600);
                 return v == "是";
             }

@@ -7,7 +7,6 @@ using LogFile = ZrLog4Net.File;
 using System.IO;
 using BRARITOR.Sample.Extend;
 using iTextSharp.text.pdf;
-using Aspose.Pdf.Devices;
 using ZrApplicationMap;
 
 namespace ZrReportCommon

@@ -15,6 +15,7 @@ using ZrApplicationMap;
 using ZrLog;
 using ZrLog4Net;
 using ZrPrinter;
+using Exception = System.Exception;
 
 namespace ZrReportCommon
 {

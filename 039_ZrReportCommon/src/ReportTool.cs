@@ -111,7 +111,7 @@ namespace ZrReportCommon
                     for (int j = 1; j <= n; j++)
                     {
                         //因合并时CropBox==null导致页面过大出现一页多页情况，故将CropBox=MediaBox
-                        rectangle = reader.GetPageSize(reader.GetPageN(j));
+                        rectangle = PdfReader.GetPageSize(reader.GetPageN(j));
                         document.SetPageSize(rectangle);
                         document.NewPage();
                         PdfImportedPage page = pdfCopy.GetImportedPage(reader, j);

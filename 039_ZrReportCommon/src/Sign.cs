@@ -1,5 +1,4 @@
 using Aspose.Cells;
-using Aspose.Pdf.Operators;
 using Aspose.Words;
 using JG;
 using Newtonsoft.Json;
@@ -13,10 +12,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using BRARITOR.Base.CommonFunctions;
-using BRARITOR.Base.Helpers;
 using BRARITOR.Model;
-using BRARITOR.Model.CommonFunctions;
-using BRARITOR.Model.FileManage;
 using ZR.Runtime;
 using BRARITOR.SystemExtendFunction;
 using ZrApplicationMap;
@@ -28,7 +24,6 @@ using ZrQualificationSeal;
 using ZrReportCommon;
 using ZrResources.Properties;
 using ZrSystemSet;
-using ZrWebApi.Biz.Common;
 
 namespace ZrReportCommon
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using BRARITOR.Model;
-using ZR.Entity;
 namespace ZrReportCommon
 {
 	/// <summary>

@@ -403,6 +403,14 @@ namespace ZrCodePermission
         }
 
         /// <summary>
+        /// 取检测项目代码（权限列表的取值）
+        /// </summary>
+        public DataTable GetZrCodes(string fc)
+        {
+            return SQLObbeVik.QueryTable("SELECT ZRCode FROM T_CK_CheckClass WHERE IsDel=0 AND FC='" + Esc(fc) + "' ORDER BY ZRCode");
+        }
+
+        /// <summary>
         /// 获取列表
         /// </summary>
         /// <param name="code"></param>

@@ -23,7 +23,7 @@ namespace lorvoVo
         /// <param name="model"></param>
         /// <param name="parent"></param>
         /// <returns></returns>
-        public List<string> GetModel(T model, List<Control> parent, List<string> listExcept)
+        public List<string> GetModel(T model, List<Control> parent, List<string> listExcept = null)
         {
             // One message per property that got no value; an empty list means every property was
             // filled.
@@ -139,7 +139,7 @@ namespace lorvoVo
         /// <param name="model"></param>
         /// <param name="parent"></param>
         /// <returns></returns>
-        public List<string> SetModel(T model, List<Control> parent, List<string> listExcept)
+        public List<string> SetModel(T model, List<Control> parent, List<string> listExcept = null)
         {
             var listError = new List<string>();
             PropertyInfo[] props = typeof(T).GetProperties();

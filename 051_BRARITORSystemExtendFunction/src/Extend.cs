@@ -18,6 +18,15 @@ namespace BRARITOR.SystemExtendFunction
     /// </summary>
     public static class Extend
     {
+        /// <summary>
+        /// 对对象执行一个操作后返回该对象本身，便于链式书写
+        /// </summary>
+        public static T Donext<T>(this T obj, Action<T> action)
+        {
+            action(obj);
+            return obj;
+        }
+
         #region 文本格式转换
 
         public static string ToUserText(this Exception ex)

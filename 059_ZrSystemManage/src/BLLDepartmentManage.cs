@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 
 using BRARITOR.Base;
 using BRARITOR.Base.CommonFunctions;
-using BRARITOR.Base.DAOFactory;
 using BRARITOR.SystemExtendFunction;
 using ZR.Runtime;
 

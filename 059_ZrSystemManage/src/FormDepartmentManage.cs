@@ -52,7 +52,7 @@ namespace ZrSystemManage
 
             // The task-allot button shows only when tasks are assigned by the leader in charge,
             // whatever mode the window is in.
-            this.btnTaskAllot.Visible = ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.分管领导分配;
+            this.btnTaskAllot.Visible = ApplicationData.ZrTaskAllotClassify == BRARITOR.Base.SystemInfo.bratalinEnum.ZrTaskAllotClassifyEnum.分管领导分配;
 
             bllDepartmentManage = new BllDepartmentManage();
             // This must run before initTreeHeader and fillTree, because both index into _imgList.

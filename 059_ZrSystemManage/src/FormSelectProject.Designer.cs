@@ -1,3 +1,5 @@
+using ZrControl;
+using ZrDbComponent;
 namespace ZrSystemManage
 {
     partial class FormSelectProject

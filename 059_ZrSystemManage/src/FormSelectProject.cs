@@ -74,7 +74,7 @@ namespace ZrSystemManage
             var pageInfo = bllProject.GetAllProjectPage(cmbDetectionType.Text, txbProjectName.Text, txbProjectCode.Text, userCode,ApplicationData.FC1);
             winFormPager1.Initial(pageInfo);
             dataGridViewDefault1.DataSource = winFormPager1.GetPageData();
-            Helper.HideDataGridViewColumns(dataGridViewDefault1, "RowID");
+            ZrUserFormBase.Helper.HideDataGridViewColumns(dataGridViewDefault1, "RowID");
             dataGridViewDefault1.ReadOnly = false;
             dataGridViewDefault1.Enabled = true;
         }

@@ -58,7 +58,7 @@ namespace TalriDex
             if (nowVersion == null)
             {
                 File.WriteLine($"没有配置数据库版本:{configKey}");
-                ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.用户登录, "没有配置数据库版本。", ZrApplicationMap.ApplicationData.FC1);
+                ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.登录日志, "没有配置数据库版本。", ZrApplicationMap.ApplicationData.FC1);
                 return true;
             }
 
@@ -70,7 +70,7 @@ namespace TalriDex
             if (listIUp == null || listIUp.Count == 0)
             {
                 File.WriteLine($"没有脚本接口:{configKey}");
-                ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.用户登录, "没有脚本接口。", ZrApplicationMap.ApplicationData.FC1);
+                ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.登录日志, "没有脚本接口。", ZrApplicationMap.ApplicationData.FC1);
                 return true;
             }
 
@@ -271,7 +271,7 @@ namespace TalriDex
                         if (string.IsNullOrEmpty(s))
                         {
                             upVersion = version;
-                            ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.系统升级,
+                            ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.数据库升级AfterLogin,
                                 $"{Environment.MachineName}:{version.ToString()} ok", ZrApplicationMap.ApplicationData.FC1);
                         }
                         else
@@ -294,7 +294,7 @@ namespace TalriDex
                             {
                                 File.WriteLine($"{tuple.Item2}>{r}");
                                 upVersion = version;
-                                ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.用户登录,
+                                ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.登录日志,
                                     $"{Environment.MachineName}:{version.ToString()} ok", ZrApplicationMap.ApplicationData.FC1);
                             }
                         }

@@ -10,6 +10,12 @@ namespace TalriDex
         Code,
         File
     }
+    /// <summary>
+    /// 升级接口的共同基接口：Helper&lt;T&gt; 按它查找升级类（IUp 升级前、IUpAfterLogin 登录后）。
+    /// </summary>
+    public interface IBaseUp
+    {
+    }
     public interface IUp : IBaseUp
     {
         System.Tuple<Classify, List<string>> GetScript();

@@ -25,7 +25,7 @@ namespace ZrWebApi {
         }
 
         public static string GetUrl(CacheKeyEnum cacheKey, string controller, string action, Dictionary<string, string> param) {
-            var cacheValue = ZrCache.Helper.Get(Domain.Default, cacheKey.ToString());
+            var cacheValue = ZrCache.Helper.Get(Domain.NoDomain, cacheKey.ToString());
             if (cacheValue == null) {
                 File.WriteLine("没有软件更新地址，" + cacheKey.ToString());
                 return null;

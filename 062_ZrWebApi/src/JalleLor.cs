@@ -11,6 +11,7 @@ using ZrLog4Net;
 using ObbeVik.Infrastructure;
 using ObbeVik.Infrastructure.Enums;
 using BRARITOR.SystemExtendFunction;
+using MarkEnum = ZrLog4Net.MarkEnum;
 
 namespace ZrWebApi {
     public class JalleLor {

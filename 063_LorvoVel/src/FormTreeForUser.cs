@@ -88,7 +88,7 @@ namespace LorvoVel
                 return;
             if (zrCodes.NotHasItem())
                 return;
-            this.checkClassTreeForUser1.SetZRCodeCheck(zrCodes);
+            this.checkClassTreeForUser1.SetZRCodeCheck(zrCodes, true);
         }
 
         private void FormTreeForUser_FormClosing(object sender, FormClosingEventArgs e)
@@ -106,7 +106,7 @@ namespace LorvoVel
             Dictionary<string, string> result;
             if (_isMultiple)
             {
-                var resultTuple = this.checkClassTreeForUser1.GetCheckedResult();
+                var resultTuple = this.checkClassTreeForUser1.GetCheckedResult(true);
                 // A non-empty message means the checked selection was rejected; the dialog stays
                 // open so the user can correct it.
                 if (!string.IsNullOrEmpty(resultTuple.Item1))

@@ -63,17 +63,17 @@ namespace LorvoVel
             if (string.IsNullOrEmpty(zrCode)) return null;
             // The cache key is the ZRCode alone, without the FC, so a name cached for one FC is
             // returned for another FC with the same code for up to 1800 seconds.
-            if (!ZrCache.Helper.Exists(Domain.Store,zrCode))
+            if (!ZrCache.Helper.Exists(Domain.CK_Name_,zrCode))
             {
-                string name = Extend.ObjectToString(SQLObbeVik.GetSingle(string.Format("select CASE WHEN LEN(CustomName)=0 THEN Name ELSE CustomName END Name from T_BASE_JCTreeForUser where ZRCode='{0}' AND IsDel=0 AND FC='{1}'", EscapeSql(zrCode),EscapeSql(fc))));
+                string name = BRARITOR.SystemExtendFunction.Extend.ObjectToString(SQLObbeVik.GetSingle(string.Format("select CASE WHEN LEN(CustomName)=0 THEN Name ELSE CustomName END Name from T_BASE_JCTreeForUser where ZRCode='{0}' AND IsDel=0 AND FC='{1}'", EscapeSql(zrCode),EscapeSql(fc))));
                 // A missing row is cached too, so a lookup that finds nothing is not retried until
                 // the entry expires.
-                ZrCache.Helper.Set(Domain.Store, zrCode, name,1800);
+                ZrCache.Helper.Set(Domain.CK_Name_, zrCode, name,1800);
                 return name;
             }
             else
             {
-                return Extend.ObjectToString(ZrCache.Helper.Get(Domain.Store, zrCode));
+                return BRARITOR.SystemExtendFunction.Extend.ObjectToString(ZrCache.Helper.Get(Domain.CK_Name_, zrCode));
             }
         }
 

@@ -398,10 +398,10 @@ namespace ZrProjectManage
         {
             List<string> list = new List<string>();
             list.Add(string.Format("UPDATE T_Web_Project SET ProjectStatus=2,FaiReason='{0}',LastModifyDateTime=getdate(),LastModifyUser='{1}' WHERE ProjectGuid='{2}' AND FC='{3}' AND IsDel=0", EscapeSql(reason), EscapeSql(ZrApplicationMap.ApplicationData.CurrentUserName), EscapeSql(projectGuid), EscapeSql(fc)));
-            list.Add(ZrLog.ZrLogFactory.GetSaveOperationLog(ZrLog.LogTypeEnum.修改, "退回委托方填写的工程："+projectGuid,fc));
+            list.Add(ZrLog.ZrLogFactory.GetSaveOperationLog(ZrLog.LogTypeEnum.维护日志, "退回委托方填写的工程："+projectGuid,fc));
 
             list.Add(string.Format("UPDATE T_CUS_CheckCommonInfo SET AcceptStateReason='{0}',AcceptState='未通过' WHERE ProjectGuid='{1}' AND FC='{2}' AND AcceptState='未受理' AND IsDel=0", EscapeSql(reason), EscapeSql(projectGuid), EscapeSql(fc)));
-            list.Add(ZrLog.ZrLogFactory.GetSaveOperationLog(ZrLog.LogTypeEnum.修改, "退回委托方填写的委托单,ProjectGuid:" + projectGuid, fc));
+            list.Add(ZrLog.ZrLogFactory.GetSaveOperationLog(ZrLog.LogTypeEnum.维护日志, "退回委托方填写的委托单,ProjectGuid:" + projectGuid, fc));
 
             try
             {

@@ -116,7 +116,7 @@ namespace ZrProjectManage
 
         public string getBaseUrl(string subPath, string fc)
         {
-            string url1 = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey._solnemex_福建项目基础信息接口, null, null, fc);
+            string url1 = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.省厅互联互通接口, null, null, fc);
 
             string BaseUrl = "http://203.0.113.10:6080/webservice/";
 

@@ -48,20 +48,20 @@ namespace ZrProjectManage
             _model = model;
             // A null model means a new contract; any other model is edited in place and later
             // saved back under its RowID.
-            _ot = model == null ? OperateType.新增 : OperateType.编辑;
+            _ot = model == null ? OperateType.Add : OperateType.Edit;
             Init();
         }
         public override void Init()
         {
             _bll = new BllProject();
-            string[] controlsItems = ZrSystemSet.GetValue.Get(ConfigKey.检测类别, FC: ApplicationData.FC1).Split(',');
+            string[] controlsItems = ZrSystemSet.GetValue.Get(ConfigKey.DetectTypeAll, fc: ApplicationData.FC1).Split(',');
             if (controlsItems != null)
                 cmbDetectionType.Items.AddRange(controlsItems);
             initData();
             initModel();
             // An existing contract's number cannot be changed here. For a new contract, the block
             // at the end of Init decides whether the number box is read-only.
-            if (_ot == OperateType.编辑) txbCompactID.ReadOnly = true;
+            if (_ot == OperateType.Edit) txbCompactID.ReadOnly = true;
 
             if (string.IsNullOrEmpty(ApplicationData.AppendixDocumentFtpAddress))
             {
@@ -69,14 +69,14 @@ namespace ZrProjectManage
             }
             else
             {
-                if (_ot == OperateType.编辑)
+                if (_ot == OperateType.Edit)
                 {
                     // The attachment is looked up by the contract number text, so this must run
                     // after initModel has filled txbCompactID.
                     var fileName = zrAppendixDocumentHelper.GetDocumentFileName(new AppendixDocumentModel
                     {
                         CorrelationInfoID = txbCompactID.Text,
-                        AppendixDocumentItemType = AppendixDocumentItemType.合同管理.ToString(),
+                        AppendixDocumentItemType = AppendixDocumentItemType.合同附件.ToString(),
                         FC = ApplicationData.FC1
                     });
                     if (!string.IsNullOrEmpty(fileName))
@@ -87,7 +87,7 @@ namespace ZrProjectManage
             // A null result means no numbering rule exists, so the user types the number.
             // Otherwise the generated number is shown and locked, and the tuple is kept so its
             // serial can be stored on save.
-            if (_ot == OperateType.新增) //获取并且自动填入合同编号
+            if (_ot == OperateType.Add) //获取并且自动填入合同编号
             {
                 contractIDSettinginfo = contractIDSettingBLL.GetNextContractID(ApplicationData.FC1);
                 if (contractIDSettinginfo == null)
@@ -253,7 +253,7 @@ namespace ZrProjectManage
             }
             else
             {
-                if (_ot == OperateType.新增)
+                if (_ot == OperateType.Add)
                 {
                     if (_bll.IsExistsContractID(txbCompactID.Text, ApplicationData.FC1))
                     {
@@ -300,7 +300,7 @@ namespace ZrProjectManage
             {
                 Table = "T_SYS_Contract",
                 NoReturnIDForAddOneRow = true,
-                IsAdd = _ot == OperateType.新增,
+                IsAdd = _ot == OperateType.Add,
                 Model = _model,
                 KeyField = "RowID",
                 KeyValue = _model.RowID.ToString(),
@@ -341,7 +341,7 @@ namespace ZrProjectManage
             var appendixDocumentModel = new AppendixDocumentModel
             {
                 CorrelationInfoID = txbCompactID.Text,
-                AppendixDocumentItemType = AppendixDocumentItemType.合同管理.ToString(),
+                AppendixDocumentItemType = AppendixDocumentItemType.合同附件.ToString(),
                 FC = ApplicationData.FC1
             };
             // Only one attachment is kept per contract, so a second upload replaces the first
@@ -413,7 +413,7 @@ namespace ZrProjectManage
                 {
                     CorrelationInfoID = txbCompactID.Text,
                     AppendixDocumentFileName = LableFileName.Text,
-                    AppendixDocumentItemType = AppendixDocumentItemType.合同管理.ToString(),
+                    AppendixDocumentItemType = AppendixDocumentItemType.合同附件.ToString(),
                     FC = ApplicationData.FC1
                 });
             }
@@ -458,7 +458,7 @@ namespace ZrProjectManage
                 {
                     CorrelationInfoID = txbCompactID.Text,
                     AppendixDocumentFileName = LableFileName.Text,
-                    AppendixDocumentItemType = AppendixDocumentItemType.合同管理.ToString(),
+                    AppendixDocumentItemType = AppendixDocumentItemType.合同附件.ToString(),
                     FC = ApplicationData.FC1
                 }))
                 {

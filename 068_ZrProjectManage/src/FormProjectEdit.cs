@@ -68,7 +68,7 @@ namespace ZrProjectManage
             // isAdd 1 means Add, 2 means AddWithId, and any other value means Edit. Only the Edit
             // path locks the contract code, and only here is the charge system left editable on
             // edit.
-            operateType = isAdd == 1 ? BRARITOR.Model.Enums.DataSaveActionEnum.Add : (isAdd == 2 ? BRARITOR.Model.Enums.DataSaveActionEnum.AddWithId : BRARITOR.Model.Enums.DataSaveActionEnum.Edit);
+            operateType = isAdd == 1 ? BRARITOR.Model.Enums.DataSaveActionEnum.Add : (isAdd == 2 ? BRARITOR.Model.Enums.DataSaveActionEnum.AddWithId : BRARITOR.Model.Enums.DataSaveActionEnum.Update);
             if (isAdd == 1 || isAdd == 2)
             {
                 if (model != null)
@@ -105,7 +105,7 @@ namespace ZrProjectManage
 
 
             // This overload leaves the charge system read-only on edit, unlike the int overload.
-            operateType = isAdd?BRARITOR.Model.Enums.DataSaveActionEnum.Add:BRARITOR.Model.Enums.DataSaveActionEnum.Edit;
+            operateType = isAdd?BRARITOR.Model.Enums.DataSaveActionEnum.Add:BRARITOR.Model.Enums.DataSaveActionEnum.Update;
 
             if (isAdd)
             {
@@ -192,7 +192,7 @@ namespace ZrProjectManage
 
         public override void Init()
         {
-            string strDetectionType = GetValue.Get(ConfigKey.检测类别, null, null, ApplicationData.FC1);
+            string strDetectionType = GetValue.Get(ConfigKey.DetectTypeAll, null, null, ApplicationData.FC1);
             var tmpItems = strDetectionType.Split(',');
             // string.Split never returns null, so this check always passes.
             if (tmpItems != null) cmbDetectionType.Items.AddRange(tmpItems);
@@ -209,7 +209,7 @@ namespace ZrProjectManage
 
             new ZrWitnessManage.Helper().SetWitnessLink("见证人员", txbJZNo, txbJZName, cmbJZOrg);
 
-            txbProjectName.SetReadOnly(!GetValue.GetBool(ConfigKey.工程名称内联, null, ApplicationData.FC1));
+            txbProjectName.SetReadOnly(!GetValue.GetBool(ConfigKey.工程信息编辑_允许手动输入工程名称, null, ApplicationData.FC1));
 
 
             // Only Add enables the inline-contract option; on edit, and on AddWithId, the contract
@@ -219,7 +219,7 @@ namespace ZrProjectManage
                 txbCompactID.Enabled = false;
                 // The configured default detection type is applied only when the project does not
                 // already carry one.
-                if (modelProject == null || modelProject.DetectionType.IsBlank()) cmbDetectionType.SelectedIndex = cmbDetectionType.Items.IndexOf(GetValue.Get(ConfigKey.默认检测类别, null, null, ApplicationData.FC1));
+                if (modelProject == null || modelProject.DetectionType.IsBlank()) cmbDetectionType.SelectedIndex = cmbDetectionType.Items.IndexOf(GetValue.Get(ConfigKey.工程信息编辑_默认检测类别, null, null, ApplicationData.FC1));
 
             }
             else
@@ -235,7 +235,7 @@ namespace ZrProjectManage
         {
             var tuple = bllProject.GetDistrict(ApplicationData.FC1);
             //区域
-            ZrCommon.F11.HelperF11.FillAndSetF11(cmbArea, ZrCommon.F11.PublicKeyEnum.行政区域.ToString(), "ALL");
+            ZrCommon.F11.HelperF11.FillAndSetF11(cmbArea, ZrCommon.F11.PublicKeyEnum.工程区域.ToString(), "ALL");
 
 
         }
@@ -345,7 +345,7 @@ namespace ZrProjectManage
             // The name and entrust-org duplicate check leaves out the project's own GUID when
             // editing, so an unchanged record does not match itself. The user may still save
             // despite a duplicate.
-            if (bllProject.ExistsProjectNameAndEntrustOrg(txbProjectName.Text.Trim(), txbEntrustOrg.Text.Trim(), ApplicationData.FC1, operateType == BRARITOR.Model.Enums.DataSaveActionEnum.Edit ? modelProject?.ProjectGuid : null))
+            if (bllProject.ExistsProjectNameAndEntrustOrg(txbProjectName.Text.Trim(), txbEntrustOrg.Text.Trim(), ApplicationData.FC1, operateType == BRARITOR.Model.Enums.DataSaveActionEnum.Update ? modelProject?.ProjectGuid : null))
                 if (!MsgShow.MsgOK(string.Format("工程名称：{0}，委托单位：{1}，已存在，是否继续保存？", txbProjectName.Text.Trim(), txbEntrustOrg.Text.Trim()))) return;
 
             if (chkCompactID.Checked)
@@ -594,7 +594,7 @@ namespace ZrProjectManage
                 Table = "T_SYS_Project"
                 ,
                 NoReturnIDForAddOneRow = true,
-                IsAdd = operateType != BRARITOR.Model.Enums.DataSaveActionEnum.Edit
+                IsAdd = operateType != BRARITOR.Model.Enums.DataSaveActionEnum.Update
                 ,
                 Model = modelProject   
                 ,

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using BLLBuilder.Model;
 using BRARITOR.Base.SystemInfo;
 using BRARITOR.Base.CommonFunctions;
 using ZrDbHelper;
@@ -63,7 +62,7 @@ namespace ZrProjectManage
         {
             this.bllProject = new BllProject();
             //工程类别
-            string[] strProjectType = ZrSystemSet.GetValue.Get(ConfigKey.业务类型, null, null, ApplicationData.FC1).Split(',');
+            string[] strProjectType = ZrSystemSet.GetValue.Get(ConfigKey.DetectTypeAll, null, null, ApplicationData.FC1).Split(',');
             if (strProjectType != null)
             {
                 this.cmbDetectionType.Items.AddRange(strProjectType);
@@ -229,7 +228,7 @@ namespace ZrProjectManage
                 return;
             }      
 
-            Helper.ShowOperateResult(true);
+            ZrUserFormBase.Helper.ShowOperateResult(true);
             // Setting DialogResult closes a modal dialog; on failure it stays open so the user can
             // correct input and save again.
             DialogResult = DialogResult.OK;

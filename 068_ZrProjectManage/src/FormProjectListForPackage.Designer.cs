@@ -203,7 +203,7 @@ namespace ZrProjectManage
             this.cmbIsDiscount.Size = new System.Drawing.Size(71, 20);
             this.cmbIsDiscount.TabIndex = 81;
             this.cmbIsDiscount.ZrDescription = null;
-            this.cmbIsDiscount.ZrEnumType = ZrControl.EnumList.DynamicControlEnum.字典;
+            this.cmbIsDiscount.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.字典;
             this.cmbIsDiscount.ZrExplain = null;
             this.cmbIsDiscount.ZrField = null;
             this.cmbIsDiscount.ZrFieldLength = 0;
@@ -221,7 +221,7 @@ namespace ZrProjectManage
             this.txb委托人.Size = new System.Drawing.Size(114, 21);
             this.txb委托人.TabIndex = 80;
             this.txb委托人.ZrDescription = null;
-            this.txb委托人.ZrEnumType = ZrControl.EnumList.DynamicControlEnum.字典;
+            this.txb委托人.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.字典;
             this.txb委托人.ZrExplain = null;
             this.txb委托人.ZrField = null;
             this.txb委托人.ZrFieldLength = 0;
@@ -229,7 +229,7 @@ namespace ZrProjectManage
             this.txb委托人.ZrIsNotNull = false;
             this.txb委托人.ZrIsReadOnly = false;
             this.txb委托人.ZrShowLabelName = null;
-            this.txb委托人.ZrShowMode = ZrControl.DynamicTextboxShowModeEnum.TwoLine;
+            this.txb委托人.ZrShowMode = (int)ZrControl.DynamicTextboxShowModeEnum.TwoLine;
             this.txb委托人.ZrTable = null;
             this.txb委托人.ZrVerify = null;
             // 
@@ -265,7 +265,7 @@ namespace ZrProjectManage
             this.cmbIsPackage.Size = new System.Drawing.Size(114, 20);
             this.cmbIsPackage.TabIndex = 77;
             this.cmbIsPackage.ZrDescription = null;
-            this.cmbIsPackage.ZrEnumType = ZrControl.EnumList.DynamicControlEnum.字典;
+            this.cmbIsPackage.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.字典;
             this.cmbIsPackage.ZrExplain = null;
             this.cmbIsPackage.ZrField = null;
             this.cmbIsPackage.ZrFieldLength = 0;
@@ -306,7 +306,7 @@ namespace ZrProjectManage
             this.txbProjectCode.Size = new System.Drawing.Size(114, 21);
             this.txbProjectCode.TabIndex = 74;
             this.txbProjectCode.ZrDescription = null;
-            this.txbProjectCode.ZrEnumType = ZrControl.EnumList.DynamicControlEnum.字典;
+            this.txbProjectCode.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.字典;
             this.txbProjectCode.ZrExplain = null;
             this.txbProjectCode.ZrField = null;
             this.txbProjectCode.ZrFieldLength = 0;
@@ -314,7 +314,7 @@ namespace ZrProjectManage
             this.txbProjectCode.ZrIsNotNull = false;
             this.txbProjectCode.ZrIsReadOnly = false;
             this.txbProjectCode.ZrShowLabelName = null;
-            this.txbProjectCode.ZrShowMode = ZrControl.DynamicTextboxShowModeEnum.TwoLine;
+            this.txbProjectCode.ZrShowMode = (int)ZrControl.DynamicTextboxShowModeEnum.TwoLine;
             this.txbProjectCode.ZrTable = null;
             this.txbProjectCode.ZrVerify = null;
             // 
@@ -335,7 +335,7 @@ namespace ZrProjectManage
             this.txbProjectName.Size = new System.Drawing.Size(444, 21);
             this.txbProjectName.TabIndex = 72;
             this.txbProjectName.ZrDescription = null;
-            this.txbProjectName.ZrEnumType = ZrControl.EnumList.DynamicControlEnum.字典;
+            this.txbProjectName.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.字典;
             this.txbProjectName.ZrExplain = null;
             this.txbProjectName.ZrField = null;
             this.txbProjectName.ZrFieldLength = 0;
@@ -343,7 +343,7 @@ namespace ZrProjectManage
             this.txbProjectName.ZrIsNotNull = false;
             this.txbProjectName.ZrIsReadOnly = false;
             this.txbProjectName.ZrShowLabelName = null;
-            this.txbProjectName.ZrShowMode = ZrControl.DynamicTextboxShowModeEnum.TwoLine;
+            this.txbProjectName.ZrShowMode = (int)ZrControl.DynamicTextboxShowModeEnum.TwoLine;
             this.txbProjectName.ZrTable = null;
             this.txbProjectName.ZrVerify = null;
             // 
@@ -374,7 +374,7 @@ namespace ZrProjectManage
             this.cmbDetectionType.Size = new System.Drawing.Size(114, 20);
             this.cmbDetectionType.TabIndex = 69;
             this.cmbDetectionType.ZrDescription = null;
-            this.cmbDetectionType.ZrEnumType = ZrControl.EnumList.DynamicControlEnum.字典;
+            this.cmbDetectionType.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.字典;
             this.cmbDetectionType.ZrExplain = null;
             this.cmbDetectionType.ZrField = null;
             this.cmbDetectionType.ZrFieldLength = 0;

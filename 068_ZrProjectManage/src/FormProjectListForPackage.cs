@@ -34,7 +34,7 @@ namespace ZrProjectManage
         public override void Init()
         {
             bllProject = new BllProject();
-            string str = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.PeeResultReferenceItem, null, null, ApplicationData.FC1);
+            string str = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.DetectTypeAll, null, null, ApplicationData.FC1);
             // Split never returns null, so this check always passes; an empty setting still adds a
             // single blank entry to the type list.
             string[] arr = str.Split(new char[] { ',' });
@@ -85,7 +85,7 @@ namespace ZrProjectManage
             this.dataGridViewDefault1.DataSource = this.winFormPager1.GetPageData();
             // The key column is hidden after every rebind, because each new data source recreates
             // the grid columns.
-            Helper.HideDataGridViewColumns(this.dataGridViewDefault1, "RowID");
+            ZrUserFormBase.Helper.HideDataGridViewColumns(this.dataGridViewDefault1, "RowID");
         }
 
         #endregion
@@ -150,7 +150,7 @@ namespace ZrProjectManage
             if (this.dataGridViewDefault1.CurrentRow == null) return;
             if (!MsgShow.MsgOK("确认删除所选项吗？", "系统消息")) return;
             bool b = bllProject.DeleteProjectByCode(this.dataGridViewDefault1.CurrentRow.Cells["RowID"].Value.ToString());
-            Helper.ShowOperateResult(b);
+            ZrUserFormBase.Helper.ShowOperateResult(b);
             if (b)
             {
                 this.bindingData();

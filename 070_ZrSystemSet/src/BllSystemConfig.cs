@@ -198,7 +198,7 @@ namespace ZrSystemSet
             if (v != originalV)
             {
                 string strLog = string.Format("修改系统参数：【{0}={1}】,原值={2}", k, v, originalV);
-                ZrLogFactory.SaveOperationLog(LogTypeEnum.系统设置, strLog, fc);
+                ZrLogFactory.SaveOperationLog(LogTypeEnum.系统参数, strLog, fc);
             }
         }
 
@@ -208,7 +208,7 @@ namespace ZrSystemSet
         /// <param name="k"></param>
         public void AddDeletelog(string k, string fc)
         {
-            ZrLogFactory.SaveOperationLog(LogTypeEnum.系统设置, $"删除系统参数：{k}", fc);
+            ZrLogFactory.SaveOperationLog(LogTypeEnum.系统参数, $"删除系统参数：{k}", fc);
         }
         #endregion
 

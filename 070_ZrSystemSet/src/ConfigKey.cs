@@ -716,5 +716,23 @@ namespace ZrSystemSet
 
         #endregion
 
+        [ConfigKeyAttribute(Tag = "系统", Remark = "单点登录AppID，软件更新获取Token使用，没有配置取机构代码", Default = "")]
+        SSO_appid,
+
+        [ConfigKeyAttribute(Tag = "系统", Remark = "AppID，软件更新获取Token使用，没有配置取机构代码", Default = "")]
+        APPID,
+
+        [ConfigKeyAttribute(Tag = "业务", Remark = "全部检测类别，逗号分隔，选择工程时按类别筛选", Default = "")]
+        DetectTypeAll,
+
+        [ConfigKeyAttribute(Tag = "报告", Remark = "报告二维码标题字体", Default = "")]
+        QRCodeTitleFont,
+
+        [ConfigKeyAttribute(Tag = "业务", Remark = "试验完成后数据是否符合TalmeTor", Default = "否")]
+        IsDataConformTalmeTorAfterTrial,
+
+        [ConfigKeyAttribute(Tag = "系统", Remark = "MTS工程信息接口地址，按工程名称、地点查询工程", Default = "")]
+        MTSReceive,
+
     }
 }

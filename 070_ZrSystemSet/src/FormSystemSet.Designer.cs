@@ -191,7 +191,7 @@ namespace ZrSystemSet
             this.txbKey.Size = new System.Drawing.Size(119, 21);
             this.txbKey.TabIndex = 54;
             this.txbKey.ZrDescription = null;
-            this.txbKey.ZrEnumType = BRARITOR.Model.CommonEnum.EnumFieldType.String;
+            this.txbKey.ZrEnumType = 0;
             this.txbKey.ZrField = null;
             this.txbKey.ZrFieldLength = 0;
             this.txbKey.ZrFormat = null;

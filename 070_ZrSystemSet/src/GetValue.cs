@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using BRARITOR.Runtime;
+using static BRARITOR.Runtime;
 using BRARITOR.SystemExtendFunction;
 
 namespace ZrSystemSet
@@ -51,7 +51,7 @@ namespace ZrSystemSet
         /// <summary>
         /// 全部用的是GetValue的Get方法
         /// </summary>
-        public static string Get(ConfigKey key, string default_value, DataTable dt, string fc)
+        public static string Get(ConfigKey key, string default_value = null, DataTable dt = null, string fc = null)
         {
             return Get(key.ToString(), default_value, dt, fc);
         }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BRARITOR.Runtime;
+using static BRARITOR.Runtime;
 
 namespace ZrSystemSet
 {

@@ -88,7 +88,7 @@ namespace BRARITOR.ReportID
                     // Only marks not bound to an age, or ChiBiao marks for the current age, are
                     // applied. Example: original R1, suffix marks "-1" for age 7d and "-2" for
                     // 28d, now 28d, gives R1-2.
-                    if (!((item.AgeDay == model.NowAgeDay && item.Tag == ReportIDMarksTag.ChiBiao) || !item.IsUsingAgeDay))
+                    if (!((item.AgeDay == model.NowAgeDay && item.Tag == ReportIDMarksTag.AgeDay) || !item.IsUsingAgeDay))
                     {
                         continue;
                     }

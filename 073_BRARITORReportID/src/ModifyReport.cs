@@ -10,7 +10,7 @@ namespace BRARITOR.ReportID
     {
         public Tuple<bool, string> Create(string sampleID, string reportID, string fc)
         {
-            string mark = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.CreateModifyReportIDSuffix, fc: fc);
+            string mark = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.报告编号_修改报告时格式, fc: fc);
             if (string.IsNullOrEmpty(mark)) mark = "@ReportID@-G";
 
             string retu = mark.Replace("@ReportID@", reportID);

@@ -11,7 +11,7 @@ namespace BRARITOR.ReportID
     {
         public Tuple<bool, string> Create(string sampleID, string reportID, string fc)
         {
-            string mark = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.CreateTempReportIDSuffix, fc: fc);
+            string mark = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.临时报告报告编号格式, fc: fc);
             // The default pattern adds "-J" and a running index to the report number.
             if (string.IsNullOrEmpty(mark)) mark = "@ReportID@-J@index@";
 

@@ -86,7 +86,7 @@ namespace ZrCommon
                        EscapeSql(ApplicationData.CurrentUserName), EscapeSql(ApplicationData.MachineInfo), rowid));
             // The log text is already escaped and built into SQL by the log factory, so the outer
             // string.Format gets no arguments.
-            sqls.Add(string.Format(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.帐套号, string.Format("删除帐套号：{0}, RowID：{1}", EscapeSql(abs), rowid), fc)));
+            sqls.Add(string.Format(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.帐套, string.Format("删除帐套号：{0}, RowID：{1}", EscapeSql(abs), rowid), fc)));
 
             // True when the transaction reports more than zero affected rows.
             return SQLObbeVik.ExecuteSqlTran(sqls) > 0;
@@ -109,13 +109,13 @@ namespace ZrCommon
             {
                 sqls.Add(string.Format(@"INSERT INTO T_SYS_AccountNumber(FC,AccountNumber,Abstract,Remark,State)" +
                     @"VALUES('{0}','{1}','{2}','{3}','{4}')", EscapeSql(fc), EscapeSql(an), EscapeSql(abs), EscapeSql(remark), state.ToInt()));
-                sqls.Add(string.Format(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.帐套号, string.Format("新增帐套号：{0}", EscapeSql(abs)), fc)));
+                sqls.Add(string.Format(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.帐套, string.Format("新增帐套号：{0}", EscapeSql(abs)), fc)));
             }
             else
             {
                 sqls.Add(@"UPDATE T_SYS_AccountNumber SET" +
                     string.Format(@" Abstract='{0}',Remark='{1}',State='{2}' WHERE RowID={3}", EscapeSql(abs), EscapeSql(remark), state.ToInt(), rowid));
-                sqls.Add(string.Format(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.帐套号, string.Format("修改帐套号：{0}, RowID：{1}", EscapeSql(abs), rowid), fc)));
+                sqls.Add(string.Format(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.帐套, string.Format("修改帐套号：{0}, RowID：{1}", EscapeSql(abs), rowid), fc)));
             }
 
             // Errors come back as the message text and not as an exception; null means the save
@@ -125,7 +125,7 @@ namespace ZrCommon
                 SQLObbeVik.ExecuteSqlTran(sqls);
                 return null;
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 return ex.Message;
             }

@@ -150,7 +150,7 @@ namespace ZrCommon
             this.rtxbDefaultValue.ZrField = null;
             this.rtxbDefaultValue.ZrFieldLength = 0;
             this.rtxbDefaultValue.ZrFormat = null;
-            this.rtxbDefaultValue.ZrEnumType = ZrControl.ZrFieldTypeEnum.字符型;
+            this.rtxbDefaultValue.ZrEnumType = 0;
             this.rtxbDefaultValue.ZrIsNotNull = false;
             this.rtxbDefaultValue.ZrIsReadOnly = false;
             this.rtxbDefaultValue.ZrTable = null;

@@ -3,7 +3,7 @@ namespace ZrCommon
     /// <summary>
     /// 检测系统与工位间的接口
     /// </summary>
-    public interface IZrInterconnnection
+    public partial interface IZrInterconnnection
     {
         /// <param name="fc">本系统单位的福彩代码</param>
         /// <param name="currentStep">本系统工位名称（英文）</param>
@@ -28,6 +28,7 @@ namespace ZrCommon
         /// <param name="systemRemark">系统处理备注</param>
         /// <param name="nextStep">下一工位名称（英文）</param>
         /// <param name="nextAgeDay">下工位负责的处理时间</param>
+        [System.Obsolete("请调用 GetWriteInterfaceByStep", false)]
         bool WriteInterfaceByStep(string fc, string currentStep, string ageDay, string zrCode, StepGoTypeEnum stepGoType, string sampleID, string trustID, string reportID, string systemRemark = "", string nextStep = "", string nextAgeDay = "");
         /// <summary>
         /// 获得一个写入T_IFC_Interconnection表的sql语句

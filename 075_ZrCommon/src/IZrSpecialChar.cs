@@ -27,14 +27,4 @@ namespace ZrCommon
         /// <param name="ZrCode"></param>
         void FormatText(string SampleId, string FieldName, string ZrCode);
     }
-
-    /// <summary>
-    /// 步骤跳转类型
-    /// </summary>
-    public enum StepGoTypeEnum
-    {
-        下一阶段,
-        停留阶段,
-        上一阶段
-    }
 }

@@ -10,6 +10,9 @@ namespace ZrCommon
         CHECKED,
         SIGNED,
         DOUBLED,
-        RETURN
+        RETURN,
+        下一阶段,
+        停留阶段,
+        上一阶段
     }
 }

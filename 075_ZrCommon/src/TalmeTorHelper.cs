@@ -17,9 +17,9 @@ namespace ZrCommon
         private TalmeTorHelper(string _fc)
         {
             this.fc = _fc;
-            url = string.IsNullOrEmpty(GetValue.Get(ConfigKey.HM_TOKEN_URL, null, null, fc)) ? "http://203.0.113.10:9108" : GetValue.Get(ConfigKey.HM_TOKEN_URL, null, null, fc);
-            token_account = GetValue.Get(ConfigKey.HM_TOKEN_USER, null, null, fc);
-            token_password = GetValue.Get(ConfigKey.HM_TOKEN_PASS, null, null, fc);
+            url = string.IsNullOrEmpty(GetValue.Get(ConfigKey.海迈平台接口地址, null, null, fc)) ? "http://203.0.113.10:9108" : GetValue.Get(ConfigKey.海迈平台接口地址, null, null, fc);
+            token_account = GetValue.Get(ConfigKey.海迈平台接口ApiAccount, null, null, fc);
+            token_password = GetValue.Get(ConfigKey.海迈平台接口ApiPassWord, null, null, fc);
             if (!string.IsNullOrEmpty(token_account) && !string.IsNullOrEmpty(token_password))
             {
                 _tokenInfo = get_token(new tokenFilter() { account = token_account, password = token_password });

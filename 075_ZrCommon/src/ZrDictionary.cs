@@ -6,13 +6,6 @@ using ZrCommon;
 
 namespace ZrCommon
 {
-    public interface IZrDictionary
-    {
-        void SetDefaultValues(string ZrCode, string FieldName, ComboBox cmb, bool clear, string fc);
-
-        Tuple<bool, string> ShowFormToEidt(string ZrCode, string FieldName);
-    }
-
     public class ZrDictionary : IZrDictionary
     {
         private ZrCommon. BllDictionary bllDictionary = new ZrCommon.BllDictionary();

@@ -4,12 +4,12 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using BRARITOR.SystemExtendFunction;
-using BRARITOR.Runtime;
+using static BRARITOR.Runtime;
 using DataBaseRemark.Model;
 
 namespace DataBaseRemark
 {
-    class BllDataBaseRemark
+    public class BllDataBaseRemark
     {
         readonly Dictionary<string, string> _dictXType;
         readonly string _classifyIn;

@@ -176,6 +176,44 @@ namespace Aspose.Cells
         }
 
         /// <summary>
+        /// Removes a column: the cells right of it move one column left, with their styles, and
+        /// merged blocks follow them; a block lying wholly in the column is dropped.
+        /// </summary>
+        public void DeleteColumn(int columnIndex)
+        {
+            for (int r = sheet.FirstRowNum; r <= sheet.LastRowNum; r++)
+            {
+                IRow row = sheet.GetRow(r);
+                if (row == null || row.LastCellNum <= columnIndex) continue;
+                int last = row.LastCellNum - 1;
+                for (int c = columnIndex; c < last; c++)
+                {
+                    ICell from = row.GetCell(c + 1);
+                    ICell to = row.GetCell(c);
+                    if (from == null)
+                    {
+                        if (to != null) row.RemoveCell(to);
+                        continue;
+                    }
+                    if (to == null) to = row.CreateCell(c);
+                    to.CellStyle = from.CellStyle;
+                    new Cell(worksheet, r, c).Value = CellText.Value(from);
+                }
+                ICell end = row.GetCell(last);
+                if (end != null) row.RemoveCell(end);
+            }
+            for (int i = sheet.NumMergedRegions - 1; i >= 0; i--)
+            {
+                CellRangeAddress region = sheet.GetMergedRegion(i);
+                if (region.LastColumn < columnIndex) continue;
+                sheet.RemoveMergedRegion(i);
+                if (region.FirstColumn == columnIndex && region.LastColumn == columnIndex) continue;
+                int first = region.FirstColumn > columnIndex ? region.FirstColumn - 1 : region.FirstColumn;
+                sheet.AddMergedRegion(new CellRangeAddress(region.FirstRow, region.LastRow, first, region.LastColumn - 1));
+            }
+        }
+
+        /// <summary>
         /// Height in points.
         /// </summary>
         public void SetRowHeight(int row, double height)
@@ -185,7 +223,7 @@ namespace Aspose.Cells
         }
     }
 
-    public class Cell
+    public partial class Cell
     {
         private readonly Worksheet worksheet;
         private readonly int row;

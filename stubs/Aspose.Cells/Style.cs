@@ -35,6 +35,12 @@ namespace Aspose.Cells
 
         public TextAlignmentType HorizontalAlignment { get; set; }
 
+        /// <summary>
+        /// Center centres the text vertically; General keeps the source's vertical alignment, or
+        /// Excel's bottom alignment for a new style.
+        /// </summary>
+        public TextAlignmentType VerticalAlignment { get; set; }
+
         public Font Font
         {
             get { return font; }
@@ -58,6 +64,7 @@ namespace Aspose.Cells
             style.ForegroundColor = toColor(cellStyle.FillForegroundColorColor);
             style.IsTextWrapped = cellStyle.WrapText;
             style.HorizontalAlignment = (TextAlignmentType)(int)cellStyle.Alignment;
+            style.VerticalAlignment = cellStyle.VerticalAlignment == NPOI.SS.UserModel.VerticalAlignment.Center ? TextAlignmentType.Center : TextAlignmentType.General;
             style.borders[BorderType.LeftBorder].LineStyle = (CellBorderType)(int)cellStyle.BorderLeft;
             style.borders[BorderType.RightBorder].LineStyle = (CellBorderType)(int)cellStyle.BorderRight;
             style.borders[BorderType.TopBorder].LineStyle = (CellBorderType)(int)cellStyle.BorderTop;
@@ -75,7 +82,7 @@ namespace Aspose.Cells
         internal string Key()
         {
             return string.Join("|", source == null ? -1 : source.Index, Custom, (int)Pattern, ForegroundColor.ToArgb(), IsTextWrapped,
-                (int)HorizontalAlignment, borders.Key(), font.Key());
+                (int)HorizontalAlignment, (int)VerticalAlignment, borders.Key(), font.Key());
         }
 
         internal void ApplyTo(Workbook workbook, ICellStyle cellStyle)
@@ -103,6 +110,8 @@ namespace Aspose.Cells
             }
             cellStyle.WrapText = IsTextWrapped;
             cellStyle.Alignment = (HorizontalAlignment)(int)HorizontalAlignment;
+            if (VerticalAlignment == TextAlignmentType.Center) cellStyle.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Center;
+            else if (source == null || source.VerticalAlignment == NPOI.SS.UserModel.VerticalAlignment.Center) cellStyle.VerticalAlignment = NPOI.SS.UserModel.VerticalAlignment.Bottom;
             cellStyle.BorderLeft = (BorderStyle)(int)borders[BorderType.LeftBorder].LineStyle;
             cellStyle.BorderRight = (BorderStyle)(int)borders[BorderType.RightBorder].LineStyle;
             cellStyle.BorderTop = (BorderStyle)(int)borders[BorderType.TopBorder].LineStyle;

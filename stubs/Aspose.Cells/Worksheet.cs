@@ -48,7 +48,7 @@ namespace Aspose.Cells
         }
     }
 
-    public class Worksheet
+    public partial class Worksheet
     {
         internal readonly Workbook Workbook;
         internal readonly ISheet Sheet;
@@ -109,6 +109,15 @@ namespace Aspose.Cells
             {
                 Sheet.SetColumnWidth(columnIndex, Math.Min(255, longest + 2) * 256);
             }
+        }
+
+        /// <summary>
+        /// Freezes freezedRows rows and freezedColumns columns; row and column are the first row
+        /// and column shown below and right of the split.
+        /// </summary>
+        public void FreezePanes(int row, int column, int freezedRows, int freezedColumns)
+        {
+            Sheet.CreateFreezePane(freezedColumns, freezedRows, column, row);
         }
 
         private bool inWideMerge(int row, int column)

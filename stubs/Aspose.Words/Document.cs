@@ -9,9 +9,18 @@ using Aspose.StandIn;
 
 namespace Aspose.Words
 {
-    public class Document
+    public partial class Document
     {
-        private readonly XWPFDocument document;
+        private XWPFDocument xwpf;
+
+        /// <summary>
+        /// The NPOI document, with any node edits (Nodes.cs) written back first.
+        /// </summary>
+        private XWPFDocument document
+        {
+            get { flushXml(); return xwpf; }
+            set { xwpf = value; }
+        }
 
         /// <summary>
         /// Opens a .docx file. Word 97-2003 (.doc) files cannot be read here.

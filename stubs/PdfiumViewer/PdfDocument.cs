@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
 using PdfSharp.Pdf.IO;
 
@@ -48,6 +49,37 @@ namespace PdfiumViewer
         }
 
         internal bool IsDisposed { get; private set; }
+
+        /// <summary>
+        /// A print document of the pages (all, or the printer settings' FromPage..ToPage); each
+        /// sheet shows the page's outline in its proportions and its number, scaled to the margins
+        /// (ShrinkToMargin) or to the whole sheet (CutMargin).
+        /// </summary>
+        public PrintDocument CreatePrintDocument(PdfPrintMode printMode)
+        {
+            PrintDocument printDocument = new PrintDocument { DocumentName = Path.GetFileName(FileName) };
+            int page = 0;
+            int last = 0;
+            printDocument.BeginPrint += (s, e) =>
+            {
+                PrinterSettings ps = printDocument.PrinterSettings;
+                bool some = ps.PrintRange == PrintRange.SomePages;
+                page = some ? Math.Max(ps.FromPage, 1) - 1 : 0;
+                last = some ? Math.Min(ps.ToPage, PageCount) : PageCount;
+            };
+            printDocument.PrintPage += (s, e) =>
+            {
+                SizeF size = pageSizes[page];
+                Rectangle bounds = printMode == PdfPrintMode.CutMargin ? e.PageBounds : e.MarginBounds;
+                float scale = Math.Min(bounds.Width / size.Width, bounds.Height / size.Height);
+                RectangleF sheet = new RectangleF(bounds.X, bounds.Y, size.Width * scale, size.Height * scale);
+                e.Graphics.DrawRectangle(Pens.Black, sheet.X, sheet.Y, sheet.Width, sheet.Height);
+                e.Graphics.DrawString((page + 1) + " / " + PageCount, SystemFonts.DefaultFont, Brushes.Black, sheet.X + 4, sheet.Y + 4);
+                page++;
+                e.HasMorePages = page < last;
+            };
+            return printDocument;
+        }
 
         public void Dispose()
         {

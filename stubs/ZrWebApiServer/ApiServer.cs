@@ -23,7 +23,7 @@ namespace ZrWebApiServer
     /// HttpListener on 127.0.0.1 answering /Api/Test/Index, /Api/ApiAccount/GetToken and
     /// /Api/ApiDBCURD/*.
     /// </summary>
-    public class ApiServer
+    public partial class ApiServer
     {
         private const int SqlFailed = 420;
         private readonly SqlEngine engine;
@@ -122,7 +122,10 @@ namespace ZrWebApiServer
                     dbRoute(ctx, action);
                     return;
                 }
+                if (serviceRoute(ctx, controller, action)) return;
             }
+            if (fileRoute(ctx, parts)) return;
+            if (platformRoute(ctx, parts)) return;
             reply(ctx, 404, "Not Found", new ZrResponseInfo { Code = 404, Message = "Not Found: " + path });
         }
 
@@ -135,7 +138,8 @@ namespace ZrWebApiServer
         private void getToken(HttpListenerContext ctx)
         {
             var req = ctx.Request;
-            string appId = req.Headers["appID"] ?? req.QueryString["appID"];
+            string appId = req.Headers["appID"];
+            if (string.IsNullOrEmpty(appId)) appId = req.QueryString["appID"];
             if (string.IsNullOrEmpty(appId))
             {
                 reply(ctx, 200, "OK", new ZrResponseInfo { Code = 400, Message = "请求参数不完整或不正确", Data = "appID" });

@@ -1,5 +1,7 @@
 // Stand-in for the application's web service: command line and start-up.
-// mono bin/ZrWebApiServer.exe [--port 5080] [--db path/to.db] [--schema folder]
+// mono bin/ZrWebApiServer.exe [--port 5080] [--db path/to.db] [--schema folder] [--updates folder] [--files folder]
+// --updates: the update packages (versions.json and the zips it names), default Updates/ beside the db;
+// --files: the samples' files (ZRCode/ReportType/*), default Files/ beside the db.
 // A database file that does not exist yet is built from the schema folder's *.sql files
 // (the program's own SQL Server schema, run through the stand-in's rewriting).
 using System;
@@ -16,6 +18,7 @@ namespace ZrWebApiServer
             int port = 5080;
             string db = Path.Combine(baseDir, "ZrWebApiServer.db");
             string schema = Path.Combine(baseDir, "Database");
+            string updates = null, files = null;
             for (int i = 0; i < args.Length; i++)
             {
                 string a = args[i];
@@ -34,6 +37,16 @@ namespace ZrWebApiServer
                     case "--schema":
                         if (next == null) return usage();
                         schema = next;
+                        i++;
+                        break;
+                    case "--updates":
+                        if (next == null) return usage();
+                        updates = next;
+                        i++;
+                        break;
+                    case "--files":
+                        if (next == null) return usage();
+                        files = next;
                         i++;
                         break;
                     case "-h":
@@ -69,6 +82,10 @@ namespace ZrWebApiServer
             }
 
             var server = new ApiServer(engine, port);
+            // The update packages and the samples' files lie beside the database unless given.
+            string dataDir = Path.GetDirectoryName(Path.GetFullPath(db));
+            server.UpdatesFolder = updates ?? Path.Combine(dataDir, "Updates");
+            server.FilesFolder = files ?? Path.Combine(dataDir, "Files");
             server.Start();
             Console.WriteLine("ZrWebApiServer (stand-in) listening on http://127.0.0.1:" + port + "/ with " + Path.GetFullPath(db));
             var stop = new ManualResetEvent(false);
@@ -85,7 +102,7 @@ namespace ZrWebApiServer
 
         private static int usage()
         {
-            Console.Error.WriteLine("usage: mono ZrWebApiServer.exe [--port 5080] [--db path/to.db] [--schema folder]");
+            Console.Error.WriteLine("usage: mono ZrWebApiServer.exe [--port 5080] [--db path/to.db] [--schema folder] [--updates folder] [--files folder]");
             return 1;
         }
     }

@@ -43,7 +43,7 @@ namespace ZrWebApiServer
                 "__xtype(p.type) AS user_type_id, __collength(p.type) AS max_length, 0 AS precision, 0 AS scale, " +
                 "CASE WHEN p.\"notnull\" THEN 0 ELSE 1 END AS is_nullable, " +
                 "(SELECT count(*) FROM sqlite_master t WHERE t.type = 'trigger' AND t.tbl_name = o.name AND t.name = o.name || '__identity_' || p.name) AS is_identity, " +
-                "0 AS is_computed, 0 AS default_object_id, NULL AS collation_name FROM \"__userobjects\" o JOIN pragma_table_info(o.name) p" },
+                "0 AS is_computed, CASE WHEN p.dflt_value IS NULL THEN 0 ELSE o.id * 10000 + p.cid + 1 END AS default_object_id, NULL AS collation_name FROM \"__userobjects\" o JOIN pragma_table_info(o.name) p" },
             new[] { "sys.objects",
                 "SELECT id AS object_id, name, NULL AS principal_id, 1 AS schema_id, 0 AS parent_object_id, xtype AS type, " +
                 "(CASE xtype WHEN 'U' THEN 'USER_TABLE' WHEN 'V' THEN 'VIEW' WHEN 'P' THEN 'SQL_STORED_PROCEDURE' WHEN 'FN' THEN 'SQL_SCALAR_FUNCTION' " +
@@ -57,7 +57,8 @@ namespace ZrWebApiServer
                 "'NONCLUSTERED' AS type_desc, CASE WHEN i.sql LIKE 'CREATE UNIQUE%' THEN 1 ELSE 0 END AS is_unique, 0 AS is_primary_key " +
                 "FROM sqlite_master i JOIN sqlite_master t ON t.type = 'table' AND t.name = i.tbl_name WHERE i.type = 'index' AND i.sql IS NOT NULL" },
             new[] { "sys.default_constraints",
-                "SELECT NULL AS object_id, NULL AS name, NULL AS parent_object_id, NULL AS parent_column_id, NULL AS definition, 'D' AS type WHERE 0" },
+                "SELECT o.id * 10000 + p.cid + 1 AS object_id, __dfname(o.sql, o.name, p.name) COLLATE NOCASE AS name, o.id AS parent_object_id, p.cid + 1 AS parent_column_id, " +
+                "'(' || p.dflt_value || ')' AS definition, 'D' AS type FROM \"__userobjects\" o JOIN pragma_table_info(o.name) p WHERE o.type = 'table' AND p.dflt_value IS NOT NULL" },
             new[] { "sys.extended_properties",
                 "SELECT 1 AS class, (SELECT o.id FROM \"__userobjects\" o WHERE o.name = e.level1name) AS major_id, " +
                 "CASE WHEN e.level2name IS NULL THEN 0 ELSE (SELECT p.cid + 1 FROM \"__userobjects\" o JOIN pragma_table_info(o.name) p " +
@@ -86,7 +87,8 @@ namespace ZrWebApiServer
             using (var cmd = conn.CreateCommand())
             {
                 var sb = new StringBuilder();
-                sb.Append("CREATE TABLE IF NOT EXISTS \"__objects\" (name TEXT COLLATE NOCASE PRIMARY KEY, type TEXT, definition TEXT, created TEXT DEFAULT (getdate()));");
+                // created is declared DATETIME so that sysobjects.crdate reads back as a date.
+                sb.Append("CREATE TABLE IF NOT EXISTS \"__objects\" (name TEXT COLLATE NOCASE PRIMARY KEY, type TEXT, definition TEXT, created DATETIME DEFAULT (getdate()));");
                 sb.Append("CREATE TABLE IF NOT EXISTS \"__extprops\" (name TEXT COLLATE NOCASE, value, level0type TEXT, level0name TEXT, level1type TEXT, level1name TEXT COLLATE NOCASE, level2type TEXT, level2name TEXT COLLATE NOCASE);");
                 foreach (var v in catalogViews.Reverse()) sb.Append("DROP VIEW IF EXISTS " + Tok.QuoteName(v[0]) + ";");
                 foreach (var v in catalogViews) sb.Append("CREATE VIEW " + Tok.QuoteName(v[0]) + " AS " + v[1] + ";");

@@ -517,6 +517,13 @@ namespace ZrWebApiServer
             protected override object Call(object[] a) { return Guid.NewGuid().ToString("D").ToUpperInvariant(); }
         }
 
+        [SqliteFunction(Name = "rand", Arguments = 0, FuncType = FunctionType.Scalar)]
+        public class FRand : ZrFunction
+        {
+            private static readonly Random random = new Random();
+            protected override object Call(object[] a) { lock (random) return random.NextDouble(); }
+        }
+
         [SqliteFunction(Name = "len", Arguments = 1, FuncType = FunctionType.Scalar)]
         public class FLen : ZrFunction
         {
@@ -728,6 +735,21 @@ namespace ZrWebApiServer
         public class FObjType : ZrFunction
         {
             protected override object Call(object[] a) { return isNull(a[0]) ? (object)DBNull.Value : str(a[0]).Trim().ToUpperInvariant(); }
+        }
+
+        /// <summary>
+        /// The name of a column's default for sys.default_constraints: its CONSTRAINT name in the
+        /// table's definition, else DF__table__column (which ALTER TABLE DROP CONSTRAINT takes).
+        /// </summary>
+        [SqliteFunction(Name = "__dfname", Arguments = 3, FuncType = FunctionType.Scalar)]
+        public class FDefaultName : ZrFunction
+        {
+            protected override object Call(object[] a)
+            {
+                var m = System.Text.RegularExpressions.Regex.Match(str(a[0]) ?? "", "\"" + System.Text.RegularExpressions.Regex.Escape(str(a[2])) + "\"\\s[^,]*?CONSTRAINT\\s+\"((?:[^\"]|\"\")+)\"\\s+DEFAULT",
+                    System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                return m.Success ? m.Groups[1].Value.Replace("\"\"", "\"") : "DF__" + str(a[1]) + "__" + str(a[2]);
+            }
         }
 
         [SqliteFunction(Name = "__xtype", Arguments = 1, FuncType = FunctionType.Scalar)]

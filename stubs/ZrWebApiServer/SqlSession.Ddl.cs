@@ -169,7 +169,8 @@ namespace ZrWebApiServer
                 {
                     i++;
                     var d = new List<Node>();
-                    while (i < item.Count && !(item[i].Tok != null && item[i].Tok.Kind == TokKind.Word && columnConstraintWords.Contains(item[i].Tok.Text) && !item[i].Is("NULL")))
+                    // NULL after the default's value is the column's nullability (DEFAULT ((0)) NULL).
+                    while (i < item.Count && !(item[i].Tok != null && item[i].Tok.Kind == TokKind.Word && columnConstraintWords.Contains(item[i].Tok.Text) && (!item[i].Is("NULL") || d.Count > 0)))
                         d.Add(item[i++]);
                     c.Default = d;
                     c.DefaultName = pendingName;
@@ -624,6 +625,26 @@ namespace ZrWebApiServer
         private void dropConstraint(string table, string name, bool ifExists)
         {
             bool found = false;
+            // An unnamed default goes by the name sys.default_constraints gives it: DF__table__column.
+            string dfPrefix = "DF__" + table + "__";
+            if (name.StartsWith(dfPrefix, StringComparison.OrdinalIgnoreCase))
+            {
+                string column = name.Substring(dfPrefix.Length);
+                rebuild(table, elements =>
+                {
+                    for (int k = 0; k < elements.Count; k++)
+                    {
+                        if (isTableConstraint(elements[k]) || !string.Equals(elements[k][0].Name, column, StringComparison.OrdinalIgnoreCase)) continue;
+                        var col = parseColumn(elements[k]);
+                        if (col.Default == null || col.DefaultName != null) continue;
+                        col.Default = null;
+                        elements[k] = TSql.Parse(col.Render());
+                        found = true;
+                    }
+                    return elements;
+                });
+                if (found) return;
+            }
             foreach (DataRow r in queryArgs("SELECT name FROM sqlite_master WHERE type = 'index' AND tbl_name = @p0 AND name = @p1 COLLATE NOCASE", table, table + "." + name).Rows)
             {
                 run("DROP INDEX " + Tok.QuoteName(r[0].ToString()));

@@ -447,6 +447,16 @@ namespace ZrWebApiServer
 
         private static void flush(List<Node> seg, List<Node> r)
         {
+            // A column alias written without AS (SELECT MAX(n)+1 MaxSerialNum) stays outside the call.
+            if (seg.Count > 2 && (seg[seg.Count - 1].IsKind(TokKind.Word) || seg[seg.Count - 1].IsKind(TokKind.Quoted))
+                && (seg[seg.Count - 2].IsGroup || !(isOperator(seg[seg.Count - 2]) || seg[seg.Count - 2].IsKind(TokKind.Dot))))
+            {
+                var alias = seg[seg.Count - 1];
+                seg.RemoveAt(seg.Count - 1);
+                flush(seg, r);
+                r.Add(alias);
+                return;
+            }
             if (seg.Count == 0) return;
             var pieces = new List<List<Node>>();
             var ops = new List<string>();

@@ -76,7 +76,7 @@ namespace BRARITOR.Base.DbPage
         private int getRecordCount(PageInfo pageInfo)
         {
             object obj = Runtime.SQLObbeVik.GetSingle(" SELECT COUNT(*)  FROM " + pageInfo.TableName + " " + pageInfo.Where);
-            return obj == null ? 0 : (int)obj;
+            return obj == null ? 0 : System.Convert.ToInt32(obj);
         }
         /// <summary>
         /// 获取当前页数据

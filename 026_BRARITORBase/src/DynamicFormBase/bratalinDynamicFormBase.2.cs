@@ -1,9 +1,9 @@
 using System.Windows.Forms;
 using System.Drawing;
 
-using Runtime;
+using ZR.Runtime;
 using BRARITOR.Base.DbPage;
-using dbhelp = Runtime.SQLObbeVik;
+using dbhelp = ZR.Runtime.SQLObbeVik;
 
 
 namespace BRARITOR.Base.DynamicFormBase

@@ -5,9 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using Runtime;
+using ZR.Runtime;
 using BRARITOR.Base.DbPage;
-using dbhelp = Runtime.SQLObbeVik;
+using dbhelp = ZR.Runtime.SQLObbeVik;
 using ExpandableGridView;
 using System.Data.SqlTypes;
 

@@ -69,7 +69,7 @@ namespace ObbeVikUpNoMDM
 		/// <returns></returns>
 		public ZrToken GetTokenUsingPost(string appID, string pwd, ref string errorMessage)
 		{
-			string url = Helper.GetUrl(CacheKeyEnum.Api, "ApiAccount", "GetToken", null);
+			string url = Helper.GetUrl(CacheKeyEnum.WebApi, "ApiAccount", "GetToken", null);
 			try
 			{
 				//发起HTTP请求，访问Token接口

@@ -1,6 +1,6 @@
 using System;
 using BRARITOR.SystemExtendFunction;
-using BRARITOR.Runtime;
+using static BRARITOR.Runtime;
 using BRARITOR.Base.ZrLog;
 using ZrApplicationMap;
 using ZrLog;
@@ -86,6 +86,11 @@ namespace ZrLog
         监管整合 = 35,
 
         海迈整合 = 36,
+
+        Level_1 = 37,
+        系统日常操作 = 38,
+        GetSyncObj_SqlLog = 39,
+        Project = 40,
     }
 
     public class ZrLogFactory

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Threading;
-using BRARITOR.Runtime;
+using static BRARITOR.Runtime;
 using BRARITOR.SystemExtendFunction;
 using ZrApplicationMap;
 

@@ -3,7 +3,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Text;
 using System.Collections.Concurrent;
-using BRARITOR.Runtime;
+using static BRARITOR.Runtime;
 using ZrApplicationMap;
 using BRARITOR.SystemExtendFunction;
 using BRARITOR.Base.ZrLog;

@@ -195,7 +195,12 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         审核通过 = 4,
         批准通过 = 5,
         报告退回 = 6,
-        跨龄期退回 = 7
+        跨龄期退回 = 7,
+        ChongGeng审批不成功 = 8,
+        ZuoFeiBaoGao = 9,
+        WeiTuoDanChongGeng = 10,
+        KaoShiChongGeng = 11,
+        BaoGaoChongGeng = 12
     }
 
     /// <summary>
@@ -599,7 +604,8 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         逐个阶段指派,
         组长统一指派,
-        工程指定试验员
+        工程指定试验员,
+        分管领导分配
     }
     /// <summary>
     /// 报告编号生成时机-触发点
@@ -649,7 +655,10 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         委托保存时生成,
         试验通过时生成,
-        校核通过时生成
+        校核通过时生成,
+        AfterAuth,
+        KaoShiKaiShi,
+        RuKu
     }
     /// <summary>
     /// SampleReport = 0 and TrustReport = 1.

@@ -4,7 +4,6 @@ using System.Linq;
 using ZR.Runtime;
 using ZrSystemManage.BLL;
 using ZrSystemManage.Model;
-using ZrSystemManage.StringClass;
 using BRARITOR.SystemExtendFunction;
 
 namespace ZrSystemManage.Helpers

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using ZR.Runtime;
 using ZrSystemManage.BLL;
 using ZrSystemManage.Model;
-using ZrSystemManage.StringClass;
 using BRARITOR.SystemExtendFunction;
 
 namespace ZrSystemManage.Helpers

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZrSystemManage.BLL;
 using ZrSystemManage.Model;
-using ZrSystemManage.StringClass;
 using BRARITOR.SystemExtendFunction;
 
 namespace ZrSystemManage.Helpers

@@ -3,7 +3,6 @@ using BRARITOR.Base.CommonFunctions;
 using ZR.Runtime;
 using BRARITOR.SystemExtendFunction;
 using ZrSystemManage.Model;
-using ZrSystemManage.StringClass;
 
 namespace ZrSystemManage.Helpers
 {

@@ -65,7 +65,7 @@ namespace TalriDex.AfterLogin
             string orderby = SQLObbeVik.GetSingle(sql).ObjectToString();
             if (!string.IsNullOrEmpty(orderby))
             {
-                ZrLog4Net.File.WriteLine($"{model.Name} 菜单已存在", GetType(), ZrLog4Net.Level.INFO);
+                ZrLog4Net.File.WriteLine($"{model.Name} 菜单已存在", GetType(), ZrLog4Net.Level.Info);
                 return;
             }
 
@@ -82,7 +82,7 @@ namespace TalriDex.AfterLogin
 
                 if (string.IsNullOrEmpty(parentMenuCode))
                 {
-                    File.WriteLine($"{(this as IUpAfterLogin).Name}，找不到上级菜单", GetType(), ZrLog4Net.Level.INFO);
+                    File.WriteLine($"{(this as IUpAfterLogin).Name}，找不到上级菜单", GetType(), ZrLog4Net.Level.Info);
                     return;
                 }
             }
@@ -99,9 +99,9 @@ namespace TalriDex.AfterLogin
 
             sql = $"INSERT INTO T_SYS_Menu (IsDel,MenuCode,MenuName,FrmName,FrmNameSapce,DllName,ParentMenuCode,MenuParamter,OrderId,Status,FC,MenuButton) " +
                        $"VALUES ('0','{code}', '{model.Name}', '{model.FormName}', '{model.NameSpace}','{model.DllName}', '{parentMenuCode}', '{model.CallParams}','{order}', '1','{ZrApplicationMap.ApplicationData.FC1}','{model.MenuButton}')";
-            File.WriteLine(sql, GetType(), ZrLog4Net.Level.INFO);
+            File.WriteLine(sql, GetType(), ZrLog4Net.Level.Info);
                 SQLObbeVik.ExecuteSql(sql);
-            ZrLog4Net.File.WriteLine((this as IUpAfterLogin).Name, GetType(), ZrLog4Net.Level.INFO);
+            ZrLog4Net.File.WriteLine((this as IUpAfterLogin).Name, GetType(), ZrLog4Net.Level.Info);
         }
 
         /// <summary>

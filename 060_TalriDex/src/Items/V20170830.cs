@@ -10,12 +10,12 @@ namespace TalriDex.Items
     class V20170830 : UpBase, IUp
     {
         /// <summary>
-        /// The entries are ALTER statements, yet the tuple is tagged Classify.File.
+        /// The entries are ALTER statements, run as SQL text (Classify.Code).
         /// </summary>
         Tuple<Classify, List<string>> IUp.GetScript()
         {
             return new Tuple<Classify, List<string>>(
-                 Classify.File,
+                 Classify.Code,
                  new List<string>()
                  {
                     @"alter table T_SYS_Project add  监理单位 nvarchar(200)",                  

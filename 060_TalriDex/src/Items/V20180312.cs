@@ -9,10 +9,10 @@ namespace TalriDex.Items
     /// </summary>
     class V20180312 : UpBase, IUp
     {
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // Running this twice fails because CREATE TABLE has no existence check.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { @"CREATE TABLE [dbo].[T_CM_TrustInfoFromExcelSetting](
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { @"CREATE TABLE [dbo].[T_CM_TrustInfoFromExcelSetting](
 	                [RowID] [int] PRIMARY KEY NOT NULL IDENTITY(1,1),
 	                [ControlName] [varchar](100) NULL,
 	                [CellName] [varchar](10) NULL,

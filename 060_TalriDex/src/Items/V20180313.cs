@@ -12,10 +12,10 @@ namespace TalriDex.Items
         /// Adds a nullable bit column; rows that already exist get NULL, because no default is
         /// given.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // Re-running fails once the column exists.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { @"ALTER TABLE T_CK_CheckClass ADD IsComponentPosition bit;" });
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { @"ALTER TABLE T_CK_CheckClass ADD IsComponentPosition bit;" });
 
 
             return tl;

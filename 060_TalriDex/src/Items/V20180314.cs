@@ -12,11 +12,11 @@ namespace TalriDex.Items
         /// Creates the report hand-over table. Columns named in Chinese must be quoted exactly as
         /// written by any query that uses them.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // IsReceived and IsDel default to 0; the hand-over time defaults to the insert time.
             // The signature is stored as an image blob.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { @"CREATE TABLE [dbo].[T_CK_ReportReceived](
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { @"CREATE TABLE [dbo].[T_CK_ReportReceived](
 	            [RowID] [int] PRIMARY KEY NOT NULL IDENTITY(1,1) ,
 	            [ZrCode] [varchar](100) NULL,
 	            [SampleID] [varchar](100) NULL,

@@ -12,11 +12,11 @@ namespace TalriDex.Items
         /// Inserts the first step only when it is missing, then sets a fixed order of 1 to 7 for
         /// the known step types.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // The UPDATEs match on StepType text, so rows whose type differs are left untouched. A
             // missing type updates zero rows and raises no error.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() 
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() 
             { 
                 @"IF NOT EXISTS(SELECT * FROM T_CM_CheckStepSet WHERE StepType='暂存') INSERT INTO [T_CM_CheckStepSet] ([StepType], [Status], [StepOrder]) VALUES ('暂存', '1', '1');",
                 @"UPDATE [T_CM_CheckStepSet] SET [StepOrder]='2' WHERE [StepType]='收样确认';",

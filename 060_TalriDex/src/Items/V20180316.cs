@@ -12,10 +12,10 @@ namespace TalriDex.Items
         /// Creates the upload table. It has no primary key and no defaults; UploadTime and
         /// UploadStatus are NULL unless the caller sets them.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // UploadStatus is tinyint, so it holds 0 to 255. FileName is capped at 50 characters.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { @"CREATE TABLE [dbo].[T_RP_UploadFile](
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { @"CREATE TABLE [dbo].[T_RP_UploadFile](
 	                [RowID] [int] IDENTITY(1,1) NOT NULL,
 	                [ZrCode] [varchar](50) NULL,
 	                [SampleID] [varchar](50) NULL,

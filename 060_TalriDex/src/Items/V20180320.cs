@@ -12,10 +12,10 @@ namespace TalriDex.Items
         /// The column is added with a default, and the UPDATE then sets 0 on rows that existed
         /// before.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // The UPDATE must run after the ALTER, because it refers to the new column.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() 
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() 
             { 
                 @"ALTER TABLE T_CK_CheckClass ADD IsAssignAuditPerson bit default(0);",
                  @"ALTER TABLE T_CK_CheckClass ADD MoreAgeDayReportIDSuffix varchar(20);",

@@ -11,9 +11,9 @@ namespace TalriDex.Items
         /// <summary>
         /// Adds a nullable column; the step fails if the column already exists.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() 
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() 
             { 
                 @"ALTER TABLE T_CK_CheckCommonInfo ADD OriginalReportID varchar(50);"
             });

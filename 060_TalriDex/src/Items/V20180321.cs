@@ -12,11 +12,11 @@ namespace TalriDex.Items
         /// Adds the recipient, phone, address, postcode and remark columns to the hand-over table
         /// created earlier.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // This step depends on T_CK_ReportReceived existing, so it must run after the step
             // that creates it.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                 @"alter table dbo.T_CK_ReportReceived add 收件单位 varchar(300);",
                 @"alter table dbo.T_CK_ReportReceived add 收件人 varchar(60);",
                 @"alter table dbo.T_CK_ReportReceived add 收件电话 varchar(60);",

@@ -12,10 +12,10 @@ namespace TalriDex.Items
         /// Creates the operation log table. SampleID is capped at 10 characters here; a later step
         /// widens it to 50.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // UserName holds 10 characters and IP holds 20, which is enough for dotted IPv4 text.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { 
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { 
                 @"CREATE TABLE [dbo].[T_Log_ReportBack_InReport](
 	                [RowID] [int] PRIMARY KEY NOT NULL IDENTITY(1,1),
 	                [CreateDateTime] [datetime] DEFAULT getdate(),

@@ -11,10 +11,10 @@ namespace TalriDex.Items
         /// <summary>
         /// Adds Tag, then sets every existing task to the same tag value.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // Without the UPDATE, rows that existed before would keep a NULL Tag.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                 @"ALTER TABLE T_CK_TaskList ADD Tag nvarchar(10);",
                 @"UPDATE T_CK_TaskList SET Tag='试验';" });
 

@@ -12,9 +12,9 @@ namespace TalriDex.Items
         /// Adds AgeDay to the task list. A later step drops and recreates this table, then adds
         /// AgeDay again.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                 @"ALTER TABLE T_CK_TaskList ADD AgeDay varchar(10);" });
 
 

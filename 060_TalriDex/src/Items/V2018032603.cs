@@ -11,9 +11,9 @@ namespace TalriDex.Items
         /// <summary>
         /// Adds the hand-over method and the client unit columns; each holds 60 characters.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                 @"ALTER TABLE T_CK_ReportReceived ADD 报告交接方式 varchar(60);",
                  @"ALTER TABLE T_CK_ReportReceived ADD 委托单位 varchar(60);"});
 

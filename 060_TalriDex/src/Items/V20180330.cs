@@ -12,9 +12,9 @@ namespace TalriDex.Items
         /// Walks every user table in name order. It adds FC as varchar(100) only where no FC column
         /// exists, so re-running skips tables already done.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
 
                 @"DECLARE @tableName VARCHAR(50)
                     DECLARE @number int

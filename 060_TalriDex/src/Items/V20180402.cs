@@ -9,9 +9,9 @@ namespace TalriDex.Items
     /// </summary>
     class V20180402 : UpBase, IUp
     {
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                 @"alter table dbo.T_CK_WorkingHours alter column WorkingHours decimal(8,2);" });
 
             return tl;

@@ -11,9 +11,9 @@ namespace TalriDex.Items
         /// <summary>
         /// Adds a single column to hold the other person's ID. The step has no existence check.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                 @"alter table dbo.T_CK_CheckFlowInfo add  CheckOtherPersonID varchar(100);" });
 
             return tl;

@@ -11,9 +11,9 @@ namespace TalriDex.Items
         /// <summary>
         /// The helper builds the add-column SQL. Both new columns are nullable and have no default.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                  base.getSql_AddColumn("T_CK_ReportPrint", "PrintDate", "datetime", true, null),
                 base.getSql_AddColumn("T_CK_ReportPrint", "TrustID", "varchar(50)", true, null)});
 

@@ -11,11 +11,11 @@ namespace TalriDex.Items
         /// <summary>
         /// Adds one other-person column for each age: 1, 2, 3, 7, 28, 56 and 90 days.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // The column suffixes must match the age values that the calling code uses when it
             // builds the column name.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                 @"alter table dbo.T_CK_CheckFlowInfo  add CheckOtherPersonID1d varchar(100);",
                 @"alter table dbo.T_CK_CheckFlowInfo  add CheckOtherPersonID2d varchar(100);",
                 @"alter table dbo.T_CK_CheckFlowInfo  add CheckOtherPersonID3d varchar(100);",

@@ -12,9 +12,9 @@ namespace TalriDex.Items
         /// Drops the task list table, and all its rows, only if it exists; the next step recreates
         /// it.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
 
                 @"IF(object_id('T_CK_TaskList','U') IS NOT NULL)  DROP TABLE T_CK_TaskList"
 

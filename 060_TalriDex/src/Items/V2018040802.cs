@@ -12,9 +12,9 @@ namespace TalriDex.Items
         /// Recreates the task list with every column added so far, so databases that dropped the
         /// table come out the same.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
 
                  @"IF(object_id('T_CK_TaskList','U') IS NULL)  CREATE TABLE [dbo].[T_CK_TaskList](
 	                [RowID] [int] PRIMARY KEY NOT NULL IDENTITY(1,1),

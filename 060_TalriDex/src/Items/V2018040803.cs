@@ -11,9 +11,9 @@ namespace TalriDex.Items
         /// <summary>
         /// Adds the item test hours column as decimal(8,2), matching WorkingHours.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
 
                 @"alter table dbo.T_CK_CheckItem add CheckItemHours decimal(8, 2);" });
 

@@ -11,9 +11,9 @@ namespace TalriDex.Items
         /// <summary>
         /// Adds AgeDay again. This fails if the table already has that column.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
 
                 @"alter table T_CK_TaskList add AgeDay varchar(10);" });
 

@@ -12,10 +12,10 @@ namespace TalriDex.Items
         /// Creates the confirmation table. isConfirm and IsDel default to 0, and CreateTime
         /// defaults to the insert time.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // Here FC is nvarchar, unlike the varchar FC used elsewhere.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { @"CREATE TABLE [dbo].[T_CK_TrustConfirm](
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { @"CREATE TABLE [dbo].[T_CK_TrustConfirm](
 	            [RowID] [int] PRIMARY KEY NOT NULL IDENTITY(1,1) ,
 	            [ZrCode] [varchar](100) NULL,
 	            [SampleID] [varchar](100) NULL,

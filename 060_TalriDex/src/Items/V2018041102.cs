@@ -8,7 +8,7 @@ namespace TalriDex.Items
     /// </summary>
     class V2018041102 : UpBase, IUp
     {
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // The caller must accept a null result.
             return null;

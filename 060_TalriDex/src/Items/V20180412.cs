@@ -12,11 +12,11 @@ namespace TalriDex.Items
         /// Adds a soft-delete flag to eight tables. After each ALTER, an UPDATE sets 0 on existing
         /// rows, because the default fills only new inserts.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // Each UPDATE must follow its own ALTER. A table that already has IsDel makes its
             // ALTER fail.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { @"ALTER TABLE T_CM_AutoCheckClassTaskFieldSet ADD IsDel bit Default(0);",
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { @"ALTER TABLE T_CM_AutoCheckClassTaskFieldSet ADD IsDel bit Default(0);",
              @"UPDATE T_CM_AutoCheckClassTaskFieldSet SET IsDel=0;",
                 @"ALTER TABLE T_CM_AutoCheckClassSet ADD IsDel bit Default(0);",
                 @"UPDATE T_CM_AutoCheckClassSet SET IsDel=0;",

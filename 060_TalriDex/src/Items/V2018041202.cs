@@ -12,9 +12,9 @@ namespace TalriDex.Items
         /// Finds an index on T_RP_ReportModel by matching index_id to the column_id of ModelID,
         /// then drops it as a constraint if a name was found.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { 
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { 
             @"DECLARE @tableName varchar(50)
                     DECLARE @columnName varchar(50)
                     DECLARE @constraintName varchar(50)

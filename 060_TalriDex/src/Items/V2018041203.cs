@@ -12,10 +12,10 @@ namespace TalriDex.Items
         /// Adds named default constraints of 0 for IsDel on eight tables. Each one fails if the
         /// column already has a default.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // These defaults apply only to future inserts; existing NULLs are left as they are.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { 
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() { 
              @"ALTER TABLE T_CK_CheckItem ADD CONSTRAINT bratalin_T_CK_CheckItem_IsDel DEFAULT (0) FOR IsDel",
 @"ALTER TABLE T_RP_ReportDataModel ADD CONSTRAINT bratalin_T_RP_ReportDataModel_IsDel DEFAULT (0) FOR IsDel",
 @"ALTER TABLE T_RP_ReportModel ADD CONSTRAINT bratalin_T_RP_ReportModel_IsDel DEFAULT (0) FOR IsDel",

@@ -11,9 +11,9 @@ namespace TalriDex.Items
         /// <summary>
         /// Adds ZRCode to the step settings and marks every existing step as 'All'.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
             @"ALTER TABLE T_CM_CheckStepSet ADD ZRCode varchar(20);",
                 @"UPDATE T_CM_CheckStepSet SET ZRCode='All';"
             });

@@ -12,10 +12,10 @@ namespace TalriDex.Items
         /// Adds the soft-delete flag, the created time and ZRCode to the next-step table, then
         /// fills existing rows.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // The UPDATEs must run after the ALTERs that add the columns they set.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                  @"ALTER TABLE T_CM_CheckFlowNextStep ADD IsDel bit Default(0);",
                 @"ALTER TABLE T_CM_CheckFlowNextStep ADD CreateDateTime datetime Default(getdate());",
                 @"ALTER TABLE T_CM_CheckFlowNextStep ADD ZRCode varchar(20) NULL;",

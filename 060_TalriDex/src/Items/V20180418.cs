@@ -8,9 +8,9 @@ namespace TalriDex.Items
     /// </summary>
     class V20180418 : UpBase, IUp
     {
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
             @"alter table T_Log_ReportBack_InReport alter column SampleID varchar(50);"
             });
 

@@ -11,9 +11,9 @@ namespace TalriDex.Items
         /// <summary>
         /// Adds the soft-delete flag to machine info, then sets 0 on existing rows.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
             @"ALTER TABLE T_CK_CheckMachineInfo ADD IsDel bit Default(0);",
             @"UPDATE T_CK_CheckMachineInfo SET IsDel=0;"
             });

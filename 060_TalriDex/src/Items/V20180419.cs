@@ -12,9 +12,9 @@ namespace TalriDex.Items
         /// Creates the picture storage table. IsDel has no default, so inserts that leave it out
         /// store NULL.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
              @"CREATE TABLE [dbo].[T_SYS_SystemConfigPic](
 	                [RowID] [int] PRIMARY KEY IDENTITY(1,1) NOT NULL,
 	                [ConfigKey] [varchar](50) NULL,

@@ -11,9 +11,9 @@ namespace TalriDex.Items
         /// <summary>
         /// Adds a nullable char(36) GUID column to the query list and query set tables.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
             base. getSql_AddColumn("T_CM_QuerySampleList","QueryGuid","char(36)", true),
             base. getSql_AddColumn("T_CM_QuerySampleSet","QueryGuid","char(36)", true)
 

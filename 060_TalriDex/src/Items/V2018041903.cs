@@ -12,9 +12,9 @@ namespace TalriDex.Items
         /// Gives every list row a new GUID, including rows that already have one; lowercase text
         /// fits char(36).
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                 @"UPDATE T_CM_QuerySampleList SET QueryGuid=LOWER(NEWID())"
             });
 

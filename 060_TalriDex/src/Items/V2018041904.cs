@@ -12,9 +12,9 @@ namespace TalriDex.Items
         /// Copies the parent GUID to each child row through the old integer link, and only where
         /// the GUID is still NULL.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                 @"UPDATE T_CM_QuerySampleSet SET QueryGuid=(SELECT QueryGuid FROM T_CM_QuerySampleList WHERE T_CM_QuerySampleSet.QuerySampleID=T_CM_QuerySampleList.RowID) WHERE QueryGuid IS NULL;"
             });
 

@@ -11,9 +11,9 @@ namespace TalriDex.Items
         /// <summary>
         /// Drops the old link column. This must run only after the GUID copy in the previous step.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                 @"ALTER TABLE T_CM_QuerySampleSet DROP COLUMN QuerySampleID"
             });
 

@@ -12,10 +12,10 @@ namespace TalriDex.Items
         /// Adds done and cancel columns to the task list. IsCancelled is NOT NULL with default 0,
         /// so existing rows get 0.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
             // User names are capped at 5 characters, matching the task list columns.
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
 
                 base. getSql_AddColumn("T_CK_TaskList","DoneDate","datetime", true),
                  base. getSql_AddColumn("T_CK_TaskList","DoneUserCode","varchar(20)", true),

@@ -12,9 +12,9 @@ namespace TalriDex.Items
         /// Adds the cancel time and the cancelling user columns to the task list. All of them are
         /// nullable.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
 
                 base. getSql_AddColumn("T_CK_TaskList","CancelledDate","datetime", true),
                  base. getSql_AddColumn("T_CK_TaskList","CancelledUserCode","varchar(20)", true),

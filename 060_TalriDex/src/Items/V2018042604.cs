@@ -11,9 +11,9 @@ namespace TalriDex.Items
         /// <summary>
         /// Gives every project a new lowercase GUID and overwrites any value already there.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                  @"UPDATE T_SYS_Project SET ProjectGuid=LOWER(NEWID())"
             });
 

@@ -12,9 +12,9 @@ namespace TalriDex.Items
         /// Links each check row to its project GUID through ProjectRowID, and only where the GUID
         /// is NULL. Rows with no matching project stay NULL.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                  @"UPDATE T_CK_CheckCommonInfo SET ProjectGuid=(SELECT ProjectGuid FROM T_SYS_Project WHERE T_SYS_Project.RowID=T_CK_CheckCommonInfo.ProjectRowID) WHERE ProjectGuid IS NULL;"
             });
 

@@ -11,9 +11,9 @@ namespace TalriDex.Items
         /// <summary>
         /// Drops ProjectRowID. This must run after the GUID copy, which reads that column.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                 getSql_DropColumn("T_CK_CheckCommonInfo","ProjectRowID")
             });
 

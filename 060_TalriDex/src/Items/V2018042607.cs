@@ -11,9 +11,9 @@ namespace TalriDex.Items
         /// <summary>
         /// Adds a nullable sample ID column to the report data table.
         /// </summary>
-        Tuple<Items.Classify, List<string>> IUp.GetScript()
+        Tuple<Classify, List<string>> IUp.GetScript()
         {
-            Tuple<Items.Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
+            Tuple<Classify, List<string>> tl = new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                 base. getSql_AddColumn("T_RP_TrustReportData","SampleID","varchar(100)", true)                
             });
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ZrBaseUp;
+using TalriDex;
 
 namespace TalriDex._2018
 {

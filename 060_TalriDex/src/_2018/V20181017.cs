@@ -15,9 +15,9 @@ namespace TalriDex._2018
         /// <summary>
         /// Returns the scripts tagged Code; list order is the order they appear to the caller.
         /// </summary>
-        public Tuple<DataBaseUp.Classify, List<string>> GetScript()
+        public Tuple<Classify, List<string>> GetScript()
         {
-            return new Tuple<DataBaseUp.Classify, List<string>>(DataBaseUp.Classify.Code, new List<string>
+            return new Tuple<Classify, List<string>>(Classify.Code, new List<string>
             {
                  getSql_AlterColumn("T_CK_CheckFlowInfo", "EquipmentInfo", "nvarchar(1000)"),
                  getSql_AddColumn("T_CK_CheckMachineInfo","MachineID7","int"),

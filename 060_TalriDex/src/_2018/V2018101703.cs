@@ -6,9 +6,9 @@ namespace TalriDex._2018
 {
     class V2018101703 : UpBase,IUp, IBaseUp
     {
-        public Tuple<DataBaseUp.Classify, List<string>> GetScript()
+        public Tuple<Classify, List<string>> GetScript()
         {
-            return new Tuple<DataBaseUp.Classify, List<string>>(DataBaseUp.Classify.Code, new List<string>
+            return new Tuple<Classify, List<string>>(Classify.Code, new List<string>
             {
                  @"CREATE TABLE [dbo].[T_Log_ReportFileUpload] (
                 [RowID] int NOT NULL PRIMARY KEY IDENTITY(1,1) ,

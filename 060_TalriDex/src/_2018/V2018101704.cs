@@ -6,13 +6,13 @@ namespace TalriDex._2018
 {
     class V2018101704 : UpBase,IUp, IBaseUp
     {
-        public Tuple<DataBaseUp.Classify, List<string>> GetScript()
+        public Tuple<Classify, List<string>> GetScript()
         {
             // Each check item on these tables gets four text columns. The requirement and
             // representative value are nvarchar(30), while the conclusion and verdict are
             // nvarchar(10). The Chinese column names are used as they stand, so queries must
             // bracket-quote them exactly as written.
-            return new Tuple<DataBaseUp.Classify, List<string>>(DataBaseUp.Classify.Code, new List<string>
+            return new Tuple<Classify, List<string>>(Classify.Code, new List<string>
             {
                  getSql_AddColumn("T_CHK_Stone","氯离子_指标要求","nvarchar(30)"),
                  getSql_AddColumn("T_CHK_Stone","氯离子_代表值","nvarchar(30)"),

@@ -6,9 +6,9 @@ namespace TalriDex._2018
 {
     class V20181018 : UpBase,IUp, IBaseUp
     {
-        public Tuple<DataBaseUp.Classify, List<string>> GetScript()
+        public Tuple<Classify, List<string>> GetScript()
         {
-            return new Tuple<DataBaseUp.Classify, List<string>>(DataBaseUp.Classify.Code, new List<string>
+            return new Tuple<Classify, List<string>>(Classify.Code, new List<string>
             {//T_CHK_SoilTestHD 环刀法试验记录
                  getSql_AddColumn("T_CHK_SoilTestHD","取样深度1","nvarchar(30)"),
                  getSql_AddColumn("T_CHK_SoilTestHD","取样深度2","nvarchar(30)"),

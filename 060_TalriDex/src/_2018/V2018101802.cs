@@ -6,11 +6,11 @@ namespace TalriDex._2018
 {
     class V2018101802 : UpBase,IUp, IBaseUp
     {
-        public Tuple<DataBaseUp.Classify, List<string>> GetScript()
+        public Tuple<Classify, List<string>> GetScript()
         {
             // The same four-column pattern as the other check items: requirement, representative
             // value, conclusion and verdict, with nvarchar(30) and nvarchar(10) lengths.
-            return new Tuple<DataBaseUp.Classify, List<string>>(DataBaseUp.Classify.Code, new List<string>
+            return new Tuple<Classify, List<string>>(Classify.Code, new List<string>
             {
                  getSql_AddColumn("T_CHK_SlurryRate","稠度损失率_指标要求","nvarchar(30)"),
                  getSql_AddColumn("T_CHK_SlurryRate","稠度损失率_代表值","nvarchar(30)"),

@@ -6,11 +6,11 @@ namespace TalriDex._2018
 {
     class V2018101803 : UpBase,IUp, IBaseUp
     {
-        public Tuple<DataBaseUp.Classify, List<string>> GetScript()
+        public Tuple<Classify, List<string>> GetScript()
         {
             // Another four-column check item, here on T_CHK_OutDase, which an earlier step also
             // extended with a production-date column.
-            return new Tuple<DataBaseUp.Classify, List<string>>(DataBaseUp.Classify.Code, new List<string>
+            return new Tuple<Classify, List<string>>(Classify.Code, new List<string>
             {
                  getSql_AddColumn("T_CHK_OutDase","水泥净浆流动度_指标要求","nvarchar(30)"),
                  getSql_AddColumn("T_CHK_OutDase","水泥净浆流动度_代表值","nvarchar(30)"),

@@ -6,11 +6,11 @@ namespace TalriDex._2018
 {
     class V20181019 : UpBase,IUp, IBaseUp
     {
-        public Tuple<DataBaseUp.Classify, List<string>> GetScript()
+        public Tuple<Classify, List<string>> GetScript()
         {
             // A further four-column check item on T_CHK_Stone, following the same layout as the
             // chloride-ion columns added in another step.
-            return new Tuple<DataBaseUp.Classify, List<string>>(DataBaseUp.Classify.Code, new List<string>
+            return new Tuple<Classify, List<string>>(Classify.Code, new List<string>
             {
                  getSql_AddColumn("T_CHK_Stone","硫化物及硫酸盐含量_指标要求","nvarchar(30)"),
                  getSql_AddColumn("T_CHK_Stone","硫化物及硫酸盐含量_代表值","nvarchar(30)"),

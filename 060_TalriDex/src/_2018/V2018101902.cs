@@ -6,11 +6,11 @@ namespace TalriDex._2018
 {
     class V2018101902 : UpBase,IUp, IBaseUp
     {
-        public Tuple<DataBaseUp.Classify, List<string>> GetScript()
+        public Tuple<Classify, List<string>> GetScript()
         {
             // Adds another four-column check item to T_CHK_Stone with the usual requirement,
             // value, conclusion and verdict lengths.
-            return new Tuple<DataBaseUp.Classify, List<string>>(DataBaseUp.Classify.Code, new List<string>
+            return new Tuple<Classify, List<string>>(Classify.Code, new List<string>
             {
                  getSql_AddColumn("T_CHK_Stone","合成级配_指标要求","nvarchar(30)"),
                  getSql_AddColumn("T_CHK_Stone","合成级配_代表值","nvarchar(30)"),

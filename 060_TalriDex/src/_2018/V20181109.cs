@@ -7,9 +7,9 @@ namespace TalriDex._2018
 {
     class V20181109 : UpBase,IUp, IBaseUp
     {
-        public Tuple<DataBaseUp.Classify, List<string>> GetScript()
+        public Tuple<Classify, List<string>> GetScript()
         {
-            return new Tuple<DataBaseUp.Classify, List<string>>(DataBaseUp.Classify.Code, new List<string>
+            return new Tuple<Classify, List<string>>(Classify.Code, new List<string>
             {
                  @"if not exists (select * from sysobjects where id = OBJECT_ID('[T_CK_EntryErrorInfo]') and OBJECTPROPERTY(id, 'IsUserTable') = 1)
                       CREATE TABLE [dbo].[T_CK_EntryErrorInfo](

@@ -5,7 +5,7 @@ namespace TalriDex._2018
 {
     class V20181129 : UpBase, IUp, IBaseUp
     {
-        public Tuple<DataBaseUp.Classify, List<string>> GetScript()
+        public Tuple<Classify, List<string>> GetScript()
         {
             // The string defaults use "" so existing rows get empty text rather than NULL. The
             // amount, count and status columns default to 0. The close-order, parent-project and
@@ -44,7 +44,7 @@ namespace TalriDex._2018
                 getSql_AddColumn("T_WT_UserInfo","Email","varchar(128)",true,""),
                 getSql_AddColumn("T_WT_UserInfo","Openid","varchar(128)",true,""),
             };
-			return new Tuple<DataBaseUp.Classify, List<string>>(DataBaseUp.Classify.Code, new List<string>(sqlList));
+			return new Tuple<Classify, List<string>>(Classify.Code, new List<string>(sqlList));
 
 		}
 	}

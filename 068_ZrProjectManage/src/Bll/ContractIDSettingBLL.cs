@@ -241,15 +241,15 @@ namespace ZrProjectManage.Bll
             // Year mode counts within the calendar year and month mode within the calendar month.
             // Any mode without a branch here adds no date filter, so numbering runs across all of
             // the branch's contracts.
-            if (serialModal == SerialModal.年度维持)
+            if (serialModal == SerialModal.逐年流水)
             {
                 dateTimeWhere = string.Format(" AND CreateDateTime>='{0}' AND CreateDateTime<'{1}'", new DateTime(dt.Year, 1, 1).ToZrDateTimeAndSecond(), new DateTime(dt.Year + 1, 1, 1).ToZrDateTimeAndSecond());
             }
-            else if (serialModal == SerialModal.月度维持)
+            else if (serialModal == SerialModal.逐月流水)
             {
                 dateTimeWhere = string.Format(" AND CreateDateTime>='{0}' AND CreateDateTime<'{1}'", new DateTime(dt.Year, dt.Month, 1).ToZrDateTimeAndSecond(), new DateTime(dt.Year, dt.Month, 1).AddMonths(1).ToZrDateTimeAndSecond());
             }
-            else if (serialModal == SerialModal.日重置)
+            else if (serialModal == SerialModal.逐日流水)
             {
                 dateTimeWhere = string.Format(" AND CreateDateTime>='{0}' AND CreateDateTime<'{1}'", new DateTime(dt.Year, dt.Month, dt.Day).ToZrDateTimeAndSecond(), dt.AddDays(1).ToZrDateTimeAndSecond());
             }

@@ -19,9 +19,9 @@ namespace ZrProjectManage.Bll
         {
             fc = _fc;
             // Uses a built-in default host when the branch has no address configured.
-            url = string.IsNullOrEmpty(Get(ConfigKey.Load智卧地址, null, null, fc)) ? "http://203.0.113.10:8090" : Get(ConfigKey.Load智卧地址, null, null, fc);
-            token_account = Get(ConfigKey.Load智卧账号, null, null, fc);
-            token_password = Get(ConfigKey.Load智卧密钥, null, null, fc);
+            url = string.IsNullOrEmpty(Get(ConfigKey.智握平台接口地址, null, null, fc)) ? "http://203.0.113.10:8090" : Get(ConfigKey.智握平台接口地址, null, null, fc);
+            token_account = Get(ConfigKey.智握平台接口ApiAccount, null, null, fc);
+            token_password = Get(ConfigKey.智握平台接口ApiPassWord, null, null, fc);
             // A token is fetched only when both account and key are configured. Otherwise
             // _tokenInfoData stays null and get_projectPageList returns null.
             if (!string.IsNullOrEmpty(token_account) && !string.IsNullOrEmpty(token_password))

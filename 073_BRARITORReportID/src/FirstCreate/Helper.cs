@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Model;
 using BRARITOR.Sample.Extend;
 using BRARITOR.SystemExtendFunction;
@@ -109,7 +110,7 @@ namespace BRARITOR.ReportID.FirstCreate
                     return;
                 }
                 string msg = $"试验通过生成报告编号，中润编码：{_ski.ZRCode}，委托编号：{_ski.TrustID}，样品编号：{_ski.SampleID}，报告编号：{idInfo.Id}。";
-                ZrLogFactory.SaveOperationLog(LogTypeEnum.生成报告编号, msg, fc);
+                ZrLogFactory.SaveOperationLog(LogTypeEnum.报告编号, msg, fc);
                 result.ReportID = idInfo.Id;
                 result.ReportIDSerialNum = idInfo.SerialNum;
                 result.ShareSerialConfigIdReportID = idInfo.ShareSerialConfigId; //随着此编号清零的编号码
@@ -122,14 +123,14 @@ namespace BRARITOR.ReportID.FirstCreate
 
                 // The record number is made from the report number, so this step must follow the
                 // report step.
-                var idInfo = _iZrSerialNumber.GetNextRecordID(_ski.SampleID, result.ReportID, bratalinEnum.WhenRecordIDCreateAction.试验通过);
+                var idInfo = _iZrSerialNumber.GetNextRecordID(_ski.SampleID, result.ReportID, bratalinEnum.WhenRecordIDCreateAction.TrialSave);
                 if (idInfo.Id.IsBlank())
                 {
                     result.Error = "生成的记录编号为空。";
                     return;
                 }
                 string msg = $"试验通过生成记录编号，中润编码：{_ski.ZRCode}，委托编号：{_ski.TrustID}，样品编号：{_ski.SampleID}，报告编号：{result.ReportID}，记录编号：{idInfo.Id}。";
-                ZrLogFactory.SaveOperationLog(LogTypeEnum.生成报告编号, msg, fc);
+                ZrLogFactory.SaveOperationLog(LogTypeEnum.报告编号, msg, fc);
                 result.RecordID = idInfo.Id;
                 result.RecordIDSerialNum = idInfo.SerialNum;
                 _hadCreateRecordID = true;
@@ -237,7 +238,7 @@ namespace BRARITOR.ReportID.FirstCreate
             List<string> sets = new List<string>(2);
             if (_createReportID)
             {
-                sets.Add($@"ReportID='{result.ReportID?.Replace("'", "''")}',ReportIDSerialNum='{result.ReportIDSerialNum}',ReportIDSerialNum='{result.ShareSerialConfigIdReportID}',ShareSerialConfigIdReportID={result.ShareSerialConfigIdReportID},CreateDateTimeForReportID=getdate(),OriginalReportID='{result.ReportID?.Replace("'", "''")}'");
+                sets.Add($@"ReportID='{result.ReportID?.Replace("'", "''")}',ReportIDSerialNum='{result.ReportIDSerialNum}',ShareSerialConfigIdReportID={result.ShareSerialConfigIdReportID},CreateDateTimeForReportID=getdate(),OriginalReportID='{result.ReportID?.Replace("'", "''")}'");
                 result.SaveSQLs.Add(BRARITOR.Sample.Extend.Extend.GetSaveReportIDSql(result.ReportID, _ski.TrustID, _ski.ZRCode, _sli.NowAgeDay, fc));
             }
             if (_createRecordID)

@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using System.Reflection;
 using BRARITOR.Base.CommonFunctions;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Model;
 using BRARITOR.ReportID.Rebuild.Item;
 using BRARITOR.Sample.Extend;

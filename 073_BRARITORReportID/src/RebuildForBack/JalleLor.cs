@@ -7,7 +7,7 @@ using System.Data;
 using ZrSystemSet;
 using BRARITOR.Sample.Extend;
 using BRARITOR.SystemExtendFunction;
-using Runtime;
+using ZR.Runtime;
 
 namespace BRARITOR.ReportID.RebuildForBack
 {
@@ -35,7 +35,7 @@ namespace BRARITOR.ReportID.RebuildForBack
                 Index = 2,
                 IsSuffix = true,
                 AgeDay = model.NowAgeDay,
-                Tag = ReportIDMarksTag.Global,
+                Tag = ReportIDMarksTag.JalleLorYaoQiu,
                 Data = newReportIDPrefix,
                 IsUsingAgeDay = false
             };

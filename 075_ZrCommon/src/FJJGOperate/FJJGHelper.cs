@@ -6,6 +6,7 @@ using System.Text;
 using JalleLor.DataInputService.Common;
 using ZrApplicationMap;
 using ZrCache;
+using Helper = ZrCache.Helper;
 using ZrCommon.FJJGOperate;
 using BRARITOR.Model;
 using BRARITOR.Model.CommonPrint;
@@ -22,7 +23,7 @@ using ZrSystemSet;
 using ObbeVik.Infrastructure;
 using ObbeVik.Infrastructure.Enums;
 using ObbeVik.Infrastructure.Models;
-using ObbeVik.Infrastructure.Helper;
+using BaseResult = BRARITOR.Model.BaseResult;
 using Newtonsoft.Json;
 
 namespace ZrCommon.FJJGOperate
@@ -32,6 +33,11 @@ namespace ZrCommon.FJJGOperate
         static FJJGHelper fjjgHelper;
         StringBuilder sb;
         string userCode;
+
+        FJJGHelper(string userID, string userName)
+        {
+            userCode = userID;
+        }
 
         public static DataTable GetTableTrustID(string sampleName, string trustID)
         {
@@ -208,7 +214,7 @@ namespace ZrCommon.FJJGOperate
         {
 
             var fjjgHelper = new ZrWebApi.JalleLor();
-            var msg = fjjgHelper.TalmeTorDataConform(zrCode, reportId, ageDay, fc, userCode, Environment.MachineName);
+            var msg = fjjgHelper.TalmeTorDataConform(zrCode, reportId, ageDay, fc, null, userCode, Environment.MachineName);
             return msg;
         }
         #endregion

@@ -9,6 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Model;
 using BRARITOR.SystemExtendFunction;
 using ApplicationData = ZrApplicationMap.ApplicationData;
@@ -60,8 +61,8 @@ namespace BRARITOR.Sample.Extend
 			if (!zrCode.IsCommon(fc))
 				return null;
 
-			if (ZrCache.Helper.Exists(ZrCache.Domain.CommonCKSqlMapper, zrCode))
-				return ZrCache.Helper.Get(ZrCache.Domain.CommonCKSqlMapper, zrCode).ToString();
+			if (ZrCache.Helper.Exists(ZrCache.Domain.CK_ColumnMapperSql_, zrCode))
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_ColumnMapperSql_, zrCode).ToString();
 
 			var dic = zrCode.GetColumnMapper(fc);
 			if (dic.NotHasItem())
@@ -75,7 +76,7 @@ namespace BRARITOR.Sample.Extend
 				alias.Add($"{item.Key} AS {item.Value}");
 			}
 			var sqls = string.Join(",", alias);
-			ZrCache.Helper.Set(ZrCache.Domain.CommonCKSqlMapper, zrCode, sqls, 60 * 30);
+			ZrCache.Helper.Set(ZrCache.Domain.CK_ColumnMapperSql_, zrCode, sqls, 60 * 30);
 			return sqls;
 		}
 
@@ -110,8 +111,8 @@ namespace BRARITOR.Sample.Extend
 			if (!zrCode.IsCommon(fc))
 				return null;
 
-			if (ZrCache.Helper.Exists(ZrCache.Domain.CommonCKSqlMapperDict, zrCode))
-				return ZrCache.Helper.Get(ZrCache.Domain.CommonCKSqlMapperDict, zrCode) as Dictionary<string, string>;
+			if (ZrCache.Helper.Exists(ZrCache.Domain.CK_ColumnMapper_, zrCode))
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_ColumnMapper_, zrCode) as Dictionary<string, string>;
 
 			var sql = $"SELECT ColumnName,Description FROM T_CK_CurrencyPrivateColumnExplan WHERE ZRCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}' AND IsDel=0 AND Status=1";
 			var dt = Runtime.SQLObbeVik.QueryTable(sql);
@@ -121,7 +122,7 @@ namespace BRARITOR.Sample.Extend
 
 			// ToDictionary throws on a duplicate ColumnName.
 			var dic = dt.AsEnumerable().ToDictionary(x => x[0].ToString(), x => x[1].ToString());
-			ZrCache.Helper.Set(ZrCache.Domain.CommonCKSqlMapperDict, zrCode, dic, 60 * 30);
+			ZrCache.Helper.Set(ZrCache.Domain.CK_ColumnMapper_, zrCode, dic, 60 * 30);
 			return dic;
 		}
 
@@ -142,8 +143,8 @@ namespace BRARITOR.Sample.Extend
 
 			// GetTrustGuidBySampleGuid and GetTrustGuidBySampleID share this cache domain; only
 			// the key text tells the entries apart.
-			if (ZrCache.Helper.Exists(ZrCache.Domain.CommonCkData_T_CK_CheckCommonInfo_QueryTrustGuid, trustID + zrCode))
-				return ZrCache.Helper.Get(ZrCache.Domain.CommonCkData_T_CK_CheckCommonInfo_QueryTrustGuid, trustID + zrCode).ObjectToString();
+			if (ZrCache.Helper.Exists(ZrCache.Domain.Trust_TrustGuid_, trustID + zrCode))
+				return ZrCache.Helper.Get(ZrCache.Domain.Trust_TrustGuid_, trustID + zrCode).ObjectToString();
 
 			var dt = Runtime.SQLObbeVik.QueryTableWithArrayByte($"SELECT DISTINCT TrustGuid FROM T_CK_CheckCommonInfo WHERE TrustID='{trustID.SqlSafe()}' AND ZRCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}' AND IsDel=0");
 			if (dt.NotHasRows())
@@ -157,7 +158,7 @@ namespace BRARITOR.Sample.Extend
 				throw new Exception("数据异常 GetTrustGuid 结果为 null");
 
 			var result = dt.Rows[0][0].ToString();
-			ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_T_CK_CheckCommonInfo_QueryTrustGuid, trustID + zrCode, result, 60 * 30);
+			ZrCache.Helper.Set(ZrCache.Domain.Trust_TrustGuid_, trustID + zrCode, result, 60 * 30);
 			return result;
 		}
 
@@ -175,8 +176,8 @@ namespace BRARITOR.Sample.Extend
 				throw new Exception("GetTrustGuidBySampleGuid 参数不正确");
 			}
 
-			if (ZrCache.Helper.Exists(ZrCache.Domain.CommonCkData_T_CK_CheckCommonInfo_QueryTrustGuid, sampleGuid))
-				return ZrCache.Helper.Get(ZrCache.Domain.CommonCkData_T_CK_CheckCommonInfo_QueryTrustGuid, sampleGuid).ObjectToString();
+			if (ZrCache.Helper.Exists(ZrCache.Domain.Trust_TrustGuid_, sampleGuid))
+				return ZrCache.Helper.Get(ZrCache.Domain.Trust_TrustGuid_, sampleGuid).ObjectToString();
 
 			// Only SampleGuid filters this query; there is no code, fc or IsDel condition.
 			var dt = Runtime.SQLObbeVik.QueryTableWithArrayByte($"SELECT TrustGuid FROM T_CK_CheckCommonInfo WHERE SampleGuid='{sampleGuid.SqlSafe()}'");
@@ -190,7 +191,7 @@ namespace BRARITOR.Sample.Extend
 				throw new Exception("数据异常 GetTrustGuidBySampleGuid 结果为 null");
 
 			var result = dt.Rows[0][0].ToString();
-			ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_T_CK_CheckCommonInfo_QueryTrustGuid, sampleGuid, result, 60 * 30);
+			ZrCache.Helper.Set(ZrCache.Domain.Trust_TrustGuid_, sampleGuid, result, 60 * 30);
 			return result;
 		}
 
@@ -207,8 +208,8 @@ namespace BRARITOR.Sample.Extend
 				throw new Exception("参数不能为空 GetTrustGuid");
 			}
 
-			if (ZrCache.Helper.Exists(ZrCache.Domain.CommonCkData_T_CK_CheckCommonInfo_QueryTrustGuid, sampleID + zrCode))
-				return ZrCache.Helper.Get(ZrCache.Domain.CommonCkData_T_CK_CheckCommonInfo_QueryTrustGuid, sampleID + zrCode).ObjectToString();
+			if (ZrCache.Helper.Exists(ZrCache.Domain.Trust_TrustGuid_, sampleID + zrCode))
+				return ZrCache.Helper.Get(ZrCache.Domain.Trust_TrustGuid_, sampleID + zrCode).ObjectToString();
 
 			var dt = Runtime.SQLObbeVik.QueryTableWithArrayByte($"SELECT DISTINCT TrustGuid FROM T_CK_CheckCommonInfo WHERE SampleID='{sampleID.SqlSafe()}' AND ZRCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}' AND IsDel=0");
 			if (dt.NotHasRows())
@@ -221,7 +222,7 @@ namespace BRARITOR.Sample.Extend
 				throw new Exception("数据异常 GetTrustGuid 结果为 null");
 
 			var result = dt.Rows[0][0].ToString();
-			ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_T_CK_CheckCommonInfo_QueryTrustGuid, sampleID + zrCode, result, 60 * 30);
+			ZrCache.Helper.Set(ZrCache.Domain.Trust_TrustGuid_, sampleID + zrCode, result, 60 * 30);
 			return result;
 		}
 
@@ -1072,9 +1073,9 @@ namespace BRARITOR.Sample.Extend
 			}
 
 			var cacheKey = $"{trustID}{zrCode}{fc}";
-			if (ZrCache.Helper.Exists(ZrCache.Domain.CommonCkData_T_CK_CheckCommonInfo_QueryTrustCount, cacheKey))
+			if (ZrCache.Helper.Exists(ZrCache.Domain.Sample_Count_, cacheKey))
 			{
-				return (int)ZrCache.Helper.Get(ZrCache.Domain.CommonCkData_T_CK_CheckCommonInfo_QueryTrustCount, cacheKey);
+				return (int)ZrCache.Helper.Get(ZrCache.Domain.Sample_Count_, cacheKey);
 			}
 			else
 			{
@@ -1098,7 +1099,7 @@ namespace BRARITOR.Sample.Extend
 					}
 				}
 
-				ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_T_CK_CheckCommonInfo_QueryTrustCount, cacheKey, checkItemsCount, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.Sample_Count_, cacheKey, checkItemsCount, 60 * 30);
 				return checkItemsCount;
 			}
 		}
@@ -1108,18 +1109,18 @@ namespace BRARITOR.Sample.Extend
 			if (string.IsNullOrEmpty(zrCode))
 				throw new Exception("没有中润编码");
 
-			// Shares the CommonCkData_IsCommonCK cache domain with CheckClassify; only the key
+			// Shares the CK_CheckClassifyEnum_ cache domain with CheckClassify; only the key
 			// text differs (code + commission + fc here, code + fc there). The value comes from
 			// the commission's row, not from T_CK_CheckClass.
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.CommonCkData_IsCommonCK, zrCode + trustID + fc))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_CheckClassifyEnum_, zrCode + trustID + fc))
 			{
 				var result = Runtime.SQLObbeVik.GetSingle($"select TOP 1 CheckClassify from T_CK_CheckCommonInfo where TrustID='{trustID.SqlSafe()}' AND ZRCode='{zrCode.SqlSafe()}' AND IsDel=0 AND FC='{fc.SqlSafe()}'").ObjectToInt();
-				ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_IsCommonCK, zrCode + trustID + fc, result, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_CheckClassifyEnum_, zrCode + trustID + fc, result, 60 * 30);
 				return (CheckClassifyEnum)result;
 			}
 			else
 			{
-				return (CheckClassifyEnum)ZrCache.Helper.Get(ZrCache.Domain.CommonCkData_IsCommonCK, zrCode + trustID + fc).ObjectToInt();
+				return (CheckClassifyEnum)ZrCache.Helper.Get(ZrCache.Domain.CK_CheckClassifyEnum_, zrCode + trustID + fc).ObjectToInt();
 			}
 		}
 
@@ -1135,7 +1136,7 @@ namespace BRARITOR.Sample.Extend
 			if (zrCode.IsBlank() || trustID.IsBlank() || fc.IsBlank())
 				return null;
 
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.CommonCkData_TableNamesForList, zrCode + fc + trustID))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_TableName_, zrCode + fc + trustID))
 			{
 				var sql = $"SELECT TableNames FROM T_CK_TDHFCCMC WHERE TrustID='{trustID.SqlSafe()}' AND IsDel=0 AND ZrCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}'";
 				var tableNames = Runtime.SQLObbeVik.GetSingle(sql).ObjectToString();
@@ -1143,19 +1144,19 @@ namespace BRARITOR.Sample.Extend
 				{
 					// A missing name is cached as null; the cache branch below turns that back
 					// into null.
-					ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_TableNamesForList, zrCode + fc + trustID, null, 60 * 30);
+					ZrCache.Helper.Set(ZrCache.Domain.CK_TableName_, zrCode + fc + trustID, null, 60 * 30);
 					return null;
 				}
 				else
 				{
 					var listTable = tableNames.Split(',').ToList();
-					ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_TableNamesForList, zrCode + fc + trustID, listTable, 60 * 30);
+					ZrCache.Helper.Set(ZrCache.Domain.CK_TableName_, zrCode + fc + trustID, listTable, 60 * 30);
 					return listTable.Clone() as List<string>;
 				}
 			}
 			else
 			{
-				var obj = ZrCache.Helper.Get(ZrCache.Domain.CommonCkData_TableNamesForList, zrCode + fc + trustID);
+				var obj = ZrCache.Helper.Get(ZrCache.Domain.CK_TableName_, zrCode + fc + trustID);
 				if (obj == null) return null;
 				return obj.Clone() as List<string>;
 			}
@@ -1173,26 +1174,26 @@ namespace BRARITOR.Sample.Extend
 			if (zrCode.IsBlank() || trustID.IsBlank() || fc.IsBlank())
 				return null;
 
-			// Shares the CommonCkData_DllName domain with DllName, keyed with trustID on the end.
+			// Shares the CK_DllName_ domain with DllName, keyed with trustID on the end.
 			// Unlike DllName, no ".dll" suffix is appended here.
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.CommonCkData_DllName, zrCode + fc + trustID))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_DllName_, zrCode + fc + trustID))
 			{
 				var sql = $"SELECT DllFileName FROM T_CK_TDHFCCMC WHERE TrustID='{trustID.SqlSafe()}' AND IsDel=0 AND ZrCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}'";
 				var dll = Runtime.SQLObbeVik.GetSingle(sql).ObjectToString();
 				if (string.IsNullOrEmpty(dll))
 				{
-					ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_DllName, zrCode + fc + trustID, null, 60 * 30);
+					ZrCache.Helper.Set(ZrCache.Domain.CK_DllName_, zrCode + fc + trustID, null, 60 * 30);
 					return null;
 				}
 				else
 				{
-					ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_DllName, zrCode + fc + trustID, dll, 60 * 30);
+					ZrCache.Helper.Set(ZrCache.Domain.CK_DllName_, zrCode + fc + trustID, dll, 60 * 30);
 					return dll;
 				}
 			}
 			else
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.CommonCkData_DllName, zrCode + fc + trustID).ObjectToString();
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_DllName_, zrCode + fc + trustID).ObjectToString();
 			}
 		}
 
@@ -1268,24 +1269,24 @@ namespace BRARITOR.Sample.Extend
 			if (zrCode.IsBlank() || sampleID.IsBlank() || fc.IsBlank())
 				return null;
 
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.CommonCkData_GetProjectName, zrCode + fc + sampleID))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.ProjectName, zrCode + fc + sampleID))
 			{
 				var sql = $"SELECT ProjectName FROM T_CK_CheckCommonInfo WHERE SampleID='{sampleID.SqlSafe()}' AND IsDel=0 AND ZrCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}'";
 				var dll = Runtime.SQLObbeVik.GetSingle(sql).ObjectToString();
 				if (string.IsNullOrEmpty(dll))
 				{
-					ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_GetProjectName, zrCode + fc + sampleID, null, 60 * 30);
+					ZrCache.Helper.Set(ZrCache.Domain.ProjectName, zrCode + fc + sampleID, null, 60 * 30);
 					return null;
 				}
 				else
 				{
-					ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_GetProjectName, zrCode + fc + sampleID, dll, 60 * 30);
+					ZrCache.Helper.Set(ZrCache.Domain.ProjectName, zrCode + fc + sampleID, dll, 60 * 30);
 					return dll;
 				}
 			}
 			else
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.CommonCkData_GetProjectName, zrCode + fc + sampleID).ObjectToString();
+				return ZrCache.Helper.Get(ZrCache.Domain.ProjectName, zrCode + fc + sampleID).ObjectToString();
 			}
 		}
 
@@ -1516,9 +1517,9 @@ namespace BRARITOR.Sample.Extend
 			var whoTask = sampleID.WhoTask(zrCode, tag, ageDay, fc);
 			if (whoTask == null)
 			{
-				// In NoAssign mode, a trial step with no task rows counts as not mine (0) rather
+				// In 工程指定试验员 mode, a trial step with no task rows counts as not mine (0) rather
 				// than having no task object (-1). A blank tag throws from StepIsTrial.
-				if (StepIsTrial(tag) && ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.NoAssign)
+				if (StepIsTrial(tag) && ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.工程指定试验员)
 					return 0;
 				else
 					return -1;
@@ -1538,7 +1539,7 @@ namespace BRARITOR.Sample.Extend
 		public static string[] WhoTask(this string sampleID, string zrCode, string tag, string ageDay, string fc)
 		{
 			// Placeholders {0}–{3} are sample, code, fc and step tag; {4}, the stage, is filled
-			// only in the AssignImpose branch. Task rows also carry TaskAllotClassify 0, 1 or 2 to
+			// only in the 逐个阶段指派 branch. Task rows also carry TaskAllotClassify 0, 1 or 2 to
 			// match the current allotment mode.
 			string sql = "SELECT ToUserCode FROM T_CK_TaskList WHERE IsDel=0 AND IsCancelled=0 AND SampleID='{0}' AND ZRCode='{1}' AND FC='{2}' AND Tag='{3}'";
 			/*是否开启步骤复合检测 
@@ -1546,17 +1547,17 @@ namespace BRARITOR.Sample.Extend
              * 1)特殊的步骤任务分配，龄期和步骤决定分配给谁
              * 2)非特殊的步骤任务分配只与步骤有关
              */
-			if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.AssignImpose)
+			if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.逐个阶段指派)
 			{
 				sql += " AND AgeDay='{4}' AND TaskAllotClassify=0";
 				sql = string.Format(sql, sampleID.SqlSafe(), zrCode.SqlSafe(), fc.SqlSafe(), tag.SqlSafe(), ageDay.SqlSafe());
 			}
-			else if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.AssignNoImpose)
+			else if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.组长统一指派)
 			{
 				sql += " AND TaskAllotClassify=1";
 				sql = string.Format(sql, sampleID.SqlSafe(), zrCode.SqlSafe(), fc.SqlSafe(), tag.SqlSafe());
 			}
-			else if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.NoAssign)
+			else if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.工程指定试验员)
 			{
 				sql += " AND TaskAllotClassify=2";
 				sql = string.Format(sql, sampleID.SqlSafe(), zrCode.SqlSafe(), fc.SqlSafe(), tag.SqlSafe());
@@ -1584,7 +1585,7 @@ namespace BRARITOR.Sample.Extend
 			if (string.IsNullOrEmpty(zrCode))
 				throw new Exception("没有中润编码");
 
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.BaseRecord_AllStepConfigForZrCode, zrCode + fc))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_AllStepConfig_, zrCode + fc))
 			{
 				var allStepSql = new StringBuilder();
 				// StepOrder fixes the order of AllStep, which StepNext and SampleIsEnd rely on to
@@ -1611,13 +1612,13 @@ namespace BRARITOR.Sample.Extend
 					AllStep = dtStep.Tables[0].AsEnumerable().Select(d => d.Field<string>("StepType")).ToArray(),
 					NextAgeDayFirstStep = dtStep.Tables[1].Rows[0][0].ObjectToString()
 				};
-				ZrCache.Helper.Set(ZrCache.Domain.BaseRecord_AllStepConfigForZrCode, zrCode + fc, config, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_AllStepConfig_, zrCode + fc, config, 60 * 30);
 				return config;
 			}
 			else
 			{
 				ZrLog4Net.File.WriteLine("GetAllStepConfig: 读取缓存");
-				return (SampleStepConfig)ZrCache.Helper.Get(ZrCache.Domain.BaseRecord_AllStepConfigForZrCode, zrCode + fc);
+				return (SampleStepConfig)ZrCache.Helper.Get(ZrCache.Domain.CK_AllStepConfig_, zrCode + fc);
 			}
 		}
 
@@ -1635,7 +1636,7 @@ namespace BRARITOR.Sample.Extend
 			if (string.IsNullOrEmpty(zrCode))
 				throw new Exception("没有中润编码");
 
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.BaseRecord_AllStepConfigForBackForZrCode, zrCode + fc))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_AllStepConfigForBack_, zrCode + fc))
 			{
 				var allStepSql = new StringBuilder();
 				// Unlike GetAllStepConfig, this query has no Status=1 filter. ToDictionary throws
@@ -1651,12 +1652,12 @@ namespace BRARITOR.Sample.Extend
 						return GetAllStepConfigForBack("All", fc);
 				}
 				var dic = dt.Rows.Cast<DataRow>().ToDictionary(x => x[0].ToString(), x => x[1].ToString());
-				ZrCache.Helper.Set(ZrCache.Domain.BaseRecord_AllStepConfigForBackForZrCode, zrCode + fc, dic, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_AllStepConfigForBack_, zrCode + fc, dic, 60 * 30);
 				return dic;
 			}
 			else
 			{
-				return (Dictionary<string, string>)ZrCache.Helper.Get(ZrCache.Domain.BaseRecord_AllStepConfigForBackForZrCode, zrCode + fc);
+				return (Dictionary<string, string>)ZrCache.Helper.Get(ZrCache.Domain.CK_AllStepConfigForBack_, zrCode + fc);
 			}
 		}
 
@@ -1694,7 +1695,7 @@ namespace BRARITOR.Sample.Extend
 		/// <returns></returns>
 		public static bool IsUploadRecord(this string zrCode, string fc)
 		{
-			return getBool(zrCode, ZrCache.Domain.BaseRecord_IsUploadRecord, "IsUploadRecord", null, fc);
+			return getBool(zrCode, ZrCache.Domain.CK_IsUploadRecord_, "IsUploadRecord", null, fc);
 		}
 
 		/// <summary>
@@ -1705,7 +1706,7 @@ namespace BRARITOR.Sample.Extend
 		/// <returns></returns>
 		public static bool IsUploadTrust(this string zrCode, string fc)
 		{
-			return getBool(zrCode, ZrCache.Domain.BaseRecord_IsUploadTrust, "IsUploadTrust", null, fc);
+			return getBool(zrCode, ZrCache.Domain.CK_IsUploadTrust_, "IsUploadTrust", null, fc);
 		}
 
 		/// <summary>
@@ -1727,7 +1728,7 @@ namespace BRARITOR.Sample.Extend
 		/// <returns></returns>
 		public static bool IsOpenTempReport(this string zrCode, string fc)
 		{
-			return getBool(zrCode, ZrCache.Domain.BaseRecord_IsOpenTempReport, "IsOpenTempReport", null, fc);
+			return getBool(zrCode, ZrCache.Domain.CK_IsOpenTempReport_, "IsOpenTempReport", null, fc);
 		}
 
 		/// <summary>
@@ -1738,7 +1739,7 @@ namespace BRARITOR.Sample.Extend
 		/// <returns></returns>
 		public static bool IsOpenAssignPerson(this string zrCode, string fc)
 		{
-			return getBool(zrCode, ZrCache.Domain.BaseRecord_IsOpenAssignPerson, "IsAssignAuditPerson", null, fc);
+			return getBool(zrCode, ZrCache.Domain.CK_IsOpenAssignPerson_, "IsAssignAuditPerson", null, fc);
 		}
 
 		/// <summary>
@@ -1750,19 +1751,19 @@ namespace BRARITOR.Sample.Extend
 		{
 			if (string.IsNullOrEmpty(zrCode)) return false;
 
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.BaseRecord_ChargeMode, zrCode + fc))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_ChargeMode_, zrCode + fc))
 			{
 				var data = Runtime.SQLObbeVik.GetSingle($"SELECT ChargeMode FROM T_CK_CheckClass WHERE IsDel=0 AND ZrCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}'");
 				if (data == null) return false;
 				var obj = data.ObjectToInt();
-				ZrCache.Helper.Set(ZrCache.Domain.BaseRecord_ChargeMode, zrCode + fc, obj, 30 * 60);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_ChargeMode_, zrCode + fc, obj, 30 * 60);
 				// ChargeMode 0 means automatic (true); any other value means false. A missing row
 				// returns false and is not cached, so it is queried again next time.
 				return obj != 0 ? false : true;
 			}
 			else
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.BaseRecord_ChargeMode, zrCode + fc).ObjectToInt() != 0 ? false : true;
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_ChargeMode_, zrCode + fc).ObjectToInt() != 0 ? false : true;
 			}
 		}
 
@@ -1773,9 +1774,9 @@ namespace BRARITOR.Sample.Extend
 		/// <returns></returns>
 		public static bool IsCommon(this string zrCode, string fc)
 		{
-			// Every classification other than NotCommon counts as common.
+			// Every classification other than Develop counts as common.
 			var checkClassify = zrCode.CheckClassify(fc);
-			if (checkClassify == CheckClassifyEnum.NotCommon)
+			if (checkClassify == CheckClassifyEnum.Develop)
 				return false;
 
 			return true;
@@ -1791,7 +1792,7 @@ namespace BRARITOR.Sample.Extend
 			// Non-common codes return false without reading the setting.
 			if (!zrCode.IsCommon(fc)) return false;
 
-			return getBool(zrCode, ZrCache.Domain.BaseRecord_IsTogetherPassBackSameTrust, "IsTogetherPassBackSameTrust", null, fc);
+			return getBool(zrCode, ZrCache.Domain.CK_IsTogetherPassBackSameTrust_, "IsTogetherPassBackSameTrust", null, fc);
 		}
 
 		/// <summary>
@@ -1806,7 +1807,7 @@ namespace BRARITOR.Sample.Extend
 			if (string.IsNullOrEmpty(zrCode)) return false;
 
 			// The cache key is zrCode + fc only, without classify.
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.BaseRecord_IsAuth, zrCode + fc))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_IsAuth_, zrCode + fc))
 			{
 				var data = Runtime.SQLObbeVik.GetSingle($"select Authentication from T_CK_CheckClass where ZRCode='{zrCode.SqlSafe()}' AND IsDel=0 AND FC='{fc.SqlSafe()}'").ObjectToString();
 				var result = false;
@@ -1816,12 +1817,12 @@ namespace BRARITOR.Sample.Extend
 					// true and "C" gives false; a NULL or empty list gives false.
 					result = Array.IndexOf(data.Split(','), classify) > -1;
 				}
-				ZrCache.Helper.Set(ZrCache.Domain.BaseRecord_IsAuth, zrCode + fc, result, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_IsAuth_, zrCode + fc, result, 60 * 30);
 				return result;
 			}
 			else
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.BaseRecord_IsAuth, zrCode + fc).ObjectToBool();
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_IsAuth_, zrCode + fc).ObjectToBool();
 			}
 		}
 
@@ -1833,7 +1834,7 @@ namespace BRARITOR.Sample.Extend
 		/// <returns></returns>
 		public static bool IsShowSeal(this string zrCode, string fc)
 		{
-			return getBool(zrCode, ZrCache.Domain.BaseRecord_IsShowSeal, "IsShowSeal", null, fc);
+			return getBool(zrCode, ZrCache.Domain.CK_IsShowSeal_, "IsShowSeal", null, fc);
 		}
 
 		/// <summary>
@@ -1844,7 +1845,7 @@ namespace BRARITOR.Sample.Extend
 		/// <returns></returns>
 		public static bool IsShowQRCode(this string zrCode, string fc)
 		{
-			return getBool(zrCode, ZrCache.Domain.BaseRecord_IsShowQRCode, "IsShowQRCode", null, fc);
+			return getBool(zrCode, ZrCache.Domain.CK_IsShowQRCode_, "IsShowQRCode", null, fc);
 		}
 
 		/// <summary>
@@ -1855,7 +1856,7 @@ namespace BRARITOR.Sample.Extend
 		/// <returns></returns>
 		public static bool IsComponentPosition(this string zrCode, string fc)
 		{
-			return getBool(zrCode, ZrCache.Domain.BaseRecord_IsComponentPosition, "IsComponentPosition", null, fc);
+			return getBool(zrCode, ZrCache.Domain.CK_IsComponentPosition_, "IsComponentPosition", null, fc);
 		}
 
 		/// <summary>
@@ -1866,7 +1867,7 @@ namespace BRARITOR.Sample.Extend
 		/// <returns></returns>
 		public static bool IsAlertTrial(this string zrCode, string fc)
 		{
-			return getBool(zrCode, ZrCache.Domain.BaseRecord_IsAlertTrial, "IsTrialAlert", null, fc);
+			return getBool(zrCode, ZrCache.Domain.CK_IsAlertTrial_, "IsTrialAlert", null, fc);
 		}
 
 		/// <summary>
@@ -1877,7 +1878,7 @@ namespace BRARITOR.Sample.Extend
 		/// <returns></returns>
 		public static bool IsAlertReport(this string zrCode, string fc)
 		{
-			return getBool(zrCode, ZrCache.Domain.BaseRecord_IsAlertReport, "IsReportAlert", null, fc);
+			return getBool(zrCode, ZrCache.Domain.CK_IsAlertReport_, "IsReportAlert", null, fc);
 		}
 
 		/// <summary>
@@ -1888,7 +1889,7 @@ namespace BRARITOR.Sample.Extend
 		/// <returns></returns>
 		public static bool IsGather(this string zrCode, string fc)
 		{
-			return getBool(zrCode, ZrCache.Domain.BaseRecord_IsGather, "IsGather", null, fc);
+			return getBool(zrCode, ZrCache.Domain.CK_IsGather_, "IsGather", null, fc);
 		}
 
 		/// <summary>
@@ -1912,7 +1913,7 @@ namespace BRARITOR.Sample.Extend
 		{
 			if (string.IsNullOrEmpty(zrCode)) return false;
 
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.BaseRecord_IsFixedImageLocationForReport, zrCode + fc))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_IsFixedImageLocationForReport, zrCode + fc))
 			{
 				var sql = $"SELECT IsOpen,Info FROM T_CK_Pdf_ImageLocation WHERE IsDel=0 AND ZRCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}'";
 				var dt = Runtime.SQLObbeVik.QueryTable(sql);
@@ -1926,17 +1927,17 @@ namespace BRARITOR.Sample.Extend
 				}
 				// The feature counts as open only when the flag is set and Info is non-empty.
 				isOpen = isOpen && !string.IsNullOrEmpty(info);
-				ZrCache.Helper.Set(ZrCache.Domain.BaseRecord_IsFixedImageLocationForReport, zrCode + fc, isOpen, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_IsFixedImageLocationForReport, zrCode + fc, isOpen, 60 * 30);
 				// Info is cached alongside the flag. FixedImageLocationForReport reads only this
 				// cache entry, so it returns null until this method has run for the same zrCode +
 				// fc.
-				ZrCache.Helper.Set(ZrCache.Domain.BaseRecord_IsFixedImageLocationForReportData, zrCode + fc, info, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_FixedImageLocationForReport, zrCode + fc, info, 60 * 30);
 
 				return isOpen;
 			}
 			else
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.BaseRecord_IsFixedImageLocationForReport, zrCode + fc).ObjectToBool();
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_IsFixedImageLocationForReport, zrCode + fc).ObjectToBool();
 			}
 		}
 
@@ -1946,9 +1947,9 @@ namespace BRARITOR.Sample.Extend
 
 			// Reads only what IsFixedImageLocationForReport cached and never queries the database
 			// itself.
-			if (ZrCache.Helper.Exists(ZrCache.Domain.BaseRecord_IsFixedImageLocationForReportData, zrCode + fc))
+			if (ZrCache.Helper.Exists(ZrCache.Domain.CK_FixedImageLocationForReport, zrCode + fc))
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.BaseRecord_IsFixedImageLocationForReportData, zrCode + fc).ObjectToString();
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_FixedImageLocationForReport, zrCode + fc).ObjectToString();
 			}
 			return null;
 		}
@@ -1967,7 +1968,7 @@ namespace BRARITOR.Sample.Extend
 
 			// A blank or missing TableNames is not cached, so it is queried again on each call.
 			// SQL errors are logged and give null.
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.CommonCkData_TableNamesForList, zrCode + fc))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_TableName_, zrCode + fc))
 			{
 				var sql = $"SELECT TableNames FROM T_CK_CheckClass WHERE IsDel=0 AND ZrCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}'";
 				try
@@ -1982,7 +1983,7 @@ namespace BRARITOR.Sample.Extend
 					var tableNames = Runtime.SQLObbeVik.GetSingle(sql).ObjectToString();
 					if (string.IsNullOrEmpty(tableNames)) return null;
 					var list = tableNames.Split(',').ToList();
-					ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_TableNamesForList, zrCode + fc, list, 60 * 30);
+					ZrCache.Helper.Set(ZrCache.Domain.CK_TableName_, zrCode + fc, list, 60 * 30);
 					return list.Clone() as List<string>;
 				}
 				catch (Exception ex)
@@ -1993,7 +1994,7 @@ namespace BRARITOR.Sample.Extend
 			}
 			else
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.CommonCkData_TableNamesForList, zrCode + fc).Clone() as List<string>;
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_TableName_, zrCode + fc).Clone() as List<string>;
 			}
 		}
 
@@ -2009,7 +2010,7 @@ namespace BRARITOR.Sample.Extend
 		{
 			if (string.IsNullOrEmpty(zrCode)) return null;
 
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.CommonCkData_TableNamesForArray, zrCode + fc))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_TableNameArray_, zrCode + fc))
 			{
 				var sql = $"SELECT TableNames FROM T_CK_CheckClass WHERE IsDel=0 AND ZrCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}'";
 				try
@@ -2023,7 +2024,7 @@ namespace BRARITOR.Sample.Extend
 					if (string.IsNullOrEmpty(tableNames)) return null;
 
 					var array = tableNames.Split(',');
-					ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_TableNamesForArray, zrCode + fc, array, 60 * 30);
+					ZrCache.Helper.Set(ZrCache.Domain.CK_TableNameArray_, zrCode + fc, array, 60 * 30);
 					return array.Clone() as string[];
 				}
 				catch (Exception ex)
@@ -2034,7 +2035,7 @@ namespace BRARITOR.Sample.Extend
 			}
 			else
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.CommonCkData_TableNamesForArray, zrCode + fc).Clone() as string[];
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_TableNameArray_, zrCode + fc).Clone() as string[];
 			}
 		}
 
@@ -2062,17 +2063,17 @@ namespace BRARITOR.Sample.Extend
 		{
 			if (string.IsNullOrEmpty(zrCode)) return null;
 
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.CommonCkData_CKName, zrCode + fc))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_Name_, zrCode + fc))
 			{
 				// CustomName wins when it is not blank. An empty result is cached too.
 				var sql = $"SELECT CASE WHEN ISNULL(CustomName, '')='' THEN Name ELSE CustomName END Name FROM T_BASE_JCTreeForUser WHERE ZRCode='{zrCode.SqlSafe()}' AND IsDel=0 AND FC='{fc.SqlSafe()}'";
 				var obj = Runtime.SQLObbeVik.GetSingle(sql).ObjectToString();
-				ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_CKName, zrCode + fc, obj, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_Name_, zrCode + fc, obj, 60 * 30);
 				return obj;
 			}
 			else
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.CommonCkData_CKName, zrCode + fc).ObjectToString();
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_Name_, zrCode + fc).ObjectToString();
 			}
 		}
 
@@ -2086,19 +2087,19 @@ namespace BRARITOR.Sample.Extend
 		{
 			if (string.IsNullOrEmpty(zrCode)) return null;
 
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.BaseRecord_AgeDayEvalutionSuffix, zrCode + fc))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_MoreAgeDayReportIDSuffix_, zrCode + fc))
 			{
 				var sql = $"SELECT MoreAgeDayReportIDSuffix FROM T_CK_CheckClass WHERE IsDel=0 AND ZrCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}'";
 				var obj = Runtime.SQLObbeVik.GetSingle(sql);
 				// A missing row returns null uncached. A NULL value becomes "" and is cached.
 				if (obj == null) return null;
 				var dll = obj.ToString();
-				ZrCache.Helper.Set(ZrCache.Domain.BaseRecord_AgeDayEvalutionSuffix, zrCode + fc, dll, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_MoreAgeDayReportIDSuffix_, zrCode + fc, dll, 60 * 30);
 				return dll;
 			}
 			else
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.BaseRecord_AgeDayEvalutionSuffix, zrCode + fc) as string;
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_MoreAgeDayReportIDSuffix_, zrCode + fc) as string;
 			}
 		}
 
@@ -2111,7 +2112,7 @@ namespace BRARITOR.Sample.Extend
 		{
 			if (string.IsNullOrEmpty(zrCode)) return null;
 
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.CommonCkData_DllName, zrCode + fc))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_DllName_, zrCode + fc))
 			{
 				var obj = Runtime.SQLObbeVik.GetSingle($"SELECT DllFileName FROM T_CK_CheckClass WHERE IsDel=0 AND ZrCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}'").ObjectToString();
 				// A blank name returns null and is not cached.
@@ -2121,12 +2122,12 @@ namespace BRARITOR.Sample.Extend
 				// without a dot, so "Foodll" also stays unchanged.
 				if (!dll.EndsWith("dll", StringComparison.OrdinalIgnoreCase))
 					dll += ".dll";
-				ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_DllName, zrCode + fc, dll, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_DllName_, zrCode + fc, dll, 60 * 30);
 				return dll;
 			}
 			else
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.CommonCkData_DllName, zrCode + fc) as string;
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_DllName_, zrCode + fc) as string;
 			}
 		}
 
@@ -2138,15 +2139,15 @@ namespace BRARITOR.Sample.Extend
 		{
 			if (string.IsNullOrEmpty(zrCode)) throw new Exception("没有中润编码");
 
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.BaseRecord_WhenReportIDCreate, zrCode + fc))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_WhenReportIDCreate_, zrCode + fc))
 			{
 				var result = Runtime.SQLObbeVik.GetSingle($"select WhenReportIDCreate from T_CK_CheckClass where ZRCode='{zrCode.SqlSafe()}' AND IsDel=0 AND FC='{fc.SqlSafe()}'").ObjectToInt();
-				ZrCache.Helper.Set(ZrCache.Domain.BaseRecord_WhenReportIDCreate, zrCode + fc, result, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_WhenReportIDCreate_, zrCode + fc, result, 60 * 30);
 				return (bratalinEnum.WhenReportIDCreate)result;
 			}
 			else
 			{
-				return (bratalinEnum.WhenReportIDCreate)ZrCache.Helper.Get(ZrCache.Domain.BaseRecord_WhenReportIDCreate, zrCode + fc).ObjectToInt();
+				return (bratalinEnum.WhenReportIDCreate)ZrCache.Helper.Get(ZrCache.Domain.CK_WhenReportIDCreate_, zrCode + fc).ObjectToInt();
 			}
 		}
 
@@ -2160,15 +2161,15 @@ namespace BRARITOR.Sample.Extend
 		{
 			if (string.IsNullOrEmpty(zrCode)) throw new Exception("没有中润编码");
 
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.BaseRecord_WhenRecordIDCreate, zrCode + fc))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_WhenRecordIDCreate_, zrCode + fc))
 			{
 				var result = Runtime.SQLObbeVik.GetSingle($"select WhenRecordIDCreate from T_CK_CheckClass where ZRCode='{zrCode.SqlSafe()}' AND IsDel=0 AND FC='{fc.SqlSafe()}'").ObjectToInt();
-				ZrCache.Helper.Set(ZrCache.Domain.BaseRecord_WhenRecordIDCreate, zrCode + fc, result, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_WhenRecordIDCreate_, zrCode + fc, result, 60 * 30);
 				return (bratalinEnum.WhenRecordIDCreate)result;
 			}
 			else
 			{
-				return (bratalinEnum.WhenRecordIDCreate)ZrCache.Helper.Get(ZrCache.Domain.BaseRecord_WhenRecordIDCreate, zrCode + fc).ObjectToInt();
+				return (bratalinEnum.WhenRecordIDCreate)ZrCache.Helper.Get(ZrCache.Domain.CK_WhenRecordIDCreate_, zrCode + fc).ObjectToInt();
 			}
 		}
 
@@ -2204,18 +2205,18 @@ namespace BRARITOR.Sample.Extend
 				throw new Exception("没有中润编码");
 
 			var key = zrCode + fc;
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.MachineIDConfig_MachineBasicInfoList, key))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_CheckItemsAndMachinesID_, key))
 			{
 				var sql = $"SELECT CheckItemAlias,IsSend,MachineIDs FROM T_CK_CheckItem where IsDel='0' AND ZrCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}'";
 				var dt = Runtime.SQLObbeVik.QueryTable(sql);
 				// Only a null table skips the cache; an empty table is cached.
 				if (dt == null) return null;
-				ZrCache.Helper.Set(ZrCache.Domain.MachineIDConfig_MachineBasicInfoList, key, dt, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_CheckItemsAndMachinesID_, key, dt, 60 * 30);
 				return dt;
 			}
 			else
 			{
-				return (DataTable)ZrCache.Helper.Get(ZrCache.Domain.MachineIDConfig_MachineBasicInfoList, key);
+				return (DataTable)ZrCache.Helper.Get(ZrCache.Domain.CK_CheckItemsAndMachinesID_, key);
 			}
 		}
 
@@ -2277,7 +2278,7 @@ namespace BRARITOR.Sample.Extend
 				return null;
 
 			// The cache key is zrCode alone, while the query also filters on fc.
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.BaseRecord_CheckResultList, zrCode))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_CheckResults_, zrCode))
 			{
 				var sql = $"SELECT CheckResultList FROM T_CK_CheckClass WHERE IsDel=0 AND ZrCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}'";
 				try
@@ -2295,7 +2296,7 @@ namespace BRARITOR.Sample.Extend
 						results = CheckResultList;
 					}
 
-					ZrCache.Helper.Set(ZrCache.Domain.BaseRecord_CheckResultList, zrCode, results, 60 * 30);
+					ZrCache.Helper.Set(ZrCache.Domain.CK_CheckResults_, zrCode, results, 60 * 30);
 					return results;
 				}
 				catch (Exception ex)
@@ -2308,7 +2309,7 @@ namespace BRARITOR.Sample.Extend
 			}
 			else
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.BaseRecord_CheckResultList, zrCode) as string[];
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_CheckResults_, zrCode) as string[];
 			}
 		}
 
@@ -2328,7 +2329,7 @@ namespace BRARITOR.Sample.Extend
 				return null;
 
 			// The cache key is zrCode alone, while the query also filters on fc.
-			if (!ZrCache.Helper.Exists(ZrCache.Domain.BaseRecord_AlertCheckResultListForPass, zrCode))
+			if (!ZrCache.Helper.Exists(ZrCache.Domain.CK_AlertCheckResults_, zrCode))
 			{
 				var sql = $"SELECT AlertCheckResultListForPass FROM T_CK_CheckClass WHERE IsDel=0 AND ZrCode='{zrCode.SqlSafe()}' AND FC='{fc.SqlSafe()}'";
 				try
@@ -2346,7 +2347,7 @@ namespace BRARITOR.Sample.Extend
 						results = AlertCheckResultListForPass;
 					}
 
-					ZrCache.Helper.Set(ZrCache.Domain.BaseRecord_AlertCheckResultListForPass, zrCode, results, 60 * 30);
+					ZrCache.Helper.Set(ZrCache.Domain.CK_AlertCheckResults_, zrCode, results, 60 * 30);
 					return results;
 				}
 				catch (Exception ex)
@@ -2357,7 +2358,7 @@ namespace BRARITOR.Sample.Extend
 			}
 			else
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.BaseRecord_AlertCheckResultListForPass, zrCode) as string[];
+				return ZrCache.Helper.Get(ZrCache.Domain.CK_AlertCheckResults_, zrCode) as string[];
 			}
 		}
 
@@ -2369,7 +2370,7 @@ namespace BRARITOR.Sample.Extend
 		/// <returns></returns>
 		public static bool IsUseQty(this string zrCode, string fc)
 		{
-			return getBool(zrCode, ZrCache.Domain.BaseRecord_IsUseQty, "IsUseQty", null, fc);
+			return getBool(zrCode, ZrCache.Domain.CK_IsUseQty, "IsUseQty", null, fc);
 		}
 
 		/// <summary>
@@ -2379,7 +2380,7 @@ namespace BRARITOR.Sample.Extend
 		/// <returns></returns>
 		public static bool IsOpenRecord(this string zrCode, string fc)
 		{
-			return getBool(zrCode, ZrCache.Domain.BaseRecord_IsOpenRecord, "IsOpenRecord", null, fc);
+			return getBool(zrCode, ZrCache.Domain.CK_IsOpenRecord, "IsOpenRecord", null, fc);
 		}
 
 		/// <summary>
@@ -2411,14 +2412,14 @@ namespace BRARITOR.Sample.Extend
 				throw new Exception("没有中润编码");
 
 			// Passing allowCache false forces a database read and refreshes the cache entry.
-			if (allowCache && ZrCache.Helper.Exists(ZrCache.Domain.CommonCkData_IsCommonCK, zrCode + fc))
+			if (allowCache && ZrCache.Helper.Exists(ZrCache.Domain.CK_CheckClassifyEnum_, zrCode + fc))
 			{
-				return (CheckClassifyEnum)ZrCache.Helper.Get(ZrCache.Domain.CommonCkData_IsCommonCK, zrCode + fc).ObjectToInt();
+				return (CheckClassifyEnum)ZrCache.Helper.Get(ZrCache.Domain.CK_CheckClassifyEnum_, zrCode + fc).ObjectToInt();
 			}
 			else
 			{
 				var result = Runtime.SQLObbeVik.GetSingle($"select CheckClassify from T_CK_CheckClass where ZRCode='{zrCode.SqlSafe()}' AND IsDel=0 AND FC='{fc.SqlSafe()}'").ObjectToInt();
-				ZrCache.Helper.Set(ZrCache.Domain.CommonCkData_IsCommonCK, zrCode + fc, result, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.CK_CheckClassifyEnum_, zrCode + fc, result, 60 * 30);
 				return (CheckClassifyEnum)result;
 			}
 		}
@@ -2450,9 +2451,9 @@ namespace BRARITOR.Sample.Extend
 		{
 			if (string.IsNullOrEmpty(zrCode)) return null;
 
-			if (ZrCache.Helper.Exists(ZrCache.Domain.BaseRecord_ZrCodeTpPath, zrCode + fc))
+			if (ZrCache.Helper.Exists(ZrCache.Domain.ZRCodePath, zrCode + fc))
 			{
-				return ZrCache.Helper.Get(ZrCache.Domain.BaseRecord_ZrCodeTpPath, zrCode + fc) as string;
+				return ZrCache.Helper.Get(ZrCache.Domain.ZRCodePath, zrCode + fc) as string;
 			}
 			else
 			{
@@ -2477,7 +2478,7 @@ namespace BRARITOR.Sample.Extend
 					if (i > 0)
 						CKFullName += " / ";
 				}
-				ZrCache.Helper.Set(ZrCache.Domain.BaseRecord_ZrCodeTpPath, zrCode + fc, CKFullName, 60 * 30);
+				ZrCache.Helper.Set(ZrCache.Domain.ZRCodePath, zrCode + fc, CKFullName, 60 * 30);
 				return CKFullName;
 			}
 

@@ -25,7 +25,7 @@ namespace BRARITOR.Sample.Helpers
             // query with it.
             sql.Append("SELECT a.TrustID,SUM(CAST(ISNULL(Amount, '0') AS DECIMAL(18,2))) FROM T_CK_CheckCommonInfo a")
                 .Append(" INNER JOIN ");
-            BRARITOR.Sample.Helpers.Helper.ToTable(sql, trustIDs, "b");
+            sql.AppendTable(trustIDs, "b");
             sql.Append(" ON a.TrustID=b.keyid")
                 .AppendFormat(" WHERE a.FC='{0}' AND a.IsDel=0 GROUP BY a.TrustID", toSqlValue(fc));
             DataTable data = Runtime.SQLObbeVik.QueryTableWithArrayByte(sql.ToString());

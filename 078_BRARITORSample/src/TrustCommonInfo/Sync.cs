@@ -302,7 +302,7 @@ namespace BRARITOR.Sample.TrustCommonInfo
         {
             // The operation-log statement goes into the same transaction, so a sync and its log
             // entry commit or roll back together.
-            sqls.Add(ZrLog.ZrLogFactory.GetSaveOperationLog(ZrLog.LogTypeEnum.委托公共信息同步, string.Format("TrustID={0}, SampleID={1},ZRCode={2}", trustID, sampleID, zrCode), fc));
+            sqls.Add(ZrLog.ZrLogFactory.GetSaveOperationLog(ZrLog.LogTypeEnum.同步委托数据, string.Format("TrustID={0}, SampleID={1},ZRCode={2}", trustID, sampleID, zrCode), fc));
             try
             {
                 Runtime.SQLObbeVik.ExecuteSqlTran(sqls);

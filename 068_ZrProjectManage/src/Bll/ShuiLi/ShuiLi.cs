@@ -111,7 +111,7 @@ namespace ZrProjectManage.Bll.ShuiLi
         {
             // The base address is read per branch (FC1). Returns null when no address is
             // configured.
-            StringBuilder sburl = new StringBuilder(ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.住建系统地址, null, null, ApplicationData.FC1));
+            StringBuilder sburl = new StringBuilder(ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.水利平台地址, null, null, ApplicationData.FC1));
             if (string.IsNullOrEmpty(sburl.ToString())) return null;
             // start and length are always sent. Each other filter is appended only when it is
             // non-empty.

@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Model;
 using BRARITOR.Sample.Extend;
 using BRARITOR.SystemExtendFunction;
@@ -87,7 +88,7 @@ namespace BRARITOR.ReportID.Rebuild.Item
             // An empty suffix still runs the stored marks, so other marks stay applied.
             if (!String.IsNullOrEmpty(suffix))
             {
-                var mark = new ReportIDMarks { Index = 1, IsSuffix = true, AgeDay = model.NowAgeDay, Tag = ReportIDMarksTag.ChiBiao, Data = suffix, IsUsingAgeDay = true };
+                var mark = new ReportIDMarks { Index = 1, IsSuffix = true, AgeDay = model.NowAgeDay, Tag = ReportIDMarksTag.AgeDay, Data = suffix, IsUsingAgeDay = true };
                 reportIDMarksResult = new BllReportID().ProcessReportIDMarks(model, mark);
             }
             else
@@ -115,7 +116,7 @@ namespace BRARITOR.ReportID.Rebuild.Item
             List<string> l = new List<string>();
             //原始编号不更新，清零1800会用到（样品在清零包含范围内，但被分发在清零批次编号后面的话有问题）//被不更新原始编号的影响，更新OriginalReportID
             l.Add($@"UPDATE T_CK_CheckCommonInfo SET ReportID='{reportID?.Replace("'", "''")}' WHERE IsDel=0 AND ZRCode='{model.ZRCode?.Replace("'", "''")}' AND TrustID='{model.TrustID?.Replace("'", "''")}' AND FC='{model.FC?.Replace("'", "''")}'");
-            l.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.重构报告编号, $"重构了报告编号，中润编码：{model.ZRCode}，委托编号：{model.TrustID}，龄期：{model.NowAgeDay}，原始编号：{model.OriginalReportID}，新编号：{reportID} {GetType().FullName}", model.FC));
+            l.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.报告编号, $"重构了报告编号，中润编码：{model.ZRCode}，委托编号：{model.TrustID}，龄期：{model.NowAgeDay}，原始编号：{model.OriginalReportID}，新编号：{reportID} {GetType().FullName}", model.FC));
             l.Add(BRARITOR.Sample.Extend.Extend.GetSaveReportIDSql(reportID, model.TrustID, model.ZRCode, model.NowAgeDay, model.FC));
             return l;
         }

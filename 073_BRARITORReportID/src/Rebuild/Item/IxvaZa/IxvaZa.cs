@@ -6,7 +6,7 @@ using ZrApplicationMap;
 using ZrSystemSet;
 using System.Data;
 using BRARITOR.SystemExtendFunction;
-using Runtime;
+using ZR.Runtime;
 
 namespace BRARITOR.ReportID.Rebuild.Item.IxvaZa
 {
@@ -59,7 +59,7 @@ namespace BRARITOR.ReportID.Rebuild.Item.IxvaZa
                 result.IsAddReportIdByDay = dt.Rows[0]["IsAddReportIdByDay"].ObjectToBool();
             }
 
-            string format = GetValue.Get(ConfigKey.ReportIDFormat, null, null, fc);
+            string format = GetValue.Get(ConfigKey.报告编号修改格式, null, null, fc);
             // With no configured format, "@ReportID@(@index@)" is used, lower-cased like any
             // configured value.
             if (string.IsNullOrEmpty(format)) format = "@ReportID@(@index@)".ToLower();

@@ -1,0 +1,105 @@
+// Stand-in for the outside platforms' project services that 068_ZrProjectManage asks for
+// projects: 智握 (/data/login, /data/contractList) and 海迈 (/api/login, /api/project/page,
+// /api/contract/Page, /api/get/unitPageByEngineeringId). A login with an account and a password
+// gets a fresh token; the lists need an issued token and answer with the project, contract and
+// units that the request's own filter names (ids not given are made from the names asked for).
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace ZrWebApiServer
+{
+    public partial class ApiServer
+    {
+        /// <summary>
+        /// Tokens issued by the platforms' logins, with the account they were issued to.
+        /// </summary>
+        private readonly ConcurrentDictionary<string, string> platformTokens = new ConcurrentDictionary<string, string>();
+
+        private bool platformRoute(HttpListenerContext ctx, string[] parts)
+        {
+            if (parts.Length < 2 || ctx.Request.HttpMethod != "POST") return false;
+            string path = string.Join("/", parts).ToLowerInvariant();
+            if (path != "data/login" && path != "data/contractlist" && !path.StartsWith("api/")) return false;
+            JObject body;
+            try { body = JObject.Parse(Encoding.UTF8.GetString(readBody(ctx.Request))); }
+            catch (JsonException) { body = new JObject(); }
+            object answer;
+            switch (path)
+            {
+                case "data/login":
+                    answer = login((string)body["username"], (string)body["password"], t => new { code = 200, msg = t }, new { code = 500, msg = "用户名或密码错误" });
+                    break;
+                case "data/contractlist":
+                    {
+                        if (!platformTokens.ContainsKey((string)body["token"] ?? "")) { answer = new { code = 401, msg = "token无效", data = new object[0] }; break; }
+                        string id = (string)body["id"], name = (string)body["name"];
+                        answer = new { code = 200, msg = "ok", data = string.IsNullOrEmpty(id) && string.IsNullOrEmpty(name) ? new object[0] : new object[] { new { projectid = string.IsNullOrEmpty(id) ? madeId("ZW", name) : id, name = name ?? "" } } };
+                        break;
+                    }
+                case "api/login":
+                    {
+                        string account = (string)body["account"];
+                        answer = login(account, (string)body["password"], t => new { code = 1, message = "操作成功", data = new { token = t, unit = new { unitId = madeId("U", account), unitName = account, unitCode = account, unitType = "检测单位" } } }, new { code = -1, message = "账号或密码错误" });
+                        break;
+                    }
+                default:
+                    {
+                        if (!platformTokens.ContainsKey(ctx.Request.Headers["Cookie"] ?? "")) { answer = new { code = -1, message = "token无效" }; break; }
+                        var p = body["params"] as JObject ?? new JObject();
+                        if (path == "api/project/page")
+                        {
+                            string name = (string)p["engineeringName"], code = (string)p["engineeringCode"], projectId = (string)p["projectId"];
+                            var rows = string.IsNullOrEmpty(name) && string.IsNullOrEmpty(code) && string.IsNullOrEmpty(projectId) ? new object[0] : new object[] { new {
+                                projectId = projectId ?? madeId("P", name + code), engineeringId = madeId("E", projectId ?? name + code), engineeringCode = code ?? "", engineeringName = name ?? "", engineeringType = 1, projectStatus = 2 } };
+                            answer = page(body, rows);
+                        }
+                        else if (path == "api/contract/page")
+                        {
+                            string projectId = (string)p["projectId"];
+                            var rows = string.IsNullOrEmpty(projectId) ? new object[0] : new object[] { new {
+                                projectId, contractId = madeId("C", projectId + p["contractCode"] + p["contractName"]), contractCode = (string)p["contractCode"] ?? "", contractName = (string)p["contractName"] ?? "" } };
+                            answer = page(body, rows);
+                        }
+                        else if (path == "api/get/unitpagebyengineeringid")
+                        {
+                            string e = (string)body["engineeringId"] ?? "";
+                            Func<string, object[]> unit = role => string.IsNullOrEmpty(e) ? new object[0] : new object[] { new { id = madeId("U", e + role), unitName = role, unitCode = madeId("", e + role) } };
+                            answer = new { code = 1, message = "操作成功", data = new Newtonsoft.Json.Linq.JObject(new[] { "检测单位", "施工单位", "委托单位", "监理单位", "建设单位" }.Select(r => new JProperty(r, JArray.FromObject(unit(r))))) };
+                        }
+                        else return false;
+                        break;
+                    }
+            }
+            replyBytes(ctx, 200, "OK", "application/json; charset=utf-8", Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(answer)));
+            return true;
+        }
+
+        private object login(string account, string password, Func<string, object> ok, object refused)
+        {
+            if (string.IsNullOrEmpty(account) || string.IsNullOrEmpty(password)) return refused;
+            string token = Guid.NewGuid().ToString("N");
+            platformTokens[token] = account;
+            return ok(token);
+        }
+
+        private static object page(JObject body, object[] rows)
+        {
+            return new { code = 1, message = "操作成功", data = new { page = (int?)body["page"] ?? 1, size = (int?)body["size"] ?? rows.Length, total = rows.Length, rows } };
+        }
+
+        /// <summary>
+        /// A stable id made from the name asked for.
+        /// </summary>
+        private static string madeId(string prefix, string name)
+        {
+            using (var md5 = MD5.Create())
+                return prefix + string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(name ?? "")).Take(4).Select(b => b.ToString("X2")));
+        }
+    }
+}
