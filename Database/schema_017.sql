@@ -7,7 +7,7 @@
 -- T_CHR_PayCheckItemRecord, T_CHR_PayOhterRecord, T_CHR_PayProjectRecord and T_CHR_OtherDetail are
 -- created by step V20180613. The columns of T_CK_CheckCommonInfo that the payments read and set
 -- (ReportID, TrustDepartmentName, ChargeType, CheckPay, AdditionPay, Discount, IsPaid) are added
--- at the end of schema_078.sql, which creates that table after this file runs.
+-- in schema_078.sql, which creates that table after this file runs.
 
 IF(object_id('T_BASE_JCTreeForUser','U') IS NULL) CREATE TABLE [dbo].[T_BASE_JCTreeForUser](
 	[RowID] [int] IDENTITY(1,1) NOT NULL,

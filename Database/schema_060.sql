@@ -1,5 +1,11 @@
 -- 060_TalriDex: base tables that the upgrade steps ALTER, UPDATE or read and that no step
--- creates, in the state before the first step (columns that steps add are left to those steps).
+-- creates, in the state before the first step (V20170821): the columns that steps change or read
+-- without adding them; the columns that steps add are left to those steps, and a column to which a
+-- step binds a default (ADD CONSTRAINT ... DEFAULT ... FOR) has none here.
+-- T_CK_TaskList and T_CK_CheckItemFormula are here too: steps alter them from V20170912 and
+-- V2018041203 on, long before V2018040802 creates T_CK_TaskList only when it is missing and
+-- V2018062903 drops and recreates T_CK_CheckItemFormula (when it lacks CheckItem).
+-- T_Web_SYS_MenuRoles(Rights) carry the web platform's key names, which V20190111 drops and re-adds.
 
 CREATE TABLE [dbo].[T_CHK_BetonRate](
 	[RowID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -229,6 +235,14 @@ GO
 
 CREATE TABLE [dbo].[T_RP_CommonBookMark](
 	[RowID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	[TagName] nvarchar(50) NULL,
+	[TagType] tinyint NULL,
+	[Status] tinyint NULL,
+	[UpdateTime] datetime NULL,
+	[GetField] nvarchar(50) NULL,
+	[DefaultValue] nvarchar(100) NULL,
+	[FormatDes] nvarchar(20) NULL,
+	[ImageSize] nvarchar(50) NULL,
 	[IsDel] bit NOT NULL,
 	[CreateDateTime] datetime NULL DEFAULT (getdate()),
 	[FC] varchar(100) NULL)
@@ -336,4 +350,70 @@ CREATE TABLE [dbo].[T_CK_CheckItemFormula](
 	[IsDel] bit NOT NULL,
 	[CreateDateTime] datetime NULL DEFAULT (getdate()),
 	[FC] varchar(100) NULL)
+GO
+
+-- 022_ZrMachineManage: the base columns of T_MachineParams that no step adds, as the model
+-- T_MachineParams and BllMachine read and write them (steps add IsDel: V20180503, Department:
+-- V20190415, Remark: V20200421). Here because schema_022.sql runs before this file.
+ALTER TABLE [dbo].[T_MachineParams] ADD [MachineID] [int] NULL
+ALTER TABLE [dbo].[T_MachineParams] ADD [MachineName] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_MachineParams] ADD [MachineType] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_MachineParams] ADD [MachineNumber] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_MachineParams] ADD [AvailabilityDate] [datetime] NULL
+ALTER TABLE [dbo].[T_MachineParams] ADD [CertificationNum] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_MachineParams] ADD [MachinePrecision] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_MachineParams] ADD [VerificationDate] [datetime] NULL
+ALTER TABLE [dbo].[T_MachineParams] ADD [Manufacturer] [nvarchar](128) NULL
+GO
+
+-- 060_TalriDex: the menu folders (no form: empty DllName) under which the after-sign-in steps
+-- (BaseAddMenu) add their screens by the folder's name, and that no step adds; 台账查询条件设置
+-- is renamed 台账查询自定义设置 by V20180611. Given to the administrator's role.
+INSERT INTO [dbo].[T_SYS_Menu] ([MenuCode], [MenuName], [FrmName], [FrmNameSapce], [MenuParamter], [DllName], [ParentMenuCode], [OrderId], [Status], [IsDel], [MenuButton], [FC])
+VALUES ('060001', N'委托登记', '', '', '', '', '', 1, 1, 0, '', 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_Menu] ([MenuCode], [MenuName], [FrmName], [FrmNameSapce], [MenuParamter], [DllName], [ParentMenuCode], [OrderId], [Status], [IsDel], [MenuButton], [FC])
+VALUES ('060002', N'任务管理', '', '', '', '', '', 2, 1, 0, '', 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_Menu] ([MenuCode], [MenuName], [FrmName], [FrmNameSapce], [MenuParamter], [DllName], [ParentMenuCode], [OrderId], [Status], [IsDel], [MenuButton], [FC])
+VALUES ('060003', N'报告打印', '', '', '', '', '', 3, 1, 0, '', 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_Menu] ([MenuCode], [MenuName], [FrmName], [FrmNameSapce], [MenuParamter], [DllName], [ParentMenuCode], [OrderId], [Status], [IsDel], [MenuButton], [FC])
+VALUES ('060004', N'查询统计', '', '', '', '', '', 4, 1, 0, '', 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_Menu] ([MenuCode], [MenuName], [FrmName], [FrmNameSapce], [MenuParamter], [DllName], [ParentMenuCode], [OrderId], [Status], [IsDel], [MenuButton], [FC])
+VALUES ('060005', N'检测设置', '', '', '', '', '', 5, 1, 0, '', 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_Menu] ([MenuCode], [MenuName], [FrmName], [FrmNameSapce], [MenuParamter], [DllName], [ParentMenuCode], [OrderId], [Status], [IsDel], [MenuButton], [FC])
+VALUES ('060006', N'检测项目编号设置', '', '', '', '', '060005', 1, 1, 0, '', 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_Menu] ([MenuCode], [MenuName], [FrmName], [FrmNameSapce], [MenuParamter], [DllName], [ParentMenuCode], [OrderId], [Status], [IsDel], [MenuButton], [FC])
+VALUES ('060007', N'台账查询条件设置', '', '', '', '', '060005', 2, 1, 0, '', 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_Menu] ([MenuCode], [MenuName], [FrmName], [FrmNameSapce], [MenuParamter], [DllName], [ParentMenuCode], [OrderId], [Status], [IsDel], [MenuButton], [FC])
+VALUES ('060008', N'报告模板', '', '', '', '', '060005', 3, 1, 0, '', 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_Menu] ([MenuCode], [MenuName], [FrmName], [FrmNameSapce], [MenuParamter], [DllName], [ParentMenuCode], [OrderId], [Status], [IsDel], [MenuButton], [FC])
+VALUES ('060009', N'系统维护', '', '', '', '', '059000', 9, 1, 0, '', 'ZR001ZR')
+
+INSERT INTO [dbo].[T_SYS_Role_Menu] ([RoleGuid], [MenuID], [MenuButton], [FC])
+SELECT '0f5d3c8a-91b2-4e7f-a6c4-3d2b1e0f9a87', [MenuID], [MenuButton], [FC] FROM [dbo].[T_SYS_Menu]
+WHERE [MenuCode] LIKE '0600%' AND [FC] = 'ZR001ZR'
+GO
+
+-- 037_FenmeFenUserConfig: the key columns of a user's column layout that BllFenmeFenUserConfig
+-- and Helper.GetCustomQueryWhereOrderBy read and write (steps V20170908 and V2019121605 add
+-- IsMultiTable and LastModify*; no step adds these).
+ALTER TABLE [dbo].[T_SYS_CustomQueryWhere] ADD [ZrCode] [varchar](50) NULL
+ALTER TABLE [dbo].[T_SYS_CustomQueryWhere] ADD [Classify] [nvarchar](50) NULL
+GO
+
+-- 004_ZrCheckItemSet / 035_ZrCheckFlow: the base columns of T_CK_CheckItem, T_CM_CheckStepSet and
+-- T_CM_CheckFlowNextStep that the models and SQL of those parts read and write and no step adds
+-- (steps add T_CK_CheckItem's MachineIDs, IsSend, CheckItemGuid, CheckItemHours(Sub),
+-- MachineIdsAlways and the IsDel/ZRCode of the flow tables). Here because schema_004.sql and
+-- schema_035.sql run before this file.
+ALTER TABLE [dbo].[T_CK_CheckItem] ADD [CheckItemName] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckItem] ADD [CheckItemAlias] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckItem] ADD [CheckItemCode] [varchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckItem] ADD [CheckItemFlow] [varchar](200) NULL
+ALTER TABLE [dbo].[T_CK_CheckItem] ADD [OrderNumber] [int] NULL
+ALTER TABLE [dbo].[T_CK_CheckItem] ADD [Status] [bit] NULL
+ALTER TABLE [dbo].[T_CK_CheckItem] ADD [UpdateTime] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckItem] ADD [IsDefault] [bit] NULL
+ALTER TABLE [dbo].[T_CK_CheckItem] ADD [IsAuto] [bit] NULL
+ALTER TABLE [dbo].[T_CM_CheckStepSet] ADD [BackStepType] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CM_CheckFlowNextStep] ADD [StepType] [nvarchar](100) NULL
 GO

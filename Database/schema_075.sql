@@ -28,9 +28,6 @@ CREATE TABLE [dbo].[T_IFC_Interconnection](
 	[TrustID] [varchar](50) NULL,
 	[ReportID] [varchar](50) NULL,
 	[CreateTime] [datetime] NULL,
-	[SystemRemark] [nvarchar](200) NULL,
-	[NextStep] [nvarchar](50) NULL,
-	[NextDays] [varchar](50) NULL,
 	[FC] [varchar](100) NULL,
 	[ZRCode] [varchar](50) NULL,
  CONSTRAINT [PK_T_IFC_Interconnection] PRIMARY KEY CLUSTERED ([RowID] ASC)

@@ -48,12 +48,13 @@ CREATE TABLE [dbo].[T_CK_CheckClass](
 GO
 
 -- 017_ZrPayRecord: the charge columns that the payments read (BllPayRecord.QueryCheckUnPaid,
--- GetPayCheckItemRecord) and set (IsPaid); no upgrade step of 060_TalriDex adds them.
+-- GetPayCheckItemRecord) and set (IsPaid); steps add CheckPay, ChargeType (V20180524) and
+-- AdditionPay (V2018060502) only when missing, no step adds the others.
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [ReportID] [varchar](50) NULL
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [TrustDepartmentName] [nvarchar](200) NULL
-ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [ChargeType] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [ChargeType] [varchar](20) NULL
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [CheckPay] [varchar](20) NULL
-ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [AdditionPay] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [AdditionPay] [varchar](50) NULL
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [Discount] [varchar](20) NULL
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [IsPaid] [bit] NOT NULL DEFAULT ((0))
 GO

@@ -1,5 +1,6 @@
 using System;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Model;
 using BRARITOR.SystemExtendFunction;
 
@@ -137,7 +138,7 @@ namespace ZrCheckItemSet
             switch (model.TriggerGist)
             {
                 // 检查标准
-                case bratalinEnum.TriggerGistEnum.CheckStandard:
+                case bratalinEnum.TriggerGistEnum.检测依据:
                     condWord = thirdPartyNameTrust.CheckStandard;
                     break;
                 default: return;
@@ -151,7 +152,7 @@ namespace ZrCheckItemSet
             switch (model.ConditionClassify)
             {
                 //包含
-                case bratalinEnum.ExpressionEnum.Contain:
+                case bratalinEnum.ExpressionEnum.Contains:
                     // String.Contains, StartsWith and EndsWith throw ArgumentNullException if
                     // ConditionText is null. StartsWith and EndsWith compare using the current
                     // culture, while Contains and the equality operators compare ordinally. For
@@ -164,11 +165,11 @@ namespace ZrCheckItemSet
                     if (condWord.EndsWith(model.ConditionText)) item.CheckItemAlias = model.ThirdPartyName;
                     break;
                 //等于
-                case bratalinEnum.ExpressionEnum.Eq:
+                case bratalinEnum.ExpressionEnum.Equals:
                     if (condWord == model.ConditionText) item.CheckItemAlias = model.ThirdPartyName;
                     break;
                 //不包含
-                case bratalinEnum.ExpressionEnum.NotContain:
+                case bratalinEnum.ExpressionEnum.NotContains:
                     if (!condWord.Contains(model.ConditionText)) item.CheckItemAlias = model.ThirdPartyName;
                     break;
                 //不结尾
@@ -176,7 +177,7 @@ namespace ZrCheckItemSet
                     if (!condWord.EndsWith(model.ConditionText)) item.CheckItemAlias = model.ThirdPartyName;
                     break;
                 //不等于
-                case bratalinEnum.ExpressionEnum.NotEq:
+                case bratalinEnum.ExpressionEnum.NotEquals:
                     if (condWord != model.ConditionText) item.CheckItemAlias = model.ThirdPartyName;
                     break;
                 //不开头

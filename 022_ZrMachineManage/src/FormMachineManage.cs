@@ -95,7 +95,7 @@ namespace ZrMachineManage
             this.bindingData();
             // Sorting is switched off after each query, so the row order stays the same as the
             // query's order.
-            Helper.DGV_NotSortable(dgvData);
+            ZrUserFormBase.Helper.DGV_NotSortable(dgvData);
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace ZrMachineManage
 
             // A timestamp to the millisecond in the file name keeps repeated exports from
             // overwriting each other.
-            Helper.ExportDataTableToExcel(tb, String.Format("设备台帐 {0}.xlsx",
+            ZrUserFormBase.Helper.ExportDataTableToExcel(tb, String.Format("设备台帐 {0}.xlsx",
                 DateTime.Now.ToZryyyyMMdd_HHmmssfff()));
         }
 
@@ -255,7 +255,7 @@ namespace ZrMachineManage
             {
                 // A file already open elsewhere is refused with a warning before any reading is
                 // tried.
-                if (!dialog.FileName.IsFileOccupied())
+                if (!FileHelper.IsFileOccupied(dialog.FileName))
                 {
                     ExcelImportExport IE = new ExcelImportExport();
                     DataTable tb = IE.ImportExcel(dialog.FileName);
@@ -286,7 +286,7 @@ namespace ZrMachineManage
                     {
                         if (MsgShow.MsgOK("导入的数据有错误，请查看错误报告", "系统消息"))
                         {
-                            Helper.ExportDataTableToExcel(tb,
+                            ZrUserFormBase.Helper.ExportDataTableToExcel(tb,
                                 String.Format("设备台帐 {0} 错误信息.xlsx", DateTime.Now.ToZryyyyMMdd_HHmmssfff()));
                         }
                         return;
@@ -362,7 +362,7 @@ namespace ZrMachineManage
                 }
                 // A blank date cell is allowed. Only a non-empty value must convert to DateTime,
                 // which matches the import loop, where a blank date leaves the model field unset.
-                if (!String.IsNullOrEmpty(dt.Rows[i]["有效期"].GetNullValueForEmpty()))
+                if (!String.IsNullOrEmpty(StringTool.GetNullValueForEmpty(dt.Rows[i]["有效期"])))
                 {
                     try
                     {
@@ -373,7 +373,7 @@ namespace ZrMachineManage
                         ErrMsg += "【有效期】信息错误,";
                     }
                 }
-                if (!String.IsNullOrEmpty(dt.Rows[i]["检定日期"].GetNullValueForEmpty()))
+                if (!String.IsNullOrEmpty(StringTool.GetNullValueForEmpty(dt.Rows[i]["检定日期"])))
                 {
                     try
                     {
@@ -558,7 +558,7 @@ namespace ZrMachineManage
             this.txbKey.ZrIsNotNull = false;
             this.txbKey.ZrIsReadOnly = false;
             this.txbKey.ZrShowLabelName = null;
-            this.txbKey.ZrShowMode = ZrControl.ZrDynamicTextBox.ZrDynamicTextBoxShowMode.Default;
+            this.txbKey.ZrShowMode = (int)ZrControl.DynamicTextboxShowModeEnum.Default;
             this.txbKey.ZrTable = null;
             this.txbKey.ZrVerify = null;
             // 

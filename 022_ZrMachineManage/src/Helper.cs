@@ -22,7 +22,7 @@ namespace ZrMachineManage
             {
                 if (recordDateFormat == null)
                 {
-                    recordDateFormat = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.TheDateTimeFormatOfTheRecord);
+                    recordDateFormat = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.设备使用记录日期格式);
                     if (recordDateFormat.IsBlank())
                         recordDateFormat = "yyyy-MM-dd";
                 }
@@ -52,7 +52,7 @@ namespace ZrMachineManage
             {
                 if (repetAlert == null)
                 {
-                    repetAlert = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.CheckingIsRepetCreateTimeOrRepitParameter);
+                    repetAlert = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.设备使用记录日期时间重复提醒);
                 }
                 return repetAlert.ToBool();
             }

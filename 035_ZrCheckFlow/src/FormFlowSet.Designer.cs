@@ -201,7 +201,7 @@ namespace ZrCheckFlow
             this.txbNextStep.Size = new System.Drawing.Size(140, 26);
             this.txbNextStep.TabIndex = 51;
             this.txbNextStep.ZrDescription = null;
-            this.txbNextStep.ZrEnumType = BRARITOR.Model.EnumFieldType.文本型;
+            this.txbNextStep.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.非枚举;
             this.txbNextStep.ZrField = null;
             this.txbNextStep.ZrFieldLength = 0;
             this.txbNextStep.ZrFormat = null;

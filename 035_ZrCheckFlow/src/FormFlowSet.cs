@@ -165,7 +165,7 @@ namespace ZrCheckFlow
                 dto.BackStepType = dgvData.Rows[i].Cells["退回的阶段"].Value.ObjectToString();
                 dto.Status = dgvData.Rows[i].Cells["启用"].Value.ObjectToBool();
                 // Any non-numeric order aborts the whole save; nothing is written.
-                if (dgvData.Rows[i].Cells["序号"].Value.IsNumber())
+                if (dgvData.Rows[i].Cells["序号"].Value.ObjectToString().IsNumber())
                 {
                     dto.StepOrder = dgvData.Rows[i].Cells["序号"].Value.ObjectToInt();
                 }

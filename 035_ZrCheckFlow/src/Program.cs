@@ -16,6 +16,10 @@ namespace ZrCheckFlow
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // 日志与数据库连接（Settings.ini 在程序目录）
+            ZrLog4Net.File.InitLog4Net(Application.StartupPath);
+            BRARITOR.Runtime.StartUp = Application.StartupPath;
+            BRARITOR.Runtime.Init();
             Application.Run(new FormFlowSet());
         }
     }

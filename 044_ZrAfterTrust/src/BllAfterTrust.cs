@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using ZR.Runtime;
 using BRARITOR.Sample.Extend;
 using BRARITOR.SystemExtendFunction;
@@ -24,7 +25,7 @@ namespace ZrAfterTrust
         /// </summary>
         public bool IsTrialAlert(string zrCode, string fc)
         {
-            return ApplicationData.IsUsingAlertTrial ? Extend.IsAlertTrial(zrCode, fc) : false;
+            return ApplicationData.IsUsingAlertTrial ? BRARITOR.Sample.Extend.Extend.IsAlertTrial(zrCode, fc) : false;
         }
 
         /// <summary>
@@ -32,7 +33,7 @@ namespace ZrAfterTrust
         /// </summary>
         public bool IsRepoetAlert(string zrCode, string fc)
         {
-            return ApplicationData.IsUsingAlertReport ? Extend.IsAlertReport(zrCode, fc) : false;
+            return ApplicationData.IsUsingAlertReport ? BRARITOR.Sample.Extend.Extend.IsAlertReport(zrCode, fc) : false;
         }
 
         /// <summary>

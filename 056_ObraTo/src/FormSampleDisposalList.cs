@@ -16,7 +16,6 @@ using BRARITOR.SystemExtendFunction;
 using ZrApplicationMap;
 using BRARITOR.Base.CommonFunctions;
 using BRARITOR.Sample;
-using ZR.DataBaseRemark;
 
 namespace ObraTo
 {

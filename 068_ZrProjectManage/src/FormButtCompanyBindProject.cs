@@ -20,8 +20,8 @@ namespace ZrProjectManage
         List<string> projectGuidsRemove = new List<string>();
         TextBox txbProjectName = new TextBox { Left = 70, Top = 8, Width = 200 };
         Button btnQuery = new Button { Text = "查询", Left = 280, Top = 7, Width = 70 };
-        DataGridView dgvProject = new DataGridView(), dgvBind = new DataGridView();
-        Button btnAppend = new Button { Text = ">>" }, btnRemove = new Button { Text = "<<" }, btnSave = new Button { Text = "保存" };
+        DataGridView dgvProject = new DataGridView { Name = "dgvProject" }, dgvBind = new DataGridView { Name = "dgvBind" };
+        Button btnAppend = new Button { Name = "btnAppend", Text = ">>" }, btnRemove = new Button { Name = "btnRemove", Text = "<<" }, btnSave = new Button { Name = "btnSave", Text = "保存" };
 
         public FormButtCompanyBindProject(string buttCompanyId, string buttCompanyName)
         {

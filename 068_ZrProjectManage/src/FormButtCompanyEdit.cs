@@ -13,9 +13,9 @@ namespace ZrProjectManage
     {
         T_CHR_ButtCompany model;
         BllButtCompany bllButtCompany = new BllButtCompany();
-        TextBox txbCompanyName = new TextBox(), txbContactPerson = new TextBox(), txbContactPhone = new TextBox(),
-            txbEmail = new TextBox(), txbContactAddr = new TextBox(), txbRemarks = new TextBox();
-        Button btnSave = new Button { Text = "保存" }, btnClose = new Button { Text = "关闭" };
+        TextBox txbCompanyName = new TextBox { Name = "txbCompanyName" }, txbContactPerson = new TextBox { Name = "txbContactPerson" }, txbContactPhone = new TextBox { Name = "txbContactPhone" },
+            txbEmail = new TextBox { Name = "txbEmail" }, txbContactAddr = new TextBox { Name = "txbContactAddr" }, txbRemarks = new TextBox { Name = "txbRemarks" };
+        Button btnSave = new Button { Name = "btnSave", Text = "保存" }, btnClose = new Button { Text = "关闭" };
 
         public FormButtCompanyEdit(T_CHR_ButtCompany model, bool isAdd)
         {

@@ -19,16 +19,16 @@ namespace ZrProjectManage
         public delegate void SelectedProjectHandler(T_SYS_Project model);
         public event SelectedProjectHandler SelectedProjectEvent;
 
-        ToolStrip toolStrip1 = new ToolStrip();
-        ToolStripButton btnAdd = new ToolStripButton("新增");
-        ToolStripButton btnEdit = new ToolStripButton("修改");
-        ToolStripButton btnDelete = new ToolStripButton("删除");
-        ToolStripButton btnSelected = new ToolStripButton("选择");
+        ToolStrip toolStrip1 = new ToolStrip { Name = "toolStripOperate" };
+        ToolStripButton btnAdd = new ToolStripButton("新增") { Name = "btnAdd" };
+        ToolStripButton btnEdit = new ToolStripButton("修改") { Name = "btnEdit" };
+        ToolStripButton btnDelete = new ToolStripButton("删除") { Name = "btnDelete" };
+        ToolStripButton btnSelected = new ToolStripButton("选择") { Name = "btnSelected" };
         Panel panelQuery = new Panel { Dock = DockStyle.Top, Height = 36 };
         ComboBox cmbDetectionType = new ComboBox { Left = 70, Top = 7, Width = 140, DropDownStyle = ComboBoxStyle.DropDownList };
         TextBox txbProjectName = new TextBox { Left = 290, Top = 7, Width = 180 };
         Button btnQuery = new Button { Text = "查询", Left = 490, Top = 6, Width = 70 };
-        ZrControl.DataGridViewDefault dataGridViewDefault1 = new ZrControl.DataGridViewDefault { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
+        ZrControl.DataGridViewDefault dataGridViewDefault1 = new ZrControl.DataGridViewDefault { Name = "dataGridViewDefault1", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
         ZrDbComponent.WinFormPager winFormPager1 = new ZrDbComponent.WinFormPager { Dock = DockStyle.Bottom };
 
         public FormProjectList() : this("1")

@@ -734,5 +734,11 @@ namespace ZrSystemSet
         [ConfigKeyAttribute(Tag = "系统", Remark = "MTS工程信息接口地址，按工程名称、地点查询工程", Default = "")]
         MTSReceive,
 
+        [ConfigKeyAttribute(Tag = "系统", Remark = "admin允许任何时候切换报告编号生成时机", Default = "否")]
+        admin允许任何时候切换报告编号生成时机,
+
+        [ConfigKeyAttribute(Tag = "系统", Remark = "admin允许任何时候切换记录编号生成时机", Default = "否")]
+        admin允许任何时候切换记录编号生成时机,
+
     }
 }

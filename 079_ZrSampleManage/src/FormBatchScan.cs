@@ -52,7 +52,7 @@ namespace ZrSampleManage
                     DataTable dt = bllStroage.GetDataBySampleID(zrcode, sampleid, ZrApplicationMap.ApplicationData.FC1);
                     if (dt == null || dt.Rows.Count == 0)
                     {
-                        MsgShow.MsgError("找不到样品编号为{0}的样品", sampleid);
+                        MsgShow.MsgError(string.Format("找不到样品编号为{0}的样品", sampleid));
                         return;
                     }
                     int index = dgvData.Rows.Add();

@@ -238,7 +238,7 @@ namespace ZrSampleManage
         private ZrControl.DataGridViewDefault dgvData;
         private Label label2;
         private TextBox txbSampleID;
-        private CheckClassTreeForUser lorvoVel1;
+        private LorvoVel.CheckClassTreeForUser lorvoVel1;
         private Panel paneDGV;
         private SplitContainer splitContainer1;
         private Panel panCondition;

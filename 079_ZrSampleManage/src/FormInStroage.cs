@@ -7,6 +7,7 @@ using ZrUserFormBase;
 using ZrApplicationMap;
 using ZrLog;
 using BRARITOR.Base.CommonFunctions;
+using Helper = ZrUserFormBase.Helper;
 
 namespace ZrSampleManage
 {

@@ -102,7 +102,7 @@ namespace ZrSampleManage
             this.txbSendPerson.Size = new System.Drawing.Size(412, 21);
             this.txbSendPerson.TabIndex = 57;
             this.txbSendPerson.ZrDescription = null;
-            this.txbSendPerson.ZrEnumType = ZrEnumType.无;
+            this.txbSendPerson.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.非枚举;
             this.txbSendPerson.ZrField = null;
             this.txbSendPerson.ZrFieldLength = 0;
             this.txbSendPerson.ZrFormat = null;
@@ -152,7 +152,7 @@ namespace ZrSampleManage
             this.txbQuantity.Size = new System.Drawing.Size(209, 21);
             this.txbQuantity.TabIndex = 63;
             this.txbQuantity.ZrDescription = null;
-            this.txbQuantity.ZrEnumType = ZrEnumType.无;
+            this.txbQuantity.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.非枚举;
             this.txbQuantity.ZrField = null;
             this.txbQuantity.ZrFieldLength = 0;
             this.txbQuantity.ZrFormat = null;

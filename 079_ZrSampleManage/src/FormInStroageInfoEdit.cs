@@ -205,7 +205,7 @@ namespace ZrSampleManage
 
             if (b.Item1)
             {
-                ZrLogFactory.SaveOperationLog(LogTypeEnum.Other, "样品入库：" + modelSampleStroage.SampleID,ApplicationData.FC1);
+                ZrLogFactory.SaveOperationLog(LogTypeEnum.其他, "样品入库：" + modelSampleStroage.SampleID,ApplicationData.FC1);
 
                 MsgTips.Show("操作成功.");
                 // A non-null Tag tells the caller to refresh its list.

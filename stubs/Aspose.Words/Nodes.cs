@@ -133,8 +133,9 @@ namespace Aspose.Words
                     if (newImages.Count > 0)
                     {
                         ZipArchiveEntry relsEntry = zip.GetEntry("word/_rels/document.xml.rels");
-                        XDocument rels;
-                        using (Stream s = relsEntry.Open()) rels = XDocument.Load(s);
+                        XDocument rels = new XDocument(new XElement(REL + "Relationships"));
+                        if (relsEntry != null)
+                            using (Stream s = relsEntry.Open()) rels = XDocument.Load(s);
                         foreach (var image in newImages)
                         {
                             using (Stream s = zip.CreateEntry("word/media/" + image.Item1).Open()) s.Write(image.Item2, 0, image.Item2.Length);
@@ -163,7 +164,7 @@ namespace Aspose.Words
 
         private static void replace(ZipArchive zip, string name, XDocument content)
         {
-            zip.GetEntry(name).Delete();
+            zip.GetEntry(name)?.Delete();
             using (Stream s = zip.CreateEntry(name).Open()) content.Save(s);
         }
     }
@@ -431,8 +432,8 @@ namespace Aspose.Words.Drawing
                 Dictionary<string, string> st = style();
                 st[css] = points.ToString("0.##", CultureInfo.InvariantCulture) + "pt";
                 Element.SetAttributeValue("style", string.Join(";", st.Select(kv => kv.Key + ":" + kv.Value)));
-                return;
             }
+            // A picture put into the box takes the box's size.
             foreach (XElement ext in Element.Descendants().Where(e => e.Name == Document.WP + "extent" || e.Name == Document.A + "ext"))
                 ext.SetAttributeValue(emu, (long)(points * 12700));
         }
@@ -468,6 +469,7 @@ namespace Aspose.Words.Drawing
             }
             XNamespace w_ = Document.W, wp = Document.WP, a = Document.A, pic = Document.PIC, r = Document.R;
             XElement drawing = new XElement(w_ + "drawing",
+                new XAttribute(XNamespace.Xmlns + "a", a.NamespaceName), new XAttribute(XNamespace.Xmlns + "pic", pic.NamespaceName),
                 new XElement(wp + "inline",
                     new XElement(wp + "extent", new XAttribute("cx", cx), new XAttribute("cy", cy)),
                     new XElement(wp + "docPr", new XAttribute("id", Math.Abs(id.GetHashCode() % 100000) + 1), new XAttribute("name", id)),

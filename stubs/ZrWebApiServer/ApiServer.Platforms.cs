@@ -1,6 +1,6 @@
 // Stand-in for the outside platforms' project services that 068_ZrProjectManage asks for
 // projects: 智握 (/data/login, /data/contractList) and 海迈 (/api/login, /api/project/page,
-// /api/contract/Page, /api/get/unitPageByEngineeringId). A login with an account and a password
+// /api/contract/Page, /api/unit/page, /api/get/unitPageByEngineeringId). A login with an account and a password
 // gets a fresh token; the lists need an issued token and answer with the project, contract and
 // units that the request's own filter names (ids not given are made from the names asked for).
 using System;
@@ -56,7 +56,7 @@ namespace ZrWebApiServer
                         {
                             string name = (string)p["engineeringName"], code = (string)p["engineeringCode"], projectId = (string)p["projectId"];
                             var rows = string.IsNullOrEmpty(name) && string.IsNullOrEmpty(code) && string.IsNullOrEmpty(projectId) ? new object[0] : new object[] { new {
-                                projectId = projectId ?? madeId("P", name + code), engineeringId = madeId("E", projectId ?? name + code), engineeringCode = code ?? "", engineeringName = name ?? "", engineeringType = 1, projectStatus = 2 } };
+                                projectId = string.IsNullOrEmpty(projectId) ? madeId("P", name + code) : projectId, engineeringId = madeId("E", string.IsNullOrEmpty(projectId) ? name + code : projectId), engineeringCode = code ?? "", engineeringName = name ?? "", engineeringType = 1, projectStatus = 2 } };
                             answer = page(body, rows);
                         }
                         else if (path == "api/contract/page")
@@ -64,6 +64,13 @@ namespace ZrWebApiServer
                             string projectId = (string)p["projectId"];
                             var rows = string.IsNullOrEmpty(projectId) ? new object[0] : new object[] { new {
                                 projectId, contractId = madeId("C", projectId + p["contractCode"] + p["contractName"]), contractCode = (string)p["contractCode"] ?? "", contractName = (string)p["contractName"] ?? "" } };
+                            answer = page(body, rows);
+                        }
+                        else if (path == "api/unit/page")
+                        {
+                            string name = (string)p["unitName"], code = (string)p["unitCode"];
+                            var rows = string.IsNullOrEmpty(name) && string.IsNullOrEmpty(code) ? new object[0] : new object[] { new {
+                                unitId = madeId("U", name + code), unitType = (string)p["unitType"], unitName = name ?? "", unitCode = string.IsNullOrEmpty(code) ? madeId("", name) : code } };
                             answer = page(body, rows);
                         }
                         else if (path == "api/get/unitpagebyengineeringid")

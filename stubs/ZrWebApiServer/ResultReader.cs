@@ -79,7 +79,11 @@ namespace ZrWebApiServer
             if (r.IsDBNull(i)) return DBNull.Value;
             try
             {
-                return r.GetValue(i);
+                object v = r.GetValue(i);
+                // A bit column holding the text 'True' (SQL Server turns that literal into 1 when it
+                // is assigned): Mono reads any text there as false.
+                if (v is bool && !(bool)v && "True".Equals(r.GetString(i), StringComparison.OrdinalIgnoreCase)) return true;
+                return v;
             }
             catch (Exception)
             {

@@ -31,14 +31,15 @@ namespace Enterprise.Tests
             var db = Runtime.SQLObbeVik;
             if (Convert.ToInt32(db.GetSingle("SELECT COUNT(*) FROM T_CK_CheckClass WHERE ZRCode='ZR073'")) > 0) return;
             // The tables and columns that 060_TalriDex's steps add at sign-in: the steps' own T-SQL
-            // where they hold it as text, the columns they add through their helper.
+            // where they hold it as text, the columns they add through their helper (FC: V20180330).
             foreach (var step in new[] { "Items/V20180101", "Items/V20180518", "Items/V20180323", "_2019/V2019110502" })
                 foreach (Match m in Regex.Matches(File.ReadAllText(source("060_TalriDex/src/" + step + ".cs")), "@\"((?:[^\"]|\"\")*)\""))
                     db.ExecuteSql(m.Groups[1].Value.Replace("\"\"", "\""));
             db.ExecuteSql("CREATE TABLE T_CK_ReportID(RowID int NOT NULL PRIMARY KEY IDENTITY(1,1),IsDel bit NOT NULL DEFAULT ((0)),CreateDateTime datetime NOT NULL DEFAULT (getdate()),ZrCode varchar(20),TrustID varchar(30),ReportID nvarchar(60),AgeDay varchar(5),FC varchar(100),MachineName varchar(50),UserName varchar(50))");
             foreach (var column in new[] { "T_CK_CheckCommonInfo ADD OriginalReportID varchar(50)", "T_CK_CheckCommonInfo ADD LastModifyDateTime datetime",
                 "T_CK_CheckCommonInfo ADD LastModifyUser varchar(20)", "T_CK_CheckCommonInfo ADD LastModifyMachineInfo varchar(30)",
-                "T_CK_TrustCommonInfo ADD OriginalReportID varchar(50)", "T_CK_CheckClass ADD MoreAgeDayReportIDSuffix varchar(50)" })
+                "T_CK_TrustCommonInfo ADD OriginalReportID varchar(50)", "T_CK_CheckClass ADD MoreAgeDayReportIDSuffix varchar(50)",
+                "T_Log_ReportBack_InReport ADD FC varchar(100)" })
                 db.ExecuteSql("ALTER TABLE " + column);
             db.ExecuteSql("INSERT INTO T_CK_CheckClass(FC,ZRCode,MoreAgeDayReportIDSuffix) VALUES ('ZR001ZR','ZR073','-@index@')");
         }
@@ -65,7 +66,7 @@ namespace Enterprise.Tests
         {
             sample("WT-A", "YP-A1", "BG-0007", 7);
             sample("WT-A", "YP-A2", "", 0);
-            var helper = new BRARITOR.ReportID.FirstCreate.Helper(true, false, FC, WhenReportIDCreateAction.TrialPass);
+            var helper = new BRARITOR.ReportID.FirstCreate.Helper(true, false, FC, WhenReportIDCreateAction.TrialSave);
             var info = helper.CreateReportIDInfo(new SampleKeyInfo { ZRCode = "ZR073", TrustID = "WT-A", SampleID = "YP-A2" }, new SampleFlowInfo { NowAgeDay = "28d" });
             Assert.Null(info.Error);
             Assert.Equal("BG-0007", info.ReportID);

@@ -184,6 +184,9 @@ namespace Enterprise.Tests
         [Fact]
         public void InterconnectionFactoryHandsOutOneWriter()
         {
+            // The columns that upgrade steps V2017112102 and V2017112106 add at sign-in.
+            foreach (string column in new[] { "SystemRemark nvarchar(200)", "NextStep nvarchar(50)", "NextDays nvarchar(10)" })
+                Runtime.SQLObbeVik.ExecuteSql("ALTER TABLE T_IFC_Interconnection ADD " + column);
             IZrInterconnnection writer = ZrInterconnectionFactory.CreateInstace();
             Assert.IsType<ZrInterconnection>(writer);
             Assert.Same(writer, ZrInterconnectionFactory.CreateInstace());

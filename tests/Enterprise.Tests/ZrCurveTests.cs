@@ -29,7 +29,7 @@ namespace Enterprise.Tests
             ApplicationData.CurrentUserCode = ApplicationData.CurrentUserName = "admin";
             var db = Runtime.SQLObbeVik;
             if (Convert.ToInt32(db.GetSingle("SELECT COUNT(*) FROM T_LineData")) > 0) return;
-            db.ExecuteSql($"INSERT INTO T_SYS_SystemConfig(ConfigKey,ConfigValue,FC) VALUES ('试验采集数据特殊操作密码','{BRARITOR.Base.CommonFunctions.Hash.GetSHA256HashFromString("8642")}','{FC}')");
+            db.ExecuteSql($"INSERT INTO T_SYS_SystemConfig(ConfigKey,ConfigValue,FC) VALUES ('试验采集数据特殊操作密码','{BitConverter.ToString(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes("8642"))).Replace("-", "").ToLower()}','{FC}')");
             db.ExecuteSql($"INSERT INTO T_LineData(SampleID,SerialNo,Data1,Data2,Data3,FC) VALUES ('YP021-1',1,'0 20.5 41 61.5','80',' 97.5 30','{FC}'),('YP021-1',2,'0 30 60 90 45','','','{FC}')");
             db.ExecuteSql($"INSERT INTO T_TempData(SampleID,SerialNo,DestoryValue,FC) VALUES ('YP021-1',1,97.5,'{FC}'),('YP021-1',2,90,'{FC}')");
         }
@@ -52,7 +52,9 @@ namespace Enterprise.Tests
                     if (other != null)
                     {
                         var zed = other.Controls.OfType<ZedGraphControl>().FirstOrDefault();
-                        seen.Add(zed == null ? other.Text : zed.GraphPane.CurveList[0].Points.Count + " points, " + other.Controls.OfType<System.Windows.Forms.Label>().First().Text);
+                        var text = other.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        seen.Add(zed != null ? zed.GraphPane.CurveList[0].Points.Count + " points, " + other.Controls.OfType<System.Windows.Forms.Label>().First().Text
+                            : text != null ? (string)text.GetValue(other) : other.Text);
                         other.Close();
                     }
                     else if (open.Count > 0 && !busy)
@@ -95,7 +97,7 @@ namespace Enterprise.Tests
                 grid.Rows[1].Selected = true;
                 var delete = typeof(FormCurveList).GetMethod("删除该试验采集数据ToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance);
                 var seen = answer(() => delete.Invoke(list, new object[] { null, EventArgs.Empty }), "", "8642");
-                Assert.Equal("系统消息", seen[0]); // 密码错误
+                Assert.Contains("密码错误。", seen);
                 Assert.Equal(1, grid.Rows.Count);
             }
             var db = Runtime.SQLObbeVik;

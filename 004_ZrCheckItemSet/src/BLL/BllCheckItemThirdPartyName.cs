@@ -109,7 +109,7 @@ namespace ZrCheckItemSet.BLL
                 SQLObbeVik.ExecuteSqlTran(listSql);
                 return null;
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 File.WriteLine(string.Join(Environment.NewLine, listSql));
                 File.WriteLine(ex.Message);

@@ -12,6 +12,7 @@ using LorvoVel;
 using ZrCommon.FJJGOperate;
 using ZrLog4Net;
 using ZrUserFormBase;
+using Helper = LorvoVel.Helper;
 using static BRARITOR.SystemExtendFunction.Extend;
 
 namespace SamplePropertyConfig

@@ -10,7 +10,7 @@ using ZrApplicationMap;
 using BRARITOR.Model.TalmeTor;
 using ZrLog;
 using BRARITOR.Base.ZrLog;
-using ZR.Common.FunctionGroup;
+using Exception = System.Exception;
 
 namespace ZrCheckClassSetting
 {

@@ -60,8 +60,8 @@ namespace ZrCheckClassSetting
                     if (serial.IsResetSerial)
                     {
                         string content = "重新计数:" + idClassify.ToString();
-                        listSql.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.编号设置, content, ApplicationData.FC1));
-                        if (idClassify == IDClassifyEnum.Inspect)
+                        listSql.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.编号相关, content, ApplicationData.FC1));
+                        if (idClassify == IDClassifyEnum.InspectID)
                         {
                             // Throwing here stops the whole save before anything runs, because the
                             // statements are only executed at the end.
@@ -75,7 +75,7 @@ namespace ZrCheckClassSetting
                 }
             }
 
-            listSql.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.编号设置, $"保存{idClassify.ToString()}设置", fc));
+            listSql.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.编号相关, $"保存{idClassify.ToString()}设置", fc));
             return 0 < SQLObbeVik.ExecuteSqlTran(listSql);
 
         }

@@ -3,18 +3,14 @@ using System.Data;
 using System.Data.SqlClient;
 using BRARITOR.Model;
 using ZR.Runtime;
-using BRARITOR.Base.FieldConfig;
 using BRARITOR.Base.CommonFunctions;
 using ZrMachineManage;
 using ZrControl;
-using ZR.Plugin.Filter;
-using ZrControl.Enumgs;
 using BRARITOR.SystemExtendFunction;
 using ZrApplicationMap;
 using BRARITOR.Base.ZrLog;
 using ZrCheckClassSetting;
 using System.Linq.Expressions;
-using ZrCommon.IView;
 
 namespace ZrCheckClassSetting
 {

@@ -6,7 +6,6 @@ using BRARITOR.Base.CommonFunctions;
 using BRARITOR.Base.SystemInfo;
 using System.Data.SqlClient;
 using System.Data;
-using BRARITOR.Model.CheckClassSetting;
 using BRARITOR.Model;
 using BRARITOR.SystemExtendFunction;
 using ZrApplicationMap;

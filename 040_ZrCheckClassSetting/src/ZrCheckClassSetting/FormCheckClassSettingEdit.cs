@@ -18,6 +18,7 @@ using ZrSystemSet;
 using ZrUserFormBase;
 using ZrMachineManage;
 using BRARITOR.Model.TalmeTor;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 
 namespace ZrCheckClassSetting
 {
@@ -575,7 +576,7 @@ namespace ZrCheckClassSetting
                  };
             }
             TableLayoutPanelHelper th = new TableLayoutPanelHelper(this.tableLayoutPanel1);
-            th.TableInsertControlByList(controls);
+            th.TableInsertControlByList(controls, false);
         }
         private void setAuth(string auths)
         {
@@ -730,7 +731,7 @@ namespace ZrCheckClassSetting
             {
                 arg = new detectionTestData { id = txbHaiMaidetectionTestId.Text, parentId = txbHaiMaidetectionTestParentId.Text };
             }
-            var data = FormDetectionTestTalmeTor.BindTalmeTorDetectionTest(zrCode, arg);
+            var data = FormDetectionTestTalmeTor.BindTalmeTorDetectionTest(zrCode, arg, null);
             if (data != null)
             {
                 txbHaiMaidetectionTestId.Text = data.id.ObjectToString();

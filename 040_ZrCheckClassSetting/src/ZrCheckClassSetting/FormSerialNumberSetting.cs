@@ -10,6 +10,7 @@ using BRARITOR.SystemExtendFunction;
 using ZrApplicationMap;
 using ZrLog4Net;
 using ZrUserFormBase;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 
 namespace ZrCheckClassSetting
 {
@@ -150,7 +151,7 @@ namespace ZrCheckClassSetting
         {
             for (int i = 0; i < dgvReportID.Rows.Count; i++)
             {
-                if(dgvReportID.Rows[i].Cells["cmbReportID_Mode"].Value.ToString() == bratalinEnum.ReportIdModal.Sample.ToString())
+                if(dgvReportID.Rows[i].Cells["cmbReportID_Mode"].Value.ToString() == bratalinEnum.ReportIdModal.取样品编号.ToString())
                 {
                     dgvReportID.Rows[i].Cells["ckbReportID_HaveYear"].Value = false;
                     dgvReportID.Rows[i].Cells["cmbReportID_YearLength"].Value = -1;
@@ -173,7 +174,7 @@ namespace ZrCheckClassSetting
             // cell must not be null, because ToString is called on it for every formatted cell.
             dgvReportID.CellFormatting += (s, e) =>
              {
-                 if (dgvReportID.Rows[e.RowIndex].Cells["cmbReportID_Mode"].Value.ToString() == bratalinEnum.ReportIdModal.Sample.ToString())
+                 if (dgvReportID.Rows[e.RowIndex].Cells["cmbReportID_Mode"].Value.ToString() == bratalinEnum.ReportIdModal.取样品编号.ToString())
                  {
                      string proName = (s as DataGridView).Columns[e.ColumnIndex].DataPropertyName;
                      if (proName == "ReportID_HaveYear" || proName == "ReportID_YearLength" || proName == "ReportID_HaveMonth" ||
@@ -495,7 +496,7 @@ namespace ZrCheckClassSetting
             else
             {
                 bool isOk = _bll.SaveRecordIDSetting(list.ToArray());
-                Helper.ShowOperateResult(isOk);
+                ZrUserFormBase.Helper.ShowOperateResult(isOk);
             }
 
         }
@@ -584,7 +585,7 @@ namespace ZrCheckClassSetting
                 MsgShow.MsgWarm("暂不支持操作。", "系统消息");
                 return;
             }
-            Helper.ShowOperateResult(count > 0);
+            ZrUserFormBase.Helper.ShowOperateResult(count > 0);
         }
 
         /// <summary>
@@ -780,7 +781,7 @@ namespace ZrCheckClassSetting
         private void btnImport_Click(object sender, EventArgs e)
         {
             //选择文件
-            string filePath = Helper.SelectExcelFile();
+            string filePath = ZrUserFormBase.Helper.SelectExcelFile();
             if (string.IsNullOrEmpty(filePath)) return;
             // The file is checked before the confirmation, so the user is not asked about a file
             // that cannot be read.
@@ -806,7 +807,7 @@ namespace ZrCheckClassSetting
                 // turns the result into an error list shown to the user.
                 if (import.ListErrorLog.Count == 0)
                 {
-                    Helper.ShowOperateResult(true);
+                    ZrUserFormBase.Helper.ShowOperateResult(true);
                 }
                 else
                 {

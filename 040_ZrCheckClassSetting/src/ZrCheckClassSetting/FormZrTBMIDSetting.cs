@@ -10,6 +10,7 @@ using ZrApplicationMap;
 using LorvoVel;
 using ZrUserFormBase;
 using Newtonsoft.Json;
+using Extend = BRARITOR.SystemExtendFunction.Extend;
 using System.IO;
 using System.Linq;
 
@@ -281,7 +282,7 @@ namespace ZrCheckClassSetting
 
             var r = bllInspect.Save(models2, currentZRCode, ApplicationData.FC1, _idClassify);
 
-            Helper.ShowOperateResult(r);
+            ZrUserFormBase.Helper.ShowOperateResult(r);
 
             // Reloading from storage shows exactly what was saved and rebuilds the list and the
             // panel together.

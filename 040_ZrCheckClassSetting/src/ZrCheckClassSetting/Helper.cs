@@ -3,8 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BRARITOR.SystemExtendFunction;
 using BRARITOR.Base.CommonFunctions;
-using BRARITOR.Base.ConfigFile;
-using ZrDbComponent.Model;
 using BRARITOR.Base.ZrLog;
 using System.Text.RegularExpressions;
 using BRARITOR.Sample.Extend;

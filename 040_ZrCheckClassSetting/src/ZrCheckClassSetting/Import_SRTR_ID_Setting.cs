@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using BRARITOR.Base.CommonFunctions;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using ZR.Runtime;
 using BRARITOR.SystemExtendFunction;
 

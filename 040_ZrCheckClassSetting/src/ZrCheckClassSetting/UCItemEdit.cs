@@ -81,7 +81,7 @@ namespace ZrCheckClassSetting
             // For the Inspect classify the restart option is forced off and hidden, so ToModel
             // always writes 0 for the restart flag; Save also throws if a restart is requested for
             // Inspect.
-            if (_idClassify == IDClassifyEnum.Inspect)
+            if (_idClassify == IDClassifyEnum.InspectID)
             {
                 this.ckbRestartSerialNo.Checked = false;
                 this.ckbRestartSerialNo.Visible = false;

@@ -91,6 +91,9 @@ namespace ZrLog
         系统日常操作 = 38,
         GetSyncObj_SqlLog = 39,
         Project = 40,
+        Import = 41,
+        修改设置 = 42,
+        XiaFaCanShu = 43,
     }
 
     public class ZrLogFactory

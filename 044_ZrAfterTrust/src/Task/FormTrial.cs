@@ -141,7 +141,7 @@ namespace ZrAfterTrust.Task
             // only when the CheckedTask setting is on.
             this.Shown += delegate(object s, EventArgs e)
                 {
-                    bool isOpen = ZrSystemSet.GetValue.GetBool(ZrSystemSet.ConfigKey.CheckedTask, null, ZrApplicationMap.ApplicationData.FC1);
+                    bool isOpen = ZrSystemSet.GetValue.GetBool(ZrSystemSet.ConfigKey.任务分配自动全选, null, ZrApplicationMap.ApplicationData.FC1);
                     if (!isOpen)
                         return;
 

@@ -197,7 +197,7 @@ namespace ZrAfterTrust.TrialTask
             // earlier would be lost when the grid binds.
             Shown += (s, e) =>
             {
-                bool isSelectAll = GetValue.GetBool(ConfigKey.TrustIsSelectAll, null, ApplicationData.FC1);
+                bool isSelectAll = GetValue.GetBool(ConfigKey.任务分配自动全选, null, ApplicationData.FC1);
                 if (!isSelectAll) return;
 
                 for (int i = 0; i < dgvData.Rows.Count; i++)

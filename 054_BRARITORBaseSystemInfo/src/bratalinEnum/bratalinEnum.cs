@@ -454,11 +454,12 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
     public enum TaskCancelReasonEnum
     {
         /// <summary>
-        /// Implicit values 0 to 2 in declaration order.
+        /// Implicit values 0 to 3 in declaration order.
         /// </summary>
         被其他人完成,
         被退回,
-        被转派
+        被转派,
+        重新分配
     }
 
     /// <summary>

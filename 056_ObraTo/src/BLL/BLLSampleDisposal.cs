@@ -68,7 +68,7 @@ namespace ObraTo.BLL
             return r > 0;
         }
 
-        public bool UpdateSampleDisposal(global::T_CK_SampleDisposal model)
+        public bool UpdateSampleDisposal(T_CK_SampleDisposal model)
         {
             ZrDbComponent.ModelSave<T_CK_SampleDisposal> model_logic = new ModelSave<T_CK_SampleDisposal>();
             model_logic.modelSaveInfo = new ModelSaveInfo<T_CK_SampleDisposal>()

@@ -2,13 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.Data;
-using ZR.DataBaseRemark;
 using BRARITOR.Base.CommonFunctions;
-using ZR.Data.Remark;
 using ZrUserFormBase;
 using ZrApplicationMap;
 using BRARITOR.SystemExtendFunction;
-using ZR.Data;
 using System.Linq;
 
 namespace ObraTo.SmpDisposal.Remind

@@ -15,11 +15,9 @@ using ObraTo.SmpStorage.InStorage;
 using ObraTo.SmpStorage.InStorage.Entity;
 using ObraTo.SmpStorage.InStorage.BLL;
 using ZrCommon;
-using ObraTo.SmpStorage.OutStorage.Entity;
 using ZrApplicationMap;
 
 using BRARITOR.Sample;
-using ZR.DataBaseRemark;
 namespace ObraTo.SmpStorage.InStorage
 {
     public partial class FormInStorageList : FormListBase

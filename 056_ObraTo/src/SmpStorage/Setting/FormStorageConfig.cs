@@ -35,7 +35,7 @@ namespace ObraTo.SmpStorage.Setting
         /// </summary>
         DataTable dt = null;
 
-        DataBaseRemark.Helper DataBaseRemarkhelper = new DataBaseRemark.Helper();
+        DataBaseRemark.BllDataBaseRemark DataBaseRemarkhelper = new DataBaseRemark.BllDataBaseRemark();
         Helper helper = new Helper();
         BLLStorageConfig bllStorageConfig = new BLLStorageConfig();
 

@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using DataConvert;
 
 namespace ObraTo.SmpStorage.Setting
 {

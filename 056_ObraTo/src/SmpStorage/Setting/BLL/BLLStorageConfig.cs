@@ -1,10 +1,8 @@
 using System;
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using DataConvert;
 using System.Data;
 using ObraTo.SmpStorage.Setting.Entity;
-using ObraTo.SmpEnquiry.BLL;
 using ZrDbComponent;
 
 namespace ObraTo.SmpStorage.Setting.BLL
