@@ -7,11 +7,9 @@ CREATE PROCEDURE [dbo].[p_bratalin_getTableColumnsInfo_Part]
 	@TableName varchar(50)
 AS
 BEGIN
-	SELECT 字段名=a.name,字段说明=ISNULL(CONVERT(nvarchar(500),e.value),''),类型=b.name FROM syscolumns a
-	LEFT JOIN systypes b ON a.xusertype=b.xusertype
-	INNER JOIN sysobjects c ON a.id=c.id AND c.xtype='U' AND c.name<>'dtproperties'
-	LEFT JOIN sys.extended_properties e ON a.id=e.major_id AND a.colid=e.minor_id AND e.name='MS_Description'
-	WHERE c.name=@TableName
-	ORDER BY a.colorder
+	SELECT a.COLUMN_NAME AS 字段名,ISNULL(CONVERT(nvarchar(500),e.value),'') AS 字段说明,a.DATA_TYPE AS 类型 FROM INFORMATION_SCHEMA.COLUMNS a
+	LEFT JOIN sys.extended_properties e ON e.major_id=object_id(a.TABLE_NAME) AND e.minor_id=a.ORDINAL_POSITION AND e.name='MS_Description'
+	WHERE a.TABLE_NAME=@TableName
+	ORDER BY a.ORDINAL_POSITION
 END
 GO

@@ -128,7 +128,11 @@ CREATE TABLE [dbo].[T_CK_TrialAlertList](
 	[CreateDateTime] datetime NULL DEFAULT (getdate()),
 	[FC] varchar(100) NULL,
 	[SampleID] varchar(60) NULL,
-	[reportID] varchar(60) NULL)
+	[reportID] varchar(60) NULL,
+	[ZRCode] varchar(100) NULL,
+	[Day] varchar(10) NULL,
+	[DueDate] varchar(20) NULL,
+	[IsEnd] bit NOT NULL DEFAULT ((0)))
 GO
 
 CREATE TABLE [dbo].[T_CM_AutoCheckClassSet](
@@ -224,7 +228,18 @@ GO
 CREATE TABLE [dbo].[T_Log_SampleInfo](
 	[RowID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
 	[CreateDateTime] datetime NULL DEFAULT (getdate()),
-	[FC] varchar(100) NULL)
+	[FC] varchar(100) NULL,
+	[SampleID] varchar(60) NULL,
+	[UpdateField] varchar(100) NULL,
+	[UpdateFieldName] nvarchar(100) NULL,
+	[OldValue] nvarchar(max) NULL,
+	[NewValue] nvarchar(max) NULL,
+	[ModifyReason] nvarchar(500) NULL,
+	[UserID] varchar(50) NULL,
+	[UserName] nvarchar(50) NULL,
+	[UpdateDate] datetime NULL,
+	[IP] varchar(50) NULL,
+	[ZrCode] varchar(50) NULL)
 GO
 
 CREATE TABLE [dbo].[T_MachineParams](
@@ -258,7 +273,13 @@ CREATE TABLE [dbo].[T_RP_ReportDataModel](
 	[TagName] nvarchar(100) NULL,
 	[GetField] nvarchar(100) NULL,
 	[Status] int NULL DEFAULT ((1)),
-	[UpdateTime] datetime NULL)
+	[UpdateTime] datetime NULL,
+	[TagType] nvarchar(20) NULL,
+	[Prefix] nvarchar(50) NULL,
+	[Suffix] nvarchar(50) NULL,
+	[DefaultValue] nvarchar(100) NULL,
+	[UseWhere] nvarchar(500) NULL,
+	[FormatDes] varchar(50) NULL)
 GO
 
 CREATE TABLE [dbo].[T_RP_ReportModel](
@@ -267,7 +288,14 @@ CREATE TABLE [dbo].[T_RP_ReportModel](
 	[CreateDateTime] datetime NULL DEFAULT (getdate()),
 	[FC] varchar(100) NULL,
 	[ModelType] nvarchar(100) NULL,
-	[ModelID] int NULL)
+	[ModelID] int NULL,
+	[ZrCode] varchar(50) NULL,
+	[ModelFile] image NULL,
+	[ModelFileName] nvarchar(100) NULL,
+	[Status] int NULL,
+	[UseWhere] nvarchar(500) NULL,
+	[SampleCount] int NULL,
+	[OrderNumber] int NULL)
 GO
 
 CREATE TABLE [dbo].[T_RP_SendReport](
@@ -416,4 +444,68 @@ ALTER TABLE [dbo].[T_CK_CheckItem] ADD [IsDefault] [bit] NULL
 ALTER TABLE [dbo].[T_CK_CheckItem] ADD [IsAuto] [bit] NULL
 ALTER TABLE [dbo].[T_CM_CheckStepSet] ADD [BackStepType] [nvarchar](100) NULL
 ALTER TABLE [dbo].[T_CM_CheckFlowNextStep] ADD [StepType] [nvarchar](100) NULL
+GO
+
+-- The program's default check flow (the steps V20180315 orders, 'All' after V2018041204 and
+-- V20180416) and the first step of a following age day, which GetAllStepConfig needs.
+INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status]) VALUES ('ZR001ZR', 2, N'收样确认', 1)
+INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status]) VALUES ('ZR001ZR', 3, N'试验', 1)
+INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status]) VALUES ('ZR001ZR', 4, N'校核', 1)
+INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status]) VALUES ('ZR001ZR', 5, N'审核', 1)
+INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status]) VALUES ('ZR001ZR', 6, N'批准', 1)
+INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status]) VALUES ('ZR001ZR', 7, N'报告', 1)
+INSERT INTO [dbo].[T_CM_CheckFlowNextStep] ([FC], [StepType]) VALUES ('ZR001ZR', N'试验')
+GO
+
+-- 056_ObraTo: the check-end and checker columns of T_CK_CheckFlowInfo, plain and per age day of
+-- the default SystemUsingAgeDay (1d,2d,3d,7d,28d,56d), that the storage and disposal queries read
+-- and no step adds (steps add CheckDateEnd3d/7d/28d/56d/90d). Here because schema_056.sql runs
+-- before this file.
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckDateEnd] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckDateEnd1d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckDateEnd2d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckPersonName] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckPersonName1d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckPersonName2d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckPersonName3d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckPersonName7d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckPersonName28d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckPersonName56d] [nvarchar](10) NULL
+GO
+
+-- 030_ZrCheckConclusion / 005_SelviLia: the columns of the conclusion settings that BllConclusion
+-- reads and writes, and the unit and remark of T_CK_CheckItem that the check item charges show
+-- and save; no step adds them (V20180412 adds only the mode table's IsDel).
+ALTER TABLE [dbo].[T_CK_CheckConclusionFormatSet] ADD [ZrCode] [varchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionFormatSet] ADD [ResultName] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionFormatSet] ADD [FlowWhere] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionFormatSet] ADD [ResultWhere] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionFormatSet] ADD [CustomWhere] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionFormatSet] ADD [ResultFormat] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionFormatSet] ADD [OrderNumber] [int] NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionCommonFormatSet] ADD [ResultName] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionCommonFormatSet] ADD [FlowWhere] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionCommonFormatSet] ADD [ResultWhere] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionCommonFormatSet] ADD [CustomWhere] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionCommonFormatSet] ADD [ResultFormat] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionCommonFormatSet] ADD [OrderNumber] [int] NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionModeSet] ADD [ZrCode] [varchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckConclusionModeSet] ADD [IsAuto] [bit] NULL
+ALTER TABLE [dbo].[T_CK_CheckItem] ADD [Unit] [nvarchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckItem] ADD [Remark] [nvarchar](200) NULL
+GO
+
+-- 038_ZrCheckParameterTable: the open state of an item's parameter table and its column settings,
+-- as BllCheckParameter reads and writes them; no step adds them (V20180412 adds only IsDel).
+ALTER TABLE [dbo].[T_CM_CheckParameterSet] ADD [ZrCode] [varchar](50) NULL
+ALTER TABLE [dbo].[T_CM_CheckParameterSet] ADD [IsOpen] [bit] NULL
+ALTER TABLE [dbo].[T_CM_CheckParameterTable] ADD [ZrCode] [varchar](50) NULL
+ALTER TABLE [dbo].[T_CM_CheckParameterTable] ADD [ParameterField] [nvarchar](200) NULL
+ALTER TABLE [dbo].[T_CM_CheckParameterTable] ADD [ParameterKey] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CM_CheckParameterTable] ADD [ParameterValueColumn] [varchar](50) NULL
+ALTER TABLE [dbo].[T_CM_CheckParameterTable] ADD [SetType] [int] NULL
+ALTER TABLE [dbo].[T_CM_CheckParameterTable] ADD [ControlWidth] [int] NULL
+ALTER TABLE [dbo].[T_CM_CheckParameterTable] ADD [IsMultiline] [bit] NULL
+ALTER TABLE [dbo].[T_CM_CheckParameterTable] ADD [IsMust] [bit] NULL
+ALTER TABLE [dbo].[T_CM_CheckParameterTable] ADD [OrderNO] [int] NULL
 GO

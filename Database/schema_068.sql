@@ -77,3 +77,22 @@ INSERT INTO [dbo].[T_SYS_Role_Menu] ([RoleGuid], [MenuID], [MenuButton], [FC])
 SELECT '0f5d3c8a-91b2-4e7f-a6c4-3d2b1e0f9a87', [MenuID], [MenuButton], [FC] FROM [dbo].[T_SYS_Menu]
 WHERE [MenuCode] IN ('068001', '068002', '068003', '068004', '068005') AND [FC] = 'ZR001ZR'
 GO
+
+-- The outside platforms' addresses (智握, 海迈 and the 福建省厅 project service) point at the
+-- stand-in on loopback, as Settings.ini points the database there; the platforms' logins take
+-- the account and key set beside them.
+INSERT INTO [dbo].[T_SYS_SystemConfig] ([ConfigKey], [ConfigValue], [Tag], [Classify], [FC])
+VALUES ('智握平台接口地址', 'http://127.0.0.1:5080', N'业务', 1, 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_SystemConfig] ([ConfigKey], [ConfigValue], [Tag], [Classify], [FC])
+VALUES ('智握平台接口ApiAccount', 'lab', N'业务', 1, 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_SystemConfig] ([ConfigKey], [ConfigValue], [Tag], [Classify], [FC])
+VALUES ('智握平台接口ApiPassWord', 'lab', N'业务', 1, 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_SystemConfig] ([ConfigKey], [ConfigValue], [Tag], [Classify], [FC])
+VALUES ('海迈平台接口地址', 'http://127.0.0.1:5080', N'业务', 1, 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_SystemConfig] ([ConfigKey], [ConfigValue], [Tag], [Classify], [FC])
+VALUES ('海迈平台接口ApiAccount', 'lab', N'业务', 1, 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_SystemConfig] ([ConfigKey], [ConfigValue], [Tag], [Classify], [FC])
+VALUES ('海迈平台接口ApiPassWord', 'lab', N'业务', 1, 'ZR001ZR')
+INSERT INTO [dbo].[T_SYS_SystemConfig] ([ConfigKey], [ConfigValue], [Tag], [Classify], [FC])
+VALUES ('省厅互联互通接口', 'http://127.0.0.1:5080/webservice/', N'系统', 1, 'ZR001ZR')
+GO

@@ -43,6 +43,13 @@ CREATE TABLE [dbo].[T_CK_CheckClass](
 	[CheckClassify] [int] NULL DEFAULT ((0)),
 	[IsReportAlert] [bit] NULL,
 	[IsGather] [bit] NULL,
+	[CheckClassType] [int] NULL DEFAULT ((0)),
+	[ChargeMode] [int] NULL DEFAULT ((0)),
+	[IsAutoResult] [bit] NULL DEFAULT ((0)),
+	[TestPersonCount] [int] NULL DEFAULT ((1)),
+	[IsShowSeal] [bit] NULL DEFAULT ((0)),
+	[IsPaidReport] [bit] NULL DEFAULT ((0)),
+	[IsRecheck] [bit] NULL DEFAULT ((0)),
  CONSTRAINT [PK_T_CK_CheckClass] PRIMARY KEY CLUSTERED ([RowID] ASC)
 ) ON [PRIMARY]
 GO
@@ -105,4 +112,11 @@ ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [ConstructDepartmentName] [nvarchar
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [JZDep] [nvarchar](200) NULL
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [CheckItems] [nvarchar](500) NULL
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [AmountOriginal] [varchar](20) NULL
+GO
+
+-- 076_ZrCHKFormBase: the sample columns that the check form bases read (SaveTime: how often the
+-- record was saved, 1 = first opening; CheckItemsReal: the items after additions) and that no
+-- upgrade step adds.
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [SaveTime] [int] NULL DEFAULT ((0))
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [CheckItemsReal] [nvarchar](600) NULL
 GO

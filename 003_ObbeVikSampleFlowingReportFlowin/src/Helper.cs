@@ -5,6 +5,7 @@ using System.Linq;
 using ZR.Runtime;
 using BRARITOR.SystemExtendFunction;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using SFRId = ObbeVik.OBVIVAN.Declare;
 using ZRRuntime = ZR.Runtime;
 using BRARITOR.Sample.Extend;
@@ -58,9 +59,9 @@ namespace ObbeVik.SampleFlowingReport.Flowing
             {
                 // Any ZrTaskAllotClassify value other than 0 or 1 goes to GetNeedShowTreeZrCode2,
                 // so a new enum member lands there unless it gets its own branch.
-                if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.ZrTaskAllotClassify0)
+                if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.逐个阶段指派)
                     return GetNeedShowTreeZrCode0(step, fc);
-                else if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.ZrTaskAllotClassify1)
+                else if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.组长统一指派)
                     return GetNeedShowTreeZrCode1(step, fc);
                 else
                     return GetNeedShowTreeZrCode2(step, fc);

@@ -6,11 +6,13 @@ using BRARITOR.ReportID.FirstCreate;
 using ZrApplicationMap;
 using BRARITOR.ReportID.Rebuild;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Sample.Extend;
 using BRARITOR.Model;
 using IFlowingInfoService = ObbeVik.OBVIVAN.Service;
 using IFlowingInfoDeclare = ObbeVik.OBVIVAN.Declare;
 using ZrWebApi;
+using Sample = ZrWebApi.Sample;
 
 namespace ObbeVik.SampleFlowingReport.Flowing
 {
@@ -86,9 +88,9 @@ namespace ObbeVik.SampleFlowingReport.Flowing
             {
                 var allocReportIDType = flowing.SampleKeyInfo.ZRCode.WhenReportIDCreate(flowing.FC);
                 //校核通过时生成报告编号
-                if (allocReportIDType == bratalinEnum.WhenReportIDCreate.WhenCheck)
+                if (allocReportIDType == bratalinEnum.WhenReportIDCreate.校核通过时生成)
                 {
-                    helper = new BRARITOR.ReportID.FirstCreate.Helper(true, false, flowing.FC, bratalinEnum.WhenReportIDCreateAction.WhenCheck);
+                    helper = new BRARITOR.ReportID.FirstCreate.Helper(true, false, flowing.FC, bratalinEnum.WhenReportIDCreateAction.CheckPass);
                     var createResult = helper.CreateReportIDInfo(flowing.SampleKeyInfo, flowing.SampleFlowInfo);
                     flowing.SampleKeyInfo.ReportID = createResult.ReportID;
                     // If no number comes back, return at once, before anything is added to the
@@ -126,7 +128,7 @@ namespace ObbeVik.SampleFlowingReport.Flowing
                     };
                     // The number was just written into SampleKeyInfo, so OriginalReportID holds
                     // the newly created number. If the rebuild fails, its SQL is simply left out.
-                    NewReportIDOutput outputInfo = new BRARITOR.ReportID.Rebuild.Helper().GetNewID(input, bratalinEnum.ReportIDRebuildActionEnum.Create);
+                    NewReportIDOutput outputInfo = new BRARITOR.ReportID.Rebuild.Helper().GetNewID(input, bratalinEnum.ReportIDRebuildActionEnum.校核通过);
 
                     if (outputInfo != null && outputInfo.Result) //有效SQL，全部都进行执行
                     {
@@ -322,10 +324,10 @@ namespace ObbeVik.SampleFlowingReport.Flowing
         {
             switch (tag)
             {
-                case "校核": return ZrLog.LogTypeEnum.SampleCheck;
-                case "审核": return ZrLog.LogTypeEnum.SampleAudit;
-                case "批准": return ZrLog.LogTypeEnum.SampleApprove;
-                default: return ZrLog.LogTypeEnum.None;
+                case "校核": return ZrLog.LogTypeEnum.校核日志;
+                case "审核": return ZrLog.LogTypeEnum.审核日志;
+                case "批准": return ZrLog.LogTypeEnum.批准日志;
+                default: return ZrLog.LogTypeEnum.其他;
             }
         }
     }

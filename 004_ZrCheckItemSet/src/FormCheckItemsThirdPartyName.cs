@@ -29,6 +29,7 @@ namespace ZrCheckItemSet
         public FormCheckItemsThirdPartyName()
         {
             this.Text = "三方名称设置";
+            this.Size = new System.Drawing.Size(1000, 600);
             cmbCondition.DataSource = Enum.GetValues(typeof(ExpressionEnum));
             toolStripOperate.Items.Add(new ToolStripLabel("三方名称"));
             toolStripOperate.Items.Add(txbThirdPartyName);

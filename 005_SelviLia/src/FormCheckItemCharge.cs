@@ -16,6 +16,8 @@ using Aspose.Cells;
 using BRARITOR.Base.SystemInfo;
 using SelviLia.Model;
 using SelviLia.Bll;
+using Extend = BRARITOR.SystemExtendFunction.Extend;
+using Helper = ZrUserFormBase.Helper;
 namespace SelviLia
 {
     public partial class FormCheckItemCharge : ZrUserFormBase.FormListBase

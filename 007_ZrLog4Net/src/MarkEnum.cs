@@ -123,7 +123,9 @@ namespace ZrLog4Net
         #endregion
         FJJG_RecordParam,
         commonSql,
-        trustIDSql
+        trustIDSql,
+        test,
+        TalmeTor
     }
 
 

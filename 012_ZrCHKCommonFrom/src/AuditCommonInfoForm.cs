@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Model;
 using System.Data.SqlClient;
 using ZrCHKFormBase;
-using Dev;
 
 namespace ZrCHKCommonFrom
 {
@@ -56,7 +54,7 @@ namespace ZrCHKCommonFrom
             Dictionary<string, List<SqlParameter>> dictionarySqlParam = new Dictionary<string, List<SqlParameter>>(); //存放Insert字段部分的参数数组
 
             //保存信息
-            bool blSave = base.SaveData(ref dictionarySbInsFieldsCol, ref dictionarySbInsFieldsVal, ref dictionarySqlParam, out ListFieldUpdateInfo);
+            bool blSave = base.SaveData(out dictionarySbInsFieldsCol, out dictionarySbInsFieldsVal, out dictionarySqlParam, out ListFieldUpdateInfo);
 
             // When the base save fails, both SQL outputs are null, while ListFieldUpdateInfo keeps
             // whatever the base produced.

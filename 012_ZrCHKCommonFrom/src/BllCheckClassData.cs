@@ -118,7 +118,7 @@ namespace ZrCHKCommonFrom
 
         public void GetUpdateQtySql(string zrCode, string sampleID, int beforeQty, int qty, List<string> listSql, List<List<SqlParameter>> ListSqlParam, string fc)
         {
-            listSql.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.COMMON_OPERATE, string.Format("ZRCode:{0},SampleID:{1},修改检测数量,修改前数量={2},修改后数量={3}", zrCode, sampleID, beforeQty, qty), ApplicationData.FC1));
+            listSql.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.系统日常操作, string.Format("ZRCode:{0},SampleID:{1},修改检测数量,修改前数量={2},修改后数量={3}", zrCode, sampleID, beforeQty, qty), ApplicationData.FC1));
             ListSqlParam.Add(new List<SqlParameter>());
 
             //组合计算
@@ -176,7 +176,7 @@ namespace ZrCHKCommonFrom
             if (tables.NotHasItem()) tables = Extend.TableNames(zrCode, fc);
             if (tables == null || tables.Count == 0)
             {
-                throw new Exception("没有设置对应的数据表");
+                throw new System.Exception("没有设置对应的数据表");
             }
             var tableName = string.Join(",", tables) + ",T_CK_CheckCommonInfo,T_CK_CheckFlowInfo";
 

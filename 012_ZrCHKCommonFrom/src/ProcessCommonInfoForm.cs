@@ -241,7 +241,7 @@ namespace ZrCHKCommonFrom
                 dtpCheckDateEnd.ValueChanged += new EventHandler((s, e) => (this.DictAllCustomCtrlItem["dtpReportDate"].Ctrl as DateTimePicker).Value = this.dtpCheckDateEnd.Value);
 
             //任务算法设置
-            if (ZrApplicationMap.ApplicationData.ZrTaskAllotClassify == BRARITOR.Base.SystemInfo.bratalinEnum.ZrTaskAllotClassifyEnum.Enable)
+            if (ZrApplicationMap.ApplicationData.ZrTaskAllotClassify == BRARITOR.Base.SystemInfo.bratalinEnum.ZrTaskAllotClassifyEnum.组长统一指派)
             {
                 // With task allotment enabled, other testers come from the task assignment, not
                 // manual selection.
@@ -493,7 +493,7 @@ namespace ZrCHKCommonFrom
 
             // The base statements are built first because GetCheckSampleSql works from the sbSqls
             // it fills. On failure both outputs are set to null.
-            if (base.SaveData(ref sbSqls, ref sbSqlsFront, ref dicSqlParams, out ListFieldUpdateInfo))    //先把设计内部的SQL语句及值生成
+            if (base.SaveData(out sbSqls, out sbSqlsFront, out dicSqlParams, out ListFieldUpdateInfo))    //先把设计内部的SQL语句及值生成
             {
                 SbSqlFront = this.bllCheckClassData.GetCheckSampleSql(this.ZrCode, sbSqls, ref dicSqlParams, SampleID, fc);  //把公共信息的SQL语句及值生成
                 ListSqlParam = dicSqlParams.Values.ToList();

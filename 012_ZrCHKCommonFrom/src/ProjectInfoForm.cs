@@ -7,7 +7,6 @@ using ZrControl;
 using ZrWitnessManage;
 using System.Data.SqlClient;
 using BRARITOR.SystemExtendFunction;
-using ZR.DBHelper;
 using ZrProjectManage;
 using ZrSampleManage;
 using ZrSystemSet;

@@ -8,6 +8,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using ZrProjectManage;
 using ZrWitnessManage;
 using BRARITOR.Model;
@@ -419,7 +420,7 @@ namespace ZrCHKCommonFrom
             // The charge data is captured before the base save, so callers see the totals as they
             // were when saving began.
             ChargeData = bllCheckCharge.chargeData;
-            if (base.SaveData(ref dictSqlFront, ref dictSqlBehind, ref dictListSqlParam,out listFieldUpdateInfo ))
+            if (base.SaveData(out dictSqlFront, out dictSqlBehind, out dictListSqlParam,out listFieldUpdateInfo ))
             {
                 // When the same-commission count is hidden, a single group is saved, whatever
                 // value the spinner still holds.

@@ -81,6 +81,10 @@ namespace ZrCache
         ReadWait,
         CommonDataModel,
         CommonTable,
+        MdiServer,
+        OPTION,
+        OneSecond,
+        SampleFlowing,
     }
 
 }

@@ -51,6 +51,7 @@ namespace ZrCurve
         荷载与时间N,
         变形与时间,
         位移与时间,
-        扭矩与时间Nm
+        扭矩与时间Nm,
+        Other
     }
 }

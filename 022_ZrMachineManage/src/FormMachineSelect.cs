@@ -62,7 +62,10 @@ namespace ZrMachineManage
         {
             ShowDialog();
             if (selectMachineID == 0) return null;
-            return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<DataGridViewRow>(dgvData.SelectedRows), x => x.Cells["MachineID"].Value.ToString()));
+            var ids = new System.Collections.Generic.List<string>();
+            foreach (DataGridViewRow row in dgvData.SelectedRows)
+                ids.Add(row.Cells["MachineID"].Value.ToString());
+            return ids.ToArray();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

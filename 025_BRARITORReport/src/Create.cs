@@ -7,7 +7,6 @@ using System.Linq;
 using System.Threading;
 using BRARITOR.Model;
 using BRARITOR.Sample.Extend;
-using BRARITOR.Model.CommandType;
 using System.Data;
 using BRARITOR.Base.SystemInfo;
 using BRARITOR.Base.SystemInfo.bratalinEnum;

@@ -28,7 +28,7 @@ namespace BRARITOR.Report
                 // it is not a stored key.
                 long actionId = DateTime.Now.Ticks;
                 File.WriteLine($"福建监管数据整合({classify.ToString()}):{flowing.ReportID}.(actionId:{actionId})");
-                ZrLog.V2.Save(flowing.ReportID + " (" + classify.ToString() + ") start DataConform > Upload.", ZrLog.LogTypeEnum.DataConformTaskLog);
+                ZrLog.V2.Save(flowing.ReportID + " (" + classify.ToString() + ") start DataConform > Upload.", ZrLog.LogTypeEnum.监管整合);
 
                 FJJGHelper myHelper = FJJGHelper.GetInstance(ApplicationData.CurrentUserCode, flowing.UserName);    //福建监管候处理客户。
                 BaseResult br = myHelper.DataConform(flowing.ZRCode, flowing.ReportID, flowing.AgeDay, flowing.FC, classify);//执行福建监管报告生成
@@ -57,7 +57,7 @@ namespace BRARITOR.Report
                 }
                 #endregion
 
-                ZrLog.V2.Save(Extend.ReportIdAgeDayToText(flowing.ReportID, flowing.AgeDay) + $" DataConform done {msg}", ZrLog.LogTypeEnum.DataConformTaskLog);
+                ZrLog.V2.Save(Extend.ReportIdAgeDayToText(flowing.ReportID, flowing.AgeDay) + $" DataConform done {msg}", ZrLog.LogTypeEnum.监管整合);
                 // Upload is attempted only when the merge returned no error.
                 if (BRARITOR.SystemExtendFunction.Extend.IsBlank(br.Error))
                 {
@@ -68,7 +68,7 @@ namespace BRARITOR.Report
             catch (Exception ex)
             {
                 File.WriteException($"dataConfrom:{flowing.ReportID}", ex);
-                ZrLog.V2.Save($"{flowing.ReportID} DataConform done ex: {ex.Message}.", ZrLog.LogTypeEnum.DataConformTaskLog);
+                ZrLog.V2.Save($"{flowing.ReportID} DataConform done ex: {ex.Message}.", ZrLog.LogTypeEnum.监管整合);
             }
         }
     }

@@ -32,7 +32,7 @@ namespace BRARITOR.Report
                 }
 
                 File.WriteLine(MarkEnum.test, "DataConfrom4TalmeTor " + taskId + " begin ReportID:" + flowing.ReportID);
-                ZrLog.V2.Save($"{flowing.ReportID} start DataConfrom4TalmeTor", ZrLog.LogTypeEnum.NoticTaskLog);
+                ZrLog.V2.Save($"{flowing.ReportID} start DataConfrom4TalmeTor", ZrLog.LogTypeEnum.海迈整合);
                 //海迈整合
                 FJJGHelper myHelper = FJJGHelper.GetInstance(ApplicationData.CurrentUserCode, ApplicationData.CurrentUserName);    //福建监管候处理客户。
                 var br = myHelper.TalmeTorDataConform(flowing.ZRCode, flowing.ReportID, flowing.AgeDay, flowing.FC);//执行福建监管报告生成
@@ -55,13 +55,13 @@ namespace BRARITOR.Report
                 }
                 #endregion
 
-                ZrLog.V2.Save($"{flowing.ReportID} DataConfrom4TalmeTor done {msg}", ZrLog.LogTypeEnum.NoticTaskLog);
+                ZrLog.V2.Save($"{flowing.ReportID} DataConfrom4TalmeTor done {msg}", ZrLog.LogTypeEnum.海迈整合);
                 return brA;
             }
             catch (Exception ex)
             {
                 File.WriteException("DataConfrom4TalmeTor:" + flowing.ReportID, ex);
-                ZrLog.V2.Save($"{flowing.ReportID} DataConfrom4TalmeTor done ex: {ex.Message}.", ZrLog.LogTypeEnum.NoticTaskLog);
+                ZrLog.V2.Save($"{flowing.ReportID} DataConfrom4TalmeTor done ex: {ex.Message}.", ZrLog.LogTypeEnum.海迈整合);
                 return BaseResultActionInstance.Error(ex.Message);
             }
             finally

@@ -165,7 +165,7 @@ namespace ZrTrialTaskManage
 
             // Falls back to the role name 试验员 when no technician role is configured; users in any
             // other role get the director setting.
-            var technician = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.TechnicianRole);
+            var technician = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.试验员角色名称);
             if (string.IsNullOrEmpty(technician))
                 technician = "试验员";
 
@@ -173,11 +173,11 @@ namespace ZrTrialTaskManage
             string key = null;
             if (technician == roleName)
             {
-                key = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.TechnicianShowBeforeDay);
+                key = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.试验提醒提前天数_试验员);
             }
             else
             {
-                key = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.TechnicalDirectorShowBeforeDay);
+                key = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.试验提醒提前天数_其他);
             }
 
             int.TryParse(key, out result);

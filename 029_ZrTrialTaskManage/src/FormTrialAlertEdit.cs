@@ -79,7 +79,7 @@ namespace ZrTrialTaskManage
                 }
                 else
                 {
-                    Helper.ShowOperateResult(false);
+                    ZrUserFormBase.Helper.ShowOperateResult(false);
                 }
             }
             else
@@ -93,7 +93,7 @@ namespace ZrTrialTaskManage
                 }
                 else
                 {
-                    Helper.ShowOperateResult(false);
+                    ZrUserFormBase.Helper.ShowOperateResult(false);
                 }
             }
         }

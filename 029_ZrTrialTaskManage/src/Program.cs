@@ -13,6 +13,10 @@ namespace ZrTrialTaskManage
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // 日志与数据库连接（Settings.ini 在程序目录）
+            ZrLog4Net.File.InitLog4Net(Application.StartupPath);
+            BRARITOR.Runtime.StartUp = Application.StartupPath;
+            BRARITOR.Runtime.Init();
             // Starts on the task list form, passing "0" to it.
             Application.Run(new FormTrialTaskList("0"));
        }

@@ -61,7 +61,7 @@ namespace ZrCheckConclusion
             this.txbCustomWhere.Size = new System.Drawing.Size(199, 54);
             this.txbCustomWhere.TabIndex = 75;
             this.txbCustomWhere.ZrDescription = null;
-            this.txbCustomWhere.ZrEnumType = ZrControl.EnumType.NoEnum;
+            this.txbCustomWhere.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.非枚举;
             this.txbCustomWhere.ZrField = null;
             this.txbCustomWhere.ZrFieldLength = 0;
             this.txbCustomWhere.ZrFormat = null;
@@ -82,7 +82,7 @@ namespace ZrCheckConclusion
             this.txbResultFormat.Size = new System.Drawing.Size(270, 106);
             this.txbResultFormat.TabIndex = 74;
             this.txbResultFormat.ZrDescription = null;
-            this.txbResultFormat.ZrEnumType = ZrControl.EnumType.NoEnum;
+            this.txbResultFormat.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.非枚举;
             this.txbResultFormat.ZrField = null;
             this.txbResultFormat.ZrFieldLength = 0;
             this.txbResultFormat.ZrFormat = null;
@@ -100,7 +100,7 @@ namespace ZrCheckConclusion
             this.txbResultName.Size = new System.Drawing.Size(199, 21);
             this.txbResultName.TabIndex = 71;
             this.txbResultName.ZrDescription = null;
-            this.txbResultName.ZrEnumType = ZrControl.EnumType.NoEnum;
+            this.txbResultName.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.非枚举;
             this.txbResultName.ZrField = null;
             this.txbResultName.ZrFieldLength = 0;
             this.txbResultName.ZrFormat = null;
@@ -117,7 +117,7 @@ namespace ZrCheckConclusion
             this.txbCustomName.Size = new System.Drawing.Size(199, 21);
             this.txbCustomName.TabIndex = 70;
             this.txbCustomName.ZrDescription = null;
-            this.txbCustomName.ZrEnumType = ZrControl.EnumType.NoEnum;
+            this.txbCustomName.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.非枚举;
             this.txbCustomName.ZrField = null;
             this.txbCustomName.ZrFieldLength = 0;
             this.txbCustomName.ZrFormat = null;
@@ -245,7 +245,7 @@ namespace ZrCheckConclusion
             this.cmbResultWhere.Size = new System.Drawing.Size(199, 20);
             this.cmbResultWhere.TabIndex = 78;
             this.cmbResultWhere.ZrDescription = null;
-            this.cmbResultWhere.ZrEnumType = ZrControl.EnumType.NoEnum;
+            this.cmbResultWhere.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.非枚举;
             this.cmbResultWhere.ZrField = null;
             this.cmbResultWhere.ZrFieldLength = 0;
             this.cmbResultWhere.ZrFormat = null;
@@ -286,7 +286,7 @@ namespace ZrCheckConclusion
             this.cmbFlowWhere.Size = new System.Drawing.Size(199, 20);
             this.cmbFlowWhere.TabIndex = 81;
             this.cmbFlowWhere.ZrDescription = null;
-            this.cmbFlowWhere.ZrEnumType = ZrControl.EnumType.NoEnum;
+            this.cmbFlowWhere.ZrEnumType = (int)ZrControl.EnumList.DynamicControlEnum.非枚举;
             this.cmbFlowWhere.ZrField = null;
             this.cmbFlowWhere.ZrFieldLength = 0;
             this.cmbFlowWhere.ZrFormat = null;

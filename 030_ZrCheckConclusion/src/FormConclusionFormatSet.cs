@@ -16,6 +16,7 @@ using ZrProcessInterface;
 using ZR.Runtime;
 using ZrUserFormBase;
 using ZrControl;
+using Extend = BRARITOR.SystemExtendFunction.Extend;
 namespace ZrCheckConclusion
 {
     /// <summary>

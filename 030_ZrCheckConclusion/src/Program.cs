@@ -13,6 +13,10 @@ namespace ZrCheckConclusion
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // 日志与数据库连接（Settings.ini 在程序目录）
+            ZrLog4Net.File.InitLog4Net(Application.StartupPath);
+            BRARITOR.Runtime.StartUp = Application.StartupPath;
+            BRARITOR.Runtime.Init();
             // This launcher opens the conclusion format screen, not the mode settings screen.
             Application.Run(new FormConclusionFormatSet());
         }

@@ -362,7 +362,7 @@ namespace ZrCheckParameterTable
                 MsgShow.MsgError("项目没有配置参数表。");
                 return;
             }
-            string excelFile = Helper.SelectExcelFile();
+            string excelFile = ZrUserFormBase.Helper.SelectExcelFile();
             if (string.IsNullOrEmpty(excelFile)) return;
             if (FileHelper.IsFileOccupied(excelFile))
             {

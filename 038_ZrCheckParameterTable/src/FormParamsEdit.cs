@@ -38,7 +38,7 @@ namespace ZrCheckParameterTable
             _zrCode = ZrCode;
             // A rowId of 0 selects add mode; any other value edits that row, and the ZrCode is
             // only used when adding.
-            _operateType = rowId == 0 ? OperateType.add : OperateType.modify;
+            _operateType = rowId == 0 ? OperateType.Add : OperateType.Update;
             _listModel = listModel;
             _showText = showText;
             _bllCheckParameter = new BllCheckParameter();
@@ -56,10 +56,10 @@ namespace ZrCheckParameterTable
             var txtOp = string.Empty;
             switch (op)
             {
-                case OperateType.add:
+                case OperateType.Add:
                     txtOp = "新增";
                     break;
-                case OperateType.modify:
+                case OperateType.Update:
                     txtOp = "修改";
                     break;
                 default:
@@ -183,7 +183,7 @@ namespace ZrCheckParameterTable
             }
             var rFlag = true;
             int rowId = this._rowId;
-            if (_operateType == OperateType.add)
+            if (_operateType == OperateType.Add)
             {//增加
                 // Add mode needs a sample code first; an empty code aborts before anything is
                 // written.

@@ -40,7 +40,7 @@ namespace ZrCheckParameterTable
         {
             _rowId = rowId;
             _zrCode = ZrCode;
-            _operateType = rowId == 0 ? OperateType.新增 : OperateType.修改;
+            _operateType = rowId == 0 ? OperateType.Add : OperateType.Update;
             _listModel = listModel;
             _showText = showText;
             _bllCheckParameter = new BllCheckParameter();
@@ -48,7 +48,7 @@ namespace ZrCheckParameterTable
         public override string AddOtherControlsAndShow()
         {
             this.InitFormText("检测项目参数管理", _operateType);
-            this.InitToolsButton(PanelTool, ToolsSet.一般大小);
+            this.InitToolsButton(PanelTool, ToolsSet.Save);
 
             initLabelText();
             initBtnEvent();
@@ -184,7 +184,7 @@ namespace ZrCheckParameterTable
             }
             bool execSuccess = true;
             int resultRowId = _rowId;
-            if (_operateType == OperateType.新增)
+            if (_operateType == OperateType.Add)
             {
                 // A sample code is fetched only for new records; without one nothing is saved.
                 var smapleCode = _bllCheckParameter.GetNextSampleCode(_zrCode, fc);

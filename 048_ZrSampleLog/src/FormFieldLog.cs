@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using BRARITOR.Base.SystemInfo.Function;
 using BRARITOR.Base.CommonFunctions;
 using ZrUserFormBase;
 using BRARITOR;

@@ -8,8 +8,6 @@ using ZrApplicationMap;
 using BRARITOR.Model;
 using ZR.Runtime;
 using BRARITOR.Base.CommonFunctions;
-using BRARITOR.Base.CommonFunctions.Setting;
-using ZR.DbHelper.DbManage;
 namespace ZrSampleLog
 {
     partial class FormUpdateLog

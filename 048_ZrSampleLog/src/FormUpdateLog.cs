@@ -7,8 +7,6 @@ using ZrApplicationMap;
 using BRARITOR.Model;
 using ZR.Runtime;
 using BRARITOR.Base.CommonFunctions;
-using BRARITOR.Base.CommonFunctions.Setting;
-using ZR.DbHelper.DbManage;
 namespace ZrSampleLog
 {
     public partial class FormUpdateLog : ZrUserFormBase.FormListBase

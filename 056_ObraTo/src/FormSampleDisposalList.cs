@@ -16,6 +16,7 @@ using BRARITOR.SystemExtendFunction;
 using ZrApplicationMap;
 using BRARITOR.Base.CommonFunctions;
 using BRARITOR.Sample;
+using Extend = BRARITOR.SystemExtendFunction.Extend;
 
 namespace ObraTo
 {
@@ -167,9 +168,9 @@ namespace ObraTo
             dgvData.DataSource = dt;
             // The key columns stay in the grid but hidden, because btnOpen and btnComplete read
             // ZrCode and RowID from the row cells.
-            Helper.HideDataGridViewColumns(dgvData, new string[] { "ZrCode", "RowID" });
+            ZrUserFormBase.Helper.HideDataGridViewColumns(dgvData, new string[] { "ZrCode", "RowID" });
             // Adds the 30-pixel selection column. The click handlers below address it as column 0.
-            Helper.AddColumnSelect(dgvData, 30, false);
+            ZrUserFormBase.Helper.AddColumnSelect(dgvData, 30, false);
         }
         /// <summary>
         /// 转义SQL字符串中的单引号
@@ -535,7 +536,7 @@ namespace ObraTo
                 // failure counts are shown.
                 if (checkCont == first)
                 {
-                    Helper.ShowOperateResult(true);
+                    ZrUserFormBase.Helper.ShowOperateResult(true);
                 }
                 else
                 {
@@ -551,7 +552,7 @@ namespace ObraTo
         private void btn导出_Click(object sender, EventArgs e)
         {
             // Exports what the grid holds, which is the current page as shown.
-            Helper.ExportGridViewToExcel(dgvData, false);
+            ZrUserFormBase.Helper.ExportGridViewToExcel(dgvData, false);
         }
         private void btnOpen_Click(object sender, EventArgs e)
         {

@@ -189,7 +189,7 @@ namespace ObbeVik.OBVIVAN.Service
         Tuple<string, List<string>> ISampleFlowingReport.GetSampleFile(Declare.Model.SampleFile model)
         {
             // The flag passed as true is part of the lookup call and is kept as is.
-            var file = new Get(new BRARITOR.Model.SampleFile<Sample>
+            var file = new BRARITOR.Report.SampleFile.Get(new BRARITOR.Model.SampleFile<Sample>
             {
                 Sample = new Sample
                 {

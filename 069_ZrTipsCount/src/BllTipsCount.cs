@@ -32,15 +32,15 @@ namespace ZrTipsCount
             else
             {
                 // Users in the customer-assigned mode get a separate query built by setSql.
-                if (ApplicationData.ZrTaskAllotClassify == ZrTaskAllotClassifyEnum.客户指定人)
+                if (ApplicationData.ZrTaskAllotClassify == ZrTaskAllotClassifyEnum.工程指定试验员)
                 {
                     setSql(sb, step, fc);
                 }
                 else
                 {
-                    // The task list stores the assignment mode as 1 for the compiler mode and 0
+                    // The task list stores the assignment mode as 1 for 组长统一指派 and 0
                     // otherwise.
-                    int taskAllotClassify = ApplicationData.ZrTaskAllotClassify == ZrTaskAllotClassifyEnum.编制人 ? 1 : 0;
+                    int taskAllotClassify = ApplicationData.ZrTaskAllotClassify == ZrTaskAllotClassifyEnum.组长统一指派 ? 1 : 0;
                     // The first branch counts classes that assign an auditor, only where a live
                     // task at this step is open for the current user. The UNION ALL adds every
                     // record at the step from classes that assign none, so each class lands in
@@ -78,7 +78,7 @@ namespace ZrTipsCount
                 sql.Append("WITH temp AS (")
                         .Append("SELECT a.ZrCode FROM T_CK_CheckFlowInfo a")
                         .Append(" INNER JOIN T_CK_TaskList c ON a.FC=c.FC AND a.ZrCode=c.ZRCode AND a.SampleID=c.SampleID AND a.IsDel=c.IsDel")
-                        .AppendFormat(" AND c.TaskAllotClassify={0}", (int)ZrTaskAllotClassifyEnum.客户指定人)
+                        .AppendFormat(" AND c.TaskAllotClassify={0}", (int)ZrTaskAllotClassifyEnum.工程指定试验员)
                         .AppendFormat(" WHERE a.CurrentStep='{0}' AND c.Tag='{0}' AND c.IsEnd=0 AND c.ToUserCode='{1}' ",EscapeSql(step),EscapeSql(ApplicationData.CurrentUserCode))
                         .AppendFormat(" AND a.IsDel=0 AND a.FC='{0}'", EscapeSql(fc)) 
                         .Append(")SELECT ZrCode,COUNT(*) c FROM temp GROUP BY ZrCode");

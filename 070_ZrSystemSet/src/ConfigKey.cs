@@ -740,5 +740,35 @@ namespace ZrSystemSet
         [ConfigKeyAttribute(Tag = "系统", Remark = "admin允许任何时候切换记录编号生成时机", Default = "否")]
         admin允许任何时候切换记录编号生成时机,
 
+        [ConfigKeyAttribute(Tag = "业务", Remark = "检测结论描述中扩展项目结果为空时的替代文字", Default = "")]
+        DefaultItemExtentionNullResultMode,
+
+        [ConfigKeyAttribute(Tag = "业务", Remark = "委托默认是否有偿（是/否）", Default = "是")]
+        SYSSET_IsPaid,
+
+        [ConfigKeyAttribute(Tag = "业务", Remark = "委托默认折扣（百分比）", Default = "100")]
+        SYSSET_Discount,
+
+        [ConfigKeyAttribute(Tag = "业务", Remark = "检测结果为空且填写了试验人时判定为合格（室检验报告）", Default = "否")]
+        Depend204,
+
+        [ConfigKeyAttribute(Tag = "业务", Remark = "修改委托公共信息时按InspectID修改全部专业的关联样品", Default = "否")]
+        YwCheckCommonInfoModifyByInspectID,
+
+        [ConfigKeyAttribute(Tag = "业务", Remark = "费传模式下委托修改时同步的关键字段，逗号分隔，为空取默认字段", Default = "")]
+        费传模式_委托修改关键字段,
+
+        [ConfigKeyAttribute(Tag = "业务", Remark = "新增样品默认本次是否有偿（是/否）", Default = "是")]
+        NewSampleDefaultThisJob,
+
+        [ConfigKeyAttribute(Tag = "业务", Remark = "新增样品默认本次折扣（百分比）", Default = "100")]
+        NewSampleDefaultDiscount,
+
+        [ConfigKeyAttribute(Tag = "业务", Remark = "委托界面手工套号时，委托信息提示栏的当前委托书ID与上一个委托书ID相等", Default = "否")]
+        委托界面手工套号委托信息提示栏当前委托书ID和上一个委托书ID相等,
+
+        [ConfigKeyAttribute(Tag = "业务", Remark = "委托收样页面缓存计算（是/否）", Default = "否")]
+        委托收样页面PageCalType,
+
     }
 }

@@ -40,5 +40,13 @@ namespace ZrSystemSet
             
 
         }
+
+        /// <summary>
+        /// 结构部位存放在委托公共表（T_CK_CheckCommonInfo）的字段中：设置了结构部位字段名称时为真
+        /// </summary>
+        public static bool PositionIsInCommonTable()
+        {
+            return !string.IsNullOrEmpty(GetValue.Get(ConfigKey.结构部位字段名称.ToString()));
+        }
     }
 }

@@ -344,8 +344,8 @@ namespace ZrCHKFormBase
         }
 
         /// <summary>
-        /// Collects the SQL for all mapped fields. An InTime save builds with the Show type and any
-        /// other save uses Save. On failure the three SQL dictionaries come back null, while
+        /// Collects the SQL for all mapped fields. An InTime save builds an insert (column and value
+        /// lists) and any other save an update (changed fields only). On failure the three SQL dictionaries come back null, while
         /// listFieldUpdateInfo may still hold what ControlSave produced. controlSetting is only
         /// created by DataInitial for the data operation types.
         /// </summary>
@@ -359,7 +359,7 @@ namespace ZrCHKFormBase
             bool issuccess = false;
             if (listCtrlItem != null)
             {
-                issuccess = controlSetting.ControlSave(listCtrlItem, SaveType == SaveTypeEnum.InTime ? CtrlIniTypeEnum.Show : CtrlIniTypeEnum.Save, out tempDictSqlFront, out tempDictSqlBehind, out tempDictSqlParam, out listFieldUpdateInfo);
+                issuccess = controlSetting.ControlSave(listCtrlItem, SaveType == SaveTypeEnum.InTime ? CtrlIniTypeEnum.Insert : CtrlIniTypeEnum.Update, out tempDictSqlFront, out tempDictSqlBehind, out tempDictSqlParam, out listFieldUpdateInfo);
             }
             if (issuccess)
             {
@@ -440,12 +440,12 @@ namespace ZrCHKFormBase
                 if (button == null) continue;
                 if (button.Text != dt.Rows[i]["ButtonText"].ToString()) button.Text = dt.Rows[i]["ButtonText"].ToString();
                 var eventType = (UserButtonEventEnum)(int)dt.Rows[i]["EventClassify"];
-                if (eventType == UserButtonEventEnum.QuerySample)
+                if (eventType == UserButtonEventEnum.样品查询事件)
                 {
                     int no = dt.Rows[i]["InParams"].ObjectToInt();
                     button.Click += (s, e) => QuerySampleBase(no);
                 }
-                else if (eventType == UserButtonEventEnum.QueryWitness)
+                else if (eventType == UserButtonEventEnum.见证操作等人员查询事件)
                 {
                     var inParams = dt.Rows[i]["InParams"].ObjectToString();
                     var outParams = dt.Rows[i]["OutParams"].ObjectToString();
@@ -808,7 +808,7 @@ namespace ZrCHKFormBase
             var json = File.ReadAllText(filepath);
             if (string.IsNullOrEmpty(json)) return;
             var Classifys = JsonConvert.DeserializeObject<ControlInfoJson[]>(json);
-            var adds = Classifys.Where(i => i.Classify == ControlOperate.Add);
+            var adds = Classifys.Where(i => i.Classify == ControlOperate.Create);
             if (adds != null && adds.Count() > 0)
             {
                 foreach (var item in adds)
@@ -835,7 +835,7 @@ namespace ZrCHKFormBase
                     }
                 }
             }
-            var disposes = Classifys.Where(i => i.Classify == ControlOperate.Dispose);
+            var disposes = Classifys.Where(i => i.Classify == ControlOperate.Remove);
             if (disposes != null && disposes.Count() > 0)
             {
                 foreach (var item in disposes)
@@ -868,16 +868,16 @@ namespace ZrCHKFormBase
             Control newControl = null;
             switch (config.ControlType)
             {
-                // Lable (as spelled in the enum) maps to a single-line text box bound to data,
-                // while Label below maps to a static caption that shows FieldText.
-                case ControlTypeEnum.Lable:
+                // 单行文本框 maps to a single-line text box bound to data, while Label文本 below
+                // maps to a static caption that shows FieldText.
+                case ControlTypeEnum.单行文本框:
                     newControl = new ZrDynamicTextBox();
                     if (CurrentSampleIDData.Rows.Count > 0 && CurrentSampleIDData.Columns.Contains(fieldName))
                     {
                         (newControl as TextBox).Text = CurrentSampleIDData.Rows[0][fieldName].ObjectToString();
                     }
                     break;
-                case ControlTypeEnum.TextBox:
+                case ControlTypeEnum.多行文本框:
                     newControl = new ZrDynamicTextBox();
                     (newControl as TextBox).Multiline = true;
                     if (CurrentSampleIDData.Rows.Count > 0 && CurrentSampleIDData.Columns.Contains(fieldName))
@@ -885,10 +885,10 @@ namespace ZrCHKFormBase
                         (newControl as TextBox).Text = CurrentSampleIDData.Rows[0][fieldName].ObjectToString();
                     }
                     break;
-                case ControlTypeEnum.ComboBox:
+                case ControlTypeEnum.下拉框:
                     newControl = new ZrDynamicComboBox();
                     break;
-                case ControlTypeEnum.DateTime:
+                case ControlTypeEnum.日期:
                     newControl = new ZrDateTimePicker();
                     (newControl as DateTimePicker).Format = System.Windows.Forms.DateTimePickerFormat.Custom;
                     (newControl as DateTimePicker).CustomFormat = "yyyy-MM-dd";
@@ -897,7 +897,7 @@ namespace ZrCHKFormBase
                         (newControl as DateTimePicker).Value = CurrentSampleIDData.Rows[0][fieldName].ObjectToDate();
                     }
                     break;
-                case ControlTypeEnum.Label:
+                case ControlTypeEnum.Label文本:
                     newControl = new Label() { Text = config.FieldText };
                     break;
             }

@@ -76,7 +76,7 @@ namespace ZrCHKFormBase
                 TabControl.TabPageCollection tabPages = tabControl.TabPages;
 
                 //连续操作时清除之前的检测参数
-                foreach (var item in tabPages)
+                foreach (var item in tabPages.Cast<TabPage>().ToArray())
                 {
                     TabPage v = item as TabPage;
                     if (v is ZrTabPage && (v as ZrTabPage).ZrIsFixedShow)
@@ -207,7 +207,7 @@ namespace ZrCHKFormBase
                 // Removes every non-fixed page and then re-adds them in database order, creating
                 // empty pages for items that have no page. Duplicate tab texts make dicTabPage.Add
                 // throw.
-                foreach (var item in tabPages)
+                foreach (var item in tabPages.Cast<TabPage>().ToArray())
                 {
                     TabPage v = item as TabPage;
                     if (v is ZrTabPage && (v as ZrTabPage).ZrIsFixedShow)
@@ -362,7 +362,7 @@ namespace ZrCHKFormBase
         {
             SbSqlFront = null;
             ListSqlParam = null;
-            return BaseResultInstance.Ok(message: null);
+            return BaseResultInstance.Ok(result: null);
         }
         #endregion
 

@@ -1256,7 +1256,7 @@ namespace ZrCHKFormBase
         {
             var ctrl = sender as MaskedTextBox;
             if (ctrl == null) return;
-            masked_lostFocus(MaskedValidatingTypeEnum.Int, ctrl); //在控件失去焦点时，检测掩码整数
+            masked_lostFocus(MaskedValidatingTypeEnum.Int32, ctrl); //在控件失去焦点时，检测掩码整数
         }
 
         /// <summary>
@@ -1280,7 +1280,7 @@ namespace ZrCHKFormBase
             var resultVal = false;
             if (maskedValidatingType == MaskedValidatingTypeEnum.DateTime)
                 resultVal = testValue.IsTypeOfDateTime();
-            else if (maskedValidatingType == MaskedValidatingTypeEnum.Int) resultVal = testValue.IsTypeOfInt32();
+            else if (maskedValidatingType == MaskedValidatingTypeEnum.Int32) resultVal = testValue.IsTypeOfInt32();
 
             if (!resultVal)
             {

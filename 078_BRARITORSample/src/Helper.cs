@@ -40,5 +40,49 @@ namespace BRARITOR.Sample
         {
             return string.Format("CASE WHEN ISNULL({0}.CustomName,'')='' THEN {0}.Name ELSE {0}.CustomName END {1}", tableName, header);
         }
+
+        /// <summary>
+        /// 查询数据表
+        /// </summary>
+        public static System.Data.DataTable QueryTable(string sql)
+        {
+            return BRARITOR.Runtime.SQLObbeVik.QueryTable(sql);
+        }
+
+        /// <summary>
+        /// 数据库服务器的当前时间
+        /// </summary>
+        public static System.DateTime DbDateTime()
+        {
+            return BRARITOR.Runtime.SQLObbeVik.GetServerDateTime();
+        }
+
+        /// <summary>
+        /// 系统参数“设备使用记录增加校核人”：校核通过时写入校核人
+        /// </summary>
+        public static bool MachineRecordIsNeedAppendProvePerson(string fc)
+        {
+            return isYes("设备使用记录增加校核人", fc);
+        }
+
+        /// <summary>
+        /// 系统参数“下一龄期试验任务需要重新指派”：为是时，批准后不沿用本龄期的试验任务
+        /// </summary>
+        public static bool IsNeedAddNextAgeDayTask(string fc)
+        {
+            return isYes("下一龄期试验任务需要重新指派", fc);
+        }
+
+        /// <summary>
+        /// 系统参数为“是”、“1”或“true”
+        /// </summary>
+        private static bool isYes(string configKey, string fc)
+        {
+            var value = System.Convert.ToString(BRARITOR.Runtime.SQLObbeVik.GetSingle(
+                "SELECT ConfigValue FROM T_SYS_SystemConfig WHERE IsDel=0 AND ConfigKey=@ConfigKey AND FC=@FC",
+                new System.Data.SqlClient.SqlParameter("@ConfigKey", configKey),
+                new System.Data.SqlClient.SqlParameter("@FC", fc ?? string.Empty)));
+            return value == "是" || value == "1" || value.ToLower() == "true";
+        }
     }
 }

@@ -162,6 +162,11 @@ namespace Aspose.Cells
             return (int)Math.Round(sheet.GetColumnWidthInPixels(column));
         }
 
+        public void HideColumn(int column)
+        {
+            sheet.SetColumnHidden(column, true);
+        }
+
         public void SetColumnWidthPixel(int column, int pixels)
         {
             sheet.SetColumnWidth(column, Math.Min(255 * 256, (int)(pixels * 256 / 7.0017)));

@@ -40,6 +40,7 @@ namespace Aspose.Cells
                 if (Workbook.Book.IsSheetVeryHidden(index)) return VisibilityType.VeryHidden;
                 return Workbook.Book.IsSheetHidden(index) ? VisibilityType.Hidden : VisibilityType.Visible;
             }
+            set { SetVisibility(value); }
         }
 
         /// <summary>
@@ -284,6 +285,13 @@ namespace Aspose.Cells.Drawing
         internal Picture(Worksheet sheet, XSSFShape shape) : base(sheet, shape)
         {
         }
+
+        /// <summary>
+        /// Held only: pictures are anchored to their cells as NPOI places them.
+        /// </summary>
+        public Aspose.Cells.Drawing.PlacementType Placement { get; set; }
+
+        public System.Drawing.Color BorderLineColor { get; set; }
     }
 
     public class ShapeCollection : IEnumerable

@@ -8,7 +8,7 @@ using NPOI.SS.Util;
 
 namespace Aspose.Cells
 {
-    public class WorksheetCollection : IEnumerable
+    public partial class WorksheetCollection : IEnumerable
     {
         private readonly Workbook workbook;
         private readonly List<Worksheet> sheets = new List<Worksheet>();

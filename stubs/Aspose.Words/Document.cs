@@ -36,7 +36,8 @@ namespace Aspose.Words
         }
 
         /// <summary>
-        /// Saves by the extension: ".pdf" as PDF, ".docx" (or ".docm") as Word.
+        /// Saves by the extension: ".pdf" as PDF, ".docx" (or ".docm") as Word. A ".doc" name gets
+        /// the .docx content too: the Word 97-2003 format cannot be written here.
         /// </summary>
         public void Save(string fileName)
         {
@@ -45,7 +46,7 @@ namespace Aspose.Words
             {
                 savePdf(fileName);
             }
-            else if (ext == ".docx" || ext == ".docm")
+            else if (ext == ".docx" || ext == ".docm" || ext == ".doc")
             {
                 using (MemoryStream ms = new MemoryStream())
                 {
@@ -109,9 +110,9 @@ namespace Aspose.Words
         {
             switch (paragraph.Alignment)
             {
-                case ParagraphAlignment.CENTER:
+                case NPOI.XWPF.UserModel.ParagraphAlignment.CENTER:
                     return 1;
-                case ParagraphAlignment.RIGHT:
+                case NPOI.XWPF.UserModel.ParagraphAlignment.RIGHT:
                     return 2;
                 default:
                     return 0;

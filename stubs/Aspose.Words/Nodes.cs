@@ -306,7 +306,7 @@ namespace Aspose.Words
         }
     }
 
-    public class Font
+    public partial class Font
     {
         private readonly XElement run;
 
@@ -343,7 +343,7 @@ namespace Aspose.Words.Drawing
     /// <summary>
     /// A text-box shape; sizes in points.
     /// </summary>
-    public class Shape : Node
+    public partial class Shape : Node
     {
         internal Shape(Document doc, XElement element) : base(doc, element)
         {
@@ -402,6 +402,9 @@ namespace Aspose.Words.Drawing
 
         private XElement spPr()
         {
+            // A picture (pic:pic) keeps its fill in its own spPr.
+            XElement picSp = Element.Descendants(Document.PIC + "spPr").FirstOrDefault();
+            if (picSp != null && !Element.Descendants(Document.WPS + "wsp").Any()) return picSp;
             XElement wsp = Element.Descendants(Document.WPS + "wsp").First();
             XElement sp = wsp.Element(Document.WPS + "spPr");
             if (sp == null) { sp = new XElement(Document.WPS + "spPr"); wsp.Add(sp); }

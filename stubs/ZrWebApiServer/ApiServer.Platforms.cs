@@ -1,6 +1,7 @@
 // Stand-in for the outside platforms' project services that 068_ZrProjectManage asks for
 // projects: 智握 (/data/login, /data/contractList) and 海迈 (/api/login, /api/project/page,
-// /api/contract/Page, /api/unit/page, /api/get/unitPageByEngineeringId). A login with an account and a password
+// /api/contract/Page, /api/unit/page, /api/get/unitPageByEngineeringId, and for 040 /api/list/detectionTest) and 福建省厅
+// (GET .../projectForSuper/search). A login with an account and a password
 // gets a fresh token; the lists need an issued token and answer with the project, contract and
 // units that the request's own filter names (ids not given are made from the names asked for).
 using System;
@@ -23,8 +24,10 @@ namespace ZrWebApiServer
 
         private bool platformRoute(HttpListenerContext ctx, string[] parts)
         {
-            if (parts.Length < 2 || ctx.Request.HttpMethod != "POST") return false;
+            if (parts.Length < 2) return false;
             string path = string.Join("/", parts).ToLowerInvariant();
+            if (ctx.Request.HttpMethod == "GET" && path.EndsWith("projectforsuper/search")) return fjSearch(ctx);
+            if (ctx.Request.HttpMethod != "POST") return false;
             if (path != "data/login" && path != "data/contractlist" && !path.StartsWith("api/")) return false;
             JObject body;
             try { body = JObject.Parse(Encoding.UTF8.GetString(readBody(ctx.Request))); }
@@ -79,9 +82,43 @@ namespace ZrWebApiServer
                             Func<string, object[]> unit = role => string.IsNullOrEmpty(e) ? new object[0] : new object[] { new { id = madeId("U", e + role), unitName = role, unitCode = madeId("", e + role) } };
                             answer = new { code = 1, message = "操作成功", data = new Newtonsoft.Json.Linq.JObject(new[] { "检测单位", "施工单位", "委托单位", "监理单位", "建设单位" }.Select(r => new JProperty(r, JArray.FromObject(unit(r))))) };
                         }
+                        else if (path == "api/list/detectiontest")
+                        {
+                            // The index of detection tests, made from the laboratory's own check classes
+                            // (T_BASE_JCTreeForUser): one node per class, its check items as children.
+                            var classes = runTables("SELECT ZRCode, Name FROM T_BASE_JCTreeForUser WHERE IsDel=0 AND ZRCode<>''").First();
+                            var items = runTables("SELECT ZRCode, CheckItem FROM T_CK_CheckItem WHERE IsDel=0").First();
+                            answer = new { code = 1, message = "操作成功", data = classes.Rows.Cast<System.Data.DataRow>().Select(c => {
+                                string id = madeId("D", c["ZRCode"].ToString());
+                                return new { id, name = c["Name"].ToString(), parentId = "0", childrenTestList = items.Rows.Cast<System.Data.DataRow>().Where(i => i["ZRCode"].ToString() == c["ZRCode"].ToString())
+                                    .Select(i => new { id = madeId("T", c["ZRCode"] + "/" + i["CheckItem"]), name = i["CheckItem"].ToString(), parentId = id }).ToArray() };
+                            }).ToArray() };
+                        }
                         else return false;
                         break;
                     }
+            }
+            replyBytes(ctx, 200, "OK", "application/json; charset=utf-8", Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(answer)));
+            return true;
+        }
+
+        /// <summary>
+        /// 福建省厅 project search (GET ...projectForSuper/search?ak&amp;ts&amp;token&amp;prjName=%name%...): needs
+        /// ak, ts and token; answers with the project that the filters name.
+        /// </summary>
+        private bool fjSearch(HttpListenerContext ctx)
+        {
+            var qs = ctx.Request.QueryString;
+            Func<string, string> f = k => (qs[k] ?? "").Trim('%');
+            object answer;
+            if (string.IsNullOrEmpty(qs["ak"]) || string.IsNullOrEmpty(qs["ts"]) || string.IsNullOrEmpty(qs["token"]))
+                answer = new { result = false, message = "token无效" };
+            else
+            {
+                var rows = f("prjName") == "" && f("provincePrjNum") == "" ? new object[0] : new object[] { new {
+                    prjName = f("prjName"), provincePrjNum = f("provincePrjNum") == "" ? madeId("FJ", f("prjName")) : f("provincePrjNum"), proId = madeId("", f("prjName") + f("provincePrjNum")),
+                    corpName = f("corpName"), consCorpNames = f("consCorpNames"), safeOrgName = f("safeOrgName"), qualityOrgName = f("qualityOrgName"), createDate = DateTime.Today.ToString("yyyy-MM-dd") } };
+                answer = new { result = true, data = new { data = rows, total = rows.Length } };
             }
             replyBytes(ctx, 200, "OK", "application/json; charset=utf-8", Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(answer)));
             return true;

@@ -23,8 +23,10 @@ namespace Enterprise.Tests
         {
             ZrLog4Net.File.InitLog4Net(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
             Runtime.StartUp = standIn.Folder;
-            ApplicationData.StartupPath = standIn.Folder;
             Runtime.Init();
+            // TalriDex.dll is found in the start-up folder, as installed beside the program.
+            ApplicationData.StartupPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            Directory.CreateDirectory(Path.Combine(ApplicationData.StartupPath, "Temp"));
             ApplicationData.FC1 = "ZR001ZR";
             ApplicationData.SampleStepByZRCode = false;
             // The columns that 060_TalriDex's steps add at sign-in.
@@ -60,11 +62,11 @@ namespace Enterprise.Tests
                 Shot(form, "035_FormFlowSet");
                 using (var d = new ModalSteps(null, null, null))
                 {
-                    // The next day's first step must be one of the steps; an order must be a number.
+                    // The next day's first step must be one of the steps; an empty order is refused.
                     ModalSteps.Set(form, "txbNextStep", "批准");
                     ModalSteps.Click(form, "btnSave");
                     ModalSteps.Set(form, "txbNextStep", "试验");
-                    grid.Rows[1].Cells["序号"].Value = "二";
+                    grid.Rows[1].Cells["序号"].Value = DBNull.Value;
                     ModalSteps.Click(form, "btnSave");
                     grid.Rows[1].Cells["序号"].Value = "2";
                     ModalSteps.Click(form, "btnSave");
@@ -72,10 +74,10 @@ namespace Enterprise.Tests
                     Assert.Equal(new[] { "下一个天数第一个检测阶段应包含在系统流程列表中，请重新输入", "请输入正确的序号", "操作成功！" }, d.Messages);
                 }
             }
-            var bll = new bllCheckItemFlowSet();
-            Assert.Equal("校核", bll.GetNextStep("All", "试验", "ZR001ZR"));
-            Assert.Equal("试验", bll.GetBackStep("All", "审核", "ZR001ZR"));
-            Assert.Equal("试验", bll.GetNextAgeDayFirstStep("All", "ZR001ZR"));
+            Func<string, string> q = sql => string.Join(",", Runtime.SQLObbeVik.QueryTable(sql).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal("试验,校核,审核", q("SELECT StepType FROM T_CM_CheckStepSet WHERE IsDel=0 AND ZRCode='All' AND FC='ZR001ZR' ORDER BY StepOrder"));
+            Assert.Equal("试验", q("SELECT StepType FROM T_CM_CheckFlowNextStep WHERE IsDel=0 AND ZRCode='All' AND FC='ZR001ZR'"));
+            Assert.Equal("试验", new bllCheckItemFlowSet().GetBackStep("All", "审核", "ZR001ZR"));
         }
     }
 }

@@ -18,10 +18,11 @@ namespace Enterprise.Tests
             ZrLog4Net.File.WriteLine("warn " + mark, Level.Warn);
             ZrLog4Net.File.WriteLine("error " + mark, Level.Error);
 
+            // A message carries the reflection prefix ("guid:") once one is set.
             string log = System.IO.File.ReadAllText(Path.Combine(dir, "Log", DateTime.Now.ToString("yyyyMMdd") + ".log"));
-            Assert.Contains("INFO  info " + mark, log);
-            Assert.Contains("WARN  warn " + mark, log);
-            Assert.Contains("ERROR error " + mark, log);
+            Assert.Matches("INFO  (\\S+:)?info " + mark, log);
+            Assert.Matches("WARN  (\\S+:)?warn " + mark, log);
+            Assert.Matches("ERROR (\\S+:)?error " + mark, log);
         }
     }
 }

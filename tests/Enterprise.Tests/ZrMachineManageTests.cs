@@ -46,17 +46,20 @@ namespace Enterprise.Tests
                     ModalSteps.Click(f, "btnSave");
                 }, null, null, f =>
                 {
-                    ModalSteps.Set(f, "txbMachineID", "102");
+                    // A number already in use is refused too.
+                    ModalSteps.Set(f, "txbMachineID", "101");
                     ModalSteps.Set(f, "txbMachineName", "电子天平");
                     ModalSteps.Click(f, "btnSave");
-                }, null))
+                    ModalSteps.Set(f, "txbMachineID", "102");
+                    ModalSteps.Click(f, "btnSave");
+                }, null, null))
                 {
                     ModalSteps.Click(list, "btnAdd");
                     ModalSteps.Click(list, "btnAdd");
-                    Assert.Equal(new[] { "请输入数值型机器编号", "操作成功！", "操作成功！" }, d.Messages);
+                    Assert.Equal(new[] { "请输入数值型机器编号", "操作成功！", "已存在相同的设备号，请重新输入！", "操作成功！" }, d.Messages);
                 }
                 DataGridView grid = ModalSteps.Get<DataGridView>(list, "dgvData");
-                Assert.Equal(new[] { "101", "102" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MachineID"].Value.ToString()));
+                Assert.Equal(new[] { "101", "102" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["MachineID"].Value.ToString()).Where(id => id.StartsWith("10")));
 
                 // Edit 101: its number is locked, the new name shows in the grid and the database.
                 grid.ClearSelection();
@@ -71,7 +74,7 @@ namespace Enterprise.Tests
                     ModalSteps.Click(list, "btnEdit");
                 }
                 Assert.Equal("万能试验机", grid.Rows[0].Cells["MachineName"].Value.ToString());
-                Assert.Equal("万能试验机,电子天平", machines("SELECT MachineName FROM T_MachineParams WHERE FC='ZR001ZR' AND IsDel=0 ORDER BY MachineID"));
+                Assert.Equal("万能试验机,电子天平", machines("SELECT MachineName FROM T_MachineParams WHERE FC='ZR001ZR' AND IsDel=0 AND MachineID<200 ORDER BY MachineID"));
             }
         }
 

@@ -35,9 +35,9 @@ namespace Enterprise.Tests
             ApplicationData.CurrentUserName = "管理员";
             // The tables and columns that 060_TalriDex's steps add at sign-in.
             if (q("SELECT 1 FROM sysobjects WHERE name='T_CHR_ButtCompany'").Rows.Count == 0) Assert.True(new Helper<IUp>().Up());
-            Runtime.SQLObbeVik.ExecuteSql("DELETE FROM T_SYS_SystemConfig WHERE ConfigKey IN ('DetectTypeAll','智握平台接口地址','智握平台接口ApiAccount','智握平台接口ApiPassWord','海迈平台接口地址','海迈平台接口ApiAccount','海迈平台接口ApiPassWord')");
+            Runtime.SQLObbeVik.ExecuteSql("DELETE FROM T_SYS_SystemConfig WHERE ConfigKey IN ('DetectTypeAll','智握平台接口地址','智握平台接口ApiAccount','智握平台接口ApiPassWord','海迈平台接口地址','海迈平台接口ApiAccount','海迈平台接口ApiPassWord','省厅互联互通接口')");
             foreach (var kv in new[] { "DetectTypeAll|建筑工程,市政工程", "智握平台接口地址|" + standIn.BaseAddress, "智握平台接口ApiAccount|lab", "智握平台接口ApiPassWord|pw",
-                "海迈平台接口地址|" + standIn.BaseAddress, "海迈平台接口ApiAccount|lab", "海迈平台接口ApiPassWord|pw" })
+                "海迈平台接口地址|" + standIn.BaseAddress, "海迈平台接口ApiAccount|lab", "海迈平台接口ApiPassWord|pw", "省厅互联互通接口|" + standIn.BaseAddress + "/webservice/" })
                 Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_SYS_SystemConfig(IsDel,CreateDateTime,ConfigKey,ConfigValue,FC) VALUES(0,getdate(),'{kv.Split('|')[0]}','{kv.Split('|')[1]}','ZR001ZR')");
         }
 
@@ -49,9 +49,10 @@ namespace Enterprise.Tests
             string dir = Environment.GetEnvironmentVariable("ZR_SHOTS");
             if (dir == null) return;
             Application.DoEvents();
-            using (var bmp = new Bitmap(f.Width, f.Height))
+            var r = Rectangle.Intersect(f.Bounds, Screen.PrimaryScreen.Bounds);
+            using (var bmp = new Bitmap(r.Width, r.Height))
             {
-                using (var g = Graphics.FromImage(bmp)) g.CopyFromScreen(f.Location, Point.Empty, f.Size);
+                using (var g = Graphics.FromImage(bmp)) g.CopyFromScreen(r.Location, Point.Empty, r.Size);
                 bmp.Save(Path.Combine(dir, name + ".png"));
             }
         }
@@ -99,10 +100,25 @@ namespace Enterprise.Tests
         [Fact]
         public void ContractsTakeTheirNumbersFromTheRule()
         {
-            var rule = new ZrProjectManage.Bll.ContractIDSettingBLL();
-            rule.GetContractIDSetting("ZR001ZR");
-            Assert.True(rule.SaveContractIDSetting(new ZrProjectManage.Setting.T_CK_ContractIDSetting { FC = "ZR001ZR", ContractID_Prefix = "HT", ContractID_HaveYear = true,
-                ContractID_YearLength = 4, ContractID_Division1 = "-", ContractID_SerialLength = 3, ContractID_Suffix = "", ContractID_SerialMode = "逐年流水" }));
+            // The rule, set in its screen: the serial mode is required.
+            using (var set = new ZrProjectManage.Setting.FormContractIDSetting())
+            {
+                set.Show();
+                var grid = ModalSteps.Get<DataGridView>(set, "dgvContractID");
+                var row = grid.Rows[0];
+                grid.CurrentCell = row.Cells["ContractID_Suffix"];
+                row.Cells["ContractID_Prefix"].Value = "HT";
+                row.Cells["ContractID_HaveYear"].Value = true;
+                row.Cells["ContractID_Division1"].Value = "-";
+                row.Cells["ContractID_SerialLength"].Value = "3";
+                using (var d = new ModalSteps(null, null))
+                {
+                    ModalSteps.Click(set, "btnSave");
+                    row.Cells["cmbContractID_SerialMode"].Value = "逐年流水";
+                    ModalSteps.Click(set, "btnSave");
+                    Assert.Equal(new[] { "请选择流水方式", "操作成功！" }, d.Messages);
+                }
+            }
             string year = Runtime.SQLObbeVik.GetServerDateTime().Year.ToString();
             Action<Form> add(string name) => f =>
             {
@@ -215,7 +231,7 @@ namespace Enterprise.Tests
                 var grid = ModalSteps.Get<DataGridView>(form, "dgv_projectPage");
                 Assert.Equal("海景花园", grid.Rows[0].Cells["engineeringName"].Value);
                 Assert.NotEqual("", ModalSteps.Get<TextBox>(form, "txbcontractId").Text);
-                using (new ModalSteps(f => { var g = ModalSteps.Get<DataGridView>(f, "dgv"); g.Rows[0].Selected = true; g.Focus(); ((ToolStrip)f.Controls.Find("toolStrip1", true)[0]).Items[0].PerformClick(); }))
+                using (new ModalSteps(f => { var g = ModalSteps.Get<DataGridView>(f, "dgv"); g.Rows[0].Selected = true; g.Focus(); ((ToolStrip)f.Controls.Find("toolStrip1", true)[0]).Items["tsbSelect"].PerformClick(); }))
                     ModalSteps.Get<Button>(form, "btn_HMunit").PerformClick();
                 Assert.Equal("委托单位", ModalSteps.Get<TextBox>(form, "txbunitName").Text);
                 shot(form, "068-talmetor");
@@ -235,6 +251,23 @@ namespace Enterprise.Tests
             }))
                 unit = ZrProjectManage.TalmeTor.FormHMUnitShare.Selected();
             Assert.Equal("鹭岛检测", unit.Item3);
+        }
+        [Fact]
+        public void FujianProjectsAreFoundAndImported()
+        {
+            using (var form = new FormProjectFJ())
+            {
+                form.Show();
+                ModalSteps.Set(form, "txbProjectName", "鼓浪屿码头");
+                ModalSteps.Get<Button>(form, "btnQuery").PerformClick();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                grid.Rows[0].Selected = true;
+                shot(form, "068-fj");
+                string imported = null;
+                using (new ModalSteps(f => { imported = ModalSteps.Get<TextBox>(f, "txbProjectName").Text; f.Close(); }))
+                    ModalSteps.Click(form, "btnAdd");
+                Assert.Equal("鼓浪屿码头", imported);
+            }
         }
     }
 }

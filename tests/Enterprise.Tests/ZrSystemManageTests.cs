@@ -308,7 +308,8 @@ namespace Enterprise.Tests
                     Click(form, "btnAdd");
                     Assert.Equal(new[] { "菜单名称不能为空。" }, d.Messages);
                 }
-                Assert.Equal(new[] { "用户管理", "角色权限", "菜单设置", "部门管理", "日志查询", "数据字典" }, folder.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                // 系统维护 is the folder that the upgrade steps put their maintenance screens in (Database/schema_060.sql).
+                Assert.Equal(new[] { "用户管理", "角色权限", "菜单设置", "部门管理", "日志查询", "数据字典", "系统维护" }, folder.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 DataTable added = Query("SELECT MenuCode,ParentMenuCode,OrderId,DllName FROM T_SYS_Menu WHERE MenuName='日志查询'");
                 Assert.Equal("059000", added.Rows[0]["ParentMenuCode"].ToString());
                 Assert.Equal("5", added.Rows[0]["OrderId"].ToString());

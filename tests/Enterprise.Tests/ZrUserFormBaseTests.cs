@@ -17,7 +17,7 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// Answers the modal forms a call opens: message boxes get OK (their text is kept), a save
-    /// dialog is saved under the name it proposes.
+    /// dialog is saved under the name it proposes, in the current folder.
     /// </summary>
     internal sealed class FormAnswers : IDisposable
     {
@@ -33,6 +33,10 @@ namespace Enterprise.Tests
                     var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Messages.Add(text == null ? f.Text : (string)text.GetValue(f));
                     var save = all(f).OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                    // Mono's save dialog opens in the folder it last used: the name goes in with
+                    // the current folder in front.
+                    var name = all(f).OfType<ComboBox>().FirstOrDefault(c => c.Text.Length > 0 && !c.Text.Contains("*") && !Path.IsPathRooted(c.Text));
+                    if (save != null && name != null) name.Text = Path.Combine(Environment.CurrentDirectory, name.Text);
                     if (save != null) save.PerformClick();
                     else f.DialogResult = DialogResult.OK;
                 }

@@ -8,7 +8,7 @@ namespace ZrControl
     /// <summary>
     /// 时间对象控件
     /// </summary>
-    public class ZrDateTimePicker : DateTimePicker, IZrControlPropertyInputBase, IZrControlDateTimePicker, IZrControlEmpty
+    public partial class ZrDateTimePicker : DateTimePicker, IZrControlPropertyInputBase, IZrControlDateTimePicker, IZrControlEmpty
     {
 
         #region 添加属性和函数

@@ -10,7 +10,7 @@ namespace ZrControl
     /// Combo box bound to one database table field. The LostFocus input check is attached only when
     /// the control is built through the container constructor.
     /// </summary>
-    public class ZrDynamicComboBox : ComboBox, IZrControlPropertyInputBase
+    public partial class ZrDynamicComboBox : ComboBox, IZrControlPropertyInputBase
     {
         bool zrIsNotNull = false;
         bool zrIsReadOnly = false;

@@ -9,7 +9,7 @@ namespace ZrControl
     /// keeps the value set on it, so the form decides when the box is locked. A required box
     /// (ZrIsNotNull) with a single-line border draws that border in BorderColor.
     /// </summary>
-    public class ZrDynamicTextBox : TextBox, IZrControlPropertyInputBase
+    public partial class ZrDynamicTextBox : TextBox, IZrControlPropertyInputBase
     {
         private const int WM_PAINT = 0x000F;
 

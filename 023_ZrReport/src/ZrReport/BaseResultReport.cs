@@ -2,7 +2,6 @@ using BRARITOR.Base.CommonFunctions;
 using ZrReportCommon;
 using BRARITOR.Model;
 using BRARITOR.Sample.Extend;
-using BRARITOR.Model.Model.Dto;
 using BRARITOR.Model.Enums;
 using ZrReport.Special;
 using BRARITOR.SystemExtendFunction;

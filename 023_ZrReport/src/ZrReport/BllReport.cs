@@ -130,7 +130,7 @@ namespace ZrReport
 
 				if (BRARITOR.SystemExtendFunction.Extend.IsBlank(path))
 				{
-					FileExplain fileExplain = FileExplainInstance.GetByReportID(reportID, fc, zrCode, ageDay, FileExplainTagEnum.Report, null, fileName);
+					FileExplain fileExplain = FileExplainInstance.GetByReportID(reportID, fc, zrCode, ageDay, FileExplainTagEnum.TrustReport, null, fileName);
 					path = fileExplain.UploadPath;//优先从服务器上拿
 				}
 				var downPath = Ftp.Download(path, fileName);
@@ -168,7 +168,7 @@ namespace ZrReport
 			{
 				var fileName = ReportTool.GetNewPdfFilePath();
 				//优先从服务器上拿
-				FileExplain fileExplain = FileExplainInstance.GetByTrustID(trustID, fc, zrCode, ageDay, FileExplainTagEnum.Report, null, fileName);
+				FileExplain fileExplain = FileExplainInstance.GetByTrustID(trustID, fc, zrCode, ageDay, FileExplainTagEnum.TrustReport, null, fileName);
 				var downPath = Ftp.Download(fileExplain.UploadPath, fileName);
 				// Success is detected by a blank return from Download; any message means falling
 				// back to the database.
@@ -225,7 +225,7 @@ namespace ZrReport
 			});
 			// The log statement runs in the same transaction, so the delete and its log entry
 			// commit or roll back together.
-			sqlList.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.ReportTool, $"delete T_RP_SampleReportData ZRCode:{"unknow"},SampleID:{SampleId},AgeDay:{Day},ReportType:{ReportType}.", fc));
+			sqlList.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.报告模块, $"delete T_RP_SampleReportData ZRCode:{"unknow"},SampleID:{SampleId},AgeDay:{Day},ReportType:{ReportType}.", fc));
 			cmdSqlPara.Add(new List<SqlParameter>());
 			BRARITOR.Runtime.SQLObbeVik.ExecuteSqlTran(sqlList, cmdSqlPara);
 		}
@@ -252,7 +252,7 @@ namespace ZrReport
 				new SqlParameter("@ReportType", ReportType ?? string.Empty),
 				new SqlParameter("@Days", ageDay ?? string.Empty)
 			});
-			sqlList.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.ReportTool, $"UPDATE T_RP_TrustReportData SET ReportFile=NULL TrustID:{trustID},ZRCode:{zrcode},ReportType:{ReportType},AgeDay:{ageDay}.", fc));
+			sqlList.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.报告模块, $"UPDATE T_RP_TrustReportData SET ReportFile=NULL TrustID:{trustID},ZRCode:{zrcode},ReportType:{ReportType},AgeDay:{ageDay}.", fc));
 			cmdSqlPara.Add(new List<SqlParameter>());
 			BRARITOR.Runtime.SQLObbeVik.ExecuteSqlTran(sqlList, cmdSqlPara);
 		}
@@ -341,7 +341,7 @@ namespace ZrReport
 			p1[8].Value = fileModel.UploadPath2021 ?? string.Empty;
 			p1[9].Value = serverLastPath ?? string.Empty;
 
-			var txt = ZrLogFactory.GetSaveOperationLog(LogTypeEnum.ReportTool, string.Format("add T_RP_SampleReportData data SampleID:{0},ZRCode{1}:AgeDay:{2},ReportType:{3}", sampleID, zrCode, ageDay, "报告"), fc);
+			var txt = ZrLogFactory.GetSaveOperationLog(LogTypeEnum.报告模块, string.Format("add T_RP_SampleReportData data SampleID:{0},ZRCode{1}:AgeDay:{2},ReportType:{3}", sampleID, zrCode, ageDay, "报告"), fc);
 
 			sqlList.Add(sqlSb.ToString());
 			cmdSqlPara.Add(p1.ToList());
@@ -386,7 +386,7 @@ namespace ZrReport
 					SampleFileConfigEntity config = SampleFile.GetSampleFileConfig(reportType, fc);
 					// The configuration decides whether the file path is built from the commission
 					// ID or the report ID, which changes where the file lands on the server.
-					if (config.ByID == SampleFileByIDEnum.CreateByTrustID.ToString())
+					if (config.ByID == SampleFileByIDEnum.按委托编号.ToString())
 					{
 						//获取文件路径
 						fileModel = FileExplainInstance.GetByTrustID(trustID, fc, zrCode, ageDay, fileEnum, null, pdfFile);

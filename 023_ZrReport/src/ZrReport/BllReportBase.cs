@@ -6,7 +6,6 @@ using System.Text;
 using ZR.Runtime;
 using Newtonsoft.Json;
 using BRARITOR.Model.Other;
-using Aspose.Words.Replacing;
 using Aspose.Words;
 using BRARITOR.Base.CommonFunctions;
 using BRARITOR.SystemExtendFunction;

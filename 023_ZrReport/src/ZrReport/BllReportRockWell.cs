@@ -7,7 +7,6 @@ using BRARITOR.Base.CommonFunctions;
 using ZR.Runtime;
 using BRARITOR.Model;
 using BRARITOR.SystemExtendFunction;
-using BRARITOR.Model.Model.Dto;
 using BRARITOR.Model.Enums;
 
 using ZrReport.Special;
@@ -117,7 +116,7 @@ namespace ZrReport
             // Selects Reportid, not SampleId. A missing row gives an empty string through
             // GetNullValueForEmpty.
             string sql = $"select top 1 Reportid from T_CK_CheckCommonInfo where ReportID='{sqlText(ReportID)}' and isdel=0 AND FC='{sqlText(fc)}'";
-            return SQLObbeVik.GetSingle(sql).GetNullValueForEmpty();
+            return SQLObbeVik.GetSingle(sql).ObjectToString();
         }
 
         private static string sqlText(string value)

@@ -11,6 +11,7 @@ using ZR.Runtime;
 using BRARITOR.SystemExtendFunction;
 using ZrApplicationMap;
 using ZrLog;
+using Exception = System.Exception;
 using ZrReportCommon;
 
 namespace ZrReport

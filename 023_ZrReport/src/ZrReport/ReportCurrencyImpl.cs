@@ -88,11 +88,11 @@ namespace ZrReport
                     reportFile, "报告", fc);
             }
 
-            var DtTags = BllReportData.GetTagCurrency(fc);
+            var DtTags = ZrReportCurrency.BllReportData.GetTagCurrency(fc);
             var sampleTrustID = Extend.SampleID2TrustID(sampleID, zrCode, fc, true);
             string allTableName = BllReportDataBase.GetTableName(zrCode, fc, sampleTrustID);
             var commonBookmarks = BllCommonBookmark.GetCommonBookmarkField(fc);
-            var dataRow = BllReportData.GetData(sampleID, fc);
+            var dataRow = ZrReportCurrency.BllReportData.GetData(sampleID, fc);
             // Checked after the tag, table-name and bookmark lookups, so those queries run even
             // when the sample has no data.
             if (dataRow == null)
@@ -171,10 +171,10 @@ namespace ZrReport
             // overwritten each time and the last value reaches AddReportDataByTrustID.
             CreateSampleFileParams cp = new CreateSampleFileParams();
 
-            var DtTags = BllReportData.GetTagCurrency(fc);
+            var DtTags = ZrReportCurrency.BllReportData.GetTagCurrency(fc);
             var commonBookmarks = BllCommonBookmark.GetCommonBookmarkField(fc);
             var allTableName =BllReportDataBase.GetTableName(zrCode, fc, trustID);
-            var trustData = BllReportData.GetDataByTrustID(trustID, fc);
+            var trustData = ZrReportCurrency.BllReportData.GetDataByTrustID(trustID, fc);
             if (trustData == null)
             {
                 Logger.File.WriteLine(string.Format("ZrCode:{0},TrustID:{1},AgeDay:{2},没有获取到试验委托数据。", zrCode, trustID, ageDay), GetType(), Logger.Level.Error);
@@ -335,7 +335,7 @@ namespace ZrReport
                 var trustId = Extend.SampleID2TrustID(sampleId, zrCode, fc, true);
                 // Excel templates read rows for the whole commission, not just the one sample row
                 // passed in.
-                DataTable sampleData = BllReportData.GetDataByTrustIDXls(trustId, fc, zrCode);
+                DataTable sampleData = ZrReportCurrency.BllReportData.GetDataByTrustIDXls(trustId, fc, zrCode);
                 if (sampleData == null)
                 {
                     Logger.File.WriteLine(string.Format("bllReportData.GetData(SampleID) 没有样品数据，ZrCode:{0}，TrustID:{1}，AgeDay:{2}", zrCode, trustId, ageDay));
@@ -351,7 +351,7 @@ namespace ZrReport
                     Extend.SampleID2TrustID(sampleId, zrCode, fc, true), zrCode, fc);
                 // Comment replacement runs only for original-record commissions; other Excel
                 // templates go straight to text-box processing.
-                if (enumState == CheckClassifyEnum.OriginalRecord)
+                if (enumState == CheckClassifyEnum.Attachment)
                 {
                     setBookmarValueExcel2(reportBookmark, commonBookmarks, ageDay, zrCode, fc, workbook, sampleId,
                         allTableName, sampleDataRow);

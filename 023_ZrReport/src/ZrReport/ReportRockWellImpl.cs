@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Text;
 using ZrLog4Net;
-using BRARITOR.Base.Logs;
 using prireRen.OfficeToPdf;
 using ZrReportCommon;
 using BRARITOR.SystemExtendFunction;

@@ -1,5 +1,4 @@
 using Aspose.Words;
-using Aspose.Words.Tables;
 using System;
 using System.Collections.Generic;
 using System.Data;

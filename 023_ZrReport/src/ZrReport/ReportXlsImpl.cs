@@ -8,8 +8,6 @@ using BRARITOR.Base.CommonFunctions;
 using BRARITOR.Model;
 using BRARITOR.Model.Enums;
 using BRARITOR.Sample.Extend;
-using BRARITOR.Sample.Model;
-using BRARITOR.Sample.Model.ApiReport;
 using ZR.Runtime;
 using BRARITOR.SystemExtendFunction;
 
@@ -23,7 +21,6 @@ using LogFile = ZrLog4Net.File;
 using ZrApplicationMap;
 
 using ZrReportCommon;
-using BRARITOR.Model.Model.Dto; 
 namespace ZrReport
 {
     /// <summary>
@@ -405,7 +402,7 @@ namespace ZrReport
             for (int i = 0; i < listTemplatePath.Count; i++)
             {
                 string tempPdfFile = bookmarkNoteProcess.SetBookmarkValue(cp, listTemplatePath[i], dtXlsNotes, null as Dictionary<string, T_RP_CommonBookMark>,
-                    ageDay, zrCode, fc, dtTrustData.Rows[0]["SampleID"].ToString(), dt: ds.Tables[i]);
+                    ageDay, zrCode, fc, dtTrustData.Rows[0]["SampleID"].ToString(), null, null, ds.Tables[i]);
                 // Pages that produce no PDF are skipped silently. The method fails only when none
                 // are produced.
                 if (tempPdfFile.IsNotBlank()) listPdfFile.Add(tempPdfFile);

@@ -99,7 +99,7 @@ namespace BRARITOR.Report.SampleFile
         private List<string> createSampleFileForTemplateBySampleID(string fc)
         {
             BaseResult result = Create.BySampleID(zrCode, Sample.Sample.SampleID, Sample.Sample.AgeDay, Sample.Sample.FC,
-                Sample.ReportType, reportCreateFrom: CreateReportFromEnum.Web);
+                Sample.ReportType, createReportFrom: CreateReportFromEnum.Web);
             // A failed generation returns null rather than the error text.
             if (BRARITOR.SystemExtendFunction.Extend.IsBlank(result.Error))
             {

@@ -15,6 +15,7 @@ using ZR.Runtime;
 using BRARITOR.Model;
 namespace ZrTrialTaskManage.Audit
 {
+    using Helper = ZrUserFormBase.Helper;
     /// <summary>
     /// 任务指派
     /// </summary>

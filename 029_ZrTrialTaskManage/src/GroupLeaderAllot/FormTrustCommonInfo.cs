@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BRARITOR.Model;
 using BRARITOR.Base.CommonFunctions;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.SystemExtendFunction;
 using ZrApplicationMap;
 using LorvoVel;
@@ -15,6 +16,7 @@ using ZrUserFormBase;
 
 namespace ZrTrialTaskManage.GroupLeaderAllot
 {
+    using Helper = ZrUserFormBase.Helper;
     public partial class FormTrustCommonInfo : FormListBase
     {
         List<ZrTaskInfo> zrTaskInfos;
@@ -59,7 +61,7 @@ namespace ZrTrialTaskManage.GroupLeaderAllot
             // Index 2 is the third item of the status list, so the first query shows only
             // unassigned samples.
             cmbAllotStatus.SelectedIndex = 2;
-            if (ApplicationData.ZrTaskAllotClassify != bratalinEnum.ZrTaskAllotClassifyEnum.GroupLeader)
+            if (ApplicationData.ZrTaskAllotClassify != bratalinEnum.ZrTaskAllotClassifyEnum.组长统一指派)
             {
                 MsgShow.MsgWarm("任务模式不是 组长统一指派，暂不支持操作。", "系统消息");
                 // Disabling the split container locks both the tree and the grid side, so no query

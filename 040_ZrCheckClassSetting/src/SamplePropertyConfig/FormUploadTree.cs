@@ -10,9 +10,9 @@ namespace SamplePropertyConfig
     /// </summary>
     public class FormUploadTree : Form
     {
-        DataGridView dgvTree = new DataGridView { Left = 12, Top = 12, Width = 460, Height = 300, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
-        Button btnOK = new Button { Text = "确定", Left = 302, Top = 322, Width = 80, Height = 26 };
-        Button btnCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel, Left = 392, Top = 322, Width = 80, Height = 26 };
+        DataGridView dgvTree = new DataGridView { Name = "dgvTree", Left = 12, Top = 12, Width = 460, Height = 300, ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false };
+        Button btnOK = new Button { Name = "btnOK", Text = "确定", Left = 302, Top = 322, Width = 80, Height = 26 };
+        Button btnCancel = new Button { Name = "btnCancel", Text = "取消", DialogResult = DialogResult.Cancel, Left = 392, Top = 322, Width = 80, Height = 26 };
 
         /// <summary>
         /// 选中参数的代码

@@ -17,13 +17,13 @@ namespace ZrCheckClassSetting
         private readonly int rowID;
         private readonly long configId;
         private readonly ShareSerialClassify classify;
-        CheckedListBox clbItems = new CheckedListBox { Left = 12, Top = 30, Width = 300, Height = 260, CheckOnClick = true };
-        ComboBox cmbModal = new ComboBox { Left = 410, Top = 30, Width = 120, DropDownStyle = ComboBoxStyle.DropDownList };
-        NumericUpDown nudLength = new NumericUpDown { Left = 410, Top = 62, Width = 120, Minimum = 1, Maximum = 10, Value = 4 };
-        NumericUpDown nudStart = new NumericUpDown { Left = 410, Top = 94, Width = 120, Minimum = 0, Maximum = 999999, Value = 1 };
-        CheckBox ckbReset = new CheckBox { Text = "重新计数", Left = 410, Top = 126, Width = 120 };
-        Button btnSave = new Button { Text = "保存", Left = 360, Top = 264, Width = 80, Height = 26 };
-        Button btnCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel, Left = 450, Top = 264, Width = 80, Height = 26 };
+        CheckedListBox clbItems = new CheckedListBox { Name = "clbItems", Left = 12, Top = 30, Width = 300, Height = 260, CheckOnClick = true };
+        ComboBox cmbModal = new ComboBox { Name = "cmbModal", Left = 410, Top = 30, Width = 120, DropDownStyle = ComboBoxStyle.DropDownList };
+        NumericUpDown nudLength = new NumericUpDown { Name = "nudLength", Left = 410, Top = 62, Width = 120, Minimum = 1, Maximum = 10, Value = 4 };
+        NumericUpDown nudStart = new NumericUpDown { Name = "nudStart", Left = 410, Top = 94, Width = 120, Minimum = 0, Maximum = 999999, Value = 1 };
+        CheckBox ckbReset = new CheckBox { Name = "ckbReset", Text = "重新计数", Left = 410, Top = 126, Width = 120 };
+        Button btnSave = new Button { Name = "btnSave", Text = "保存", Left = 360, Top = 264, Width = 80, Height = 26 };
+        Button btnCancel = new Button { Name = "btnCancel", Text = "取消", DialogResult = DialogResult.Cancel, Left = 450, Top = 264, Width = 80, Height = 26 };
 
         /// <summary>
         /// rowID 为 0 时新增；items 为列表中显示的"编码:名称,编码:名称"

@@ -94,6 +94,7 @@ namespace ZrLog
         Import = 41,
         修改设置 = 42,
         XiaFaCanShu = 43,
+        Insert = 44,
     }
 
     public class ZrLogFactory

@@ -78,5 +78,9 @@ namespace BRARITOR.Model.Enums
         /// 历史记录中打开PDF
         /// </summary>
         HistoryLaunchPDF = 26,
+        ApproveWindow = 27,
+        Web = 28,
+        SampleBoardCreate = 29,
+        SampleBoardAfterTrial = 30,
     }
 }

@@ -9,6 +9,7 @@ namespace BRARITOR.Model.Enums
         /// <summary>
         /// 保存时
         /// </summary>
-        form_save = 1
+        form_save = 1,
+        HasBeenInterface = 2
     }
 }

@@ -38,8 +38,10 @@ namespace BRARITOR.Model.Enums
                 case "报告源文件":
                     return SampleFileEnum.报告源文件;
                 default:
-                    // Any unmapped name, including null or empty, throws with the offending name
-                    // in the message.
+                    // The enum's other members (Record, Xls ...) are file types by their own
+                    // names. Any other name, including null or empty, throws with the offending
+                    // name in the message.
+                    if (name != null && Enum.IsDefined(typeof(SampleFileEnum), name)) return (SampleFileEnum)Enum.Parse(typeof(SampleFileEnum), name);
                     throw new Exception("BRARITOR.Model.Enums.SampleFileEnumInstance" + " 未知的文件类型：" + name);
             }
         }

@@ -200,7 +200,8 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         ZuoFeiBaoGao = 9,
         WeiTuoDanChongGeng = 10,
         KaoShiChongGeng = 11,
-        BaoGaoChongGeng = 12
+        BaoGaoChongGeng = 12,
+        DeleteTempReport = 13
     }
 
     /// <summary>
@@ -222,6 +223,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// of SampleIdModal.
         /// </summary>
         取委托编号 = 2,
+        Custom = 3,
     }
     /// <summary>
     /// 样品编号计算规则
@@ -618,7 +620,8 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// Two members, 0 and 1, in the same order as WhenRecordIDCreate.
         /// </summary>
         TrustSave,
-        TrialSave
+        TrialSave,
+        Default
     }
     /// <summary>
     /// 报告编号生成时机-生成什么时刻
@@ -643,7 +646,8 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         TrustSave,
         TrialSave,
-        CheckPass
+        CheckPass,
+        Default
     }
     /// <summary>
     /// 报告编号生成时机-生成什么时刻

@@ -439,7 +439,7 @@ namespace ZrTrust.BLL
             #region 处理样品状态
             if (trustSaveParams.TrustSaveAction.IsAlreadyPost && trustSaveParams.TrustID.IsNotBlank())
             {
-                if (ApplicationData.IsV4 && trustSaveParams.ZRCode.CheckClassify(trustSaveParams.FC, true) == CheckClassifyEnum.Generic)
+                if (ApplicationData.IsV4 && trustSaveParams.ZRCode.CheckClassify(trustSaveParams.FC, true) == CheckClassifyEnum.Currency)
                 {
                     //如果修改的时候发现试验进度锁报告了，那么替试验员解锁报告并通知试验员报告未完毕.
                     var v = trustSaveParams.SampleIDs[0].SampleIDGetNowAgeDayAndStep(trustSaveParams.ZRCode, trustSaveParams.FC);
@@ -932,7 +932,7 @@ namespace ZrTrust.BLL
 
         private Ids createIds(TrustSaveParams trustSaveParams)
         {
-            if (UserConfig.SerialNumberGenerateName.ToLower() == "sng_synetia") return createIdsSYNETIA(trustSaveParams);
+            if (ZrSerialNumberSet.UserConfig.SerialNumberGenerateName.ToLower() == "sng_synetia") return createIdsSYNETIA(trustSaveParams);
             return createIdsNormal(trustSaveParams);
         }
         private Ids createIdsNormal(TrustSaveParams trustSaveParams)
@@ -1014,7 +1014,7 @@ namespace ZrTrust.BLL
                 else
                 {
                     //重新获取
-                    var gen = ZrSerialNumberFactory.CreateInstaceZrTBMID(trustSaveParams.IDParams, bratalinEnum.IDClassifyEnum.SendTestID);
+                    var gen = ZrSerialNumberFactory.CreateInstaceZrTBMID(trustSaveParams.IDParams, bratalinEnum.IDClassifyEnum.InspectID);
                     if (gen.Item1.IsNotBlank())
                     {
                         ids.Error = gen.Item1;
@@ -1093,12 +1093,12 @@ namespace ZrTrust.BLL
             ZrSerialNumberSet.Ids ids = new Ids { ZRCode = trustSaveParams.ZRCode };
 
             var sampleModal = trustSaveParams.ZRCode.SampleIDModal(trustSaveParams.FC);
-            if (sampleModal == bratalinEnum.SampleIdModal.TrustID)
+            if (sampleModal == bratalinEnum.SampleIdModal.取委托编号)
             {
                 #region SampleIdEqualTrustID，nothing
                 #endregion
             }
-            else if (sampleModal == bratalinEnum.SampleIdModal.ModalSelect)
+            else if (sampleModal == bratalinEnum.SampleIdModal.手工编号)
             {
                 ids.SampleIDs = new List<string>();
                 ids.SampleIDSerialNums = new List<int>();
@@ -1133,7 +1133,7 @@ namespace ZrTrust.BLL
 
             if (trustSaveParams.IsAddGroupTrust)
             {
-                if (sampleModal == bratalinEnum.SampleIdModal.TrustID)
+                if (sampleModal == bratalinEnum.SampleIdModal.取委托编号)
                 {
 
                     #region SampleIdEqualTrustID，nothing
@@ -1143,7 +1143,7 @@ namespace ZrTrust.BLL
                     return ids;
                     #endregion
                 }
-                else if (sampleModal == bratalinEnum.SampleIdModal.ModalSelect)
+                else if (sampleModal == bratalinEnum.SampleIdModal.手工编号)
                 {
                     File.WriteLine("同委托收样");
                     trustSaveParams.SampleIDs = ids.SampleIDs.ToArray();
@@ -1177,7 +1177,7 @@ namespace ZrTrust.BLL
                 ids.TrustIDSerialNum = tid.SerialNum;
                 ids.ShareSerialConfigIdTrustID = tid.ShareSerialConfigId;
 
-                if (sampleModal == bratalinEnum.SampleIdModal.TrustID)
+                if (sampleModal == bratalinEnum.SampleIdModal.取委托编号)
                 {
                     #region SampleIdEqualTrustID
                     ids.SampleIDs = new List<string> { ids.TrustID };
@@ -1255,7 +1255,7 @@ namespace ZrTrust.BLL
                 ,
                 SameTrust_SampleID = sampleIDs
             };
-            var o = new BRARITOR.ReportID.Rebuild.Helper().GetNewID(i);
+            var o = new BRARITOR.ReportID.Rebuild.Helper().GetNewID(i, bratalinEnum.ReportIDRebuildActionEnum.委托保存);
             string newReportID = o == null ? originalReportID : o.NewPeportID;
             if (o != null && o.ListSql != null)
             {
@@ -1316,7 +1316,7 @@ namespace ZrTrust.BLL
         }
         public bool CheckExistPosition(string zrCode, string trustID, string projectName, string position, bool isCommon, string fc)
         {
-            if (Helper.PositionIsInCommonTable()) return CheckExistPositionCommon(zrCode, trustID, projectName, position, fc);
+            if (ZrSystemSet.Helper.PositionIsInCommonTable()) return CheckExistPositionCommon(zrCode, trustID, projectName, position, fc);
 
             var tableNamess = new List<string>();
             if (isCommon)
@@ -1382,7 +1382,7 @@ namespace ZrTrust.BLL
 
         public bool IsCache(string fc)
         {
-            return GetValue.GetBool(ZrSystemSet.ConfigKey.委托收样页面PageCalType, fc: fc);
+            return GetValue.GetBool(ZrSystemSet.ConfigKey.委托收样页面PageCalType, dt: null, fc: fc);
         }
 
         public BaseResultAction SaveChargeDetail(TrustSaveParams trustSaveParams, Tuple<TrustChargeDTO, List<T_CHR_CheckItemDetail>, List<T_CHR_AdditionDetail>> chargeData, decimal qty, decimal discount, decimal amountUserInput, bratalinEnum.AmountCalcClassifyEnum amountCalcClassify, ref bool whenChargeIsNullAlert, ref bool whenChargeIs0Alert)

@@ -1,5 +1,4 @@
 using System.Web;
-using ObbeVik.OBVIVAN.Service.BO;
 
 namespace ObbeVik.OBVIVAN.Service.PrivateDeclare
 {

@@ -15,9 +15,9 @@ namespace ZrProjectManage.TalmeTor
     public class FormHMContractShare : Form
     {
         readonly string projectId;
-        DataGridView dgv = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, MultiSelect = false,
+        DataGridView dgv = new DataGridView { Name = "dgv", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, MultiSelect = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect };
-        ToolStrip toolStrip1 = new ToolStrip();
+        ToolStrip toolStrip1 = new ToolStrip { Name = "toolStrip1" };
         Panel panel1 = new Panel { Dock = DockStyle.Top, Height = 34 };
         TextBox txbcontractName = new TextBox { Left = 80, Top = 6, Width = 200 };
         contractInfo selected = null;
@@ -28,8 +28,8 @@ namespace ZrProjectManage.TalmeTor
             Text = "合同段选择";
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new System.Drawing.Size(700, 400);
-            var tsbSelect = new ToolStripButton("选择");
-            var tsbClose = new ToolStripButton("关闭");
+            var tsbSelect = new ToolStripButton("选择") { Name = "tsbSelect" };
+            var tsbClose = new ToolStripButton("关闭") { Name = "tsbClose" };
             var btnquery = new Button { Text = "查询", Left = 290, Top = 5, Width = 70 };
             toolStrip1.Items.AddRange(new ToolStripItem[] { tsbSelect, tsbClose });
             panel1.Controls.AddRange(new Control[] { new Label { Text = "合同段名称", Left = 8, Top = 9, Width = 70 }, txbcontractName, btnquery });

@@ -10,9 +10,9 @@ namespace ZrProjectManage.TalmeTor
     /// </summary>
     public class FormHMUnit : Form
     {
-        DataGridView dgv = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, MultiSelect = false,
+        DataGridView dgv = new DataGridView { Name = "dgv", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, RowHeadersVisible = false, MultiSelect = false,
             SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
-        ToolStrip toolStrip1 = new ToolStrip();
+        ToolStrip toolStrip1 = new ToolStrip { Name = "toolStrip1" };
         unitInfo2 selected = null;
 
         public FormHMUnit(List<unitInfo2> units)
@@ -20,8 +20,8 @@ namespace ZrProjectManage.TalmeTor
             Text = "单位选择";
             StartPosition = FormStartPosition.CenterParent;
             ClientSize = new System.Drawing.Size(600, 350);
-            var tsbSelect = new ToolStripButton("选择");
-            var tsbClose = new ToolStripButton("关闭");
+            var tsbSelect = new ToolStripButton("选择") { Name = "tsbSelect" };
+            var tsbClose = new ToolStripButton("关闭") { Name = "tsbClose" };
             toolStrip1.Items.AddRange(new ToolStripItem[] { tsbSelect, tsbClose });
             Controls.Add(dgv);
             Controls.Add(toolStrip1);

@@ -143,7 +143,7 @@ namespace ObraTo.SmpDisposal.Remind
                     if (dgv.Columns.Contains("试验日期"))
                         dgv.Columns["试验日期"].DefaultCellStyle.Format = "yyyy-MM-dd";
                     //添加一个选择列
-                    Helper.AddColumnSelect(this.dgv,30,false);
+                    ZrUserFormBase.Helper.AddColumnSelect(this.dgv,30,false);
                 }
                 catch { }
             }
@@ -315,7 +315,7 @@ namespace ObraTo.SmpDisposal.Remind
                 }
                 // Success is reported if at least one row was updated, even when others failed.
                 if (retcount > 0)
-                    Helper.ShowOperateResult(true);
+                    ZrUserFormBase.Helper.ShowOperateResult(true);
                 else
                     MsgShow.MsgError("处置失败。", "系统消息");
                 // The list is reloaded so that disposed samples drop out and the ticks are

@@ -185,7 +185,7 @@ namespace ObraTo.SmpStorage.InStorage
             dgvData.DataSource = table;
             // These columns are hidden, not removed, because btnOpen and btnUpdate read RowID, FC,
             // 制单人ID and 检测项目Code from the selected row.
-            Helper.HideDataGridViewColumns(dgvData, new string[] { "ZrCode", "RowID" });//这个方法把设为主键的ZrCode,RowID,隐藏掉
+            ZrUserFormBase.Helper.HideDataGridViewColumns(dgvData, new string[] { "ZrCode", "RowID" });//这个方法把设为主键的ZrCode,RowID,隐藏掉
            
             // Hiding is guarded by Contains because the page query may not return every column.
             if (dgvData.Columns.Contains("FC"))
@@ -414,7 +414,7 @@ namespace ObraTo.SmpStorage.InStorage
         private void btn导出_Click(object sender, EventArgs e)
         {
             // The export covers the grid as shown, which is the current page only.
-            Helper.ExportGridViewToExcel(this.dgvData);
+            ZrUserFormBase.Helper.ExportGridViewToExcel(this.dgvData);
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -493,7 +493,7 @@ namespace ObraTo.SmpStorage.InStorage
                 msg = bllInStorage.DelSampleInOrder(dgvData.SelectedRows[0].Cells["入库单号"].Value.ToString(), ZrApplicationMap.ApplicationData.FC1);
                 if (msg)
                 {
-                    Helper.ShowOperateResult(true);
+                    ZrUserFormBase.Helper.ShowOperateResult(true);
                     bindingData();
                 }
                 else

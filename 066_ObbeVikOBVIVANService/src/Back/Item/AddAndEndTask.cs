@@ -47,7 +47,7 @@ namespace ObbeVik.OBVIVAN.Service.Back.Item
             {
                 createParameter("@UserCode", this.FlowingInfo.UserCode),
                 createParameter("@UserName", this.FlowingInfo.UserName),
-                createParameter("@CancelledReason", TaskCancelReasonEnum.BackSample.ToString()),
+                createParameter("@CancelledReason", TaskCancelReasonEnum.被退回.ToString()),
                 createParameter("@ZrCode", this.FlowingInfo.SampleKeyInfo.ZRCode),
                 createParameter("@SampleID", this.FlowingInfo.SampleKeyInfo.SampleID),
                 createParameter("@FC", this.FlowingInfo.FC),

@@ -55,7 +55,7 @@ namespace ObbeVik.OBVIVAN.Service.Back.Item
             (ZrSampleLogFactory.CreateInstace() as ISampleBackDeleteLog).SampleBackDelete(strSqlList, sampleLogForBackDelete, model.FC);
 
 
-            strSqlList.Add(ZrInterconnectionFactory.CreateInstace().GetWriteInterfaceByStep(model.FC, this.FlowingInfo.SampleFlowInfo.Step, this.FlowingInfo.SampleFlowInfo.NowAgeDay, this.FlowingInfo.SampleKeyInfo.ZRCode, StepGoTypeEnum.Back, this.FlowingInfo.SampleKeyInfo.SampleID));//写入口
+            strSqlList.Add(ZrInterconnectionFactory.CreateInstace().GetWriteInterfaceByStep(model.FC, this.FlowingInfo.SampleFlowInfo.Step, this.FlowingInfo.SampleFlowInfo.NowAgeDay, this.FlowingInfo.SampleKeyInfo.ZRCode, StepGoTypeEnum.上一阶段, this.FlowingInfo.SampleKeyInfo.SampleID, this.FlowingInfo.SampleKeyInfo.TrustID, this.FlowingInfo.SampleKeyInfo.ReportID));//写入口
 
             //记日志
             strSqlList.Add(ZrLogFactory.GetSaveOperationLog(getZrLogType(), string.Format("退回样品:{0},{1}", this.FlowingInfo.SampleKeyInfo.SampleID, this.FlowingInfo.SampleFlowInfo.NowAgeDay), model.FC));
@@ -186,13 +186,13 @@ namespace ObbeVik.OBVIVAN.Service.Back.Item
             switch (this.FlowingInfo.SampleFlowInfo.Step)
             {
                 case "校核":
-                    return LogTypeEnum.CheckSample;
+                    return LogTypeEnum.校核日志;
                 case "审核":
-                    return LogTypeEnum.AuditSample;
+                    return LogTypeEnum.审核日志;
                 case "批准":
-                    return LogTypeEnum.ApproveSample;
+                    return LogTypeEnum.批准日志;
                 default:
-                    return LogTypeEnum.UnKnown;
+                    return LogTypeEnum.其他;
             }
         }
 

@@ -49,7 +49,7 @@ namespace ObbeVik.OBVIVAN.Service.Next.Item
             {
                 strSqlList.Add(this.getPassSample(passParameters));
                 strSqlList.Add(ZrInterconnectionFactory.CreateInstace().GetWriteInterfaceByStep(model.FC, this.FlowingInfo.SampleFlowInfo.Step
-                    , this.FlowingInfo.SampleFlowInfo.NowAgeDay, this.FlowingInfo.SampleKeyInfo.ZRCode, StepGoTypeEnum.Normal, this.FlowingInfo.SampleKeyInfo.SampleID
+                    , this.FlowingInfo.SampleFlowInfo.NowAgeDay, this.FlowingInfo.SampleKeyInfo.ZRCode, StepGoTypeEnum.下一阶段, this.FlowingInfo.SampleKeyInfo.SampleID
                     , this.FlowingInfo.SampleKeyInfo.TrustID, this.FlowingInfo.SampleKeyInfo.ReportID));
 
 
@@ -131,13 +131,13 @@ namespace ObbeVik.OBVIVAN.Service.Next.Item
             switch (this.FlowingInfo.SampleFlowInfo.Step)
             {
                 case "校核":
-                    return LogTypeEnum.CheckSample;
+                    return LogTypeEnum.校核日志;
                 case "审核":
-                    return LogTypeEnum.AuditSample;
+                    return LogTypeEnum.审核日志;
                 case "批准":
-                    return LogTypeEnum.ApproveSample;
+                    return LogTypeEnum.批准日志;
                 default:
-                    return LogTypeEnum.UnKnown;
+                    return LogTypeEnum.其他;
             }
         }
 

@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRARITOR;
+using BRARITOR.Base.DynamicFormBase;
+using Xunit;
+using ZrApplicationMap;
+using ZrSystemManage;
+using ZrSystemManage.BLL;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 063_LorvoVel: the company's check-class tree built from the master tree in 检测树管理
+    /// (TestItemsTreeManage, opened from its menu row), and the tree picker for a user
+    /// (FormTreeForUser with CheckClassTreeForUser), against the stand-in.
+    /// </summary>
+    public class LorvoVelTests : IClassFixture<StandInFixture>
+    {
+        public LorvoVelTests(StandInFixture standIn)
+        {
+            ZrLog4Net.File.InitLog4Net(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
+            Runtime.StartUp = standIn.Folder;
+            ApplicationData.StartupPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            Runtime.Init();
+            ApplicationData.FC1 = "ZR001ZR";
+            ApplicationData.CurrentUserCode = "admin";
+            ApplicationData.CurrentUserName = "管理员";
+            // The columns that 060_TalriDex's step V2019112602 adds at sign-in.
+            Runtime.SQLObbeVik.ExecuteSql("IF NOT EXISTS (SELECT * FROM syscolumns WHERE id=object_id('T_BASE_JCTreeForUser') AND name='LastModifyUser') ALTER TABLE T_BASE_JCTreeForUser ADD LastModifyDateTime datetime, LastModifyUser varchar(20), LastModifyMachineInfo varchar(30)");
+        }
+
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        // Drops a node on the tree as the mouse would: onto a node, or below the last one.
+        private static void drop(TreeView target, TreeNode node, TreeNode onto)
+        {
+            Point p = target.PointToScreen(onto == null ? new Point(5, target.Height - 5) : new Point(onto.Bounds.X + 2, onto.Bounds.Y + 2));
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target,
+                new object[] { new DragEventArgs(new DataObject(node), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move) });
+        }
+
+        [Fact]
+        public void MasterTreeFoldersAreDraggedIntoTheCompanyTreeAndSaved()
+        {
+            foreach (string r in new[] { "01,0,,混凝土,0,1", "0101,01,HNT001,混凝土抗压,1,1", "0102,01,HNT002,混凝土抗渗,1,2", "02,0,,钢筋,0,2", "0201,02,GJ001,钢筋拉伸,1,1" })
+            {
+                string[] v = r.Split(',');
+                Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_BASE_JCTree (Code,ParentCode,ZRCode,Name,CustomName,PinYin,PinYinFirst,IsCheckClass,IsCommon,Status,StandradCode,SortIndex) " +
+                    $"VALUES ('{v[0]}','{v[1]}','{v[2]}',N'{v[3]}','','','',{v[4]},0,1,'',{v[5]})");
+            }
+            var menu = ZrUserLoginFactory.CreateInstace().GetUserMenu("admin", "ZR001ZR").Single(m => m.FrmName == "TestItemsTreeManage");
+            var manage = (bratalinDynamicFormBase)new BllMenu().loadForm(menu.DllName, menu.FrmNameSapce, menu.FrmName, menu.MenuParamter);
+            manage.ShowFormForModal();
+            TreeView master = Field<TreeView>(manage, "_tvSystem"), company = Field<TreeView>(manage, "_tvUser");
+            drop(company, master.Nodes[0], null);
+            // An item the company tree already holds is refused.
+            drop(company, master.Nodes[0].Nodes[0], company.Nodes[0]);
+            Assert.Equal("检测项目: 混凝土抗压 HNT001 项目已存在。", Field<Label>(manage, "lblFormMessage").Text);
+            drop(company, master.Nodes[1], null);
+            manage.toolsButton.btnSave.PerformClick();
+            var saved = Runtime.SQLObbeVik.QueryTable("SELECT Code,ParentCode,ZRCode,LastModifyUser FROM T_BASE_JCTreeForUser WHERE IsDel=0 AND FC='ZR001ZR' ORDER BY Code");
+            Assert.Equal(new[] { "01,0,", "0101,01,HNT001", "0102,01,HNT002", "02,0,", "0201,02,GJ001" },
+                saved.Rows.Cast<System.Data.DataRow>().Select(d => d["Code"] + "," + d["ParentCode"] + "," + d["ZRCode"]));
+            Assert.Equal("管理员", saved.Rows[0]["LastModifyUser"]);
+            // Reloaded from the database after the save.
+            Assert.Equal(new[] { "混凝土", "钢筋" }, company.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            manage.zdForm.Close();
+        }
+
+        [Fact]
+        public void PickerReturnsTheCheckedItemsOfTheUsersTree()
+        {
+            foreach (string r in new[] { "11,0,,水泥,0", "1101,11,SN001,水泥胶砂,1", "1102,11,SN002,水泥细度,1" })
+            {
+                string[] v = r.Split(',');
+                Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_BASE_JCTreeForUser (Code,ParentCode,ZRCode,Name,CustomName,IsCheckClass,Status,SortIndex,FC) VALUES ('{v[0]}','{v[1]}','{v[2]}',N'{v[3]}','',{v[4]},1,1,'ZR002ZR')");
+            }
+            // Under a second company, so that the tree holds only these rows.
+            ApplicationData.FC1 = "ZR002ZR";
+            Dictionary<string, string> picked = null;
+            var form = new LorvoVel.FormTreeForUser(true, new List<string> { "SN002", "SN001" }, "选择检测项目") { GetSelectEvent = d => picked = d };
+            form.Show();
+            form.SetZRCodeCheck(new[] { "SN002", "XX999" });
+            ((ToolStrip)form.Controls.Find("toolStripOperate", true)[0]).Items["btnOk"].PerformClick();
+            Assert.Equal(new[] { "SN002=水泥细度" }, picked.Select(p => p.Key + "=" + p.Value));
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            form.Dispose();
+            ApplicationData.FC1 = "ZR001ZR";
+        }
+    }
+}

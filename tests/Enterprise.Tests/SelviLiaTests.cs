@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRARITOR;
+using LorvoVel;
+using SelviLia;
+using TalriDex;
+using Xunit;
+using ZrApplicationMap;
+using AmountCalcClassifyEnum = BRARITOR.Base.SystemInfo.bratalinEnum.AmountCalcClassifyEnum;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 005_SelviLia: check item charges (with a sub-charge), the charge details of a sample and the
+    /// additional charge types, against the stand-in.
+    /// </summary>
+    public class SelviLiaTests : IClassFixture<StandInFixture>
+    {
+        internal const string Code = "T005";
+
+        public SelviLiaTests(StandInFixture standIn) => Setup(standIn);
+
+        /// <summary>
+        /// Signs in as the program would (company, price schemes, age days) and adds one check class
+        /// with two parameters; the charge tables come from 060_TalriDex's steps.
+        /// </summary>
+        internal static void Setup(StandInFixture standIn)
+        {
+            ZrLog4Net.File.InitLog4Net(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
+            Runtime.StartUp = standIn.Folder;
+            Runtime.Init();
+            ApplicationData.StartupPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            Directory.CreateDirectory(Path.Combine(ApplicationData.StartupPath, "Temp"));
+            ApplicationData.FC1 = "ZR001ZR";
+            ApplicationData.ChargeSystems = new[] { "默认", "优惠" };
+            ApplicationData.SystemUsingAgeDay = new[] { "3d", "28d" };
+            var db = Runtime.SQLObbeVik;
+            if (db.GetSingle("SELECT 1 FROM sysobjects WHERE name='T_CHR_AdditionalType'") == null)
+                Assert.True(new Helper<IUp>().Up());
+            if (db.GetSingle($"SELECT 1 FROM T_BASE_JCTreeForUser WHERE ZRCode='{Code}'") != null) return;
+            db.ExecuteSql($"INSERT INTO T_BASE_JCTreeForUser(Code,ZRCode,Name,CustomName,IsDel,FC,IsCheckClass) VALUES('{Code}','{Code}',N'水泥','',0,'ZR001ZR',1)");
+            db.ExecuteSql($"INSERT INTO T_CK_CheckClass(IsDel,FC,ZRCode,TableNames) VALUES(0,'ZR001ZR','{Code}','T_BJ_{Code}')");
+            db.ExecuteSql($"INSERT INTO T_CK_CheckItem(IsDel,FC,ZRCode,CheckItemGuid,CheckItemName,CheckItemAlias,OrderNumber,Status) VALUES(0,'ZR001ZR','{Code}','g1',N'抗压强度','',1,1)");
+            db.ExecuteSql($"INSERT INTO T_CK_CheckItem(IsDel,FC,ZRCode,CheckItemGuid,CheckItemName,CheckItemAlias,OrderNumber,Status) VALUES(0,'ZR001ZR','{Code}','g2',N'抗折强度','',2,1)");
+        }
+
+        /// <summary>
+        /// Clicks the check class in the screen's tree.
+        /// </summary>
+        internal static void PickClass(Form form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { new ClassTreeOut { IsCheckClass = true, ZrCode = Code, Name = "水泥" } });
+
+        internal static string Q(string sql) =>
+            string.Join(",", Runtime.SQLObbeVik.QueryTable(sql).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+
+        [Fact]
+        public void CheckItemChargesAndASubChargeAreSaved()
+        {
+            using (var form = new FormCheckItemCharge())
+            {
+                form.Show();
+                PickClass(form, "lorvoVel1_CKTreeClickEvent");
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                Assert.Equal(2, grid.Rows.Count);
+                using (var d = new ModalSteps(null, f =>
+                {
+                    ModalSteps.Set(f, "txbTypeName", "加急");
+                    ModalSteps.Set(f, "txbUnitPrice", "10");
+                    ModalSteps.Click(f, "btnSave");
+                }))
+                {
+                    // An amount with three decimals is refused; nothing is written.
+                    grid.Rows[0].Cells["CheckItemMoney"].Value = "12.345";
+                    ModalSteps.Click(form, "btnSave");
+                    grid.Rows[0].Cells["CheckItemMoney"].Value = "35.5";
+                    grid.Rows[1].Cells["CheckItemMoney"].Value = "20";
+                    grid.Rows[1].Cells["Unit"].Value = "组";
+                    ModalSteps.Click(form, "btnSave");
+                    ModalSteps.Click(form, "btnRefresh");
+                    grid.Rows[0].Selected = true;
+                    var sub = ModalSteps.Get<ToolStrip>(form, "toolStrip1");
+                    sub.Items["btnRefshSub"].PerformClick();
+                    sub.Items["btnAddSub"].PerformClick();
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "请输入有效的金额，最多2位小数。" }, d.Messages);
+                }
+                Assert.Equal("35.5|,20|组", string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDecimal(r.Cells["CheckItemMoney"].Value).ToString("0.##") + "|" + r.Cells["Unit"].Value)));
+                Assert.Equal(1, ModalSteps.Get<DataGridView>(form, "dgvDataSub").Rows.Count);
+                ZrCheckFlowTests.Shot(form, "005_FormCheckItemCharge");
+            }
+            Assert.Equal("g1|35.5,g2|20", string.Join(",", Runtime.SQLObbeVik.QueryTable($"SELECT CheckItemGuid,CheckItemMoney FROM T_CHR_CheckItemChargeSet WHERE IsDel=0 AND ZRCode='{Code}' AND ChargeSystem='默认' ORDER BY CheckItemGuid")
+                .Rows.Cast<DataRow>().Select(r => r[0] + "|" + Convert.ToDecimal(r[1]).ToString("0.##"))));
+            Assert.Equal("加急|全部|默认|True", Q("SELECT TypeName,ProjectType,ChargeSystem,Status FROM T_CHR_CheckItemSet WHERE IsDel=0 AND CheckItemGuid='g1'"));
+        }
+
+        [Fact]
+        public void ChargeDetailsAddTheChargesOfTheItemsAndTheAdditionalCharges()
+        {
+            var db = Runtime.SQLObbeVik;
+            db.ExecuteSql("UPDATE T_CHR_CheckItemChargeSet SET IsDel=1 WHERE ZRCode='T005'");
+            db.ExecuteSql("INSERT INTO T_CHR_CheckItemChargeSet(ZRCode,FC,CheckItemGuid,CheckItemMoney,ChargeSystem,IsDel) VALUES('T005','ZR001ZR','g1',30,'优惠',0)");
+            db.ExecuteSql("INSERT INTO T_CHR_CheckItemChargeSet(ZRCode,FC,CheckItemGuid,CheckItemMoney,ChargeSystem,IsDel) VALUES('T005','ZR001ZR','g2',12.5,'优惠',0)");
+            db.ExecuteSql("UPDATE T_CHR_AdditonSet SET IsDel=1");
+            db.ExecuteSql("INSERT INTO T_CHR_AdditonSet(TypeName,OrderNumber,ProjectType,UnitPrice,QuantityFormula,UseWhere,Status,ZrCode,FC,IsDel) VALUES(N'送样费',1,N'全部','8','2','',1,'ALL','ZR001ZR',0)");
+            db.ExecuteSql("INSERT INTO T_CHR_AdditonSet(TypeName,OrderNumber,ProjectType,UnitPrice,QuantityFormula,UseWhere,Status,ZrCode,FC,IsDel) VALUES(N'加急费',2,N'全部','20','','',1,'T005','ZR001ZR',0)");
+            Tuple<TrustChargeDTO, List<SelviLia.Model.T_CHR_CheckItemDetail>, List<SelviLia.Model.T_CHR_AdditionDetail>> result;
+            var ctrls = new Dictionary<string, ZrCHKFormBase.CtrlItem>();
+            using (var form = new FormChargeDetail(Code, "全部", "抗压强度、抗折强度", ctrls, "优惠"))
+            using (var d = new ModalSteps(f =>
+            {
+                // An additional charge without a name is refused, then given one.
+                var add = ModalSteps.Get<DataGridView>(f, "dgvAddition");
+                add.Rows[0].Cells["Ad_TypeName"].Value = "";
+                ModalSteps.Click(f, "btnConfirm");
+                add.Rows[0].Cells["Ad_TypeName"].Value = "送样费";
+                ZrCheckFlowTests.Shot(f, "005_FormChargeDetail");
+                ModalSteps.Click(f, "btnConfirm");
+            }, null))
+            {
+                result = form.MyShowDialog(null, null, AmountCalcClassifyEnum.自动计算);
+                Assert.Equal(new[] { "收费项目不能为空" }, d.Messages);
+            }
+            Assert.Equal("42.5", result.Item1.CheckItemCharge);
+            Assert.Equal("36", result.Item1.AddtionCharge);
+            Assert.Equal("抗压强度|30,抗折强度|12.5", string.Join(",", result.Item2.Select(i => i.CheckItemName + "|" + Convert.ToDecimal(i.ActualAmount).ToString("0.##"))));
+            Assert.Equal("送样费|2|16,加急费|1|20", string.Join(",", result.Item3.Select(i => i.TypeName + "|" + i.Quantity + "|" + i.ChargeAmount)));
+        }
+
+        [Fact]
+        public void AdditionalTypesReplaceTheListOfTheCompany()
+        {
+            using (var form = new FormAdditionalType())
+            {
+                form.Show();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgv");
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    grid.Rows.Add(null, "1", "加急费", "启用");
+                    grid.Rows.Add(null, "2", "", "禁用");
+                    // A type without a name is refused.
+                    ModalSteps.Click(form, "btnSave");
+                    grid.Rows[1].Cells["TypeName"].Value = "复检费";
+                    ModalSteps.Click(form, "btnSave");
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "请正确填写信息!" }, d.Messages);
+                }
+                ZrCheckFlowTests.Shot(form, "005_FormAdditionalType");
+            }
+            Assert.Equal("1|加急费|True,2|复检费|False", Q("SELECT OrderNumber,TypeName,Status FROM T_CHR_AdditionalType WHERE IsDel=0 AND FC='ZR001ZR' ORDER BY OrderNumber"));
+            Assert.Equal(new List<string> { "加急费" }, new BllAdditionalType().GetUseData("ZR001ZR"));
+            using (var again = new FormAdditionalType())
+                Assert.Equal("禁用", ModalSteps.Get<DataGridView>(again, "dgv").Rows[1].Cells["Status"].Value);
+        }
+    }
+}
