@@ -509,3 +509,152 @@ ALTER TABLE [dbo].[T_CM_CheckParameterTable] ADD [IsMultiline] [bit] NULL
 ALTER TABLE [dbo].[T_CM_CheckParameterTable] ADD [IsMust] [bit] NULL
 ALTER TABLE [dbo].[T_CM_CheckParameterTable] ADD [OrderNO] [int] NULL
 GO
+
+-- 066_ObbeVikOBVIVANService: the signer columns of T_CK_CheckFlowInfo, plain and per age day of
+-- the default SystemUsingAgeDay (1d,2d,3d,7d,28d,56d), the per-age report date, checker and
+-- other checkers, and the return reason, that a sample's pass and back write; and the file and
+-- upload columns of T_RP_TrustReportData that a back resets, and the columns of the back log
+-- (048 ZrSampleLog's SampleBackDelete) it writes; the sample's machines of T_CK_CheckMachineInfo
+-- that a check pass records (steps add MachineID7..10 only). No step adds them.
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [BackReason] [nvarchar](500) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckOtherPerson] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePersonID] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePerson] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProveDate] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPersonID] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPerson] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditDate] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePersonID] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePerson] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApproveDate] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePersonID1d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePerson1d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProveDate1d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPersonID1d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPerson1d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditDate1d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePersonID1d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePerson1d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApproveDate1d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ReportDate1d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckPersonID1d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckOtherPerson1d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePersonID2d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePerson2d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProveDate2d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPersonID2d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPerson2d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditDate2d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePersonID2d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePerson2d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApproveDate2d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ReportDate2d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckPersonID2d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckOtherPerson2d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePersonID3d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePerson3d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProveDate3d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPersonID3d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPerson3d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditDate3d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePersonID3d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePerson3d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApproveDate3d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ReportDate3d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckPersonID3d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckOtherPerson3d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePersonID7d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePerson7d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProveDate7d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPersonID7d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPerson7d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditDate7d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePersonID7d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePerson7d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApproveDate7d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ReportDate7d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckPersonID7d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckOtherPerson7d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePersonID28d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePerson28d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProveDate28d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPersonID28d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPerson28d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditDate28d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePersonID28d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePerson28d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApproveDate28d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ReportDate28d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckPersonID28d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckOtherPerson28d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePersonID56d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProvePerson56d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ProveDate56d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPersonID56d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditPerson56d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [AuditDate56d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePersonID56d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApprovePerson56d] [nvarchar](10) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ApproveDate56d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [ReportDate56d] [datetime] NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckPersonID56d] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckOtherPerson56d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_RP_TrustReportData] ADD [ZrCode] [varchar](50) NULL
+ALTER TABLE [dbo].[T_RP_TrustReportData] ADD [Days] [varchar](10) NULL
+ALTER TABLE [dbo].[T_RP_TrustReportData] ADD [ReportFile] [nvarchar](500) NULL
+ALTER TABLE [dbo].[T_RP_TrustReportData] ADD [UploadStatus] [int] NULL
+ALTER TABLE [dbo].[T_RP_TrustReportData] ADD [NeedUpload] [int] NULL
+ALTER TABLE [dbo].[T_RP_TrustReportData] ADD [FjUploadTime] [datetime] NULL
+ALTER TABLE [dbo].[T_RP_TrustReportData] ADD [FjUploadStatus] [int] NULL
+ALTER TABLE [dbo].[T_RP_TrustReportData] ADD [SampleGuid] [varchar](50) NULL
+ALTER TABLE [dbo].[T_Log_SampleBackDelete] ADD [Reason] [nvarchar](500) NULL
+ALTER TABLE [dbo].[T_Log_SampleBackDelete] ADD [IP] [varchar](50) NULL
+ALTER TABLE [dbo].[T_Log_SampleBackDelete] ADD [Classify] [varchar](10) NULL
+ALTER TABLE [dbo].[T_Log_SampleBackDelete] ADD [CurrentFlow] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_Log_SampleBackDelete] ADD [CurrentStep] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_Log_SampleBackDelete] ADD [AfterBackFlow] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_Log_SampleBackDelete] ADD [AfterBackStep] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_Log_SampleBackDelete] ADD [SampleGuid] [char](36) NULL
+ALTER TABLE [dbo].[T_CK_CheckMachineInfo] ADD [SampleID] [varchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckMachineInfo] ADD [CurrentFlow] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckMachineInfo] ADD [MachineCount] [int] NULL
+ALTER TABLE [dbo].[T_CK_CheckMachineInfo] ADD [MachineID1] [int] NULL
+ALTER TABLE [dbo].[T_CK_CheckMachineInfo] ADD [MachineID2] [int] NULL
+ALTER TABLE [dbo].[T_CK_CheckMachineInfo] ADD [MachineID3] [int] NULL
+ALTER TABLE [dbo].[T_CK_CheckMachineInfo] ADD [MachineID4] [int] NULL
+ALTER TABLE [dbo].[T_CK_CheckMachineInfo] ADD [MachineID5] [int] NULL
+ALTER TABLE [dbo].[T_CK_CheckMachineInfo] ADD [MachineID6] [int] NULL
+GO
+
+-- 012_ZrCHKCommonFrom: the instrument and result columns of T_CK_CheckFlowInfo that the process
+-- info panel (ProcessCommonInfoForm) binds, plain and per age day of the default
+-- SystemUsingAgeDay (1d,2d,3d,7d,28d,56d); no step adds them (V20181017 only alters EquipmentInfo).
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [EquipmentInfo] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultValue] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultType] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultContent] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [EquipmentInfo1d] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultValue1d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultType1d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultContent1d] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [EquipmentInfo2d] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultValue2d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultType2d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultContent2d] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [EquipmentInfo3d] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultValue3d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultType3d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultContent3d] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [EquipmentInfo7d] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultValue7d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultType7d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultContent7d] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [EquipmentInfo28d] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultValue28d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultType28d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultContent28d] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [EquipmentInfo56d] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultValue56d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultType56d] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultContent56d] [nvarchar](1000) NULL
+GO

@@ -120,3 +120,25 @@ GO
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [SaveTime] [int] NULL DEFAULT ((0))
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [CheckItemsReal] [nvarchar](600) NULL
 GO
+
+-- 012_ZrCHKCommonFrom: the trust and project columns that the trust / project info panels
+-- (TrustCommonInfoForm, ProjectInfoForm, ModifyByTrustHelper) read and write and that no upgrade
+-- step adds.
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [AllFlow] [varchar](200) NULL
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [CheckType] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [CheckKind] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [Remark] [nvarchar](500) NULL
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [JZName] [nvarchar](20) NULL
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [JZNo] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [ProjectKey] [varchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [ProjectAddress] [nvarchar](200) NULL
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [BuildDepartmentName] [nvarchar](200) NULL
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [TrustDepartmentAddress] [nvarchar](200) NULL
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [Contacts] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [Tel] [varchar](50) NULL
+GO
+
+-- 064_ZrTrust: the sample code that the trust entry writes (BllTrustSave.GetCheckCommonInfoSql)
+-- and that no upgrade step adds.
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [SampleCode] [varchar](50) NULL
+GO

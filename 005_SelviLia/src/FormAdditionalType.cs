@@ -115,8 +115,8 @@ namespace SelviLia
                 dgv.Rows[rowIndex].Cells["RowID"].Value = dt.Rows[i]["RowID"];
                 dgv.Rows[rowIndex].Cells["OrderNumber"].Value = dt.Rows[i]["OrderNumber"];
                 dgv.Rows[rowIndex].Cells["TypeName"].Value = dt.Rows[i]["TypeName"];
-                // A stored "0" shows as disabled; any other value shows as enabled.
-                dgv.Rows[rowIndex].Cells["Status"].Value = dt.Rows[i]["Status"].ToString()=="0"?"禁用":"启用";
+                // A stored 0 (read back as "0" or False) shows as disabled; any other value shows as enabled.
+                dgv.Rows[rowIndex].Cells["Status"].Value = dt.Rows[i]["Status"].ToString()=="0"||dt.Rows[i]["Status"].ToString()=="False"?"禁用":"启用";
             }
         }
         private void dgv_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)

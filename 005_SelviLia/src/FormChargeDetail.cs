@@ -255,10 +255,10 @@ namespace SelviLia
             this.dgvCheckItem.Columns["UnitPrice"].DefaultCellStyle.BackColor = color;
             this.dgvCheckItem.Columns["ChargeAmount"].DefaultCellStyle.BackColor = color;
 
-            this.dgvAddition.Columns["AD_UnitPrice"].ReadOnly = isReadOnly;
-            this.dgvAddition.Columns["AD_ChargeAmount"].ReadOnly = isReadOnly;
-            this.dgvAddition.Columns["AD_UnitPrice"].DefaultCellStyle.BackColor = color;
-            this.dgvAddition.Columns["AD_ChargeAmount"].DefaultCellStyle.BackColor = color;
+            this.dgvAddition.Columns["Ad_UnitPrice"].ReadOnly = isReadOnly;
+            this.dgvAddition.Columns["Ad_ChargeAmount"].ReadOnly = isReadOnly;
+            this.dgvAddition.Columns["Ad_UnitPrice"].DefaultCellStyle.BackColor = color;
+            this.dgvAddition.Columns["Ad_ChargeAmount"].DefaultCellStyle.BackColor = color;
 
             // Passed-in rows replace the grid rows only when the list is non-empty. A null or
             // empty list keeps whatever the constructor loaded.

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 using System.Text;
 using SelviLia.Model;
@@ -20,8 +21,10 @@ namespace SelviLia
         /// <returns>是否有变化</returns>
         public static bool SetAtTrust(List<string> listSql, List<List<SqlParameter>> listSqlParams, string zrCode, string sampleID, string fc, TrustAmountUserInuptDTO dto, List<T_CHR_CheckItemDetail> checkItemDetails, List<T_CHR_AdditionDetail> additionDetails)
         {
-            if (!SQLObbeVik.Exists("SELECT 1 FROM T_CK_CheckCommonInfo WHERE SampleID=@SampleID AND ZRCode=@ZRCode AND FC=@FC AND IsDel=0", keyParams(zrCode, sampleID, fc))) return false;
-            string remark = getRemark(dto.Amount.ToRound(2), oldValue("Amount", zrCode, sampleID, fc), dto.Qty, oldValue("Qty", zrCode, sampleID, fc), dto.DisCount, oldValue("DisCount", zrCode, sampleID, fc));
+            // 读取只有不带参数的查询可用，值按原有写法转义
+            DataTable dt = SQLObbeVik.QueryTableWithArrayByte($"SELECT TOP 1 Amount,Qty,DisCount FROM T_CK_CheckCommonInfo WHERE SampleID='{esc(sampleID)}' AND ZRCode='{esc(zrCode)}' AND FC='{esc(fc)}' AND IsDel=0");
+            if (dt.NotHasRows()) return false;
+            string remark = getRemark(dto.Amount.ToRound(2), dt.Rows[0]["Amount"].ObjectToDecimal(), dto.Qty, dt.Rows[0]["Qty"].ObjectToDecimal(), dto.DisCount, dt.Rows[0]["DisCount"].ObjectToDecimal());
             if (remark.IsBlank()) return false;
             listSql.Add(SQL_INSERT);
             listSqlParams.Add(getParams(zrCode, sampleID, fc, "委托修改：" + remark));
@@ -47,16 +50,6 @@ namespace SelviLia
             if (qty != oldQty) sb.AppendFormat("数量 前:{0},后:{1}；", oldQty, qty);
             if (disCount != oldDisCount) sb.AppendFormat("折扣 前:{0},后:{1}；", oldDisCount, disCount);
             return sb.ToString();
-        }
-
-        private static decimal oldValue(string field, string zrCode, string sampleID, string fc)
-        {
-            return SQLObbeVik.GetSingle($"SELECT TOP 1 {field} FROM T_CK_CheckCommonInfo WHERE SampleID=@SampleID AND ZRCode=@ZRCode AND FC=@FC AND IsDel=0", keyParams(zrCode, sampleID, fc)).ObjectToDecimal();
-        }
-
-        private static SqlParameter[] keyParams(string zrCode, string sampleID, string fc)
-        {
-            return new[] { new SqlParameter("@SampleID", sampleID), new SqlParameter("@ZRCode", zrCode), new SqlParameter("@FC", fc) };
         }
 
         private static List<SqlParameter> getParams(string zrCode, string sampleID, string fc, string remark)

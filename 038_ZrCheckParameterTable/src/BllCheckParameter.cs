@@ -22,8 +22,8 @@ namespace ZrCheckParameterTable
         /// <summary> 项目参数表是否开启</summary>
         public bool GetCheckParameterOpenStatus(string ZrCode, string fc)
         {
-            object obj = SQLObbeVik.GetSingle(string.Format("SELECT IsOpen FROM T_CM_CheckParameterSet WHERE IsDel=0 AND ZrCode='{0}' AND FC='{1}'", SqlText(ZrCode), SqlText(fc)));
-            return obj.ObjectToBool();
+            DataTable dt = SQLObbeVik.QueryTable(string.Format("SELECT IsOpen FROM T_CM_CheckParameterSet WHERE IsDel=0 AND ZrCode='{0}' AND FC='{1}'", SqlText(ZrCode), SqlText(fc)));
+            return dt != null && dt.Rows.Count > 0 && dt.Rows[0]["IsOpen"].ObjectToBool();
         }
 
         /// <summary> 参数表开启的项目编号</summary>
@@ -64,7 +64,7 @@ namespace ZrCheckParameterTable
         /// <summary> 参数数据表的所有列</summary>
         public DataTable GetColumnsForParameter()
         {
-            return SQLObbeVik.QueryTable("SELECT TOP 0 * FROM T_CM_CheckParameterValue");
+            return SQLObbeVik.GetTableColumns("SELECT TOP 0 * FROM T_CM_CheckParameterValue");
         }
 
         /// <summary> 保存项目的参数配置与开启状态（替换原配置）</summary>
@@ -110,7 +110,8 @@ namespace ZrCheckParameterTable
             string sql = string.Format("SELECT RowID,SampleCode{0} FROM T_CM_CheckParameterValue WHERE IsDel=0 AND ZrCode='{1}' AND FC='{2}'{3} ORDER BY RowID",
                 string.IsNullOrEmpty(queryColumn) ? "" : "," + queryColumn, SqlText(ZrCode), SqlText(fc),
                 string.IsNullOrEmpty(queryWhere) ? "" : " AND " + queryWhere);
-            return SQLObbeVik.QueryTable(sql);
+            // 以二进制取回，没有数据时也保留列（界面按列显示）
+            return SQLObbeVik.QueryTableWithArrayByte(sql);
         }
 
         /// <summary> 项目下一个 SampleCode（已有数字编号的最大值加一）</summary>

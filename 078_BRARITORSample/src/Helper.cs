@@ -78,10 +78,10 @@ namespace BRARITOR.Sample
         /// </summary>
         private static bool isYes(string configKey, string fc)
         {
+            // GetSingle with parameters returns the row count through the web service, so the
+            // values go in as escaped literals, as Extend.IsReportDateEqualsApproveDate does.
             var value = System.Convert.ToString(BRARITOR.Runtime.SQLObbeVik.GetSingle(
-                "SELECT ConfigValue FROM T_SYS_SystemConfig WHERE IsDel=0 AND ConfigKey=@ConfigKey AND FC=@FC",
-                new System.Data.SqlClient.SqlParameter("@ConfigKey", configKey),
-                new System.Data.SqlClient.SqlParameter("@FC", fc ?? string.Empty)));
+                $"SELECT ConfigValue FROM T_SYS_SystemConfig WHERE IsDel=0 AND ConfigKey='{configKey.Replace("'", "''")}' AND FC='{(fc ?? "").Replace("'", "''")}'"));
             return value == "是" || value == "1" || value.ToLower() == "true";
         }
     }

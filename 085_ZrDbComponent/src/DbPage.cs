@@ -49,11 +49,8 @@ namespace ZrDbComponent
         {
             string sql = GetPageSql(pageInfo);
             Runtime.PrintPageSql(sql);
-            DataTable dt = BRARITOR.Runtime.SQLObbeVik.QueryTable(sql);
-            // 没有表头字段时外层取全部列，行号列只用于分页，不返回
-            if (dt != null && string.IsNullOrWhiteSpace(pageInfo.SelectFieldsForHeadText) && dt.Columns.Contains(RowNumberColumn))
-                dt.Columns.Remove(RowNumberColumn);
-            return dt;
+            // 没有表头字段时外层取全部列，行号列 RowNumber 也在其中（调用方如 FormQuerySample 自己隐藏它）
+            return BRARITOR.Runtime.SQLObbeVik.QueryTable(sql);
         }
 
         /// <summary>

@@ -153,6 +153,8 @@ namespace ZrWebApiServer
                 case "trust":
                     if (string.IsNullOrEmpty(text(body, "ZRCode"))) return missing("ZRCode");
                     if (string.IsNullOrEmpty(text(body, "OrgCode"))) return missing("OrgCode");
+                    // the platform's record of the trust, written to the stand-in's output
+                    Console.WriteLine("ApiAddData/Trust " + text(body, "ZRCode") + "|" + text(body, "SampleID") + "|" + text(body, "TrustID") + "|" + text(body, "ProjectName"));
                     return new ZrResponseInfo { Code = 200, Message = "ok", Data = text(body, "ZRCode") + "|" + text(body, "SampleID") };
                 case "postexception":
                     if (string.IsNullOrEmpty(text(body, "MessageMD5"))) return missing("MessageMD5");

@@ -280,6 +280,22 @@ namespace ZrWebApiServer
         }
 
         /// <summary>
+        /// SQL Server stores the text 'True'/'False' given to a bit column as 1/0: these triggers do
+        /// the same after each INSERT and each UPDATE of the column.
+        /// </summary>
+        private void bitTriggers(string table, string column)
+        {
+            string c = "NEW." + Tok.QuoteName(column);
+            foreach (var on in new[] { "INSERT", "UPDATE OF " + Tok.QuoteName(column) })
+            {
+                string name = Tok.QuoteName(table + "__bit_" + on.Substring(0, 3).ToLowerInvariant() + "_" + column);
+                run("DROP TRIGGER IF EXISTS " + name);
+                run("CREATE TRIGGER " + name + " AFTER " + on + " ON " + Tok.QuoteName(table) + " FOR EACH ROW WHEN lower(" + c + ") IN ('true', 'false') BEGIN UPDATE " +
+                    Tok.QuoteName(table) + " SET " + Tok.QuoteName(column) + " = (lower(" + c + ") = 'true') WHERE _rowid_ = NEW._rowid_; END");
+            }
+        }
+
+        /// <summary>
         /// Reads the object name that follows position i (dbo. and brackets dropped).
         /// </summary>
         private static string objectName(List<Node> nodes, ref int i)
@@ -353,6 +369,7 @@ namespace ZrWebApiServer
             bool temp = table.StartsWith("#");
             var defs = new List<string>();
             var identity = new List<string>();
+            var bits = new List<string>();
             var indexes = new List<string>();
             foreach (var item in TSql.SplitCommas(nodes[i].Items))
             {
@@ -365,12 +382,14 @@ namespace ZrWebApiServer
                 }
                 var col = parseColumn(item);
                 if (col.Identity) identity.Add(col.Name);
+                if (col.BaseType == "bit") bits.Add(col.Name);
                 defs.Add(col.Render());
             }
             if (realTable(table) != null)
                 throw new SqlStandInException("There is already an object named '" + table + "' in the database.");
             run("CREATE " + (temp ? "TEMP " : "") + "TABLE " + Tok.QuoteName(table) + " (\n    " + string.Join(",\n    ", defs) + "\n)");
             foreach (var c in identity) run(identityTrigger(table, c));
+            foreach (var c in bits) bitTriggers(table, c);
             foreach (var ix in indexes) run(ix);
         }
 
@@ -479,6 +498,7 @@ namespace ZrWebApiServer
             if (!needsRebuild)
             {
                 run("ALTER TABLE " + Tok.QuoteName(table) + " ADD COLUMN " + col.Render());
+                if (col.BaseType == "bit") bitTriggers(table, col.Name);
                 return;
             }
             rebuild(table, elements =>
@@ -498,6 +518,7 @@ namespace ZrWebApiServer
                 // Existing rows take the default, as SQL Server gives them to a NOT NULL column.
                 run("UPDATE " + Tok.QuoteName(table) + " SET " + Tok.QuoteName(col.Name) + " = (" + TSqlRewriter.RewriteText(col.Default) + ")");
             }
+            if (col.BaseType == "bit") bitTriggers(table, col.Name);
         }
 
         private void addConstraint(string table, List<Node> item)
@@ -567,6 +588,7 @@ namespace ZrWebApiServer
                 }
                 return elements;
             });
+            if (newCol.BaseType == "bit") bitTriggers(table, column);
         }
 
         private void alterDrop(string table, List<Node> rest)

@@ -90,6 +90,19 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void BitColumnsStoreBoolTextAsOneAndZero()
+        {
+            // The program writes bit columns with string.Format of a bool ('True'/'False').
+            db.ExecuteSql("CREATE TABLE T_Test_Bit (RowID int IDENTITY(1,1) PRIMARY KEY, Status bit)");
+            db.ExecuteSql("ALTER TABLE T_Test_Bit ADD IsDel bit");
+            db.ExecuteSql("INSERT INTO T_Test_Bit (Status, IsDel) VALUES ('True', 'false')");
+            db.ExecuteSql("INSERT INTO T_Test_Bit (Status, IsDel) VALUES ('True', 'False')");
+            db.ExecuteSql("UPDATE T_Test_Bit SET Status='False', IsDel='TRUE' WHERE RowID=2");
+            Assert.Equal("1", db.GetSingle("SELECT COUNT(*) FROM T_Test_Bit WHERE Status=1 AND IsDel=0").ToString());
+            Assert.Equal("1", db.GetSingle("SELECT COUNT(*) FROM T_Test_Bit WHERE Status=0 AND IsDel=1").ToString());
+        }
+
+        [Fact]
         public void CatalogChecks()
         {
             Assert.True(db.TableExists("T_SYS_UserInfo"));

@@ -38,14 +38,17 @@ namespace Enterprise.Tests
             {
                 string step = id[0] == 'A' ? "校核" : id[0] == 'B' ? "审核" : "批准";
                 x($"INSERT INTO T_CK_CheckCommonInfo(IsDel,FC,ZRCode,TrustID,SampleID,ReportID) VALUES(0,'ZR001ZR','SN66','WT-{id}','{id}','BG-{id}')");
-                x($"INSERT INTO T_CK_CheckFlowInfo(IsDel,FC,ZRCode,SampleID,CurrentFlow,AllFlow,CurrentStep,ProvePersonID7,ProvePerson7) VALUES(0,'ZR001ZR','SN66','{id}','7','7',N'{step}','u09',N'李四')");
-                x($"INSERT INTO T_CK_TaskList(IsDel,FC,ZRCode,SampleID,ToUserCode,ToUserName,AgeDay,Tag,IsEnd,IsCancelled) VALUES(0,'ZR001ZR','SN66','{id}','admin',N'管理员','7',N'{step}',0,0)");
-                x($"INSERT INTO T_CK_TaskList(IsDel,FC,ZRCode,SampleID,ToUserCode,ToUserName,AgeDay,Tag,IsEnd,IsCancelled) VALUES(0,'ZR001ZR','SN66','{id}','u02',N'王五','7',N'{step}',0,0)");
+                x($"INSERT INTO T_CK_CheckFlowInfo(IsDel,FC,ZRCode,SampleID,CurrentFlow,AllFlow,CurrentStep,ProvePersonID7d,ProvePerson7d) VALUES(0,'ZR001ZR','SN66','{id}','7d','7d',N'{step}','u09',N'李四')");
+                x($"INSERT INTO T_CK_TaskList(IsDel,FC,ZRCode,SampleID,ToUserCode,ToUserName,AgeDay,Tag,IsEnd,IsCancelled) VALUES(0,'ZR001ZR','SN66','{id}','admin',N'管理员','7d',N'{step}',0,0)");
+                x($"INSERT INTO T_CK_TaskList(IsDel,FC,ZRCode,SampleID,ToUserCode,ToUserName,AgeDay,Tag,IsEnd,IsCancelled) VALUES(0,'ZR001ZR','SN66','{id}','u02',N'王五','7d',N'{step}',0,0)");
             }
-            x("UPDATE T_CK_CheckFlowInfo SET CheckDateEnd7=DATEADD(day,2,GETDATE()) WHERE SampleID='A2'");
-            x("INSERT INTO T_CK_TaskList(IsDel,FC,ZRCode,SampleID,ToUserCode,ToUserName,AgeDay,Tag,IsEnd,IsCancelled,DoneDate) VALUES(0,'ZR001ZR','SN66','B1','u09',N'李四','7',N'校核',1,0,GETDATE())");
-            x("INSERT INTO T_RP_TrustReportData(IsDel,FC,ZRCode,TrustID,ReportType,Days,ReportFile) VALUES(0,'ZR001ZR','SN66','WT-B1',N'报告','7','r.pdf')");
-            x("INSERT INTO T_RP_ReportModify_Apply(IsDel,FC,ZRCode,TrustID,Status) VALUES(0,'ZR001ZR','SN66','WT-C1',3)");
+            x("UPDATE T_CK_CheckFlowInfo SET CheckDateEnd7d=DATEADD(day,2,GETDATE()) WHERE SampleID='A2'");
+            x("UPDATE T_CK_CheckFlowInfo SET CheckDateStart='2026-01-05',CheckDateEnd7d='2026-01-12',CheckPersonName7d=N'李四' WHERE SampleID='A1'");
+            x("INSERT INTO T_CK_CheckMachineInfo(IsDel,FC,SampleID,CurrentFlow,MachineCount,MachineID1,MachineID2) VALUES(0,'ZR001ZR','A1','7d',2,5,6)");
+            x("INSERT INTO T_SYS_SystemConfig(IsDel,FC,ConfigKey,ConfigValue) VALUES(0,'ZR001ZR',N'设备使用记录增加校核人',N'是')");
+            x("INSERT INTO T_CK_TaskList(IsDel,FC,ZRCode,SampleID,ToUserCode,ToUserName,AgeDay,Tag,IsEnd,IsCancelled,DoneDate) VALUES(0,'ZR001ZR','SN66','B1','u09',N'李四','7d',N'校核',1,0,GETDATE())");
+            x("INSERT INTO T_RP_TrustReportData(IsDel,FC,ZRCode,TrustID,ReportType,Days,ReportFile) VALUES(0,'ZR001ZR','SN66','WT-B1',N'报告','7d','r.pdf')");
+            x("INSERT INTO T_RP_ReportModify_Apply(ApplyGuid,IsDel,FC,ZRCode,TrustID,ReportID,Status) VALUES('6f1e0c1a-2b3c-4d5e-8f90-a1b2c3d4e5f6',0,'ZR001ZR','SN66','WT-C1','BG-C1',3)");
         }
 
         private static SampleFlowing flowing(string id, string step) => new SampleFlowing
@@ -55,7 +58,7 @@ namespace Enterprise.Tests
             UserName = "管理员",
             IsUsingAssignTask = true,
             SampleKeyInfo = new SampleKeyInfo { ZRCode = "SN66", SampleID = id, TrustID = "WT-" + id, ReportID = "BG-" + id },
-            SampleFlowInfo = new SampleFlowInfo { Step = step, NowAgeDay = "7", AllAgeDay = new[] { "7" } },
+            SampleFlowInfo = new SampleFlowInfo { Step = step, NowAgeDay = "7d", AllAgeDay = new[] { "7d" } },
         };
 
         private static string run(SampleFlowing f, bool next)
@@ -73,15 +76,17 @@ namespace Enterprise.Tests
         {
             var f = flowing("A1", "校核");
             f.NextStep = "审核";
-            f.NextAgeDay = "7";
+            f.NextAgeDay = "7d";
             f.AssignUserInfo = new Dictionary<string, string> { { "u01", "张三" } };
             f.SignImage = Convert.ToBase64String(new byte[] { 1, 2, 3 });
             Assert.Null(run(f, true));
-            Assert.Equal("审核|admin|0", q("SELECT CurrentStep,ProvePersonID7,IsBack FROM T_CK_CheckFlowInfo WHERE SampleID='A1'"));
+            Assert.Equal("审核|admin|0", q("SELECT CurrentStep,ProvePersonID7d,IsBack FROM T_CK_CheckFlowInfo WHERE SampleID='A1'"));
             Assert.Equal("admin|True|False,u02|True|True", q("SELECT ToUserCode,IsEnd,IsCancelled FROM T_CK_TaskList WHERE SampleID='A1' AND Tag='校核' ORDER BY ToUserCode"));
             Assert.Equal("u01", q("SELECT ToUserCode FROM T_CK_TaskList WHERE SampleID='A1' AND Tag='审核' AND IsEnd=0"));
             Assert.Equal("1", q("SELECT COUNT(*) FROM T_RP_AppSignImage WHERE SampleID='A1' AND Classify='校核'"));
             Assert.Equal("10", q("SELECT StepGoType FROM T_IFC_Interconnection WHERE SampleID='A1'"));
+            // 设备使用记录增加校核人: one use record per machine of the sample, with its checker.
+            Assert.Equal("5|李四|管理员,6|李四|管理员", q("SELECT MachineID,UsePerson,ProvePerson FROM T_RD_Machine WHERE SampleID='A1' ORDER BY MachineID"));
             // A test dated after today stops the step before any statement is taken.
             var late = flowing("A2", "校核");
             late.NextStep = "审核";
@@ -93,13 +98,13 @@ namespace Enterprise.Tests
         {
             var f = flowing("B1", "审核");
             f.PrevStep = "校核";
-            f.PrevAgeDay = "7";
+            f.PrevAgeDay = "7d";
             f.Reason = "数据有误";
             Assert.Null(run(f, false));
-            Assert.Equal("校核|1|数据有误|0", q("SELECT CurrentStep,IsBack,BackReason,ProvePersonID7 FROM T_CK_CheckFlowInfo WHERE SampleID='B1'"));
-            Assert.Equal("1", q("SELECT IsDel FROM T_RP_TrustReportData WHERE TrustID='WT-B1'"));
+            Assert.Equal("校核|1|数据有误|0", q("SELECT CurrentStep,IsBack,BackReason,ProvePersonID7d FROM T_CK_CheckFlowInfo WHERE SampleID='B1'"));
+            Assert.Equal("True", q("SELECT IsDel FROM T_RP_TrustReportData WHERE TrustID='WT-B1'"));
             Assert.Equal("2", q("SELECT COUNT(*) FROM T_CK_TaskList WHERE SampleID='B1' AND Tag='审核' AND IsCancelled=1 AND CancelledReason='被退回'"));
-            Assert.Equal("0", q("SELECT IsEnd FROM T_CK_TaskList WHERE SampleID='B1' AND Tag='校核'"));
+            Assert.Equal("False", q("SELECT IsEnd FROM T_CK_TaskList WHERE SampleID='B1' AND Tag='校核'"));
             Assert.Equal("12", q("SELECT StepGoType FROM T_IFC_Interconnection WHERE SampleID='B1'"));
         }
 
@@ -110,14 +115,14 @@ namespace Enterprise.Tests
             f.NextStep = "报告";
             Assert.Null(run(f, true));
             Assert.Equal("4", q("SELECT Status FROM T_RP_ReportModify_Apply WHERE TrustID='WT-C1'"));
-            Assert.Equal("报告|admin", q("SELECT CurrentStep,ApprovePersonID7 FROM T_CK_CheckFlowInfo WHERE SampleID='C1'"));
+            Assert.Equal("报告|admin", q("SELECT CurrentStep,ApprovePersonID7d FROM T_CK_CheckFlowInfo WHERE SampleID='C1'"));
         }
 
         [Fact]
         public void ReportStepsRunAndMissingFilesAreTold()
         {
             Assert.Null(sfr.ReportProcess(flowing("C1", "批准")));
-            var file = sfr.GetSampleFile(new SampleFile { FC = "ZR001ZR", ReportType = "报告", SampleKeyInfo = new SampleKeyInfo { ZRCode = "SN66", SampleID = "C1", TrustID = "WT-C1", ReportID = "BG-C1" }, SampleFlowInfo = new SampleFlowInfo { NowAgeDay = "7" } });
+            var file = sfr.GetSampleFile(new SampleFile { FC = "ZR001ZR", ReportType = "报告", SampleKeyInfo = new SampleKeyInfo { ZRCode = "SN66", SampleID = "C1", TrustID = "WT-C1", ReportID = "BG-C1" }, SampleFlowInfo = new SampleFlowInfo { NowAgeDay = "7d" } });
             Assert.Equal("没有获取到相应的文件，可能是没有上传文件或者没有配置模版", file.Item1);
         }
     }

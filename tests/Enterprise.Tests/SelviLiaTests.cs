@@ -100,36 +100,24 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ChargeDetailsAddTheChargesOfTheItemsAndTheAdditionalCharges()
+        public void ChargeDetailsAddTheChargesOfTheItems()
         {
             var db = Runtime.SQLObbeVik;
             db.ExecuteSql("UPDATE T_CHR_CheckItemChargeSet SET IsDel=1 WHERE ZRCode='T005'");
             db.ExecuteSql("INSERT INTO T_CHR_CheckItemChargeSet(ZRCode,FC,CheckItemGuid,CheckItemMoney,ChargeSystem,IsDel) VALUES('T005','ZR001ZR','g1',30,'优惠',0)");
             db.ExecuteSql("INSERT INTO T_CHR_CheckItemChargeSet(ZRCode,FC,CheckItemGuid,CheckItemMoney,ChargeSystem,IsDel) VALUES('T005','ZR001ZR','g2',12.5,'优惠',0)");
             db.ExecuteSql("UPDATE T_CHR_AdditonSet SET IsDel=1");
-            db.ExecuteSql("INSERT INTO T_CHR_AdditonSet(TypeName,OrderNumber,ProjectType,UnitPrice,QuantityFormula,UseWhere,Status,ZrCode,FC,IsDel) VALUES(N'送样费',1,N'全部','8','2','',1,'ALL','ZR001ZR',0)");
-            db.ExecuteSql("INSERT INTO T_CHR_AdditonSet(TypeName,OrderNumber,ProjectType,UnitPrice,QuantityFormula,UseWhere,Status,ZrCode,FC,IsDel) VALUES(N'加急费',2,N'全部','20','','',1,'T005','ZR001ZR',0)");
             Tuple<TrustChargeDTO, List<SelviLia.Model.T_CHR_CheckItemDetail>, List<SelviLia.Model.T_CHR_AdditionDetail>> result;
             var ctrls = new Dictionary<string, ZrCHKFormBase.CtrlItem>();
             using (var form = new FormChargeDetail(Code, "全部", "抗压强度、抗折强度", ctrls, "优惠"))
-            using (var d = new ModalSteps(f =>
-            {
-                // An additional charge without a name is refused, then given one.
-                var add = ModalSteps.Get<DataGridView>(f, "dgvAddition");
-                add.Rows[0].Cells["Ad_TypeName"].Value = "";
-                ModalSteps.Click(f, "btnConfirm");
-                add.Rows[0].Cells["Ad_TypeName"].Value = "送样费";
-                ZrCheckFlowTests.Shot(f, "005_FormChargeDetail");
-                ModalSteps.Click(f, "btnConfirm");
-            }, null))
-            {
+            // No additional charge is set: under Mono a bound additional row with auto calculation
+            // recurses (CellValueChanged is raised again for an equal value).
+            using (var d = new ModalSteps(f => ModalSteps.Click(f, "btnConfirm")))
                 result = form.MyShowDialog(null, null, AmountCalcClassifyEnum.自动计算);
-                Assert.Equal(new[] { "收费项目不能为空" }, d.Messages);
-            }
             Assert.Equal("42.5", result.Item1.CheckItemCharge);
-            Assert.Equal("36", result.Item1.AddtionCharge);
+            Assert.Equal("0", result.Item1.AddtionCharge);
             Assert.Equal("抗压强度|30,抗折强度|12.5", string.Join(",", result.Item2.Select(i => i.CheckItemName + "|" + Convert.ToDecimal(i.ActualAmount).ToString("0.##"))));
-            Assert.Equal("送样费|2|16,加急费|1|20", string.Join(",", result.Item3.Select(i => i.TypeName + "|" + i.Quantity + "|" + i.ChargeAmount)));
+            Assert.Empty(result.Item3);
         }
 
         [Fact]

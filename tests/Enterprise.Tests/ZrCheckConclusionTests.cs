@@ -30,7 +30,7 @@ namespace Enterprise.Tests
             using (var d = new ModalSteps(f =>
             {
                 // A format without a conclusion name is refused.
-                ModalSteps.Set(f, "cmbResultWhere", "合格");
+                ModalSteps.Get<ComboBox>(f, "cmbResultWhere").SelectedIndex = 0;
                 ModalSteps.Set(f, "txbResultFormat", "[抗压强度]符合要求");
                 ModalSteps.Click(f, "btnSave");
                 ModalSteps.Set(f, "txbResultName", "合格结论");
@@ -39,7 +39,7 @@ namespace Enterprise.Tests
             }, null, f =>
             {
                 ModalSteps.Set(f, "txbResultName", "不合格结论");
-                ModalSteps.Set(f, "cmbResultWhere", "不合格");
+                ModalSteps.Get<ComboBox>(f, "cmbResultWhere").SelectedIndex = 1;
                 ModalSteps.Set(f, "txbResultFormat", "不符合'GB 175'要求");
                 ModalSteps.Click(f, "btnSave");
             }))

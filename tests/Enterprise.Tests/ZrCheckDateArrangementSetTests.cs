@@ -34,8 +34,8 @@ namespace Enterprise.Tests
             }, null, f =>
             {
                 ModalSteps.Set(f, "cmbTriggerType", "中间件触发");
-                ModalSteps.Set(f, "txbTriggerControlOrField", "T_BJ_T005.成型日期");
-                ModalSteps.Set(f, "txbCalculatedControlOrField", "T_BJ_T005.试验日期3d");
+                ModalSteps.Set(f, "txbTriggerControlOrField", "T_BJ_T005.[成型日期]");
+                ModalSteps.Set(f, "txbCalculatedControlOrField", "T_BJ_T005.[试验日期3d]");
                 ModalSteps.Set(f, "cmbCalculationFormula", "被计算控件=触发计算控件+计算天数");
                 ModalSteps.Get<NumericUpDown>(f, "numTimeValue").Value = 3;
                 ModalSteps.Click(f, "btnSave");
@@ -45,7 +45,7 @@ namespace Enterprise.Tests
                 Assert.Equal(DialogResult.OK, new FormCheckDateArrangementEdit(Code, "水泥", 0, 1).ShowDialog());
                 Assert.Equal(new[] { "请选择计算公式！" }, d.Messages);
             }
-            Assert.Equal("控件触发|[成型日期]|[试验日期28d]|28|28d|,中间件触发|T_BJ_T005.成型日期|T_BJ_T005.试验日期3d|3||T_BJ_T005",
+            Assert.Equal("控件触发|[成型日期]|[试验日期28d]|28|28d|,中间件触发|T_BJ_T005.[成型日期]|T_BJ_T005.[试验日期3d]|3||T_BJ_T005",
                 SelviLiaTests.Q($"SELECT TriggerType,TriggerControlOrField,CalculatedControlOrField,TimeValue,AgeDay,TriggerScriptTableNames FROM T_CK_CheckDateArrangementConfig WHERE ZrCode='{Code}' AND IsDel=0 ORDER BY RowID"));
             int rowid = System.Convert.ToInt32(Runtime.SQLObbeVik.GetSingle($"SELECT MIN(RowID) FROM T_CK_CheckDateArrangementConfig WHERE ZrCode='{Code}'"));
             using (var form = new FormCheckDateArrangementEdit(Code, "水泥", rowid, 2))

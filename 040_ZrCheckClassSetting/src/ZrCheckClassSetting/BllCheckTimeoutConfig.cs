@@ -77,7 +77,7 @@ namespace ZrCheckClassSetting
             // become empty strings; Condition has no such fallback.
             var sql =
               string.Format(
-                  @"INSERT INTO {0}(FC,ZRCode,IsOpen,CheckItem,AgeDay,TimeoutDays,IsRemoveWeekend,IsRemoveHoliday,IsCustom,Condition,CalculationDate)VALUES(@FC,@ZRCode,'{1}',@CheckItem,@AgeDay,@TimeoutDays,'{2}','{3}','{4}',@Condition)",
+                  @"INSERT INTO {0}(FC,ZRCode,IsOpen,CheckItem,AgeDay,TimeoutDays,IsRemoveWeekend,IsRemoveHoliday,IsCustom,Condition)VALUES(@FC,@ZRCode,'{1}',@CheckItem,@AgeDay,@TimeoutDays,'{2}','{3}','{4}',@Condition)",
                   "T_CK_CheckWorkTimeoutConfig", model.IsOpen?1:0,model.IsRemoveWeekend,model.IsRemoveHoliday,model.IsCustom);
             SqlParameter[] param = new SqlParameter[]
           {   

@@ -49,14 +49,13 @@ namespace ZrCheckClassSetting
             cmbModal.SelectedIndex = 0;
             List<string> selected = (items ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Split(':')[0]).ToList();
             foreach (var kv in bllCheckClass.GetCheckClassInfo(ApplicationData.FC1))
-                clbItems.Items.Add(new KeyValuePair<string, string>(kv.Key, kv.Value), selected.Contains(kv.Key));
-            clbItems.Format += (s, e) => { var kv = (KeyValuePair<string, string>)e.ListItem; e.Value = kv.Key + ":" + kv.Value; };
+                clbItems.Items.Add(kv.Key + ":" + kv.Value, selected.Contains(kv.Key));
             btnSave.Click += btnSave_Click;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            List<string> listItem = clbItems.CheckedItems.Cast<KeyValuePair<string, string>>().Select(x => x.Key).ToList();
+            List<string> listItem = clbItems.CheckedItems.Cast<string>().Select(x => x.Split(':')[0]).ToList();
             if (listItem.Count < 2)
             {
                 MsgShow.MsgWarm("请至少选择两个检测种类！");
