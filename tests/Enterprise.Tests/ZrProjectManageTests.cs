@@ -39,6 +39,9 @@ namespace Enterprise.Tests
             foreach (var kv in new[] { "DetectTypeAll|建筑工程,市政工程", "智握平台接口地址|" + standIn.BaseAddress, "智握平台接口ApiAccount|lab", "智握平台接口ApiPassWord|pw",
                 "海迈平台接口地址|" + standIn.BaseAddress, "海迈平台接口ApiAccount|lab", "海迈平台接口ApiPassWord|pw", "省厅互联互通接口|" + standIn.BaseAddress + "/webservice/" })
                 Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_SYS_SystemConfig(IsDel,CreateDateTime,ConfigKey,ConfigValue,FC) VALUES(0,getdate(),'{kv.Split('|')[0]}','{kv.Split('|')[1]}','ZR001ZR')");
+            // The platform helpers keep the address they first read: start them afresh on this stand-in.
+            foreach (var type in new[] { typeof(ZrCommon.TalmeTorHelper), typeof(FormProjectTalmeTor).Assembly.GetType("ZrProjectManage.Bll.ZhiWoHelper") })
+                type.GetField("helper", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         }
 
         /// <summary>
