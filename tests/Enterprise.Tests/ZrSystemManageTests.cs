@@ -312,7 +312,7 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "用户管理", "角色权限", "菜单设置", "部门管理", "日志查询", "数据字典", "系统维护" }, folder.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 DataTable added = Query("SELECT MenuCode,ParentMenuCode,OrderId,DllName FROM T_SYS_Menu WHERE MenuName='日志查询'");
                 Assert.Equal("059000", added.Rows[0]["ParentMenuCode"].ToString());
-                Assert.Equal("5", added.Rows[0]["OrderId"].ToString());
+                Assert.Equal("6", added.Rows[0]["OrderId"].ToString()); // after the five rows already under 系统管理
                 Assert.Equal("ZrLog.dll", added.Rows[0]["DllName"].ToString());
 
                 // Rename 数据字典 and move it to the front.
