@@ -17,7 +17,7 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// Answers the modal forms a call opens: message boxes get OK (their text is kept), a save
-    /// dialog is saved under the name it proposes, in the current folder.
+    /// dialog is saved under the name it proposes.
     /// </summary>
     internal sealed class FormAnswers : IDisposable
     {
@@ -33,10 +33,6 @@ namespace Enterprise.Tests
                     var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Messages.Add(text == null ? f.Text : (string)text.GetValue(f));
                     var save = all(f).OfType<Button>().FirstOrDefault(b => b.Text == "Save");
-                    // Mono's save dialog opens in the folder it last used: the name goes in with
-                    // the current folder in front.
-                    var name = all(f).OfType<ComboBox>().FirstOrDefault(c => c.Text.Length > 0 && !c.Text.Contains("*") && !Path.IsPathRooted(c.Text));
-                    if (save != null && name != null) name.Text = Path.Combine(Environment.CurrentDirectory, name.Text);
                     if (save != null) save.PerformClick();
                     else f.DialogResult = DialogResult.OK;
                 }
@@ -126,10 +122,12 @@ namespace Enterprise.Tests
                 Assert.Equal(4, form.Pager.RecordCount);
 
                 Helper.DGV_HideColumn(form.Grid, "RowID");
+                Helper.DGV_HideColumn(form.Grid, "RowNumber"); // the paging column, hidden as FormQuerySample does
                 form.DataGridViewOrderColumnInfo = new BRARITOR.Model.DataGridViewOrderColumn { ColumnName = "ConfigKey", OrderBy = "DESC" };
                 Helper.ExportForPageinfo(form, form.Grid, "参数");
 
-                string file = Directory.GetFiles(standIn.Folder, "参数-*.xlsx").Single();
+                // Mono's save dialog opens in the folder it last used: the newest export wherever it went.
+                string file = new[] { standIn.Folder, AppDomain.CurrentDomain.BaseDirectory }.SelectMany(d => Directory.GetFiles(d, "参数-*.xlsx")).OrderByDescending(File.GetLastWriteTimeUtc).First();
                 var sheet = NPOI.SS.UserModel.WorkbookFactory.Create(file).GetSheetAt(0);
                 Func<int, string> row = i => string.Join(",", sheet.GetRow(i).Cells.Select(c => c.StringCellValue));
                 // All four rows, not only the page shown, sorted by the clicked header; the hidden

@@ -40,7 +40,12 @@ namespace Enterprise.Tests
                         continue;
                     }
                     Action<Form> step = this.steps.Dequeue();
-                    f.BeginInvoke((Action)(() => step(f)));
+                    // A step that fails closes its dialog, so the test fails instead of waiting.
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { step(f); }
+                        catch (Exception ex) { Messages.Add("step failed: " + ex.Message); f.DialogResult = DialogResult.Cancel; }
+                    }));
                 }
             };
             timer.Start();
