@@ -127,7 +127,9 @@ namespace Enterprise.Tests
                 Helper.ExportForPageinfo(form, form.Grid, "参数");
 
                 // Mono's save dialog opens in the folder it last used: the newest export wherever it went.
-                string file = new[] { standIn.Folder, AppDomain.CurrentDomain.BaseDirectory }.SelectMany(d => Directory.GetFiles(d, "参数-*.xlsx")).OrderByDescending(File.GetLastWriteTimeUtc).First();
+                string file = new[] { standIn.Folder, AppDomain.CurrentDomain.BaseDirectory, Path.GetTempPath(), Environment.GetFolderPath(Environment.SpecialFolder.UserProfile) }
+                    .SelectMany(d => { try { return Directory.GetFiles(d, "参数-*.xlsx", SearchOption.AllDirectories); } catch (IOException) { return new string[0]; } catch (UnauthorizedAccessException) { return new string[0]; } })
+                    .OrderByDescending(File.GetLastWriteTimeUtc).First();
                 var sheet = NPOI.SS.UserModel.WorkbookFactory.Create(file).GetSheetAt(0);
                 Func<int, string> row = i => string.Join(",", sheet.GetRow(i).Cells.Select(c => c.StringCellValue));
                 // All four rows, not only the page shown, sorted by the clicked header; the hidden
