@@ -658,3 +658,55 @@ ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultValue56d] [nvarchar](50) 
 ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultType56d] [nvarchar](50) NULL
 ALTER TABLE [dbo].[T_CK_CheckFlowInfo] ADD [CheckResultContent56d] [nvarchar](1000) NULL
 GO
+
+-- 043_ZrCheckClassAutoMachineSet: the setting columns of the automatic machine tables, which the
+-- code reads and writes and no step adds.
+ALTER TABLE [dbo].[T_CM_AutoCheckClassSet] ADD [TaskCodeField] [varchar](50) NULL
+ALTER TABLE [dbo].[T_CM_AutoCheckClassSet] ADD [TaskCodeFormat] [nvarchar](200) NULL
+ALTER TABLE [dbo].[T_CM_AutoCheckClassSet] ADD [TaskCodeWhere] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CM_AutoCheckClassTaskFieldSet] ADD [ZrCode] [varchar](50) NULL
+ALTER TABLE [dbo].[T_CM_AutoCheckClassTaskFieldSet] ADD [ShowName] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CM_AutoCheckClassTaskFieldSet] ADD [ValueFrom] [nvarchar](200) NULL
+ALTER TABLE [dbo].[T_CM_AutoCheckClassTaskFieldSet] ADD [ValueWhere] [nvarchar](1000) NULL
+ALTER TABLE [dbo].[T_CM_AutoCheckClassTaskFieldSet] ADD [IsSendToTask] [bit] NULL
+ALTER TABLE [dbo].[T_CM_AutoCheckClassTaskFieldSet] ADD [TaskFieldName] [varchar](50) NULL
+GO
+
+-- 016_CHKCurrency: the columns of the general check class's table that its sample panel, report
+-- upload (ZrReportCommon.BllReportExcel) and office document screen read and write, plain and per
+-- age day of the default SystemUsingAgeDay (1d,2d,3d,7d,28d,56d); no step adds them (V2019061102
+-- only alters SampleID, and the super admin tool makes the per-age ones). Here because the table is
+-- created in this file.
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ZRCode] [varchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [SampleID] [varchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentType] [nvarchar](50) NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFileName] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFile] [image] NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFileName1d] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFile1d] [image] NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFileName2d] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFile2d] [image] NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFileName3d] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFile3d] [image] NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFileName7d] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFile7d] [image] NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFileName28d] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFile28d] [image] NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFileName56d] [nvarchar](100) NULL
+ALTER TABLE [dbo].[T_CK_CheckCurrencyCommonInfo] ADD [ReportAttachmentFile56d] [image] NULL
+GO
+
+-- 046 reports: the print log's columns as BllQueryBase.GetSavePrintLog writes them and
+-- BllQueryPrintLog, the report lists and the receive list read them.
+ALTER TABLE [dbo].[T_CK_ReportPrint] ADD [ZRCode] [varchar](100) NULL
+ALTER TABLE [dbo].[T_CK_ReportPrint] ADD [Days] [varchar](20) NULL
+ALTER TABLE [dbo].[T_CK_ReportPrint] ADD [ReportPrintCount] [int] NULL
+GO
+
+-- 046 reports: the report ledger's sort setting (FenmeFenUserConfig.Helper.GetCustomQueryWhereOrderBy,
+-- classify 报告台账排序: the outer order by the list's column, then the grouped inner order). Without
+-- it the default orders the grouped report list by T_CK_CheckCommonInfo.SampleID, which the grouped
+-- query does not select.
+INSERT INTO [dbo].[T_SYS_CustomQueryWhere] ([IsDel], [FC], [ZrCode], [Classify], [ColumnsArray])
+VALUES (0, 'ZR001ZR', 'ALL', N'报告台账排序', N'ORDER BY CreateDateTime DESC、ORDER BY MAX(T_CK_TrustReportInfo.CreateDateTime) DESC')
+GO

@@ -85,6 +85,9 @@ namespace ZrCache
         OPTION,
         OneSecond,
         SampleFlowing,
+        WinForm,
+        Short,
+        Long,
     }
 
 }

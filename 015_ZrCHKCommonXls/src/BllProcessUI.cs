@@ -218,7 +218,7 @@ namespace ZrCHKCommonXls
                         }
                     }
                     bool isNeedReFillBlank = false;
-                    string valueTxt = BookmarkGetValue.GetValue(dtAllSampleData.Rows[rowIndex], realNote, tagType, GetFieldNote, subString, startString, endString, fullMark, ref isNeedReFillBlank, nowAgeDay, ApplicationData.FC1);
+                    string valueTxt = BookmarkGetValue.GetValue(dtAllSampleData.Rows[rowIndex], realNote, tagType, GetFieldNote, subString, startString, endString, fullMark, out isNeedReFillBlank, nowAgeDay, ApplicationData.FC1);
                     // This sentinel text marks a field absent from the sample row; it is reported
                     // through isExistField rather than written into the cell.
                     if (valueTxt == "不存在字段")

@@ -13,7 +13,6 @@ using ZrDbHelper;
 using ZrReport;
 using ZrReportCommon;
 using ZrSampleFlowCommon;
-using BRARITOR.Model.CommonOpration;
 using BRARITOR.Base.CommonFunctions;
 using ZR.Runtime;
 
@@ -233,8 +232,8 @@ namespace CHK_Currency
             bool isMarkValue = false;
             // Reads from the first sample row only, so the sample table must have at least one
             // row.
-            string Value = this.BookmarkGetValue.GetValue(dtSampleData.Rows[0], note, TagType, Value3, FormatType, FormatDes, FormatSplitBegin, FormatSplitEnd,dataType,
-                ref isMarkValue,"",ZrApplicationMap.ApplicationData.FC1);
+            string Value = this.BookmarkGetValue.GetValue(dtSampleData.Rows[0], note, TagType, Value3, FormatType, FormatDes, FormatSplitBegin, FormatSplitEnd,
+                out isMarkValue,"",ZrApplicationMap.ApplicationData.FC1);
 
              // The marker "不存在字段" means the field is missing; isExistField is cleared and the null
              // display value returned with Item1 false.

@@ -30,7 +30,7 @@ namespace CHK_Currency
                 {
                      ConfigKey = CONFIG_KEY,
                      Tag = "其他",
-                     Classify =(byte)ConfigClassify.NormalText,
+                     Classify =(byte)ZrSystemSet.ConfigClassify.NormalText,
                      Remark = "多个采用逗号分隔，例如（结构部位>结构部位,工程名称>工程名称），尖括号前面代表文档单元格的批注，尖括号后面代表控件的描述",
                      Hide = true
                 };

@@ -23,6 +23,7 @@ using ZrUserFormBase;
 using BRARITOR.Sample.Extend;
 using ZrSampleFlowCommon;
 using OfficeClassify = BRARITOR.Base.SystemInfo.bratalinEnum.OfficeClassify;
+using Helper = ZrUserFormBase.Helper;
 
 namespace CHK_Currency
 {
@@ -161,7 +162,7 @@ namespace CHK_Currency
                 string path = fileName;
                 if (classify == OfficeClassify.Excel)
                 {
-                    bool b = GetValue.GetBool(ConfigKey.EnableUploadMultilFileSheet);
+                    bool b = GetValue.GetBool(ConfigKey.试验上传附件为Excel时允许用户选择Sheet页);
                     if (b)//当启用自动处理多个工作表的文件的时候
                     {
                         // The loading overlay is hidden before the sheet dialog opens so it does
@@ -287,7 +288,7 @@ namespace CHK_Currency
                 default:
                     picIcon.BackgroundImage = Resources.file;
                     setbuttonEnable(false);
-                    return OfficeClassify.NotOfficeFile;
+                    return OfficeClassify.UnKnow;
             }
         }
 
@@ -689,7 +690,7 @@ namespace CHK_Currency
             this.txb结构部位.Size = new System.Drawing.Size(285, 30);
             this.txb结构部位.TabIndex = 874;
             this.txb结构部位.ZrDescription = "结构部位";
-            this.txb结构部位.ZrEnumType = ZrControl.DynamicEnumType.无;
+            this.txb结构部位.ZrEnumType = ZrControl.ZrDynamicTextBoxEnumType.无;
             this.txb结构部位.ZrExplain = null;
             this.txb结构部位.ZrField = "结构部位";
             this.txb结构部位.ZrFieldLength = 500;
@@ -697,7 +698,7 @@ namespace CHK_Currency
             this.txb结构部位.ZrIsNotNull = false;
             this.txb结构部位.ZrIsReadOnly = false;
             this.txb结构部位.ZrShowLabelName = null;
-            this.txb结构部位.ZrShowMode = ZrControl.ShowMode.左相邻显示LABEL;
+            this.txb结构部位.ZrShowMode = ZrControl.ZrDynamicTextBoxShowMode.默认;
             this.txb结构部位.ZrTable = "T_CK_CheckCurrencyCommonInfo";
             this.txb结构部位.ZrVerify = null;
             // 

@@ -23,6 +23,7 @@ using ZrReport;
 using ZrReportCommon;
 using ZrSystemSet;
 using ZrUserFormBase;
+using Helper = ZrUserFormBase.Helper;
 namespace CHK_Currency
 {
     /// <summary>

@@ -290,7 +290,7 @@ namespace ZrProcess
             Dictionary<string, StringBuilder> listTableFieldValue = null;
             List<FieldUpdateInfo> outlistFieldUpdateInfo = null;
             Dictionary<string, List<SqlParameter>> listCheckInfoWhereSqlParams = new Dictionary<string, List<SqlParameter>>();
-            if (ucCheckSampleInfo.SaveData(ref listTableKeyConditionCollection, ref listTableFieldValue, ref listCheckInfoWhereSqlParams, ref outlistFieldUpdateInfo))
+            if (ucCheckSampleInfo.SaveData(out listTableKeyConditionCollection, out listTableFieldValue, out listCheckInfoWhereSqlParams, out outlistFieldUpdateInfo))
             {
                 // The statements come back in the same order as the where-parameter dictionary.
                 // Pairing by index relies on the dictionary enumerating in insertion order.
@@ -325,7 +325,7 @@ namespace ZrProcess
             Dictionary<string, StringBuilder> listCommonTableFieldValue = null;
             List<FieldUpdateInfo> listCommonFieldUpdateInfo = null;
             Dictionary<string, List<SqlParameter>> listCommonInfoWhereSqlParams = new Dictionary<string, List<SqlParameter>>();
-            if (ucCheckProcessInfo.SaveData(ref listCommonTableKeyConditionCollection, ref listCommonTableFieldValue, ref listCommonInfoWhereSqlParams, ref listCommonFieldUpdateInfo))
+            if (ucCheckProcessInfo.SaveData(out listCommonTableKeyConditionCollection, out listCommonTableFieldValue, out listCommonInfoWhereSqlParams, out listCommonFieldUpdateInfo))
             {
                 List<string> tempSql = bllZrProcess.GetCheckSampleSql(zrCode, listCommonTableFieldValue, ref listCommonInfoWhereSqlParams, sampleID, fc);
                 for (int i = 0; i < tempSql.Count; i++)
@@ -344,7 +344,7 @@ namespace ZrProcess
                 // Extra statements from the process form are added after the main ones. A
                 // non-blank Error aborts before anything extra is appended, but statements already
                 // added stay in listSql.
-                BaseResult sqlAdditionError = ucCheckProcessInfo.SaveSqlAddition(ref listSqlAddition, ref listSqlParamsAddition);
+                BaseResult sqlAdditionError = ucCheckProcessInfo.SaveSqlAddition(out listSqlAddition, out listSqlParamsAddition);
                 if (sqlAdditionError.Error.IsNotBlank()) return sqlAdditionError;
 
                 // AddRange on the parameter list assumes listSqlParamsAddition has the same count

@@ -6,6 +6,7 @@ using ZrApplicationMap;
 using ZrLog4Net;
 using BRARITOR.Sample.Extend;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Model;
 using ZrLog;
 using ZrSerialNumberSet;
@@ -170,7 +171,7 @@ namespace ZrProcess
                 // Creation failed and the reason is already in result.Error.
                 if (iZrSerialNumber == null) return;
 
-                var idinfo1 = iZrSerialNumber.GetNextReportID(sampleID, bratalinEnum.WhenReportIDCreateAction.调用);
+                var idinfo1 = iZrSerialNumber.GetNextReportID(sampleID, bratalinEnum.WhenReportIDCreateAction.TrialSave);
                 if (BRARITOR.SystemExtendFunction.Extend.IsBlank(idinfo1.Id))
                 {
                     result.Error = "无法生成报告编号，或者生成的报告编号为空。";
@@ -180,13 +181,13 @@ namespace ZrProcess
                 string msg = $"试验通过生成报告编号，恒远编码：{zrcode}，委托编号：{trustID}，样品编号：{sampleID}，原始报告编号：{idinfo1.Id}。";
                 NewReportIDInput newReportIDInput = new NewReportIDInput() { TrustID = trustID, SampleID = sampleID, ZRCode = zrcode, OriginalReportID = idinfo1.Id, AllAgeDay = allAgeDay, NowAgeDay = nowAgeDay, FC= fc };
                 ZrLog4Net.File.WriteLine(msg);
-                ZrLogFactory.SaveOperationLog(LogTypeEnum.重编报告编号, msg, fc);
+                ZrLogFactory.SaveOperationLog(LogTypeEnum.报告编号, msg, fc);
 
                 result.OriginalReportID = idinfo1.Id;
-                var helper = new Helper();
+                var helper = new BRARITOR.ReportID.Rebuild.Helper();
                 // The helper may renumber the last six serial digits. When it gives nothing, the
                 // original number is used as is.
-                var reportIdRenew = helper.GetNewID(newReportIDInput, bratalinEnum.ReportIDRebuildActionEnum.重编序列号后六位);
+                var reportIdRenew = helper.GetNewID(newReportIDInput, bratalinEnum.ReportIDRebuildActionEnum.试验通过);
                 if (reportIdRenew != null && !string.IsNullOrEmpty(reportIdRenew.NewPeportID))
                 {
                     result.ReportID = reportIdRenew.NewPeportID;
@@ -208,7 +209,7 @@ namespace ZrProcess
 
                 // The record number is requested after the report number, because it is derived
                 // from result.ReportID.
-                var ir = iZrSerialNumber.GetNextRecordID(sampleID, result.ReportID, bratalinEnum.WhenRecordIDCreateAction.调用);
+                var ir = iZrSerialNumber.GetNextRecordID(sampleID, result.ReportID, bratalinEnum.WhenRecordIDCreateAction.TrialSave);
 
                 if (string.IsNullOrEmpty(ir.Id))
                 {
@@ -217,7 +218,7 @@ namespace ZrProcess
                 }
 
                 string msg = $"试验通过生成记录编号，恒远编码：{zrcode}，委托编号：{trustID}，样品编号：{sampleID}，报告编号：{result.ReportID}，记录编号：{ir.Id}。";
-                ZrLogFactory.SaveOperationLog(LogTypeEnum.重编报告编号, msg, fc);
+                ZrLogFactory.SaveOperationLog(LogTypeEnum.报告编号, msg, fc);
 
                 result.RecordID = ir.Id;
                 result.RecordIDSerialNum = ir.SerialNum;
@@ -305,7 +306,7 @@ namespace ZrProcess
                 return null;
             }
 
-            return iZrSerialNumber.GetResetRestartSerial(createReportidSN: createReportID, createRecordidSN: createRecordID);
+            return iZrSerialNumber.GetResetRestartSerial(false, false, createReportID, createRecordID);
         }
 
         private void setSaveSql(ReportIDRecordIDInfo result, string fc)

@@ -72,7 +72,7 @@ namespace ZrProcess
             sqlList.AddRange(processCK_Tables(fc));
             //添加日志
             sqlList.Add(ZrLogFactory.GetSaveCheckLog(_newski.SampleID, ski.ZRCode, "出具临时报告", "新增临时报告", "试验", "等待检测", "", ApplicationData.CurrentUserCode, ApplicationData.CurrentUserName, ApplicationData.FC1));
-            sqlList.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.样品制作, $"出具临时报告，ZRCode:{ski.ZRCode},SampleID:{ski.SampleID},TrustID:{ski.TrustID},ReportID:{ski.ReportID},TempReportID:{_newski.ReportID}", ApplicationData.FC1));
+            sqlList.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.临时报告, $"出具临时报告，ZRCode:{ski.ZRCode},SampleID:{ski.SampleID},TrustID:{ski.TrustID},ReportID:{ski.ReportID},TempReportID:{_newski.ReportID}", ApplicationData.FC1));
             //执行SQL
             var row = SQLObbeVik.ExecuteSqlTran(sqlList);
             //返回数据

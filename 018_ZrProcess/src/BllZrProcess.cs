@@ -36,12 +36,12 @@ namespace ZrProcess
             {
                 // 增加试验参数，试验状态在批处理界面，所以 Trial 列不需要显示
                 columnHeader_Multis = BllFenmeFenUserConfig.GetOtherQueryColumns("ALL",
-                    BRARITOR.Model.Query.CustomQueryClassifyEnum.TrialProcess.ToString(), fc);
+                    BRARITOR.Model.Query.CustomQueryClassifyEnum.待试验列表.ToString(), fc);
                 BllFenmeFenUserConfig.SetColumnsTrial(columnHeader_Multis);
 
                 hideColumns = columnHeader_Multis.Where(x => x.H == 1).Select(x => x.HT).ToArray();
 
-                orderBy = Helper.GetCustomQueryWhereOrderBy(BRARITOR.Model.Query.CustomQueryClassifyEnum.TrialProcess.ToString(),
+                orderBy = FenmeFenUserConfig.Helper.GetCustomQueryWhereOrderBy(BRARITOR.Model.Query.CustomQueryClassifyEnum.待试验列表.ToString(),
                     fc, true);
             }
 
@@ -49,7 +49,7 @@ namespace ZrProcess
             {
                 foreach (var x in columnHeader_Multis)
                 {
-                    if (x.CN.StartsWith("CASE"))
+                    if (x.CN.TrimStart().StartsWith("CASE"))
                     {
                         sql.Append(x.CN).Append(",");
                     }
@@ -174,11 +174,11 @@ namespace ZrProcess
 
             if (ApplicationData.IsAdmin || ApplicationData.IsSuperAdmin || ApplicationData.IsUsingAssignTrialTasks == false)
                 dataTable = simple();
-            else if (ApplicationData.ZrTaskAllotClassify == BRARITOR.Base.SystemInfo.bratalinEnum.ZrTaskAllotClassifyEnum.None)
+            else if (ApplicationData.ZrTaskAllotClassify == BRARITOR.Base.SystemInfo.bratalinEnum.ZrTaskAllotClassifyEnum.逐个阶段指派)
                 dataTable = trialUser();
-            else if (ApplicationData.ZrTaskAllotClassify == BRARITOR.Base.SystemInfo.bratalinEnum.ZrTaskAllotClassifyEnum.Manager)
+            else if (ApplicationData.ZrTaskAllotClassify == BRARITOR.Base.SystemInfo.bratalinEnum.ZrTaskAllotClassifyEnum.组长统一指派)
                 dataTable = compnayManagerTrialUser();
-            else if (ApplicationData.ZrTaskAllotClassify == BRARITOR.Base.SystemInfo.bratalinEnum.ZrTaskAllotClassifyEnum.ProjectLeader)
+            else if (ApplicationData.ZrTaskAllotClassify == BRARITOR.Base.SystemInfo.bratalinEnum.ZrTaskAllotClassifyEnum.工程指定试验员)
                 dataTable = temporaryPartyTrail();
             else
                 throw new Exception($"{ApplicationData.ZrTaskAllotClassify.ToString()} 不是能识别的任务模式.");
@@ -215,7 +215,7 @@ namespace ZrProcess
         public string GetCheckFlowInfoSql(string zrCode, string[] AllFlows, string CurrentFlow, string CurrentStep, ref List<SqlParameter> ListSqlParam, string SampleID, string fc)
         {
             string NextFlow = "", NextStep = "";
-            ZrCheckFlow.ZrCheckFlowFactory.CreateInstace().GetNextStep(zrCode, AllFlows, CurrentFlow, CurrentStep, ref NextFlow, ref NextStep, fc);
+            ZrCheckFlow.ZrCheckFlowFactory.CreateInstace().GetNextStep(zrCode, AllFlows, CurrentFlow, CurrentStep, out NextFlow, out NextStep, fc);
 
             string sql = string.Format("update T_CK_CheckFlowInfo set CurrentFlow=@CurrentFlow,CurrentStep=@CurrentStep where IsDel=0 AND SampleID='{0}' AND FC='{1}'", EscapeSql(SampleID), EscapeSql(fc));
 

@@ -10,7 +10,7 @@ namespace ZrProcess
             {
                 if (gatherItemDefaultStatus == null)
                 {
-                    gatherItemDefaultStatus = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.GatherItemDefaultStatus);
+                    gatherItemDefaultStatus = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.试验列表采集项目默认查询状态);
 
                     if (BRARITOR.SystemExtendFunction.Extend.IsBlank(gatherItemDefaultStatus)) gatherItemDefaultStatus = "已采集";
                 }

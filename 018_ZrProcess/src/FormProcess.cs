@@ -30,6 +30,8 @@ using ZrSampleLog;
 using ZrSocket;
 using ObbeVik.Infrastructure.Models;
 using Stopwatch = System.Diagnostics.Stopwatch;
+using Exception = System.Exception;
+using BaseResult = BRARITOR.Model.BaseResult;
 
 namespace ZrProcess
 {
@@ -241,7 +243,7 @@ namespace ZrProcess
                 if (operationType == OperationTypeEnum.Trial)
                 {
                     //#125485
-                    var isSetReportAndTaskID = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.参数中心是否委托编号和报告编号分开设置) == "是";
+                    var isSetReportAndTaskID = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.试验盲样开启状态) == "是";
                     if (isSetReportAndTaskID)
                     {
                         lblReportID.Visible = false;
@@ -278,7 +280,7 @@ namespace ZrProcess
             System.Diagnostics.Debug.WriteLine("耗时162:" + watch.ElapsedMilliseconds);
             watch.Restart();
 
-            _ucProjectInfoForm.DataInitial(CHKFromTypeEnum.ProjectInfo,
+            _ucProjectInfoForm.DataInitial(CHKFromTypeEnum.试验公共工程信息控件,
                 _currentZrCode,
                 "",
                 _sampleID,
@@ -323,7 +325,7 @@ namespace ZrProcess
             _ucProcessCommonInfoForm.OperationType = _currentOperationType;
             _ucProcessCommonInfoForm.NowAgeDay = _nowAgeDay;
             _ucProcessCommonInfoForm.AllAgeDay = _allAgeDay;
-            _ucProcessCommonInfoForm.DataInitial(CHKFromTypeEnum.ProcessCommonInfo,
+            _ucProcessCommonInfoForm.DataInitial(CHKFromTypeEnum.试验公共控件,
                 _currentZrCode,
                 "",
                 _sampleID,
@@ -401,7 +403,7 @@ namespace ZrProcess
                     FC = ApplicationData.FC1
                 };
 
-                var output = new BRARITOR.ReportID.Rebuild.Helper().GetNewID(input, BRARITOR.Base.SystemInfo.bratalinEnum.ReportIDRebuildActionEnum.Trial);
+                var output = new BRARITOR.ReportID.Rebuild.Helper().GetNewID(input, BRARITOR.Base.SystemInfo.bratalinEnum.ReportIDRebuildActionEnum.打开试验);
                 // A message from the rebuild is only logged, and no SQL runs then.
                 if (output != null && output.ListSql != null && output.ListSql.Count > 0)
                 {
@@ -979,8 +981,8 @@ namespace ZrProcess
 
             var saveWhenReportIDCreate = _currentZrCode.WhenReportIDCreate(ApplicationData.FC1);
             var saveWhenRecordIDCreate = _currentZrCode.WhenRecordIDCreate(ApplicationData.FC1);
-            var isNeedCCreateReportID = saveWhenReportIDCreate == BRARITOR.Base.SystemInfo.bratalinEnum.WhenReportIDCreate.Trial && string.IsNullOrEmpty(txbReportID.Text);
-            var isNeedCCreateRecordID = saveWhenRecordIDCreate == BRARITOR.Base.SystemInfo.bratalinEnum.WhenRecordIDCreate.Trial && ApplicationData.IsUsingRecordID && string.IsNullOrEmpty(txbRecordID.Text);
+            var isNeedCCreateReportID = saveWhenReportIDCreate == BRARITOR.Base.SystemInfo.bratalinEnum.WhenReportIDCreate.试验通过时生成 && string.IsNullOrEmpty(txbReportID.Text);
+            var isNeedCCreateRecordID = saveWhenRecordIDCreate == BRARITOR.Base.SystemInfo.bratalinEnum.WhenRecordIDCreate.试验通过时生成 && ApplicationData.IsUsingRecordID && string.IsNullOrEmpty(txbRecordID.Text);
             if (!isNeedCCreateReportID && !isNeedCCreateRecordID)
                 return true;
 
@@ -1008,7 +1010,7 @@ namespace ZrProcess
                 // rebuilt against an incomplete key.
                 if (input.SampleID.IsBlank() || input.TrustID.IsBlank())
                     throw new Exception(string.Format(" ZR.ReportID.Rebuild.Helper().GetNewID 数据不完整，SampleID:{0},TrustID:{1}", input.SampleID, input.TrustID));
-                var output = new BRARITOR.ReportID.Rebuild.Helper().GetNewID(input, BRARITOR.Base.SystemInfo.bratalinEnum.ReportIDRebuildActionEnum.TrialPass);
+                var output = new BRARITOR.ReportID.Rebuild.Helper().GetNewID(input, BRARITOR.Base.SystemInfo.bratalinEnum.ReportIDRebuildActionEnum.试验通过);
                 // The rebuild SQL is appended only on success. A failed rebuild still returns true
                 // and keeps the number already generated.
                 if (output != null && output.Result == true)
@@ -1189,7 +1191,7 @@ namespace ZrProcess
                     flowing.NextStep = listSqlParams[listSqlParams.Count - 1].Find(i => i.ParameterName == "@CurrentStep").SqlValue.ToString();
                     ObbeVik.SampleFlowingReport.Flowing.Helper.SetBaseModel(flowing);
 
-                    if (ApplicationData.ZrTaskAllotClassify == BRARITOR.Base.SystemInfo.bratalinEnum.ZrTaskAllotClassifyEnum.StepTask)
+                    if (ApplicationData.ZrTaskAllotClassify == BRARITOR.Base.SystemInfo.bratalinEnum.ZrTaskAllotClassifyEnum.逐个阶段指派)
                     {
                         // When step assignment is open, the loading overlay is hidden first
                         // because SetFlowingAssignInfo shows a dialog.
@@ -1295,15 +1297,15 @@ namespace ZrProcess
                 {
                     // These two statements share two empty parameter lists, added after both
                     // statements, which keeps the lists the same length.
-                    listSql.Add(ZrInterconnectionFactory.CreateInstace().GetWriteInterfaceByStep(ZrApplicationMap.ApplicationData.FC1, "试验", _nowAgeDay, _currentZrCode, StepGoTypeEnum.UnQualifiedSignature, _sampleID, this.txbTrustID.Text, this.txbReportID.Text, "", "", ""));
-                    listSql.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.操作, "通过试验" + _sampleID, ZrApplicationMap.ApplicationData.FC1));
+                    listSql.Add(ZrInterconnectionFactory.CreateInstace().GetWriteInterfaceByStep(ZrApplicationMap.ApplicationData.FC1, "试验", _nowAgeDay, _currentZrCode, StepGoTypeEnum.下一阶段, _sampleID, this.txbTrustID.Text, this.txbReportID.Text, "", "", ""));
+                    listSql.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.试验日志, "通过试验" + _sampleID, ZrApplicationMap.ApplicationData.FC1));
                     listSqlParams.Add(new List<SqlParameter>());
                     listSqlParams.Add(new List<SqlParameter>());
                 }
                 else if (saveMode == ProcessSaveModeEnum.Temp)
                 {
-                    listSql.Add(ZrInterconnectionFactory.CreateInstace().GetWriteInterfaceByStep(ZrApplicationMap.ApplicationData.FC1, _currentStep, _nowAgeDay, _currentZrCode, StepGoTypeEnum.UserInput, _sampleID, this.txbTrustID.Text, this.txbReportID.Text, "", "", ""));
-                    listSql.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.操作, "暂存试验" + _sampleID, ZrApplicationMap.ApplicationData.FC1));
+                    listSql.Add(ZrInterconnectionFactory.CreateInstace().GetWriteInterfaceByStep(ZrApplicationMap.ApplicationData.FC1, _currentStep, _nowAgeDay, _currentZrCode, StepGoTypeEnum.停留阶段, _sampleID, this.txbTrustID.Text, this.txbReportID.Text, "", "", ""));
+                    listSql.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.试验日志, "暂存试验" + _sampleID, ZrApplicationMap.ApplicationData.FC1));
                     listSqlParams.Add(new List<SqlParameter>()); 
                     listSqlParams.Add(new List<SqlParameter>());
                 }
@@ -1504,7 +1506,7 @@ namespace ZrProcess
                     }
                 }
             }
-            listSqlNew.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.操作, $"批量试验通过样品：{string.Join(",", arrSampleID)}", ZrApplicationMap.ApplicationData.FC1));
+            listSqlNew.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.试验日志, $"批量试验通过样品：{string.Join(",", arrSampleID)}", ZrApplicationMap.ApplicationData.FC1));
             listSqlParamsNew.Add(new List<SqlParameter>());
 
             // The copies run after the current sample's statements, so the current sample's rows
@@ -1805,8 +1807,8 @@ namespace ZrProcess
         {
             var tp = new TabPage();
             this.tcPageOtherAtta.TabPages.Add(tp);
-            tp.Text = ZrAppendixDocument.AppendixDocumentItemType.ExperimentProcessing.ToString();
-            UCUploadAppendixDocument uc = new UCUploadAppendixDocument(ZrAppendixDocument.AppendixDocumentItemType.ExperimentProcessing.ToString()
+            tp.Text = ZrAppendixDocument.AppendixDocumentItemType.试验数据附件.ToString();
+            UCUploadAppendixDocument uc = new UCUploadAppendixDocument(ZrAppendixDocument.AppendixDocumentItemType.试验数据附件.ToString()
                 , _currentZrCode, _sampleID);
             uc.Parent = tp;
             uc.Dock = DockStyle.Fill;

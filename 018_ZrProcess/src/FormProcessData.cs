@@ -5,16 +5,16 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Config = BRARITOR.Sample.Extend.Config;
+using Config = ZrProcess.Config;
 using MsgShow = BRARITOR.Base.CommonFunctions.MsgShow;
 using BRARITOR.Base.CommonFunctions;
-using BLL.Common;
+//using BLL.Common;
 using BRARITOR.Model;
 using ZR.Runtime;
 using BRARITOR.Sample.Extend;
 using ZrCHKFormBase;
 using LorvoVel;
-using ObbeVik.Model;
+//using ObbeVik.Model;
 using ZrUserFormBase;
 using static BRARITOR.SystemExtendFunction.Extend;
 using ZrLog4Net;
@@ -72,7 +72,7 @@ namespace ZrProcess
 
             Shown += (s, e) =>
             {
-                isOpenBlindSample = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.FormIsOpenBlindSamplesProc, null, null, ZrApplicationMap.ApplicationData.FC1) == "是";
+                isOpenBlindSample = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.试验盲样开启状态, null, null, ZrApplicationMap.ApplicationData.FC1) == "是";
                 Init();
             };
             FormClosed += FormProcessData_FormClosed;
@@ -96,7 +96,7 @@ namespace ZrProcess
 
             #endregion 列表最大显示行数   
             getQualificationTypeInfo();
-            Helper.DGV_BindingCellFormattingForDate(dgvData);
+            ZrUserFormBase.Helper.DGV_BindingCellFormattingForDate(dgvData);
 
             #region 试块树
             //绑定试块树
@@ -111,7 +111,7 @@ namespace ZrProcess
             bindingData();
             #endregion 试块树
 
-            ZrLogFactory.SaveOperationLog(LogTypeEnum.性能, $"{GetType().FullName}初始打开耗时：{_watch.ElapsedMilliseconds}", ZrApplicationMap.ApplicationData.FC1);
+            ZrLogFactory.SaveOperationLog(LogTypeEnum.计时模块, $"{GetType().FullName}初始打开耗时：{_watch.ElapsedMilliseconds}", ZrApplicationMap.ApplicationData.FC1);
             _watch.Stop();
             dgvData.CellDoubleClick += (s, e) => { btnOpen.PerformClick(); };
         }
@@ -399,7 +399,7 @@ namespace ZrProcess
                     dgvData.SelectedRows[0].Cells["样品编号"].Value.ToString(),
                     string.IsNullOrEmpty(ageDay) ? "" : string.Format("，龄期：{0}", ageDay));
 
-            if (!ckType.MsgOK())
+            if (!MsgShow.MsgOK(ckType))
                 return;
 
 
@@ -421,14 +421,14 @@ namespace ZrProcess
                 BRARITOR.Sample.TrustCommonInfo.Sync.ByInsert(sampleInfo.ZRCode, sampleIsSuccess.Item3, sampleIsSuccess.Item2, ZrApplicationMap.ApplicationData.FC1);
 
                 var msg = string.Format("已成功复制了一份样品数据：{0}，是否现在进入处理？", sampleIsSuccess.Item2);
-                if (msg.MsgOK())
+                if (MsgShow.MsgOK(msg))
                 {
                     processSample(zrCode, sampleIsSuccess.Item2, ageDay);
                 }
             }
             else
             {
-                sampleIsSuccess.Item1.MsgError();
+                MsgShow.MsgError(sampleIsSuccess.Item1);
             }
         }
         /// <summary>

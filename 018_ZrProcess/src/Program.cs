@@ -17,6 +17,10 @@ namespace ZrProcess
             // controls render with the classic theme.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // 日志与数据库连接（Settings.ini 在程序目录）
+            ZrLog4Net.File.InitLog4Net(Application.StartupPath);
+            BRARITOR.Runtime.StartUp = Application.StartupPath;
+            BRARITOR.Runtime.Init();
             // Run blocks until this form closes; closing it ends the process.
             Application.Run(new FormProcessData());        //启动主窗体
         }

@@ -66,7 +66,7 @@ namespace ZrProcess
             lblTitle.Text = classify;
 
             bllReportAttachment = new BllReportExcel();
-            dataGridView1.DGV_BindingCellFormattingForDate();
+            ZrUserFormBase.Helper.DGV_BindingCellFormattingForDate(dataGridView1);
             dataGridView1.CellFormatting += (s1, e1) =>
             {
                 // Null or blank cells are left as is, so an empty status shows neither success nor
@@ -170,7 +170,7 @@ namespace ZrProcess
         {
             // The IDs come from the RowID column of the selected rows; an empty list stops before
             // the confirmation.
-            List<int> ids = dataGridView1.DGV_GetSelectedRowIDs(true);//获取需要删除的RowID
+            List<int> ids = ZrUserFormBase.Helper.DGV_GetSelectedRowIDs(dataGridView1, true);//获取需要删除的RowID
             if (ids.NotHasItem())
             {
                 MsgShow.MsgWarm("没有可操作的数据。", "系统消息");
@@ -229,12 +229,12 @@ namespace ZrProcess
             // Builds a name from the sample ID, a timestamp and the source extension, e.g. "报告附件
             // S1 <time>.pdf".
             string fileName = string.Format("报告附件 {0} {1}{2}", _sampleID, DateTime.Now.ToZryyyyMMdd_HHmmssfff(), Path.GetExtension(file));
-            string newFile = fileName.GetFileNameToExport();
+            string newFile = ZrUserFormBase.Helper.GetFileNameToExport(fileName);
             if (newFile.IsBlank()) return;
 
             // overwrite is true, so the export replaces any file already at the chosen path.
             File.Copy(file, newFile, true);
-            newFile.ExportDoneAndOpenFolder();
+            ZrUserFormBase.Helper.ExportDoneAndOpenFolder(newFile);
         }
 
         /// <summary>

@@ -267,8 +267,8 @@ namespace ZrCheckClassAutoMachineSet
             {
                 listSampleID.Add(NeedSendSampleData.Rows[i]["样品编号"].ToString());
 
-                var currentFlow = NeedSendSampleData.Rows[i]["currentFlow"].GetNullValueForEmpty();
-                var allFlow = NeedSendSampleData.Rows[i]["allFlow"].GetNullValueForEmpty();
+                var currentFlow = NeedSendSampleData.Rows[i]["currentFlow"].ObjectToString();
+                var allFlow = NeedSendSampleData.Rows[i]["allFlow"].ObjectToString();
 
                 Dictionary<string, List<string>> DicTaskCode = new Dictionary<string, List<string>>();
                 if (Regex.IsMatch(AutoSet.TaskCodeFormat, @"{([^\.]*)}"))

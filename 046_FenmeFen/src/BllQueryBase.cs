@@ -7,6 +7,7 @@ using ZrDbComponent;
 using FenmeFenUserConfig;
 using BRARITOR.Base.CommonFunctions;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using ZrApplicationMap;
 using ZR.Runtime;
 using BRARITOR.SystemExtendFunction;

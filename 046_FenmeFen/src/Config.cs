@@ -18,7 +18,7 @@ namespace FenmeFen
                 if (componentPositionColumnName.IsBlank())
                 {
                     componentPositionColumnName =
-                        ZrSystemSet.GetValue.Get(ConfigKey.QuerySetting_ComponentPositionColumnName.ToString());
+                        ZrSystemSet.GetValue.Get(ConfigKey.结构部位字段名称.ToString());
                     // When the setting is blank, "ComponentPosition" is used as the default column
                     // name.
                     if (componentPositionColumnName.IsBlank())

@@ -18,6 +18,7 @@ using FenmeFen.Report;
 using ZrUserFormBase;
 using prireRen.PreviewPdf;
 using BRARITOR.Report;
+using Exception = System.Exception;
 
 namespace FenmeFen
 {
@@ -282,7 +283,7 @@ namespace FenmeFen
             List<string> sqllist = new List<string>();
             for (int i = 0; i < listReportItem.Count; i++)
             {
-                sqllist.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.打印, printType + "打印:" + listReportItem[i].ReportID, ApplicationData.FC1));
+                sqllist.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.打印日志, printType + "打印:" + listReportItem[i].ReportID, ApplicationData.FC1));
                 // GetSavePrintLog appends its statements to sqllist. It does not execute them, so
                 // the order of statements in the list follows the order of items.
                 bllQueryReport.GetSavePrintLog(sqllist,

@@ -11,7 +11,6 @@ using BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Model;
 using System.Text.RegularExpressions;
 using ZrApplicationMap;
-using ZR.SystemSet.UserManagement;
 
 namespace FenmeFen
 {
@@ -89,23 +88,23 @@ namespace FenmeFen
             //验证custcfg.ini配置
             List<ColumnHeader_Multi> customs = FenmeFenUserConfig.Helper.GetCustomQueryWhere_Multi("ALL", queryType.ToString(), fc);
             //如果为空，那么使用默认的View查询
-            if (customs == null && queryType == QueryTypeEnum.Trial)
+            if (customs == null && queryType == QueryTypeEnum.试验台账)
             {
                 result = getPublicColumns_DefaultTrial(fc);
             }
-            else if (customs == null && queryType == QueryTypeEnum.Trust)
+            else if (customs == null && queryType == QueryTypeEnum.委托台账)
             {
                 result = getPublicColumns_DefaultTrust(fc);
             }
-            else if (customs == null && queryType == QueryTypeEnum.Report)
+            else if (customs == null && queryType == QueryTypeEnum.报告台账)
             {
             result = getPublicColumns_DefaultReport(fc);
             }
-            else if (customs == null && queryType == QueryTypeEnum.Charge)
+            else if (customs == null && queryType == QueryTypeEnum.收费台账)
             {
                 result = getPublicColumns_DefaultCharge(fc);
             }
-            else if (customs == null && queryType == QueryTypeEnum.Working)
+            else if (customs == null && queryType == QueryTypeEnum.工时统计台账)
             {
                 result = getPublicColumns_DefaultWorking(fc);
             }
@@ -113,7 +112,7 @@ namespace FenmeFen
             {
                 // Report needs the grouped, report-driven builder; every other configured type
                 // uses the general one.
-                if (queryType == QueryTypeEnum.Report)
+                if (queryType == QueryTypeEnum.报告台账)
                 {
                     result = getPublicColumns_LEFTJOIN_Report(customs, fc);
                 }
@@ -189,23 +188,23 @@ namespace FenmeFen
             {
                 // NoCompletedSampleList uses the Trial default here; GetUserQueryWhere has no such
                 // branch.
-                if (queryType == QueryTypeEnum.Trial || queryType == QueryTypeEnum.NoCompletedSampleList)
+                if (queryType == QueryTypeEnum.试验台账 || queryType == QueryTypeEnum.NoCompletedSampleList)
                 {
                     result = getPublicColumns_DefaultTrial(fc);
                 }
-                else if (queryType == QueryTypeEnum.Trust)
+                else if (queryType == QueryTypeEnum.委托台账)
                 {
                     result = getPublicColumns_DefaultTrust(fc);
                 }
-                else if (queryType == QueryTypeEnum.Report)
+                else if (queryType == QueryTypeEnum.报告台账)
                 {
                     result = getPublicColumns_DefaultReport(fc);
                 }
-                else if (queryType == QueryTypeEnum.Charge)
+                else if (queryType == QueryTypeEnum.收费台账)
                 {
                     result = getPublicColumns_DefaultCharge(fc);
                 }
-                else if (queryType == QueryTypeEnum.Working)
+                else if (queryType == QueryTypeEnum.工时统计台账)
                 {//工作量统计
                     result = getPublicColumns_DefaultWorking(fc);
                 }
@@ -676,10 +675,10 @@ namespace FenmeFen
             //row
             wheres.Add(string.Format("T_CK_CheckCommonInfo.IsDel=0 AND T_CK_CheckCommonInfo.FC='{0}'", escapeSqlValue(fc)));
             // The Working type gets no MSL condition, matching its default query.
-            if (queryType == QueryTypeEnum.Report || queryType == QueryTypeEnum.Trial || queryType == QueryTypeEnum.Trust || queryType == QueryTypeEnum.Charge)
+            if (queryType == QueryTypeEnum.报告台账 || queryType == QueryTypeEnum.试验台账 || queryType == QueryTypeEnum.委托台账 || queryType == QueryTypeEnum.收费台账)
                 wheres.Add(string.Format("T_CK_CheckCommonInfo.MSL<={0}", mslvInt));
             //分组
-            if (queryType == QueryTypeEnum.Report)
+            if (queryType == QueryTypeEnum.报告台账)
             {
                
                 foreach (var s in DataGridViewFields)
@@ -727,7 +726,7 @@ namespace FenmeFen
                 SelectFields.Add("LEFT JOIN T_BASE_JCTreeForUser ON T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.FC=T_CK_CheckCommonInfo.FC AND T_BASE_JCTreeForUser.IsDel=0");
                 DataGridViewFields.Add("CASE WHEN LEN(T_BASE_JCTreeForUser.CustomName)=0 THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName");
                 columnheaderText.Insert(0, "treeSampleName " + ZrApplicationMap.ApplicationData.JCTreeItemHeaderText);
-                if (queryType == QueryTypeEnum.Trust)
+                if (queryType == QueryTypeEnum.委托台账)
                 {
                     // The check is case-sensitive and looks for "LEFT JOIN T_CK_TrustConfirm", the
                     // form the default branch writes. That keeps a configured T_CK_TrustConfirm
@@ -781,7 +780,7 @@ namespace FenmeFen
         private string getCheckFiled(string field,string tableName)
         {
             StringBuilder str = new StringBuilder();
-            if (queryType == QueryTypeEnum.Report)
+            if (queryType == QueryTypeEnum.报告台账)
             {
                 str.Append(" CASE T_CK_TrustReportInfo.AgeDay ");
             }

@@ -21,7 +21,11 @@ namespace BRARITOR.DB
         /// <summary>
         /// 云服务端（Init 不选用）
         /// </summary>
-        CloudServer = 4
+        CloudServer = 4,
+        /// <summary>
+        /// 不使用数据库
+        /// </summary>
+        不使用数据库 = 5
     }
 
     public struct DBConnInfo

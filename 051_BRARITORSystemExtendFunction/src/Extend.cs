@@ -1356,6 +1356,14 @@ namespace BRARITOR.SystemExtendFunction
         }
 
         /// <summary>
+        /// LikeOperator.Llike gives LIKE '%v%', LikeOperator.LikeEqual gives ='v'
+        /// </summary>
+        public static StringBuilder AppendSqlWhereLike(this StringBuilder where, Control c, string tableName, string filedName, LikeOperator likeOperator)
+        {
+            return where.AppendSqlWhereLike(c.Text.Trim(), tableName, filedName, (int)likeOperator);
+        }
+
+        /// <summary>
         /// Like中缀命名一致
         /// </summary>
         /// <param name="where"></param>
@@ -1366,6 +1374,11 @@ namespace BRARITOR.SystemExtendFunction
         public static StringBuilder AppendSqlWhereLike(this StringBuilder where, Control c, string tableName, int model = 0)
         {
             return where.AppendSqlWhereLike(c.Text.Trim(), tableName, c.Name.Remove(0, 3), model);
+        }
+
+        public static StringBuilder AppendSqlWhereLike(this StringBuilder where, Control c, string tableName, LikeOperator likeOperator)
+        {
+            return where.AppendSqlWhereLike(c, tableName, (int)likeOperator);
         }
 
         public static StringBuilder AppendSqlWhereDate(this StringBuilder where, DateTimePicker dtp1, DateTimePicker dtp2, string tableName, string filedName)
@@ -2196,5 +2209,13 @@ namespace BRARITOR.SystemExtendFunction
             return dv.ToTable();
         }
         #endregion
+    }
+    /// <summary>
+    /// 模糊查询方式，值为 AppendSqlWhereLike 的 model
+    /// </summary>
+    public enum LikeOperator
+    {
+        Llike = 0,
+        LikeEqual = 3,
     }
 }

@@ -1,5 +1,6 @@
 using BRARITOR.Base;
 using BRARITOR.Base.CommonFunctions;
+using CommonFunctions = BRARITOR.Base.CommonFunctions;
 using System.Collections.Generic;
 using System.Data;
 using ZR.Runtime;

@@ -5,6 +5,7 @@ using System.Data;
 using ZR.Runtime;
 using ZrDbComponent;
 using FenmeFen;
+using ZrPayRecord;
 using ZrApplicationMap;
 using System.Linq;
 using BRARITOR.Model;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BRARITOR.Model;
 using ZrUserFormBase;
 using ZrApplicationMap;
-using Lib.WorkingHour;
 using BRARITOR.SystemExtendFunction;
 using ZR.Runtime;
 

@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using BRARITOR.Model;
 using ZrDbComponent;
 using ZrUserFormBase;
+using Helper = ZrUserFormBase.Helper;
 using LorvoVel;
 using ZrApplicationMap;
-using Lib.WorkingHour;
 using BRARITOR.SystemExtendFunction;
 
 namespace NorleVia

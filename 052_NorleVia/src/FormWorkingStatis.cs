@@ -7,10 +7,12 @@ using System.Windows.Forms;
 using BRARITOR.SystemExtendFunction;
 using ZrApplicationMap;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Base.CommonFunctions;
 using NorleVia.CheckWorkTimeOut;
 using FenmeFen;
 using ZrUserFormBase;
+using Helper = ZrUserFormBase.Helper;
 using System.Linq;
 using LorvoVel;
 using ZrSystemManage;
@@ -50,7 +52,7 @@ namespace NorleVia
              {
                  // The helper is created before Init because Init ends with loadWhere, which uses
                  // it.
-                 userQueryWhereHelper = new UserQueryWhereHelper(GetType().FullName, bratalinEnum.QueryTypeEnum.WordCount);
+                 userQueryWhereHelper = new UserQueryWhereHelper(GetType().FullName, bratalinEnum.QueryTypeEnum.工时统计台账);
                  dgvData_Total.MergeColumnNames.Add("部门名称");
                  Init();
              };
@@ -356,8 +358,8 @@ namespace NorleVia
             DataGridViewBinding(dgvData_Total, dtTotal, true);
 
             dgvData.DataSource = dt;
-            dgvData.HideDataGridViewColumns(new string[] { "ZrCode", "RowID" });
-            dgvData.AddColumnSelect(30, false);
+            Helper.HideDataGridViewColumns(dgvData, new string[] { "ZrCode", "RowID" });
+            Helper.AddColumnSelect(dgvData, 30, false);
             DataGridViewFormat_SetBackColor(dgvData);
         }
         #endregion
@@ -937,17 +939,17 @@ namespace NorleVia
             // A report that is not timed out is handled like one with no application, so the apply
             // form opens directly.
             if (applyState == bratalinEnum.CheckWorkTimeOutApplyStatusEnum.工时未超时)
-                applyState = bratalinEnum.CheckWorkTimeOutApplyStatusEnum.NotExist;
+                applyState = bratalinEnum.CheckWorkTimeOutApplyStatusEnum.未申请;
 
-            if (applyState == bratalinEnum.CheckWorkTimeOutApplyStatusEnum.NotExist) //无需申请，直接处理
+            if (applyState == bratalinEnum.CheckWorkTimeOutApplyStatusEnum.未申请) //无需申请，直接处理
             {
                 CheckWorkTimeout_Apply(ZRCode, TrustID, WTBH);
             }
-            else if (applyState == bratalinEnum.CheckWorkTimeOutApplyStatusEnum.Applied) //已申请，未审批
+            else if (applyState == bratalinEnum.CheckWorkTimeOutApplyStatusEnum.申请中) //已申请，未审批
             {
                 MsgShow.MsgWarm($"{WTBH} 已经申请报告延迟，请等待管理员授权。", "系统消息");
             }
-            else if (applyState == bratalinEnum.CheckWorkTimeOutApplyStatusEnum.Cancel) //已申请，不同意申请
+            else if (applyState == bratalinEnum.CheckWorkTimeOutApplyStatusEnum.已驳回) //已申请，不同意申请
             {
                 // After a refusal the approver's note is shown, and a new application is made only
                 // if the user confirms.

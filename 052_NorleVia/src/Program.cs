@@ -13,6 +13,10 @@ namespace NorleVia
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // 日志与数据库连接（Settings.ini 在程序目录）
+            ZrLog4Net.File.InitLog4Net(Application.StartupPath);
+            BRARITOR.Runtime.StartUp = Application.StartupPath;
+            BRARITOR.Runtime.Init();
             // Each Run blocks until its form closes, so the three screens open strictly one after
             // another.
             Application.Run(new FormWorkingHoursSet());

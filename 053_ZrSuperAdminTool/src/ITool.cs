@@ -21,6 +21,7 @@ namespace ZrSuperAdminTool
         /// </summary>
 
          bool IsOpen
-        { get; set; }
+        { get; }
+        int Index { get; }
     }
 }

@@ -4,7 +4,7 @@ using System.Text;
 using System.Data;
 using System.Linq;
 using BRARITOR.Base.SystemInfo;
-using BRARITOR.Base.ControlExtend;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.DB;
 using ZR.Runtime;
 using ZrLog4Net;
@@ -32,7 +32,7 @@ namespace ZrAudit
             dictTeledataDBHelper = new Dictionary<string, AbstractDBHelper>();
         }
 
-        public Tuple<string,DataTable> GetReportList(string siteName,string where)
+        public Tuple<string,DataTable> GetReportList(string siteName,string where = null)
         {
             var ret = instanceDbHelper(siteName);
             if (!string.IsNullOrEmpty(ret.Item1))return new Tuple<string, DataTable>(ret.Item1,null);
@@ -125,7 +125,7 @@ namespace ZrAudit
 
                 foreach (var x in columnHeader_Multis)
                 {
-                    if (x.CN.StartsWith("CASE"))
+                    if (x.CN.TrimStart().StartsWith("CASE"))
                     {
                         sql.Append(x.CN).Append(",");
                     }
@@ -220,15 +220,15 @@ namespace ZrAudit
             DataTable dtb = null;
             if ((ApplicationData.IsAdmin == false && ApplicationData.IsSuperAdmin==false) && ApplicationData.IsUsingAssignTrialTasks)
             {
-                if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.自由任务)
+                if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.逐个阶段指派)
                 {
                     dtb = fn1();
                 }
-                else if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.强制指定法)
+                else if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.组长统一指派)
                 {
                     dtb = fn2();
                 }
-                else if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.随机任务)
+                else if (ApplicationData.ZrTaskAllotClassify == bratalinEnum.ZrTaskAllotClassifyEnum.工程指定试验员)
                 {
                     dtb = fn3();
                 }

@@ -132,6 +132,7 @@ namespace ZrAudit
             if (bllAudit.ListSiteInfo == null) return;
 
             cmbSite.Items.AddRange(bllAudit.ListSiteInfo.Select(i => i.Name).ToArray());
+            cmbSite.SelectedIndexChanged += (s, e) => initSelectedSiteInfo();
         }
 
         private void initSelectedSiteInfo()
@@ -154,7 +155,7 @@ namespace ZrAudit
             }
 
             // PassBack is created with a flag that is true only for an Access database connection.
-            passBack = new PassBack(DBConnInfo.DBConnClassify == DBConnClassify.Access);
+            passBack = new PassBack(BRARITOR.Runtime.DBConnInfo.DBConnClassify == DBConnClassify.Access);
 
             bindingData();
         }
@@ -179,7 +180,7 @@ namespace ZrAudit
                 {
                     _axAcroPDF1.LoadFile(pdfFile);
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     ZrLog4Net.File.WriteLine(ex.StackTrace, GetType());
                     _axAcroPDF1.Visible = false;
@@ -195,7 +196,7 @@ namespace ZrAudit
                     // so the Acrobat control is used for this file instead.
                     if (!string.IsNullOrEmpty(result)) load_default();
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     ZrLog4Net.File.WriteLine(ex.StackTrace, GetType());
                     if (_axAcroPDF1 != null) _axAcroPDF1.Visible = false;
@@ -333,7 +334,7 @@ namespace ZrAudit
                 FC = ApplicationData.FC1
             };
             ObbeVik.SampleFlowingReport.Flowing.Helper.SetBaseModel(sampleFlowing);
-            var result = passBack.Back(sampleFlowing);
+            var result = passBack.Back(sampleFlowing, null);
             if (!string.IsNullOrEmpty(result))
             {
                 MsgShow.MsgError(result);
@@ -398,7 +399,7 @@ namespace ZrAudit
             // CheckResultIsCanPass gives its own feedback; this method only returns on false.
             if (!ZrCheckClassSetting.Helper.CheckResultIsCanPass(keyInfo.SampleID, checkResult, zrCode, true)) return;
 
-            var nextStep = ZrCheckFlowFactory.CreateInstace().GetNextStep(keyInfo.ZRCode, flowInfo.AllAgeDay, flowInfo.NowAgeDay, flowInfo.Step, out string nextStepAge, out string nextStepName, ApplicationData.FC1);
+            ZrCheckFlowFactory.CreateInstace().GetNextStep(keyInfo.ZRCode, flowInfo.AllAgeDay, flowInfo.NowAgeDay, flowInfo.Step, out string nextStepAge, out string nextStepName, ApplicationData.FC1);
             var sampleFlowing = new SampleFlowing()
             {
                 SampleKeyInfo = keyInfo,
@@ -462,7 +463,7 @@ namespace ZrAudit
                 // e.g. {"a":..,"b":..} gives "a,b"; it stays null when no assignee was set.
                 cnOpenIdList = string.Join(",", sampleFlowing.AssignUserInfo.Select(i => i.Key).ToList());
             }
-            ZrSocket.Helper.Send(true, zrSocketDataClassify, sampleFlowing.SampleKeyInfo.ZRCode, sampleFlowing.SampleKeyInfo.SampleID, cnOpenIdList);
+            ZrSocket.Helper.Send(true, zrSocketDataClassify, sampleFlowing.SampleKeyInfo.ZRCode, sampleFlowing.SampleKeyInfo.SampleID, cnOpenIdList, null);
 
         }
 
@@ -523,7 +524,7 @@ namespace ZrAudit
 
             var sampleID = dgvData.SelectedRows[0].Cells["SampleID"].Value.ToString();
             var zrCode = dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString();
-            var currentFlow = dgvData.SelectedRows[0].Cells["CurrentFlow"].Value.GetNullValueForEmpty();
+            var currentFlow = dgvData.SelectedRows[0].Cells["CurrentFlow"].Value.ObjectToString();
 
             var fromProcess = ZrProcessFactory.CreateInstace().ShowProcessForm(sampleID, currentFlow, zrCode, OperationTypeEnum.View);
             if (fromProcess != null) fromProcess.ShowDialog();
@@ -653,7 +654,7 @@ namespace ZrAudit
             if (string.IsNullOrEmpty(updateReason)) return;
 
             var sampleID = dgvData.SelectedRows[0].Cells["SampleID"].Value.ToString();
-            var currentFlow = dgvData.SelectedRows[0].Cells["CurrentFlow"].Value.GetNullValueForEmpty();
+            var currentFlow = dgvData.SelectedRows[0].Cells["CurrentFlow"].Value.ObjectToString();
             var zrCode = dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString();
             var fromProcess = new FormProcess();
             fromProcess.ModifyReason = updateReason;

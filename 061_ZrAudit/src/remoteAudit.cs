@@ -1,6 +1,7 @@
 using System;
 using BRARITOR.ReportID.Rebuild;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using ZrLog4Net;
 using BRARITOR.DB;
 using ZR.Runtime;
@@ -52,7 +53,7 @@ namespace ZrAudit
 
                 NewReportIDInput input = new NewReportIDInput() { ZRCode = zrCode, TrustID = trustid, SampleID = sampleid, NowReportID = reportid, FC=fc };
 
-                NewReportIDOutput output = new BRARITOR.ReportID.Rebuild.Helper().GetNewID(input, bratalinEnum.ReportIDRebuildActionEnum.批准);
+                NewReportIDOutput output = new BRARITOR.ReportID.Rebuild.Helper().GetNewID(input, bratalinEnum.ReportIDRebuildActionEnum.批准通过);
 
                 if (output != null && output.ListSql != null && output.ListSql.Count>0)
                 {
@@ -69,7 +70,7 @@ namespace ZrAudit
                 }
                 SQLObbeVik.ExecuteSqlTran(listSQL);
             }            
-            ZrInterconnectionFactory.CreateInstace().WriteInterfaceByStep(fc, currentStep, currentFlow, zrCode, StepGoTypeEnum.通过, sampleid, trustid, reportid, "手机APP", "", "");
+            ZrInterconnectionFactory.CreateInstace().WriteInterfaceByStep(fc, currentStep, currentFlow, zrCode, StepGoTypeEnum.下一阶段, sampleid, trustid, reportid, "手机APP", "", "");
              ZrLogFactory.SaveOperationLog(LogTypeEnum.主动接口, string.Format("通过样品:{0},{1}", sampleid, currentFlow), fc);
         }
 
@@ -92,7 +93,7 @@ namespace ZrAudit
             }
             else{
                 BRARITOR.Report.Task.Add(zrCode, sampleid, currentFlow, fc, trustid);
-                ZrInterconnectionFactory.CreateInstace().WriteInterfaceByStep(fc, currentStep, currentFlow, zrCode, StepGoTypeEnum.退回, sampleid, trustid, reportid, "手机APP", "", "");
+                ZrInterconnectionFactory.CreateInstace().WriteInterfaceByStep(fc, currentStep, currentFlow, zrCode, StepGoTypeEnum.上一阶段, sampleid, trustid, reportid, "手机APP", "", "");
                 ZrLogFactory.SaveOperationLog(LogTypeEnum.主动接口, string.Format("退回样品:{0},{1}", sampleid, currentFlow), fc);
             }
         }

@@ -29,6 +29,7 @@ using ZrSystemManage;
 using ZrSystemManage.BLL;
 using ZrSystemThemeManage;
 using PelraNo.Initialize;
+using PelraNo.RemoteAuditLocalSite;
 using ZrUserFormBase;
 using ZrLog4Net;
 using ZrSystemManage.Model;

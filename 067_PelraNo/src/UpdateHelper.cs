@@ -37,7 +37,7 @@ namespace PelraNo
                 }
                 FileInfo fi = new FileInfo(uzsjUpPath);
                 fi.MoveTo(uzsjPath);
-                ZrLogFactory.SaveOperationLog(LogTypeEnum.系统升级, "升级ZrTBMUnZip", ApplicationData.FC1);
+                ZrLogFactory.SaveOperationLog(LogTypeEnum.软件升级, "升级ZrTBMUnZip", ApplicationData.FC1);
             }
             // The dialog opens whether or not a swap happened.
             FormUpdate formUpdate = new FormUpdate(isAuto, v);
@@ -63,7 +63,7 @@ namespace PelraNo
                 Thread.Sleep(500);
                 FileInfo fi = new FileInfo(uzsjUpPath);
                 fi.MoveTo(uzsjPath);
-                ZrLogFactory.SaveOperationLog(LogTypeEnum.系统升级, "升级ZrTBMUnZip", ApplicationData.FC1);
+                ZrLogFactory.SaveOperationLog(LogTypeEnum.软件升级, "升级ZrTBMUnZip", ApplicationData.FC1);
             }
             else
             {

@@ -34,6 +34,30 @@ namespace BRARITOR.Sample
         }
 
         /// <summary>
+        /// 报告日期列（yyyy-MM-dd），列名 ReportDate
+        /// </summary>
+        public static string GetReportDateFiledForSelectHeader(string tableName, string flowField)
+        {
+            return string.Format(" CONVERT(VARCHAR(10),{0},23) ReportDate ", GetReportDateFiledForWhere(tableName, flowField));
+        }
+
+        /// <summary>
+        /// 按龄期取的报告日期，用于查询条件，如 " CASE T.CurrentFlow WHEN '3' THEN T.ReportDate3 ELSE T.ReportDate END "
+        /// </summary>
+        public static string GetReportDateFiledForWhere(string tableName, string flowField)
+        {
+            return GetDateFiledForHeader(tableName, flowField, "ReportDate", "");
+        }
+
+        /// <summary>
+        /// 报告日期列对应的分组字段（与 GetReportDateFiledForSelectHeader 同一表达式）
+        /// </summary>
+        public static string GetReportDateFiledForSelectGroupBy(string tableName, string flowField)
+        {
+            return GetReportDateFiledForWhere(tableName, flowField);
+        }
+
+        /// <summary>
         /// 检测项目名称列：有自定义名称时取自定义名称
         /// </summary>
         public static string GetZrCodeNameHeader(string tableName, string header)

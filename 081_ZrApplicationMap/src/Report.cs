@@ -11,5 +11,25 @@ namespace ZrApplicationMap
         /// 网页委托公共信息字段与检测公共信息字段的对应（系统设置 KVWebCommonInfoAndTBMCommonInfo，启动时读入）
         /// </summary>
         public static Dictionary<string, string> KVWebCommonInfoAndTBMCommonInfo = new Dictionary<string, string>();
+
+        /// <summary>
+        /// 报告使用自定义二维码（系统设置 ObbeVikIsUsingCustomQRCode）
+        /// </summary>
+        public static bool IsUsingCustomQRCode;
+
+        /// <summary>
+        /// 自定义二维码服务地址（系统设置 TBMCustomQRCodeServerUrl）
+        /// </summary>
+        public static string CustomQRCodeServerUrl;
+
+        /// <summary>
+        /// 报告声明（系统设置 ObbeVikDeclare）
+        /// </summary>
+        public static string Declare;
+
+        /// <summary>
+        /// 报告上的地址（系统设置 ObbeVikAddress）
+        /// </summary>
+        public static string Address;
     }
 }

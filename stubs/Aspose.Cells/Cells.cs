@@ -9,7 +9,7 @@ using NPOI.SS.Util;
 
 namespace Aspose.Cells
 {
-    public class Cells
+    public partial class Cells
     {
         private readonly Worksheet worksheet;
 

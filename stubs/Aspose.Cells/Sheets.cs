@@ -1,5 +1,5 @@
-// Stand-in for more of Aspose.Cells (paid licence, not used here): sheets found by name, copied
-// and moved; sheet visibility set; a picture's placement and border held.
+// Stand-in for more of Aspose.Cells (paid licence, not used here): sheets found by name, copied,
+// moved and removed; sheet visibility set; a picture's placement and border held.
 using System.Drawing;
 using System.Linq;
 
@@ -23,6 +23,15 @@ namespace Aspose.Cells
             int source = workbook.Book.GetSheetIndex(sheetName);
             sheets.Add(new Worksheet(workbook, workbook.Book.CloneSheet(source)));
             return sheets.Count - 1;
+        }
+
+        /// <summary>
+        /// Removes the sheet at that index from the workbook.
+        /// </summary>
+        public void RemoveAt(int index)
+        {
+            workbook.Book.RemoveSheetAt(workbook.Book.GetSheetIndex(sheets[index].Sheet));
+            sheets.RemoveAt(index);
         }
 
         /// <summary>

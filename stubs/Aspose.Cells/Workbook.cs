@@ -98,7 +98,16 @@ namespace Aspose.Cells
 
         public void Save(string fileName, SaveFormat saveFormat)
         {
-            // Pdf is the one format named by the callers.
+            // Xlsx is written as xlsx whatever the file's extension.
+            if (saveFormat == SaveFormat.Xlsx)
+            {
+                string xlsx = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString() + ".xlsx");
+                Save(xlsx);
+                File.Copy(xlsx, fileName, true);
+                File.Delete(xlsx);
+                return;
+            }
+            // Pdf is the other format named by the callers.
             calculateFormulas(Book);
             PdfExport.Save(this, fileName);
         }
@@ -186,7 +195,8 @@ namespace Aspose.Cells
 
     public enum SaveFormat
     {
-        Pdf = 13
+        Pdf = 13,
+        Xlsx = 6
     }
 
     /// <summary>

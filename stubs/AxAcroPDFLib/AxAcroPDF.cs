@@ -30,6 +30,25 @@ namespace AxAcroPDFLib
             return true;
         }
 
+        /// <summary>
+        /// The ActiveX control's saved state, as the designer sets it (nothing to restore here).
+        /// </summary>
+        public AxHost.State OcxState { get; set; }
+
+        /// <summary>
+        /// The zoom last set, in percent (100 when never set).
+        /// </summary>
+        public float Zoom { get; private set; } = 100;
+
+        /// <summary>
+        /// Sets the page zoom in percent, as the control's setZoom does.
+        /// </summary>
+        public void setZoom(float percent)
+        {
+            Zoom = percent;
+            Invalidate();
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

@@ -1,6 +1,6 @@
 // Stand-in for FarPoint.Win.Spread.FpSpread (not served here): a plain WinForms spreadsheet
 // control. It holds its sheets, draws the active one as a grid with headers and sheet tabs, lets
-// the mouse pick and select cells, and opens xls/xlsx workbooks with NPOI.
+// the mouse pick and select cells, and opens (and, in Excel.cs, saves) xls/xlsx workbooks with NPOI.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -17,7 +17,7 @@ using NPOI.SS.Util;
 
 namespace FarPoint.Win.Spread
 {
-    public class FpSpread : Control, ISupportInitialize
+    public partial class FpSpread : Control, ISupportInitialize
     {
         private const int HeaderHeight = 20;
         private const int RowHeaderWidth = 40;
@@ -36,6 +36,7 @@ namespace FarPoint.Win.Spread
             SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw
                 | ControlStyles.UserPaint | ControlStyles.Selectable, true);
             BackColor = Color.White;
+            sheets.Spread = this;
             SheetView sheet = new SheetView("Sheet1");
             sheet.Owner = this;
             sheets.Add(sheet);
@@ -161,6 +162,7 @@ namespace FarPoint.Win.Spread
                     {
                         data.CellType = new TextCellType { WordWrap = true };
                     }
+                    data.BackColor = fillColor(book, style);
                     lastColumn = Math.Max(lastColumn, cell.ColumnIndex);
                 }
             }
@@ -202,6 +204,29 @@ namespace FarPoint.Win.Spread
                 default:
                     return null;
             }
+        }
+
+        /// <summary>
+        /// A solid fill's colour; Color.Empty for none.
+        /// </summary>
+        private static Color fillColor(IWorkbook book, ICellStyle style)
+        {
+            if (style.FillPattern != FillPattern.SolidForeground)
+            {
+                return Color.Empty;
+            }
+            byte[] rgb = null;
+            if (style is NPOI.XSSF.UserModel.XSSFCellStyle)
+            {
+                NPOI.XSSF.UserModel.XSSFColor color = ((NPOI.XSSF.UserModel.XSSFCellStyle)style).FillForegroundXSSFColor;
+                rgb = color == null ? null : color.RGB;
+            }
+            else if (book is NPOI.HSSF.UserModel.HSSFWorkbook)
+            {
+                NPOI.HSSF.Util.HSSFColor color = ((NPOI.HSSF.UserModel.HSSFWorkbook)book).GetCustomPalette().GetColor(style.FillForegroundColor);
+                rgb = color == null ? null : color.RGB;
+            }
+            return rgb == null || rgb.Length < 3 ? Color.Empty : Color.FromArgb(rgb[0], rgb[1], rgb[2]);
         }
 
         private static Font font(Dictionary<string, Font> fonts, IFont f)
@@ -380,6 +405,13 @@ namespace FarPoint.Win.Spread
             if (data == null)
             {
                 return;
+            }
+            if (!data.BackColor.IsEmpty)
+            {
+                using (SolidBrush fill = new SolidBrush(data.BackColor))
+                {
+                    g.FillRectangle(fill, bounds.X + 1, bounds.Y + 1, bounds.Width - 1, bounds.Height - 1);
+                }
             }
             if (data.Border != null)
             {

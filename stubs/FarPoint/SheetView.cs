@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
@@ -31,6 +32,14 @@ namespace FarPoint.Win.Spread
         private readonly Rows rows;
         private readonly Columns columns;
 
+        /// <summary>
+        /// A new sheet, to be added to a spread with Sheets.Add.
+        /// </summary>
+        public SheetView()
+            : this("Sheet1")
+        {
+        }
+
         internal SheetView(string name)
         {
             SheetName = name;
@@ -43,9 +52,52 @@ namespace FarPoint.Win.Spread
 
         public string SheetName { get; set; }
 
-        internal int RowCount { get; set; }
+        public int RowCount { get; set; }
 
-        internal int ColumnCount { get; set; }
+        public int ColumnCount { get; set; }
+
+        /// <summary>
+        /// What the caller keeps with the sheet; a sheet opened from a file has none.
+        /// </summary>
+        public object Tag { get; set; }
+
+        /// <summary>
+        /// Whether locked cells are kept from editing (a cell is locked unless unlocked).
+        /// </summary>
+        public bool Protect { get; set; }
+
+        public PrintInfo PrintInfo { get; set; } = new PrintInfo();
+
+        /// <summary>
+        /// Rows up to the last one holding a value or a note.
+        /// </summary>
+        public int NonEmptyRowCount
+        {
+            get { return nonEmptyCount(true); }
+        }
+
+        /// <summary>
+        /// Columns up to the last one holding a value or a note.
+        /// </summary>
+        public int NonEmptyColumnCount
+        {
+            get { return nonEmptyCount(false); }
+        }
+
+        private int nonEmptyCount(bool rows)
+        {
+            int count = 0;
+            foreach (KeyValuePair<long, CellData> item in Data)
+            {
+                if (item.Value.Value == null && string.IsNullOrEmpty(item.Value.Note))
+                {
+                    continue;
+                }
+                int index = rows ? (int)(item.Key >> 32) : (int)(uint)item.Key;
+                count = Math.Max(count, index + 1);
+            }
+            return count;
+        }
 
         public Cells Cells
         {
@@ -175,6 +227,9 @@ namespace FarPoint.Win.Spread
         public CellVerticalAlignment VerticalAlignment;
         public LineBorder Border;
         public ICellType CellType;
+        public Color BackColor;
+        public bool Unlocked;
+        public object Tag;
     }
 
     public class Cells
@@ -189,6 +244,27 @@ namespace FarPoint.Win.Spread
         public Cell this[int row, int column]
         {
             get { return new Cell(sheet, row, column); }
+        }
+
+        /// <summary>
+        /// A cell by its address, such as "B5" (a sheet name before it, "Sheet1!B5", is passed over).
+        /// </summary>
+        public Cell this[string address]
+        {
+            get
+            {
+                Match match = Regex.Match(address ?? "", @"([A-Za-z]+)(\d+)$");
+                if (!match.Success)
+                {
+                    throw new ArgumentException("Not a cell address: " + address);
+                }
+                int column = 0;
+                foreach (char ch in match.Groups[1].Value.ToUpperInvariant())
+                {
+                    column = column * 26 + (ch - 'A' + 1);
+                }
+                return new Cell(sheet, int.Parse(match.Groups[2].Value) - 1, column - 1);
+            }
         }
     }
 
@@ -267,6 +343,33 @@ namespace FarPoint.Win.Spread
             set { write().CellType = value; }
         }
 
+        /// <summary>
+        /// The fill colour; Color.Empty when the cell has none.
+        /// </summary>
+        public Color BackColor
+        {
+            get { return data == null ? Color.Empty : data.BackColor; }
+            set { write().BackColor = value; }
+        }
+
+        /// <summary>
+        /// Cells are locked unless unlocked; the lock counts only on a protected sheet.
+        /// </summary>
+        public bool Locked
+        {
+            get { return data == null || !data.Unlocked; }
+            set { write().Unlocked = !value; }
+        }
+
+        /// <summary>
+        /// What the caller keeps with the cell.
+        /// </summary>
+        public object Tag
+        {
+            get { return data == null ? null : data.Tag; }
+            set { write().Tag = value; }
+        }
+
         public Row Row
         {
             get { return sheet.Rows[row]; }
@@ -304,6 +407,25 @@ namespace FarPoint.Win.Spread
         }
 
         public int Index { get; private set; }
+
+        private LineBorder border;
+
+        /// <summary>
+        /// Gives every cell of the row (up to the sheet's column count) this border.
+        /// </summary>
+        public LineBorder Border
+        {
+            get { return border; }
+            set
+            {
+                border = value;
+                for (int c = 0; c < sheet.ColumnCount; c++)
+                {
+                    sheet.GetOrAdd(Index, c).Border = value;
+                }
+                sheet.invalidate();
+            }
+        }
 
         /// <summary>
         /// Height in pixels.
@@ -381,9 +503,36 @@ namespace FarPoint.Win.Spread
             get { return sheets[index]; }
         }
 
-        internal void Add(SheetView sheet)
+        internal FpSpread Spread;
+
+        /// <summary>
+        /// Adds a sheet at the end of the tabs.
+        /// </summary>
+        public void Add(SheetView sheet)
         {
+            if (Spread != null)
+            {
+                sheet.Owner = Spread;
+            }
             sheets.Add(sheet);
+            sheet.invalidate();
+        }
+
+        /// <summary>
+        /// Removes the sheet at that tab; when it was the one shown, the next (or the last) is shown.
+        /// </summary>
+        public void RemoveAt(int index)
+        {
+            SheetView removed = sheets[index];
+            sheets.RemoveAt(index);
+            if (Spread != null && Spread.ActiveSheet == removed && sheets.Count > 0)
+            {
+                Spread.ActiveSheet = sheets[Math.Min(index, sheets.Count - 1)];
+            }
+            else if (Spread != null)
+            {
+                Spread.Invalidate();
+            }
         }
 
         internal void Clear()

@@ -1,5 +1,6 @@
 // Stand-in for small FarPoint Spread types (not served here): alignment and behaviour enums, the
-// cell range, the selection event, the line border and the text cell type.
+// cell range, the selection event, the line border, the print settings and the text, combo box and
+// regular-expression cell types.
 using System;
 using System.Drawing;
 
@@ -34,8 +35,44 @@ namespace FarPoint.Win
     }
 }
 
+namespace FarPoint.Win
+{
+    /// <summary>
+    /// How a combo box cell finds an item from typed characters.
+    /// </summary>
+    public enum AutoSearch
+    {
+        None = 0,
+        SingleCharacter = 1,
+        MultipleCharacters = 2
+    }
+}
+
 namespace FarPoint.Win.Spread
 {
+    public enum PrintHeader
+    {
+        Inherit = 0,
+        Show = 1,
+        Hide = 2
+    }
+
+    /// <summary>
+    /// How a sheet is printed: headers, border and the first row and column printed.
+    /// </summary>
+    public class PrintInfo
+    {
+        public PrintHeader ShowRowHeader { get; set; }
+
+        public PrintHeader ShowColumnHeader { get; set; }
+
+        public bool ShowBorder { get; set; } = true;
+
+        public int ColStart { get; set; }
+
+        public int RowStart { get; set; }
+    }
+
     public enum LegacyBehaviors
     {
         None = 0
@@ -118,5 +155,43 @@ namespace FarPoint.Win.Spread.CellType
         /// Long text breaks onto more lines inside the cell.
         /// </summary>
         public bool WordWrap { get; set; }
+    }
+}
+
+namespace FarPoint.Win.Spread.CellType
+{
+    /// <summary>
+    /// A cell edited by picking from (or, when Editable, typing over) a list of items.
+    /// </summary>
+    public class ComboBoxCellType : ICellType
+    {
+        public string[] Items { get; set; } = new string[0];
+
+        public FarPoint.Win.AutoSearch AutoSearch { get; set; }
+
+        public bool Editable { get; set; }
+
+        /// <summary>
+        /// Items shown in the drop-down before it scrolls.
+        /// </summary>
+        public int MaxDrop { get; set; } = 8;
+
+        public override string ToString()
+        {
+            return "ComboBoxCellType";
+        }
+    }
+
+    /// <summary>
+    /// A text cell whose input must match a regular expression.
+    /// </summary>
+    public class RegularExpressionCellType : ICellType
+    {
+        public string RegularExpression { get; set; }
+
+        public override string ToString()
+        {
+            return "RegularExpressionCellType";
+        }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the application's web service: SQL Server's built-in functions (GETDATE, NEWID,
-// LEN, CHARINDEX, DATEADD, DATEDIFF, CONVERT ...) and its "+" as SQLite functions.
+// LEN, QUOTENAME, CHARINDEX, DATEADD, DATEDIFF, CONVERT ...) and its "+" as SQLite functions.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -531,6 +531,26 @@ namespace ZrWebApiServer
             {
                 var s = str(a[0]);
                 return s == null ? (object)DBNull.Value : (long)s.TrimEnd(' ').Length;
+            }
+        }
+
+        /// <summary>
+        /// QUOTENAME(name [, quote]): the name in brackets (or the given quote), its closing quote
+        /// doubled; NULL for a name over 128 characters or an unknown quote.
+        /// </summary>
+        [SqliteFunction(Name = "quotename", Arguments = -1, FuncType = FunctionType.Scalar)]
+        public class FQuoteName : ZrFunction
+        {
+            protected override object Call(object[] a)
+            {
+                if (a.Length < 1 || isNull(a[0])) return DBNull.Value;
+                string s = str(a[0]);
+                string q = a.Length > 1 && !isNull(a[1]) ? str(a[1]) : "[";
+                if (s.Length > 128 || q.Length != 1) return DBNull.Value;
+                string close = q == "[" || q == "]" ? "]" : q == "(" || q == ")" ? ")" : q == "<" || q == ">" ? ">" : q == "{" || q == "}" ? "}" : q;
+                string open = close == "]" ? "[" : close == ")" ? "(" : close == ">" ? "<" : close == "}" ? "{" : close;
+                if (open == close && "'\"`".IndexOf(close, StringComparison.Ordinal) < 0) return DBNull.Value;
+                return open + s.Replace(close, close + close) + close;
             }
         }
 

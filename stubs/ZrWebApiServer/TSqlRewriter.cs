@@ -291,10 +291,73 @@ namespace ZrWebApiServer
                     list.RemoveRange(i + 1, 3);
             }
 
+            list = outerApply(list);
             list = top(list);
             list = chains(list);
             list = forXmlPath(list);
             return list;
+        }
+
+        /// <summary>
+        /// FROM a OUTER APPLY (SELECT TOP 1 x, y FROM b WHERE ...) t (SQLite has no APPLY): the
+        /// clause goes, and each t.x becomes the scalar subquery (SELECT x FROM b WHERE ... LIMIT 1),
+        /// which gives NULL where the applied query has no row, as OUTER APPLY does.
+        /// </summary>
+        private static List<Node> outerApply(List<Node> list)
+        {
+            for (int i = 0; i + 3 < list.Count; i++)
+            {
+                if (!list[i].Is("OUTER") || !list[i + 1].Is("APPLY") || !list[i + 2].IsGroup) continue;
+                var sub = list[i + 2].Items;
+                int aliasAt = list[i + 3].Is("AS") ? i + 4 : i + 3;
+                if (aliasAt >= list.Count || list[aliasAt].Name == null) continue;
+                int from = sub.FindIndex(x => x.Is("FROM"));
+                int limit = sub.FindLastIndex(x => x.Is("LIMIT"));
+                // Only a query of one row (TOP 1, already LIMIT 1 here) is a plain scalar per column.
+                if (!sub.Count.Equals(0) && sub[0].Is("SELECT") && from > 1 && limit > from && limit + 1 < sub.Count && sub[limit + 1].Tok != null && sub[limit + 1].Tok.Text == "1")
+                {
+                    var columns = new Dictionary<string, List<Node>>(StringComparer.OrdinalIgnoreCase);
+                    foreach (var c in TSql.SplitCommas(sub.Skip(1).Take(from - 1).ToList()))
+                    {
+                        int asAt = c.FindLastIndex(x => x.Is("AS"));
+                        string name = asAt >= 0 && asAt + 1 < c.Count ? c[asAt + 1].Name : c[c.Count - 1].Name;
+                        var expr = asAt >= 0 ? c.Take(asAt).ToList() : c;
+                        if (name == null) continue;
+                        var scalar = new List<Node> { Node.W("SELECT") };
+                        scalar.AddRange(expr);
+                        scalar.AddRange(sub.Skip(from));
+                        columns[name] = scalar;
+                    }
+                    string alias = list[aliasAt].Name;
+                    list.RemoveRange(i, aliasAt - i + 1);
+                    list = replaceApplied(list, alias, columns);
+                    i--;
+                }
+            }
+            return list;
+        }
+
+        private static List<Node> replaceApplied(List<Node> nodes, string alias, Dictionary<string, List<Node>> columns)
+        {
+            var r = new List<Node>();
+            for (int i = 0; i < nodes.Count; i++)
+            {
+                var n = nodes[i];
+                if (n.IsGroup)
+                {
+                    r.Add(Node.Group(replaceApplied(n.Items, alias, columns)));
+                    continue;
+                }
+                if (n.Name != null && string.Equals(n.Name, alias, StringComparison.OrdinalIgnoreCase) && i + 2 < nodes.Count &&
+                    nodes[i + 1].IsKind(TokKind.Dot) && nodes[i + 2].Name != null && columns.ContainsKey(nodes[i + 2].Name))
+                {
+                    r.Add(Node.Group(columns[nodes[i + 2].Name]));
+                    i += 2;
+                    continue;
+                }
+                r.Add(n);
+            }
+            return r;
         }
 
         /// <summary>

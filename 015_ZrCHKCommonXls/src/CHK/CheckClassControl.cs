@@ -41,6 +41,14 @@ namespace CHK
             return new UcProcessInfo();
         }
 
+        /// <summary>
+        /// The template type has no separate process-content screen; callers must not request one.
+        /// </summary>
+        CHKFormBase ICheckClassForm.GetProcessContentControl()
+        {
+            throw new System.NotSupportedException();
+        }
+
         public bool CheckCheckClass(string zrCode)
         {
             return true;

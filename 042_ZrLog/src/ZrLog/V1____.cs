@@ -95,6 +95,12 @@ namespace ZrLog
         修改设置 = 42,
         XiaFaCanShu = 43,
         Insert = 44,
+        Safe = 45,
+        样品操作 = 46,
+        PageOperation = 47,
+        主动接口 = 48,
+        系统错误 = 49,
+        打开表单 = 50,
     }
 
     public class ZrLogFactory

@@ -127,7 +127,7 @@ namespace ZrCheckClassAutoMachineSet.NewGatherConfig
                 SQLObbeVik.ExecuteSqlTran(sqllist);
                 return BaseResultInstance.Ok();
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 // The exception is logged and its message returned, so callers must check the
                 // result instead of catching.
@@ -150,7 +150,7 @@ namespace ZrCheckClassAutoMachineSet.NewGatherConfig
                 SQLObbeVik.ExecuteSqlTran(sqllist);
                 return BaseResultInstance.Ok();
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
                 File.WriteException(ex);
                 return BaseResultInstance.Error(ex.Message);

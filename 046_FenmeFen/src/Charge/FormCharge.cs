@@ -15,6 +15,7 @@ using ZrCHKFormBase;
 using System.Linq;
 using ZrApplicationMap;
 using BRARITOR.Base.SystemInfo;
+using BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.SystemExtendFunction;
 using BRARITOR.Sample.Extend;
 using ZrUserFormBase;
@@ -70,7 +71,7 @@ namespace FenmeFen.Charge
             InitFormStyle(true);
 
             bllChargeAudit = new BllChargeAudit();
-            bllQueryCharge = new BllQueryCharge(QueryTypeEnum.CollectionCharge.ToString());
+            bllQueryCharge = new BllQueryCharge(QueryTypeEnum.收费台账.ToString());
 
             //Shown 放此处有利于子类重写方法, Init 方法放Shown事件中执行，让Form先显示出来.
             Shown += (s, e) => Init();
@@ -118,11 +119,11 @@ namespace FenmeFen.Charge
         {
             base.Init();
 
-            userQueryWhereHelper = new UserQueryWhereHelper(GetType().FullName, QueryTypeEnum.CollectionCharge, MSLView);
+            userQueryWhereHelper = new UserQueryWhereHelper(GetType().FullName, QueryTypeEnum.收费台账, MSLView);
             Helper.BingDataGridViewColumnsSort(btnColumnsSort, dgvData);
             Helper.DGV_AddContextMenuStrip(dgvData);
             Helper.DGV_LoadSaveColumnWidth(dgvData);
-            treeZrCodes = bllQueryCharge.GetNeedShowZrCodes(FC1).GetZrCodeList(CurrentUserCode, "台帐", FC1);
+            treeZrCodes = LorvoVel.Extend.GetZrCodeList(bllQueryCharge.GetNeedShowZrCodes(FC1), CurrentUserCode, "台帐", FC1);
             winFormPager1.PageIndexChanged += winFormPager1_PageIndexChanged;
             FormClosed += (s, e) =>
             {
@@ -398,7 +399,7 @@ namespace FenmeFen.Charge
             {
                 if (dict.Count == 0) return;
 
-                dict.SelectedZRCodesShowSomeText(currentZrCodes, txbCheckClass);
+                LorvoVel.Helper.SelectedZRCodesShowSomeText(dict, currentZrCodes, txbCheckClass);
 
                 loadWhere();
             }
@@ -813,7 +814,7 @@ namespace FenmeFen.Charge
                 if (dgvData.Columns[e.ColumnIndex].Name == "审价状态")
                 {
                     // Shows the status byte as its enum name.
-                    e.Value = (PriceReviewStatusEnum)e.Value.ToByte();
+                    e.Value = (PriceReviewStatusEnum)e.Value.ObjectToByte();
                 }
                 else if (dgvData.Columns[e.ColumnIndex].Name.EndsWith("日期"))
                 {

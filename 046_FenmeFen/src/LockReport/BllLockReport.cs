@@ -40,7 +40,7 @@ namespace FenmeFen.LockReport
             sqlList.Add(string.Format("UPDATE T_CK_LockReport SET Status=2,ProcessDateTime=getdate(),LastModifyUser='{0}',LastModifyDateTime=getdate(),LastModifyMachineInfo='{1}' WHERE TrustID='{2}' AND ZRCode='{3}' AND FC='{4}' AND IsDel=0",
                                         EscapeSql(userName), EscapeSql(machineInfo), EscapeSql(trustID), EscapeSql(zrCode), EscapeSql(_fc)));
 
-            sqlList.Add(ZrLog.ZrLogFactory.GetSaveOperationLog(ZrLog.LogTypeEnum.LockReportIgnore, $"忽略处理，委托编号{trustID}，ZRCode:{zrCode}", _fc));
+            sqlList.Add(ZrLog.ZrLogFactory.GetSaveOperationLog(ZrLog.LogTypeEnum.报告锁定, $"忽略处理，委托编号{trustID}，ZRCode:{zrCode}", _fc));
 
             try
             {

@@ -12,7 +12,8 @@ using BRARITOR.Model.Enums;
 using ZrProcess;
 using ZrSampleFlowCommon;
 using BRARITOR.Base.SystemInfo;
-using static BRARITOR.Base.SystemInfo.bratalinEnum;
+using BRARITOR.Base.SystemInfo.bratalinEnum;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 
 namespace FenmeFen.Report
 {
@@ -43,7 +44,7 @@ namespace FenmeFen.Report
                 ISNULL(c.ReportPrintCount,0) as ReportPrintCount";
             pageInfo.SelectFieldsForHeadText = @"ZRCode,TrustID 委托编号,SampleID 样品编号,ReportID 报告编号,ProjectName 工程名称,ProjectCode 工程代码,ConstructDepartmentName 委托单位,
             TrustDate 委托日期,CurrentFlow 当前龄期,AllFlow 经历龄期,CurrentStep 当前阶段,CASE WHEN  ReportPrintCount>0 THEN '已打印' ELSE '未打印' end  打印状态";
-            if (idClassifyEnum==bratalinEnum.IDClassifyEnum.根据当前样品编号查询)
+            if (idClassifyEnum==bratalinEnum.IDClassifyEnum.SampleID)
             {
                 pageInfo.TableName = @"T_CK_CheckCommonInfo b LEFT JOIN T_CK_CheckFlowInfo d on b.SampleGuid=d.SampleGuid and d.IsDel=b.IsDel and b.FC=d.FC
                  LEFT JOIN T_CK_ReportPrint c ON b.SampleID=c.SampleID AND b.FC=c.FC AND b.ZRCode=c.ZRCode and c.PrintType='" + EscapeSql(reportType) + @"'";
@@ -176,7 +177,7 @@ namespace FenmeFen.Report
             {
                 GetSavePrintLog(listSql, listZrCodes[i], "", listTurstID[i], listReportID[i], listDays[i],
                     SampleFileEnum.PrintedReport.ToString(), fc, printPersonid, printPerson, printTarget);
-                if (printTarget == PrintTargetEnum.归档.ToString())
+                if (printTarget == PrintTargetEnum.归档打印.ToString())
                 {
                     listSql.Add(UpdateArchivedReportSql(listZrCodes[i], listTurstID[i], SQLObbeVik.GetServerDateTime(), printPerson, printPersonid, fc));
                 }
@@ -252,7 +253,7 @@ namespace FenmeFen.Report
             }
 
             FormProcess form = new FormProcess();
-            var result = form.Initial(sampleID, ageDay, zrCode);
+            var result = form.Initial(sampleID, ageDay, zrCode, ZrCHKFormBase.OperationTypeEnum.ViewOnly);
             if (result)
             {
                 form.ShowDialog();

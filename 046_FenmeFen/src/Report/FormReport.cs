@@ -14,6 +14,7 @@ using BRARITOR.SystemExtendFunction;
 using LorvoVel;
 using ZrRegistration;
 using ZrUserFormBase;
+using Helper = ZrUserFormBase.Helper;
 
 namespace FenmeFen.Report
 {
@@ -49,7 +50,7 @@ namespace FenmeFen.Report
         {
             InitializeComponent();
 
-            queryType = QueryTypeEnum.Report;
+            queryType = QueryTypeEnum.报告台账;
             bllQueryReport = new BllQueryReport(queryType.ToString());
 
             Init();
@@ -257,12 +258,12 @@ namespace FenmeFen.Report
                 item.ReportID = reportId;
                 item.TrustID = trustId;
                 item.ZrCode = zrcode;
-                item.SampleIds =  trustId.TrustID2SampleIDArray(zrcode, ApplicationData.FC1, isClearCache: true);
+                item.SampleIds =  trustId.TrustID2SampleIDArray(zrcode, ApplicationData.FC1, true);
 
                 lists.Add(item);
             }
 
-            FormReportPrint frm = new FormReportPrint(lists);
+            FormReportPrint frm = new FormReportPrint(lists, true, PrintTargetEnum.报告打印);
             frm.ShowDialog();
         }
         #endregion

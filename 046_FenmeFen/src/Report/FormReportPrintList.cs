@@ -37,7 +37,7 @@ namespace FenmeFen.Report
             _watch = new System.Diagnostics.Stopwatch();
             _watch.Start();
 
-            queryType = BRARITOR.Base.SystemInfo.bratalinEnum.QueryTypeEnum.Report;
+            queryType = BRARITOR.Base.SystemInfo.bratalinEnum.QueryTypeEnum.报告台账;
             InitFormStyle(true);
             bllQueryReport = new BllQueryReport(queryType.ToString());
             this.dgvPrint.Columns["样品名称"].HeaderText = ZrApplicationMap.ApplicationData.JCTreeItemHeaderText;
@@ -119,7 +119,7 @@ namespace FenmeFen.Report
             // project uses mode 3.
             this.txbProjectName.TextChanged += (s, e) => this.whereIsLikeProject = true;
             this.txbEntrustOrg.TextChanged += (s, e) => this.whereIsLikeEntrustOrg = true;
-            ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.操作,this.GetType().FullName + "初始打开耗时：" + _watch.ElapsedMilliseconds, ZrApplicationMap.ApplicationData.FC1);
+            ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.系统日常操作,this.GetType().FullName + "初始打开耗时：" + _watch.ElapsedMilliseconds, ZrApplicationMap.ApplicationData.FC1);
             _watch.Stop();
         }
 
@@ -199,7 +199,7 @@ namespace FenmeFen.Report
 
             // The print dialog receives the whole queue. The list and queue states are refreshed
             // after it closes, because printing may change them.
-            FormReportPrint frm = new FormReportPrint(selectedRows, true);
+            FormReportPrint frm = new FormReportPrint(selectedRows, true, BRARITOR.Base.SystemInfo.bratalinEnum.PrintTargetEnum.报告打印);
             frm.ShowDialog();
             this.bindingData();
             this.refreshPrintList();
@@ -708,7 +708,7 @@ namespace FenmeFen.Report
             scm.SampleIds = BRARITOR.Sample.Extend.Extend.TrustID2SampleIDArray(trustID, scm.ZrCode, ZrApplicationMap.ApplicationData.FC1, true);
 
             var sam = new List<ReportItem>() { scm };
-            FormReportPrint frm = new FormReportPrint(sam, true);
+            FormReportPrint frm = new FormReportPrint(sam, true, BRARITOR.Base.SystemInfo.bratalinEnum.PrintTargetEnum.报告打印);
 
             frm.ShowDialog();
         }
@@ -789,28 +789,28 @@ namespace FenmeFen.Report
             var state = bllApply.IsApplied(zrcode, trustID, ZrApplicationMap.ApplicationData.FC1, out user, out msg, out applyGuid);
             // A completed earlier application is treated as if none existed, so the user is led to
             // a fresh application.
-            if (state == BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.已完成) state = BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.无申请记录;
-            if (state == BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.无申请记录)
+            if (state == BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.已完成) state = BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.未申请;
+            if (state == BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.未申请)
             {
                 reportModify_Apply(zrcode, trustID, reportID);
             }
-            else if (state == BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.已申请待授权)
+            else if (state == BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.申请中)
             {
                 MsgShow.MsgWarm(string.Format("{0} 已经申请修改，请等待管理员授权。", reportID), "系统消息");
             }
-            else if (state == BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.已拒绝)
+            else if (state == BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.已驳回)
             {
                 string pass = string.Format("授权人不同意修改，理由如下：{0}。{1}{1}是否再次申请修改？", msg, System.Environment.NewLine);
                 if (!MsgShow.MsgOK(pass, "系统消息")) return;
                 reportModify_Apply(zrcode, trustID, reportID);
             }
-            else if (state == BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.已批准未修改)
+            else if (state == BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.已授权)
             {
                 if (user != ZrApplicationMap.ApplicationData.CurrentUserCode)
                 {
                     // The setting defaults to true. When it is on, only the applicant's account
                     // may enter modification of an approved request.
-                    var isEntryRole = ZrSystemSet.GetValue.GetBool(ZrSystemSet.ConfigKey.IsBindingReportModify, true);
+                    var isEntryRole = ZrSystemSet.GetValue.GetBool(ZrSystemSet.ConfigKey.报告修改_只允许申请人修改, true);
                     if (isEntryRole)
                     {
                         MsgShow.MsgWarm("很抱歉，您无权修改，如需要请更换成申请人账号进行修改。", "系统消息");
@@ -833,7 +833,7 @@ namespace FenmeFen.Report
                 reportModify(applyGuid, zrcode, trustID, ageDay, sampleIds);
 
             }
-            else if (state == BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.修改或终止)
+            else if (state == BRARITOR.Base.SystemInfo.bratalinEnum.ReportModifyStatusEnum.修改中)
             {
                 MsgShow.MsgWarm(string.Format("{0} 已经在修改中，请前往台账修改或者等待批准后打印。", reportID), "系统消息");
             }
@@ -1013,7 +1013,7 @@ namespace FenmeFen.Report
             }
             // Archive printing uses the same final-stage check as archiving before opening the
             // print dialog.
-            FormReportPrint frm = new FormReportPrint(selectedRows, true, BRARITOR.Base.SystemInfo.bratalinEnum.PrintTargetEnum.归档);
+            FormReportPrint frm = new FormReportPrint(selectedRows, true, BRARITOR.Base.SystemInfo.bratalinEnum.PrintTargetEnum.归档打印);
             frm.ShowDialog();
 
             this.bindingData();
@@ -1264,7 +1264,7 @@ namespace FenmeFen.Report
                 var ageDay = rows[i].Cells["报告天数"].Value.ObjectToString();
                 var zrcode = rows[i].Cells["ZRCode"].Value.ToString();
                 var trustID = rows[i].Cells["委托编号"].Value.ToString();
-                var args = new BRARITOR.Model.LogCreateReportFile(ZrApplicationMap.ApplicationData.FC1, zrcode, reportID, BRARITOR.Base.SystemInfo.bratalinEnum.IDClassifyEnum.Report);
+                var args = new BRARITOR.Model.LogCreateReportFile(ZrApplicationMap.ApplicationData.FC1, zrcode, reportID, BRARITOR.Base.SystemInfo.bratalinEnum.IDClassifyEnum.ReportID);
                 args.SampleID = BRARITOR.Sample.Extend.Extend.TrustID2SampleID(trustID, zrcode, args.FC);
                 args.AgeDay = ageDay;
                 args.ReportID = reportID;

@@ -16,6 +16,7 @@ using ZrCHKFormBase;
 using ZrDbComponent;
 using ZrLog4Net;
 using ZrLog;
+using Exception = System.Exception;
 using ZrReportCommon;
 using Path = System.IO.Path;
 
@@ -41,7 +42,7 @@ namespace FenmeFen.ReportModify
             StringBuilder sb = new StringBuilder();
             sb.Append("SELECT 1 FROM T_RP_ReportModify_Apply a");
             sb.AppendFormat(" WHERE a.IsDel=0 AND a.ApplyGuid IN ('{0}')", string.Join("','", applyGuids));
-            sb.AppendFormat(" AND Status<>{0}", (int)ReportModifyStatusEnum.Applying);
+            sb.AppendFormat(" AND Status<>{0}", (int)ReportModifyStatusEnum.申请中);
             return SQLObbeVik.GetSingle(sb.ToString()).ObjectToString().IsBlank();
         }
 
@@ -211,7 +212,7 @@ namespace FenmeFen.ReportModify
             {
                 //更新申请表
                 listSql.Add(string.Format("UPDATE T_RP_ReportModify_Apply SET ReasonAndContent=@ReasonAndContent,Status={0},ReasonClassify=@ReasonClassify,ModifyMode='{3}',MoreData=@MoreData,IsCharge='{4}',Amount='{5}' WHERE ApplyGuid='{1}' AND FC='{2}'"
-                    , (int)ReportModifyStatusEnum.Applying, applyGuid, fc, modifyMode, isCharge ? 1 : 0, amount));
+                    , (int)ReportModifyStatusEnum.申请中, applyGuid, fc, modifyMode, isCharge ? 1 : 0, amount));
                 //插入附件
                 if (fileByte != null)
                 {
@@ -269,14 +270,14 @@ namespace FenmeFen.ReportModify
         public bool Disagree(string applyGuid, string disagreeReason)
         {
             string sql = string.Format("UPDATE T_RP_ReportModify_Apply SET AuthUserCode='{0}',AuthUserName='{1}',AuthDateTime=getdate(),DisagreeReason=@DisagreeReason,Status={2} WHERE ApplyGuid='{3}'"
-                , ApplicationData.CurrentUserCode, ApplicationData.CurrentUserName, (int)ReportModifyStatusEnum.Back, applyGuid);
+                , ApplicationData.CurrentUserCode, ApplicationData.CurrentUserName, (int)ReportModifyStatusEnum.已驳回, applyGuid);
             return SQLObbeVik.ExecuteSql(sql, new SqlParameter[] { new SqlParameter("@DisagreeReason", (object)disagreeReason ?? string.Empty) }) > 0;
         }
 
         public bool Auth(IList<string> applyGuids)
         {
             string sql = string.Format("UPDATE T_RP_ReportModify_Apply SET AuthUserCode='{0}',AuthUserName='{1}',AuthDateTime=getdate(),Status={2} WHERE ApplyGuid IN ('{3}')"
-                , ApplicationData.CurrentUserCode, ApplicationData.CurrentUserName, (int)ReportModifyStatusEnum.Approving, string.Join("','", applyGuids));
+                , ApplicationData.CurrentUserCode, ApplicationData.CurrentUserName, (int)ReportModifyStatusEnum.已授权, string.Join("','", applyGuids));
             return SQLObbeVik.ExecuteSql(sql) > 0;
         }
 
@@ -301,7 +302,7 @@ namespace FenmeFen.ReportModify
             List<string> listSql = new List<string>();
             listSql.Add(string.Format("UPDATE T_CK_CheckFlowInfo SET CurrentFlow='{0}',AllFlow='{0}',ApproveDate{0}=NULL,ApprovePerson{0}=NULL,ApprovePersonID{0}=NULL,CurrentStep='批准',ReportDate{0}=getdate() " +
                 "WHERE IsDel=0 AND FC='{1}' AND SampleID='{2}' AND ZRCode='{3}'", ageDay, fc, sampleID, zrCode));
-            listSql.Add(string.Format("UPDATE T_RP_ReportModify_Apply SET Status={0} WHERE ApplyGuid='{1}'", (int)ReportModifyStatusEnum.Modifying, applyGuid));
+            listSql.Add(string.Format("UPDATE T_RP_ReportModify_Apply SET Status={0} WHERE ApplyGuid='{1}'", (int)ReportModifyStatusEnum.修改中, applyGuid));
             listSql.Add(ZrLogFactory.GetSaveOperationLog((LogTypeEnum)21, "修改报告，清除审批信息", fc));
             bool status = SQLObbeVik.ExecuteSqlTran(listSql) > 0;
             if (!status) File.WriteLine(string.Join(Environment.NewLine, listSql));
@@ -311,7 +312,7 @@ namespace FenmeFen.ReportModify
         public bool UpdateDataForBack(string applyGuid, string zrCode, string sampleID, string reportAgeDay, string trustID, string fc, string deleteReportID, string[] deleteAgeDays)
         {
             List<string> listSql = new List<string>();
-            listSql.Add(string.Format("UPDATE T_RP_ReportModify_Apply SET Status={0} WHERE ApplyGuid='{1}'", (int)ReportModifyStatusEnum.Modifying, applyGuid));
+            listSql.Add(string.Format("UPDATE T_RP_ReportModify_Apply SET Status={0} WHERE ApplyGuid='{1}'", (int)ReportModifyStatusEnum.修改中, applyGuid));
             foreach (string ageDay in deleteAgeDays)
             {
                 listSql.Add(string.Format("UPDATE T_CK_TrustReportInfo SET IsDel=1 WHERE TrustID='{0}' AND FC='{1}' AND ZRCode='{2}' AND ISNULL(AgeDay,'')='{3}'", trustID, fc, zrCode, ageDay));
@@ -342,7 +343,7 @@ namespace FenmeFen.ReportModify
                     OriginalReportID = BRARITOR.Sample.Extend.Extend.SampleID2OriginalReportID(sampleID, zrCode, fc)
                 };
                 Helper helper = new Helper();
-                var outPut = helper.GetNewID(input, ReportIDRebuildActionEnum.FlowBack);
+                var outPut = helper.GetNewID(input, ReportIDRebuildActionEnum.报告退回);
                 if (outPut != null && outPut.ListSql != null)
                     listSql.AddRange(outPut.ListSql);
             }

@@ -116,7 +116,7 @@ namespace FenmeFen.ReportModify {
             txbAmount.SetAcceptFloat();
 
             //数据字典
-            HelperF11.FillAndSetF11(cmbReasonClassify, PublicKeyEnum.报告修改原因.ToString(), "ALL", null, true);
+            HelperF11.FillAndSetF11(cmbReasonClassify, PublicKeyEnum.报告修改原因类别.ToString(), "ALL", null, true);
         }
         private void btnUploadAtta_Click(object sender, EventArgs e) {
             string file = Helper.SelectAttachment();

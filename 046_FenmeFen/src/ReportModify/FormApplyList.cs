@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using BRARITOR.Base.CommonFunctions;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Model;
 using BRARITOR.Sample.Extend;
 using BRARITOR.SystemExtendFunction;

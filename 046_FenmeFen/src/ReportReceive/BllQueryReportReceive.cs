@@ -5,12 +5,10 @@ using System.Linq;
 using System.Text;
 using System.Data.SqlClient;
 using BRARITOR.Sample.Helpers;
-using BRARITOR.Sample.Entity;
 using ZR.Runtime;
 using ZrDbComponent;
 using BRARITOR.Sample.Extend;
 using ZrApplicationMap;
-using BRARITOR.Sample.Helpers.Common;
 using BRARITOR.SystemExtendFunction;
 
 namespace FenmeFen.ReportReceive

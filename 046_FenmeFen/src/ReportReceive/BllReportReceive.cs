@@ -12,6 +12,7 @@ using System.Drawing.Imaging;
 using BRARITOR.SystemExtendFunction;
 using ZrApplicationMap;
 using ZrLog;
+using Exception = System.Exception;
 using System.Diagnostics;
 using System.Collections.Concurrent;
 using System.Threading.Tasks;
@@ -302,7 +303,7 @@ namespace FenmeFen.ReportReceive
                     listSql.Add(strSql.ToString());
                     listParameters.Add(parameters);
                 }
-                listSql.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.ReportReceive, string.Format("领取报告:{0}，龄期:{1}，委托编号：{2}，领取人:{3}", item.ReportID, item.AgeDay, item.TrustID, item.领取人), fc));
+                listSql.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.报告领取, string.Format("领取报告:{0}，龄期:{1}，委托编号：{2}，领取人:{3}", item.ReportID, item.AgeDay, item.TrustID, item.领取人), fc));
                 listParameters.Add(new List<SqlParameter>());
             }
             ZrLog4Net.File.WriteLine("报告领取 ExecuteSqlTran");
@@ -534,13 +535,13 @@ namespace FenmeFen.ReportReceive
 
         public bool Disagree(IList<int> ids)
         {
-            string strSql = $"UPDATE T_RP_ReportIssuance_Apply SET AuthUserCode='{SqlEscape(ApplicationData.CurrentUserCode)}',AuthUserName='{SqlEscape(ApplicationData.CurrentUserName)}',AuthDateTime=getdate(),Status={(int)ReportIssuanceApplyStatusEnum.Disagree} WHERE RowID IN ('{string.Join("','",ids)}')";
+            string strSql = $"UPDATE T_RP_ReportIssuance_Apply SET AuthUserCode='{SqlEscape(ApplicationData.CurrentUserCode)}',AuthUserName='{SqlEscape(ApplicationData.CurrentUserName)}',AuthDateTime=getdate(),Status={(int)ReportIssuanceApplyStatusEnum.已驳回} WHERE RowID IN ('{string.Join("','",ids)}')";
             return SQLObbeVik.ExecuteSql(strSql) > 0;
         }
 
         public bool Auth(IList<int> ids)
         {
-            string strSql = $"UPDATE T_RP_ReportIssuance_Apply SET AuthUserCode='{SqlEscape(ApplicationData.CurrentUserCode)}',AuthUserName='{SqlEscape(ApplicationData.CurrentUserName)}',AuthDateTime=getdate(),Status={(int)ReportIssuanceApplyStatusEnum.Agree} WHERE RowID IN ('{string.Join("','", ids)}')";
+            string strSql = $"UPDATE T_RP_ReportIssuance_Apply SET AuthUserCode='{SqlEscape(ApplicationData.CurrentUserCode)}',AuthUserName='{SqlEscape(ApplicationData.CurrentUserName)}',AuthDateTime=getdate(),Status={(int)ReportIssuanceApplyStatusEnum.已授权} WHERE RowID IN ('{string.Join("','", ids)}')";
             return SQLObbeVik.ExecuteSql(strSql) > 0;
         }
 
@@ -549,7 +550,7 @@ namespace FenmeFen.ReportReceive
             StringBuilder apply = new StringBuilder();
             apply.Append("SELECT 1 FROM T_RP_ReportIssuance_Apply a")
                  .AppendFormat(" WHERE a.IsDel=0 AND a.RowID IN ('{0}')", string.Join("','", ids))
-                 .AppendFormat(" AND Status<>{0}", (int)ReportIssuanceApplyStatusEnum.Applying);
+                 .AppendFormat(" AND Status<>{0}", (int)ReportIssuanceApplyStatusEnum.申请中);
             return SQLObbeVik.GetSingle(apply.ToString()).ObjectToString().IsBlank();
         }
 

@@ -13,11 +13,8 @@ using BRARITOR.Model.Other;
 using BRARITOR.SystemExtendFunction;
 using LorvoVel;
 using ZrCommon;
-using ZrCommon.FtpFile;
 using ZrRegistration;
 using ZrResources.Properties;
-using ZrSampleFlowingReporting.TrustEdit.ReportReceive;
-using ZrTrust.Trust;
 using ZrUserFormBase;
 
 namespace FenmeFen.ReportReceive
@@ -267,7 +264,7 @@ namespace FenmeFen.ReportReceive
                 }
 
 
-                FormReportPrint frm = new FormReportPrint(items, true);
+                FormReportPrint frm = new FormReportPrint(items, true, BRARITOR.Base.SystemInfo.bratalinEnum.PrintTargetEnum.报告打印);
                 frm.ShowDialog();
             }
         }
@@ -480,13 +477,13 @@ namespace FenmeFen.ReportReceive
                         listItemReportReceive[i].ReportID, listItemReportReceive[i].AgeDay,
                         ZrApplicationMap.ApplicationData.FC1);
 
-                    if (status == ReportIssuanceApplyStatusEnum.无申请)
+                    if (status == ReportIssuanceApplyStatusEnum.未申请)
                     {
                         Tuple<string, string, string, string> item = new Tuple<string, string, string, string>(listItemReportReceive[i].TrustID, listItemReportReceive[i].ZrCode, listItemReportReceive[i].ReportID, listItemReportReceive[i].AgeDay);
                         itemsFalse.Add(item);
                         listItemReportReceive.RemoveAt(i);
                     }
-                    else if (status == ReportIssuanceApplyStatusEnum.已申请)
+                    else if (status == ReportIssuanceApplyStatusEnum.申请中)
                     {
                         itemsApplying.Add(listItemReportReceive[i].ReportID);
                         //已申请
@@ -498,7 +495,7 @@ namespace FenmeFen.ReportReceive
                         //已驳回
                         listItemReportReceive.RemoveAt(i);
                     }
-                    else if (status == ReportIssuanceApplyStatusEnum.已通过)
+                    else if (status == ReportIssuanceApplyStatusEnum.已授权)
                     {
                         //已通过
                         continue;
@@ -698,12 +695,12 @@ namespace FenmeFen.ReportReceive
                     listItemReportReceive[i].ReportID, listItemReportReceive[i].AgeDay,
                     ZrApplicationMap.ApplicationData.FC1);
 
-                if (status == ReportIssuanceApplyStatusEnum.无申请)
+                if (status == ReportIssuanceApplyStatusEnum.未申请)
                 {
                     Tuple<string, string, string, string> item = new Tuple<string, string, string, string>(listItemReportReceive[i].TrustID, listItemReportReceive[i].ZrCode, listItemReportReceive[i].ReportID, listItemReportReceive[i].AgeDay);
                     itemsFalse.Add(item);
                 }
-                else if (status == ReportIssuanceApplyStatusEnum.已申请)
+                else if (status == ReportIssuanceApplyStatusEnum.申请中)
                 {
                     itemsApplying.Add(listItemReportReceive[i].ReportID);
                 }
@@ -711,7 +708,7 @@ namespace FenmeFen.ReportReceive
                 {
                     itemsReject.Add(listItemReportReceive[i].ReportID);
                 }
-                else if (status == ReportIssuanceApplyStatusEnum.已通过)
+                else if (status == ReportIssuanceApplyStatusEnum.已授权)
                 {
                     applyed.Add(listItemReportReceive[i].ReportID);
                 }
@@ -791,7 +788,7 @@ namespace FenmeFen.ReportReceive
         private void btnClear_Click(object sender, EventArgs e)
         {
             currentZrCodes.Clear();
-            splitContainer1.Panel1.InitControlsText();
+            AboutFormControls.InitControlsText(splitContainer1.Panel1);
         }
 
 

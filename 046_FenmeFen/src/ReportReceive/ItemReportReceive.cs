@@ -1,7 +1,5 @@
-using DbHelperSQL;
 using System;
 using System.Data.SqlClient;
-using ZR_ClassLibrary;
 
 namespace FenmeFen.ReportReceive
 {

@@ -197,7 +197,7 @@ namespace FenmeFen.ReportTotalWithOtherDB
                 return new Tuple<string, AbstractDBHelper>(siteName+",站点连接未知。", null);
             }
 
-            var dbHelper = AbstractDBHelper.Instance(DBConnClassify.WebApiForTeledataDB, si.WebApiUrl);
+            var dbHelper = AbstractDBHelper.Instance(DBConnClassify.WebApi, si.WebApiUrl);
             string err = dbHelper.TestConnect();
             if (!string.IsNullOrEmpty(err))
             {

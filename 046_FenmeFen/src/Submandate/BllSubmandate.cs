@@ -6,7 +6,6 @@ using ZrDbHelper;
 using System.Data;
 using System.Data.SqlClient;
 using ZrDbComponent;
-using ZrResources.Common;
 using ZR.Runtime;
 using ZrSystemSet;
 using System.Windows.Forms;

@@ -6,6 +6,8 @@ using ZrSampleLog;
 using ZrApplicationMap;
 using BRARITOR.Base.CommonFunctions;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
+using Exception = System.Exception;
 using BRARITOR.Model;
 using ZR.Runtime;
 using BRARITOR.SystemExtendFunction;
@@ -289,7 +291,7 @@ namespace FenmeFen.Trial
                         if (!MsgShow.MsgOK(alertMessage, "系统消息"))
                             return BaseResultInstance.Error("取消操作");
                     }
-                    output = new JalleLor().GetNewID(input);
+                    output = new BRARITOR.ReportID.RebuildForBack.JalleLor().GetNewID(input);
                     string template = GetValue.Get(ZrSystemSet.ConfigKey.福建省监管委托退回报告编号不增加四位数追溯编号提醒, fc: ApplicationData.FC1);
                     if (template.IsNotBlank())
                     {
@@ -300,7 +302,7 @@ namespace FenmeFen.Trial
             }
             else if (newAgeDay != sli.NowAgeDay)
             {
-                output = new BRARITOR.ReportID.Rebuild.Helper().GetNewID(input, bratalinEnum.ReportIDRebuildActionEnum.ReportBack);
+                output = new BRARITOR.ReportID.Rebuild.Helper().GetNewID(input, bratalinEnum.ReportIDRebuildActionEnum.报告退回);
             }
 
             string reasonActionResult = null;

@@ -16,22 +16,18 @@ using BRARITOR.Base.SystemInfo;
 using BRARITOR.Base.ZrLog;
 using BRARITOR.Model;
 using BRARITOR.Model.Enums;
-using BRARITOR.Model.T_BASE_COMPONENT;
 using BRARITOR.ReportID;
 using BRARITOR.Sample.Extend;
 using BRARITOR.Sample.TrustCommonInfo;
 using BRARITOR.SystemExtendFunction;
 using ZrCache;
 using LorvoVel;
-using LorvoVel.Model;
 using ZrCHKFormBase;
 using ZrControl;
-using ZrControl.Controls;
 using ZrDbComponent;
 using ZrLog;
 using ZrLog4Net;
 using ZrProcess;
-using FenmeFen.Query;
 using ZrReport;
 using ZrSampleFlowCommon;
 using ZrSampleEntryErrorType;
@@ -41,6 +37,7 @@ using ZrUserFormBase;
 using ZrWebApi;
 using ZrProjectManage;
 using ZrProcessInterface;
+using Exception = System.Exception;
 
 namespace FenmeFen.Trial
 {
@@ -194,8 +191,8 @@ namespace FenmeFen.Trial
 			InitializeComponent();
 			_watch = new Stopwatch();
 			_watch.Start();
-			InitFormStyle(cusMax: true);
-			_bllTrial = new BllQueryTrial(BRARITOR.Base.SystemInfo.bratalinEnum.QueryTypeEnum.Trial.ToString());
+			InitFormStyle(sizeBySystem: true);
+			_bllTrial = new BllQueryTrial(BRARITOR.Base.SystemInfo.bratalinEnum.QueryTypeEnum.试验台账.ToString());
 			base.Shown += delegate
 			{
 				btnAddTrustData.Visible = ZrApplicationMap.ApplicationData.IsBratalin;
@@ -205,7 +202,7 @@ namespace FenmeFen.Trial
 				dtp委托From.Value = new DateTime(ZrApplicationMap.ApplicationData.StartUpDateTime.Year, ZrApplicationMap.ApplicationData.StartUpDateTime.Month, 1);
 				// The helper is created in Shown, before Init, because loadWhere and the
 				// FormClosed handler both dereference it.
-				userQueryWhereHelper = new UserQueryWhereHelper(GetType().FullName, BRARITOR.Base.SystemInfo.bratalinEnum.QueryTypeEnum.Trial, ZrApplicationMap.ApplicationData.MSLView);
+				userQueryWhereHelper = new UserQueryWhereHelper(GetType().FullName, BRARITOR.Base.SystemInfo.bratalinEnum.QueryTypeEnum.试验台账, ZrApplicationMap.ApplicationData.MSLView);
 				Init();
 			};
 		}
@@ -288,7 +285,7 @@ namespace FenmeFen.Trial
 				_bllTrial.AppendColumn(pageData, ZrApplicationMap.UserConfig.IsAppendColumn_ReportReceived_TrialQuery, ZrApplicationMap.UserConfig.IsAppendColumn_ReportModify_TrialQuery);
 				dgvData.DataSource = pageData;
 				ZrUserFormBase.Helper.DGV_HideColumns(dgvData, "ZrCode", "ZRCode", "SampleGuid", "RowID");
-				ZrUserFormBase.Helper.DGV_AddColumnSelect(dgvData, 30, isReadOnly: false);
+				ZrUserFormBase.Helper.DGV_AddColumnSelect(dgvData, 30);
 			}
 			catch (Exception e)
 			{
@@ -544,7 +541,7 @@ namespace FenmeFen.Trial
 			};
 			// TrustID is looked up from the sample ID with archived records included, rather than
 			// taken from the grid.
-			sampleKeyInfo.TrustID = sampleKeyInfo.SampleID.SampleID2TrustID(sampleKeyInfo.ZRCode, ZrApplicationMap.ApplicationData.FC1, iSArchived: true);
+			sampleKeyInfo.TrustID = sampleKeyInfo.SampleID.SampleID2TrustID(sampleKeyInfo.ZRCode, ZrApplicationMap.ApplicationData.FC1);
 			SampleFlowInfo sampleFlowInfo = new SampleFlowInfo
 			{
 				NowAgeDay = text3,
@@ -552,7 +549,7 @@ namespace FenmeFen.Trial
 				AllAgeDay = dataGridViewRow.Cells["经历天数"].Value.AllAgeDayToArray()
 			};
 			string reason = null;
-			BaseResult baseResult = _bllTrial.Back(sampleKeyInfo, sampleFlowInfo, isCasual: true, ref reason);
+			BaseResult baseResult = _bllTrial.Back(sampleKeyInfo, sampleFlowInfo, isAlertFuJianMessage: true, ref reason);
 			if (!string.IsNullOrEmpty(baseResult.Error))
 			{
 				MsgShow.MsgError(baseResult.Error);
@@ -610,7 +607,7 @@ namespace FenmeFen.Trial
 		private void btnSelectCheckClass_Click(object sender, EventArgs e)
 		{
 			Dictionary<string, string> dict = null;
-			FormTreeForUser formTreeForUser = new FormTreeForUser(multipleSelected: true, treeZrCodes);
+			FormTreeForUser formTreeForUser = new FormTreeForUser(isMultiple: true, treeZrCodes);
 			formTreeForUser.GetSelectEvent += delegate(Dictionary<string, string> result)
 			{
 				dict = result;
@@ -890,7 +887,7 @@ namespace FenmeFen.Trial
 				if (list.Count > 0)
 				{
 					flag = bLLSampleEntryErrorType.UpdateSampleState(list);
-					ZrUserFormBase.Helper.ShowOperateResult(isShow: true);
+					ZrUserFormBase.Helper.ShowOperateResult(operateResult: true);
 					bindingData();
 				}
 			}

@@ -8,7 +8,7 @@ using BRARITOR.Base.CommonFunctions;
 using BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Base.ZrLog;
 using BRARITOR.Model;
-using BRARITOR.Model.Sample;
+using static BRARITOR.Model.Sample;
 using BRARITOR.Sample.Extend;
 using BRARITOR.SystemExtendFunction;
 using ZrApplicationMap;
@@ -20,7 +20,6 @@ using ZrLog;
 using ZrLog4Net;
 using ZrProjectManage;
 using ZrResources;
-using ZrSampleEntryErrorType.Control;
 using ZrSampleFlowCommon;
 using ObbeVik.SampleFlowingReport;
 using ZrTrust;
@@ -167,7 +166,7 @@ namespace FenmeFen.Trust
             txbProjectName.TextChanged += (s, e) => whereIsLikeProject = true;
             txbEntrustOrg.TextChanged += (s, e) => whereIsLikeEntrustOrg = true;
 
-            ZrLogFactory.SaveOperationLog(LogTypeEnum.任务, this.GetType().FullName + "初始打开耗时：" + _watch.ElapsedMilliseconds, ApplicationData.FC1);
+            ZrLogFactory.SaveOperationLog(LogTypeEnum.任务模块, this.GetType().FullName + "初始打开耗时：" + _watch.ElapsedMilliseconds, ApplicationData.FC1);
             _watch.Stop();
         }
 
@@ -214,15 +213,15 @@ namespace FenmeFen.Trust
         private void getWhere()
         {
             this.where.Clear();
-            this.where.AppendSqlWhereLike(txbSampleID, "T_CK_CheckCommonInfo", ExtendType.默认);
-            this.where.AppendSqlWhereLike(txbTrustID, "T_CK_CheckCommonInfo", ExtendType.默认);
+            this.where.AppendSqlWhereLike(txbSampleID, "T_CK_CheckCommonInfo", LikeOperator.Llike);
+            this.where.AppendSqlWhereLike(txbTrustID, "T_CK_CheckCommonInfo", LikeOperator.Llike);
 
             this.where.AppendSqlWhereDate(this.dtp委托From, this.dtp委托To, "T_CK_CheckCommonInfo", "TrustDate");
 
             // Exact match applies only while the text still holds what the project picker put
             // there. Any typing sets the flag back to a like search.
-            this.where.AppendSqlWhereLike(txbProjectName, "T_CK_CheckCommonInfo", "ProjectName", whereIsLikeProject ? ExtendType.默认 : ExtendType.精确查询);
-            this.where.AppendSqlWhereLike(txbEntrustOrg, "T_CK_CheckCommonInfo", "TrustDepartmentName", whereIsLikeEntrustOrg ? ExtendType.默认 : ExtendType.精确查询);
+            this.where.AppendSqlWhereLike(txbProjectName, "T_CK_CheckCommonInfo", "ProjectName", whereIsLikeProject ? LikeOperator.Llike : LikeOperator.LikeEqual);
+            this.where.AppendSqlWhereLike(txbEntrustOrg, "T_CK_CheckCommonInfo", "TrustDepartmentName", whereIsLikeEntrustOrg ? LikeOperator.Llike : LikeOperator.LikeEqual);
 
             // An empty status adds no clause. 待确认 matches rows with no confirmation record, where
             // isConfirm is null, not rows where it is '0'.

@@ -9,7 +9,6 @@ using BRARITOR.Model;
 using ZrApplicationMap;
 using Newtonsoft.Json;
 using BRARITOR.ReportID;
-using BRARITOR.Report.PrintView;
 using BRARITOR.Base.SystemInfo;
 using BRARITOR.Model.Other;
 using BRARITOR.Base.ZrLog;

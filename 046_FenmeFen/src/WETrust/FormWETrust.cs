@@ -11,8 +11,8 @@ using BRARITOR.Model;
 using ZrApplicationMap;
 using Newtonsoft.Json;
 using BRARITOR.ReportID;
-using BRARITOR.Report.PrintView;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using BRARITOR.Model.Other;
 using BRARITOR.Base.ZrLog;
 using ZrRegistration;
@@ -89,7 +89,7 @@ namespace FenmeFen.WETrust
             // When nothing matches, the grid is bound to null and column setup is skipped, because
             // addColumn needs the ZrCode and RowID columns to exist.
             if (tempdata == null || tempdata.Rows.Count == 0) return;
-            Helper.DGV_HideColumn(dgvData, "zrcode");
+            ZrUserFormBase.Helper.DGV_HideColumn(dgvData, "zrcode");
             addColumn();
         }
 

@@ -128,7 +128,7 @@ namespace FenmeFen.WebTrust
         {
             treeZrCodes = LorvoVel.Extend.GetZrCodeList(bllWebTrust.GetNeedShowZrCodes(ZrApplicationMap.ApplicationData.FC1), ZrApplicationMap.ApplicationData.CurrentUserCode, "台帐", ZrApplicationMap.ApplicationData.FC1);
 
-            string DecectionType = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.DectectypeRange, null, null, ZrApplicationMap.ApplicationData.FC1);
+            string DecectionType = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.DetectTypeAll, null, null, ZrApplicationMap.ApplicationData.FC1);
             string[] items = DecectionType.Split(',');
             if (items != null)
             {
@@ -862,7 +862,7 @@ namespace FenmeFen.WebTrust
         private void btnClear_Click(object sender, EventArgs e)
         {
             currentZrCodes.Clear();
-            this.splitContainer1.Panel1.InitControlsText();
+            AboutFormControls.InitControlsText(this.splitContainer1.Panel1);
         }
 
         private void btnChangeShow_Click(object sender, EventArgs e)

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using ZrApplicationMap;
 using BRARITOR.Base.SystemInfo;
+using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 using ZrCommon.F11;
 using ZrDbComponent;
 using BRARITOR.Model;
@@ -77,7 +78,7 @@ namespace NorleVia.CheckWorkTimeOut
             }
             else
             {
-                listSql.Add(string.Format("UPDATE T_CK_CheckWorkTimeout_Apply SET ReasonAndContent=@ReasonAndContent,Status={0},ReasonClassify=@ReasonClassify,DelayDate=@DelayDate WHERE ApplyGuid=@ApplyGuid AND FC=@FC", bratalinEnum.CheckWorkTimeOutApplyStatusEnum.Applying.GetHashCode()));
+                listSql.Add(string.Format("UPDATE T_CK_CheckWorkTimeout_Apply SET ReasonAndContent=@ReasonAndContent,Status={0},ReasonClassify=@ReasonClassify,DelayDate=@DelayDate WHERE ApplyGuid=@ApplyGuid AND FC=@FC", bratalinEnum.CheckWorkTimeOutApplyStatusEnum.申请中.GetHashCode()));
                 paramsList[0].Add(CreateParameter("@ReasonAndContent", reason));
                 paramsList[0].Add(CreateParameter("@ReasonClassify", reasonClassify));
                 paramsList[0].Add(CreateParameter("@DelayDate", delayDate.ToString()));
@@ -98,7 +99,7 @@ namespace NorleVia.CheckWorkTimeOut
 
         public bool CheckWorkTimeOutDisagree(string applyGuid, string disagreeReason)
         {
-            string sql = string.Format("UPDATE T_CK_CheckWorkTimeout_Apply SET AuthUserCode='{0}',AuthUserName='{1}',AuthDateTime=getdate(),DisagreeReason='{2}',Status={3} WHERE ApplyGuid='{4}'", EscapeSqlString(ApplicationData.CurrentUserCode), EscapeSqlString(ApplicationData.CurrentUserName), EscapeSqlString(disagreeReason), bratalinEnum.CheckWorkTimeOutApplyStatusEnum.Disagree.GetHashCode(), EscapeSqlString(applyGuid));
+            string sql = string.Format("UPDATE T_CK_CheckWorkTimeout_Apply SET AuthUserCode='{0}',AuthUserName='{1}',AuthDateTime=getdate(),DisagreeReason='{2}',Status={3} WHERE ApplyGuid='{4}'", EscapeSqlString(ApplicationData.CurrentUserCode), EscapeSqlString(ApplicationData.CurrentUserName), EscapeSqlString(disagreeReason), bratalinEnum.CheckWorkTimeOutApplyStatusEnum.已驳回.GetHashCode(), EscapeSqlString(applyGuid));
             return SQLObbeVik.ExecuteSql(sql) > 0;
         }
 
@@ -132,14 +133,14 @@ namespace NorleVia.CheckWorkTimeOut
             StringBuilder sb = new StringBuilder();
             sb.Append("SELECT 1 FROM T_CK_CheckWorkTimeout_Apply a")
             .AppendFormat(" WHERE a.IsDel=0 AND a.ApplyGuid IN ('{0}')", string.Join("','", applyGuids.Select(g => EscapeSqlString(g))))
-            .AppendFormat(" AND Status<>{0}",(int)bratalinEnum.CheckWorkTimeOutApplyStatusEnum.Applying);
+            .AppendFormat(" AND Status<>{0}",(int)bratalinEnum.CheckWorkTimeOutApplyStatusEnum.申请中);
             return SQLObbeVik.GetSingle(sb.ToString()).ObjectToString().IsBlank();
         }
 
         public bool CheckWorkTimeOutAuth(IList<string> applyGuids)
         {
             string sql=string.Format("UPDATE T_CK_CheckWorkTimeout_Apply SET AuthUserCode='{0}',AuthUserName='{1}',AuthDateTime=getdate(),Status={2} WHERE ApplyGuid IN ('{3}')",
-                EscapeSqlString(ApplicationData.CurrentUserCode), EscapeSqlString(ApplicationData.CurrentUserName), bratalinEnum.CheckWorkTimeOutApplyStatusEnum.OK.GetHashCode(), string.Join("','", applyGuids.Select(g => EscapeSqlString(g))));
+                EscapeSqlString(ApplicationData.CurrentUserCode), EscapeSqlString(ApplicationData.CurrentUserName), bratalinEnum.CheckWorkTimeOutApplyStatusEnum.已授权.GetHashCode(), string.Join("','", applyGuids.Select(g => EscapeSqlString(g))));
             return SQLObbeVik.ExecuteSql(sql) > 0;
         }
 

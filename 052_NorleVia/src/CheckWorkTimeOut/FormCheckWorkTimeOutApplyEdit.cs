@@ -84,7 +84,7 @@ namespace NorleVia.CheckWorkTimeOut
         private void FormCheckWorkTimeOutApplyEdit_Load(object sender, EventArgs e)
         {
             AboutFormControls.AddTextBoxLength(this.txbModifyReason, 1000);
-            HelperF11.FillAndSetF11(this.cmbReasonClassify, PublicKeyEnum.ReportDelay.ToString(), "ALL",null,true,false);
+            HelperF11.FillAndSetF11(this.cmbReasonClassify, PublicKeyEnum.报告延迟原因类别.ToString(), "ALL",null,true,false);
         }
     }
 }

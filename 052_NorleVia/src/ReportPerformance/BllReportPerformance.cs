@@ -57,7 +57,7 @@ namespace NorleVia.ReportPerformance
                 foreach (var item in listWork)
                 {
                     sqls.Add(string.Format("UPDATE T_Performance_WorkOut SET IsPerformanceStatistics=1,PerformanceStatisticsDateTime=GETDATE(),PerformanceStatisticsPerson='{0}',Status={1} WHERE RowID={2}"
-                    , sqlValue(person), (int)Status.Used, item));
+                    , sqlValue(person), (int)BRARITOR.Model.WorkOutItemStatusEnum.已统计, item));
                 }
             }
 

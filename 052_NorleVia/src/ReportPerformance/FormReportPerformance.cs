@@ -389,7 +389,7 @@ namespace NorleVia.ReportPerformance
         {
             // Selected codes are kept joined by 、 in a hidden text box and split again when the
             // picker reopens.
-            var users = new User().GetUsers(txbCheckOtherPersonID.Text.Split('、').ToList());
+            var users = new User().GetUsers(txbCheckOtherPersonID.Text.Split('、').ToList(), null);
             // A null result means the selection was cancelled, and the filter is left as it was.
             if (users != null)
             {

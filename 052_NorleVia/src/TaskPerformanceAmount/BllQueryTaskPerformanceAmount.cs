@@ -7,16 +7,11 @@ using System.Text;
 using BRARITOR.Sample.Extend;
 using BRARITOR.SystemExtendFunction;
 using ZrDbComponent;
-using ZrUserFormBase.SampleFlow;
-using static BRARITOR.Base.SystemInfo.Model.ApplicationData;
 using LorvoVel;
-using BRARITOR.Base.SystemInfo.Model;
 using BRARITOR.Base.SystemInfo;
 using BRARITOR.Base.ZrLog;
 using ZR.Runtime;
 using BRARITOR.Sample;
-using BRARITOR.Sample.SampleFlow.Interface.Implement;
-using BRARITOR.Sample.SampleFlow;
 
 namespace NorleVia.TaskPerformanceAmount
 {

@@ -23,7 +23,6 @@ using System.Collections;
 using BRARITOR.Base.ZrLog;
 using ZrSampleFlowCommon;
 using Newtonsoft.Json;
-using ZR.System.Entity.CheckFlowEntity;
 using NorleVia.TaskPerformanceAmountV2;
 
 namespace NorleVia.TaskPerformanceAmount
@@ -335,9 +334,9 @@ namespace NorleVia.TaskPerformanceAmount
         {
             // Tab 0 is the summary, and any other tab exports the detail grid.
             if (tabControl1.SelectedIndex == 0)
-                dgvDataTotal.ExportGridViewToExcel(true, $"分配任务绩效统计-{DateTime.Now.ToZryyyyMMdd_HHmmss()}", false);
+                ZrUserFormBase.Helper.ExportGridViewToExcel(dgvDataTotal, true, $"分配任务绩效统计-{DateTime.Now.ToZryyyyMMdd_HHmmss()}", false);
             else
-                dgvData.ExportGridViewToExcel(true, $"分配任务绩效明细-{DateTime.Now.ToZryyyyMMdd_HHmmss()}", false);
+                ZrUserFormBase.Helper.ExportGridViewToExcel(dgvData, true, $"分配任务绩效明细-{DateTime.Now.ToZryyyyMMdd_HHmmss()}", false);
         }
 
 
@@ -454,7 +453,7 @@ namespace NorleVia.TaskPerformanceAmount
             // The selected codes are cleared here because clearing the control text alone would
             // not reset them.
             currentZrCodes.Clear();
-            splitContainer1.Panel1.InitControlsText();
+            AboutFormControls.InitControlsText(splitContainer1.Panel1);
         }
 
         private void btnSelectOtherPerson_Click(object sender, EventArgs e)
@@ -462,7 +461,7 @@ namespace NorleVia.TaskPerformanceAmount
             User frm = new User();
             // The current IDs are passed so the picker can preselect them. Keys are IDs and values
             // are names, kept in the same order.
-            Dictionary<string, string> dicFZR = frm.GetUsers((txbCheckOtherPersonID.Text.Split('、')).ToList());
+            Dictionary<string, string> dicFZR = frm.GetUsers((txbCheckOtherPersonID.Text.Split('、')).ToList(), null);
             if (dicFZR != null)
             {
                 txbCheckOtherPersonID.Text = string.Join("、", dicFZR.Keys.ToList());

@@ -12,7 +12,8 @@ using BRARITOR.SystemExtendFunction;
 using ZrDbComponent;
 using ZrLog;
 using ZrLog4Net;
-using NorleVia.Base;
+using File = ZrLog4Net.File;
+using Exception = System.Exception;
 
 namespace NorleVia.WorkOut
 {

@@ -7,8 +7,6 @@ using BRARITOR.Base.CommonFunctions;
 using BRARITOR.Model;
 using BRARITOR.SystemExtendFunction;
 using ZrUserFormBase;
-using NorleVia.Administrator;
-using NorleVia.Base;
 using ZrApplicationMap;
 
 namespace NorleVia.WorkOut

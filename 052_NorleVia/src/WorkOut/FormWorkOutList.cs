@@ -147,7 +147,7 @@ namespace NorleVia.WorkOut
 
         private void btnClear_Click(object sender, EventArgs e)
         {
-            splitContainer1.Panel1.InitControlsText();
+            AboutFormControls.InitControlsText(splitContainer1.Panel1);
         }
         private int getSelectedApplyID()
         {
@@ -173,7 +173,7 @@ namespace NorleVia.WorkOut
             WorkOutItemStatusEnum status = bllWorkOut.GetStatus(rowID);
             // Only pending or rejected requests may be edited; the status is reread from the
             // database, not from the grid, so a stale grid cannot allow an edit.
-            if (status == WorkOutItemStatusEnum.申请中 || status == WorkOutItemStatusEnum.审核驳回)
+            if (status == WorkOutItemStatusEnum.申请中 || status == WorkOutItemStatusEnum.退回)
             {
                 FormWorkOutModify formWorkOutModify = new FormWorkOutModify(rowID);
                 if (formWorkOutModify.ShowDialog() == DialogResult.OK)
@@ -189,7 +189,7 @@ namespace NorleVia.WorkOut
         }
         IList<int> getRowIDs(int needStatus)
         {
-            List<int> rowIDs = dgvData.DGV_GetSelectedRowIDs();
+            List<int> rowIDs = Helper.DGV_GetSelectedRowIDs(dgvData);
             if (rowIDs.NotHasItem())
             {
                 MsgShow.MsgWarm("没有选择数据", "系统消息");
@@ -251,7 +251,7 @@ namespace NorleVia.WorkOut
             // carries a reason.
             if (string.IsNullOrEmpty(reason)) return;
 
-            bool ok = bllWorkOut.ModifyStatus(rowIDs, WorkOutItemStatusEnum.审核驳回, reason);
+            bool ok = bllWorkOut.ModifyStatus(rowIDs, WorkOutItemStatusEnum.退回, reason);
             if (ok)
                 btnQuery.PerformClick();
             else
@@ -266,7 +266,7 @@ namespace NorleVia.WorkOut
             string msg = "确认审核通过所选数据吗？所选数据状态不是申请中的将会被剔除。";
             if (!MsgShow.MsgOK(msg, "系统消息")) return;
 
-            bool ok = bllWorkOut.ModifyStatus(rowIDs, WorkOutItemStatusEnum.审核通过, null);
+            bool ok = bllWorkOut.ModifyStatus(rowIDs, WorkOutItemStatusEnum.已审核, null);
             if (ok)
                 btnQuery.PerformClick();
             else

@@ -9,11 +9,11 @@ using ZR.Runtime;
 using LorvoVel;
 using BRARITOR.Model;
 using ZrLog;
+using Exception = System.Exception;
 using ZrApplicationMap;
 using BRARITOR.Sample.Extend;
 using BRARITOR.SystemExtendFunction;
 using ZrUserFormBase;
-using ZrUserFormBase.ExtendEntity;
 using ZrLog4Net;
 using SampleExtend = BRARITOR.Sample.Extend.Extend;
 
@@ -42,7 +42,7 @@ namespace ZrSuperAdminTool.AdminTool
 
         private void formChangeZRCode_Shown(object sender, EventArgs e)
         {
-            Helper.DGV_BindingCellFormattingForDate(dataGridView1);
+            ZrUserFormBase.Helper.DGV_BindingCellFormattingForDate(dataGridView1);
             checkClassTreeForUser1.Init();
             checkClassTreeForUser1.CKTreeClickEvent += new CheckClassTreeForUser.CKTreeClickHandler(checkClassTreeForUser1_CKTreeClickEvent);
         }
@@ -310,7 +310,7 @@ namespace ZrSuperAdminTool.AdminTool
 
             //添加日志
             string remark = $"转移项目,委托编号：{trustID}，样品编号：{string.Join(",", sampleIDs)}，报告编号：{reportID},原项目：{oldZRCode}，新项目：{newZRCode}，当前阶段：{step}.";
-            result.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.更新数据, remark, ApplicationData.FC1));
+            result.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.维护日志, remark, ApplicationData.FC1));
             return result;
         }
 

@@ -12,6 +12,7 @@ using ZrLog;
 using ZrLog4Net;
 using ZrUserFormBase;
 using SampleExtend = BRARITOR.Sample.Extend.Extend;
+using TrustCommonInfo = BRARITOR.Sample.TrustCommonInfo;
 
 namespace ZrSuperAdminTool.ModifyIDs
 {
@@ -175,7 +176,7 @@ namespace ZrSuperAdminTool.ModifyIDs
                 // does. The returned count is the sum of affected rows, used by callers to decide
                 // whether to resync.
                 result = SQLObbeVik.ExecuteSqlTran(listSQL);
-                ZrLogFactory.SaveOperationLog(LogTypeEnum.其它操作, $"修改{fieldName}，原值={oldValue}，新值={newValue}，新流水号={serial}，ZrCode={_zrCode},影响数量={result}.", ApplicationData.FC1);
+                ZrLogFactory.SaveOperationLog(LogTypeEnum.其他, $"修改{fieldName}，原值={oldValue}，新值={newValue}，新流水号={serial}，ZrCode={_zrCode},影响数量={result}.", ApplicationData.FC1);
                 MsgShow.MsgInfo($"影响数量:{result}", "系统消息");
 
                 return result;

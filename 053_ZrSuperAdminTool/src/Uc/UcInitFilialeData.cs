@@ -413,7 +413,7 @@ namespace ZrSuperAdminTool.Uc
                         checkeds.Add((con2 as CheckBox).Text);
                 }
             }
-            ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.Updata, string.Format("初始化子分公司数据：{0}，数据源：{1}", string.Join(",",checkeds),fromFC),toFC);
+            ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.维护日志, string.Format("初始化子分公司数据：{0}，数据源：{1}", string.Join(",",checkeds),fromFC),toFC);
         }
     }
 }

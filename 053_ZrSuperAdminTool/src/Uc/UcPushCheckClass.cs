@@ -65,7 +65,7 @@ namespace ZrSuperAdminTool.Uc
                 MsgShow.MsgError("目标库与当前库相同，禁止操作。", "系统消息");
                 return;
             }
-            var User_Address_Array = DBConnInfo.DBAddress.Split(';', '=');
+            var User_Address_Array = BRARITOR.Runtime.DBConnInfo.DBAddress.Split(';', '=');
             List<string> listError = new List<string>();
             //推送的主表
             var list_push_zrcode = getZrCodeListForDelete();

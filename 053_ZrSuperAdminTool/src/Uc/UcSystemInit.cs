@@ -10,9 +10,9 @@ using ZR.Runtime;
 using ZrApplicationMap;
 using LorvoVel;
 using ZrLog;
+using Exception = System.Exception;
 using ZrLog4Net;
 using ZrResources.Properties;
-using ZrSuperAdminTool.Uc.DebugTool;
 using ZrSystemSet;
 
 namespace ZrSuperAdminTool.Uc
@@ -88,7 +88,7 @@ namespace ZrSuperAdminTool.Uc
             {
                 // A non-empty Item1 is an error message. The run returns here before anything has
                 // been executed.
-                var tupSql = Tables.GetClearTrustDataSQL(listZrCode, ckb_all_CHK_tables.Checked, ckb_without_no_zrcode.Checked);
+                var tupSql = Tables.GetClearTrustDataSQL(listZrCode, ckb_all_CHK_tables.Checked, ckb_without_no_zrcode.Checked, ckbF11.Checked);
                 if (!string.IsNullOrEmpty(tupSql.Item1))
                 {
                     loadding.HideLoading();
@@ -173,7 +173,7 @@ namespace ZrSuperAdminTool.Uc
                 // a failed run leaves the setting switched on.
                 var i = SQLObbeVik.ExecuteSqlTran(listSql);
                 string st = string.Format("执行系统初始化，操作影响数据：{0}", i);
-                ZrLog.ZrLogFactory.SaveOperationLog(LogTypeEnum.后台管理, st, ApplicationData.FC1);
+                ZrLog.ZrLogFactory.SaveOperationLog(LogTypeEnum.维护日志, st, ApplicationData.FC1);
                 done();
                 loadding.HideLoading();
                 MsgShow.MsgInfo(st, "系统消息");

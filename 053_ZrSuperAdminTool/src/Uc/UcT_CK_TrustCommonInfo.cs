@@ -7,7 +7,6 @@ using System.Timers;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using BRARITOR.Base.CommonFunctions;
-using BRARITOR.Model.zr_datastatistics_config;
 using BRARITOR.Report;
 using ZR.Runtime;
 using BRARITOR.SystemExtendFunction;
@@ -16,6 +15,7 @@ using LorvoVel;
 using ZrDbComponent;
 using ZrDbHelper;
 using ZrLog;
+using Exception = System.Exception;
 using ZrLog4Net;
 using ZrUserFormBase;
 
@@ -117,7 +117,7 @@ namespace ZrSuperAdminTool.Uc
             List<string> sqlList = new List<string>();
             // The log entry goes into the same transaction as the insert, so it is saved only if
             // the insert succeeds.
-            sqlList.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.其它, "超级管理员同步委托数据", ApplicationData.FC1)); //记录操作日志
+            sqlList.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.其他, "超级管理员同步委托数据", ApplicationData.FC1)); //记录操作日志
 
             StringBuilder sb = new StringBuilder();
             // STUFF over FOR XML PATH joins all sample IDs of the trust into one comma list and
@@ -164,7 +164,7 @@ namespace ZrSuperAdminTool.Uc
                 dataGridView1.DataSource = dt;
             };
 
-            Helper.SetDataGridViewRowNumber(dataGridView1);
+            ZrUserFormBase.Helper.SetDataGridViewRowNumber(dataGridView1);
         }
 
         /// <summary>
@@ -247,7 +247,7 @@ namespace ZrSuperAdminTool.Uc
             List<string> sqlList = new List<string>();
             // The audit log and the update share one transaction, so neither is saved without the
             // other.
-            sqlList.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.其它, $"超级管理员删除委托数据：ZRCode:{selected.Item1},TrustID:{selected.Item2}", ApplicationData.FC1)); //记录操作日志
+            sqlList.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.其他, $"超级管理员删除委托数据：ZRCode:{selected.Item1},TrustID:{selected.Item2}", ApplicationData.FC1)); //记录操作日志
             sqlList.Add(sql);
 
             try

@@ -15,7 +15,6 @@ using ZrCHKCommonFrom;
 using ZrCHKFormBase;
 using ZrControl;
 using ZrProcessInterface;
-using FenmeFen;
 using BRARITOR.Sample.Extend;
 
 namespace ZrSuperAdminTool.Uc

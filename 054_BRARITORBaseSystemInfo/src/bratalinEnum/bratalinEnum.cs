@@ -608,7 +608,10 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         逐个阶段指派,
         组长统一指派,
         工程指定试验员,
-        分管领导分配
+        分管领导分配,
+        WebApiJobBook,
+        WebApiTrustID,
+        Normal
     }
     /// <summary>
     /// 报告编号生成时机-触发点

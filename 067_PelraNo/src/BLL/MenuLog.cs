@@ -11,7 +11,7 @@ namespace PelraNo.BLL
 
       if (time > menuTimeout)
       {
-        ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.OtherLogin, $"打开耗时：{time}，菜单：{model.MenuName}，Dll：{model.DllName}，FrmNameSapce：{model.FrmNameSapce}，FrmName：{model.FrmName}，MenuParamter：{model.MenuParamter}.", fc);
+        ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.其他, $"打开耗时：{time}，菜单：{model.MenuName}，Dll：{model.DllName}，FrmNameSapce：{model.FrmNameSapce}，FrmName：{model.FrmName}，MenuParamter：{model.MenuParamter}.", fc);
       }
     }
   }

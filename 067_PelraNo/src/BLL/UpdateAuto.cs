@@ -9,7 +9,6 @@ using ZrLog4Net;
 using ZrSystemSet;
 using ObbeVikUp;
 using ObbeVikUpNoMDM;
-using ObbeVikUp.ObbeVikUp;
 
 namespace PelraNo.BLL
 {

@@ -40,7 +40,7 @@ namespace PelraNo.Initialize
     private void getServerDataBaseInfo()
     {
       //选择连接 标识 0：直连 1：服务端
-      if (BRARITOR.Runtime.DBConnInfo.DBConnClassify == BRARITOR.DB.DBConnClassify.Direct)
+      if (BRARITOR.Runtime.DBConnInfo.DBConnClassify == BRARITOR.DB.DBConnClassify.LocalSql)
       {
         // The address is split on both ';' and '=', so index 1 is the value after the first '='
         // and index 3 the value after the second. "Server=a;Database=b" gives

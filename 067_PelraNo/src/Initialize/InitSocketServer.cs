@@ -9,7 +9,7 @@ namespace PelraNo.Initialize
     internal InitSocketServer()
     {
       // Only API connections start a socket; its host is taken from DBAddress.
-      if (BRARITOR.Runtime.DBConnInfo.DBConnClassify == BRARITOR.DB.DBConnClassify.API)
+      if (BRARITOR.Runtime.DBConnInfo.DBConnClassify == BRARITOR.DB.DBConnClassify.WebApi)
       {
         if (ZrApplicationMap.ApplicationData.SocketPort == 0)
         {

@@ -135,8 +135,8 @@ namespace PelraNo.Initialize
             if (ObbeVikOpenMode == 1)
                 StartUpDateTime = DateTime.Now;
             // The log helper gets the current user and FC before any setting is read.
-            Helper.Log_CurrentUserName = CurrentUserName;
-            Helper.Log_FC = FC1;
+            BRARITOR.DB.ExSqlLog.Helper.Log_CurrentUserName = CurrentUserName;
+            BRARITOR.DB.ExSqlLog.Helper.Log_FC = FC1;
             //TBM2024.2改为使用.NET单文件发布以后，静态构造函数中查询SQL语句时出现死锁现象，已在查询的语句中加 WITH (READPAST)，
             //然而只要在别的方法中再次调用SQL读取语句，又会读不到值，所以还是使用上述方法，一口气读取所有配置。
             var configs = ZrSystemSet.GetValue.GetAll(FC1);
@@ -219,12 +219,12 @@ namespace PelraNo.Initialize
             IsDeletePositionControlAtCurrency = ZrSystemSet.GetValue.GetBool(ConfigKey.ObbeVikIsDeletePositionControlAtCurrency, false, configs);
             JCTreeItemHeaderText = ZrSystemSet.GetValue.Get(ConfigKey.ZrTBMJCTreeItemHeaderText, "样品名称", configs);
             ZrSampleBackRowForeColor = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikZrSampleBackRowForeColor, null, configs);
-            JalleLor.BaseUrl = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikJalleLorApiBaseUrl, "", configs);
-            if (JalleLor.BaseUrl.IsBlank())
+            ZrWebApi.JalleLor.BaseUrl = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikJalleLorApiBaseUrl, "", configs);
+            if (ZrWebApi.JalleLor.BaseUrl.IsBlank())
             {
                 // When the API base URL setting is blank, this falls back to the value under the
                 // JalleLorWebApi key.
-                JalleLor.BaseUrl = ZrSystemSet.GetValue.Get(ConfigKey.JalleLorWebApi);
+                ZrWebApi.JalleLor.BaseUrl = ZrSystemSet.GetValue.Get(ConfigKey.JalleLorWebApi);
             }
             string useStep = ZrSystemSet.GetValue.Get(ConfigKey.UseStep, null, configs);
             // When the setting is empty, SystemUsingStep keeps its existing value and is not

@@ -75,7 +75,7 @@ namespace ZrTask.Item
         {
             // The first query counts from midnight of the startup day; later ones from the exact
             // time the last window was closed.
-            sql = "SELECT TOP 1 Title,Body,FromMachine FROM T_SYS_Notice" + $" WHERE CreateDateTime>'{(isFirst ? lastDateTime.ToString("yyyy-MM-dd 00:00:00") : lastDateTime.ToString("yyyy-MM-dd HH:mm:ss"))}'" + $" AND EventClassify={(int)OffenEventClassifyEnum.硬盘容量} AND IsRead=0" + $" AND FC='ALL' AND IsDel=0";
+            sql = "SELECT TOP 1 Title,Body,FromMachine FROM T_SYS_Notice" + $" WHERE CreateDateTime>'{(isFirst ? lastDateTime.ToString("yyyy-MM-dd 00:00:00") : lastDateTime.ToString("yyyy-MM-dd HH:mm:ss"))}'" + $" AND EventClassify={(int)BRARITOR.Model.NoticeEventClassifyEnum.服务器硬盘监视} AND IsRead=0" + $" AND FC='ALL' AND IsDel=0";
             isFirst = false;
 
             DataTable dt = SQLObbeVik.QueryTableWithArrayByte(sql);

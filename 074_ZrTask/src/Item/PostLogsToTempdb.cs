@@ -170,7 +170,7 @@ namespace ZrTask.Item
                 int count = SQLObbeVik.ExecuteSqlTran(sqls, sqlParameters);
                 logs.Append("").Append(count.ToString());
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 File.WriteLine(string.Join(Environment.NewLine, sqls));
                 logs.AppendLine().Append(e.ToString());
@@ -204,7 +204,7 @@ namespace ZrTask.Item
                 SQLObbeVik.ExecuteSql(sql);
                 return true;
             }
-            catch (Exception e)
+            catch (System.Exception e)
             {
                 File.WriteLine(e.ToString());
                 return false;

@@ -1,6 +1,7 @@
 using ZrLog4Net;
 using ZrScriptUpdateVersion;
 using ZrScriptUpdateVersion.Notice;
+using ZrScriptUpdateVersion.BLL;
 
 namespace ZrTask.Item
 {

@@ -12,5 +12,6 @@ namespace ZrResources.Properties
         public static Bitmap Modify => Placeholder.Bitmap(24, 24);
         public static Bitmap Ok => Placeholder.Bitmap(24, 24);
         public static Bitmap down24 => Placeholder.Bitmap(24, 24);
+        public static Bitmap 消息16 => Placeholder.Bitmap(16, 16);
     }
 }

@@ -1,11 +1,7 @@
 using BRARITOR.Base.CommonFunctions;
-using ZR.Common.DbHelper;
-using ZR.Common.Dialogs;
 using BRARITOR.Model.TalmeTor;
 using BRARITOR.SystemExtendFunction;
 using ZrCommon.FJJGOperate;
-using ZrCommon.LogOperate;
-using ZrCommon.SFIOperate;
 using ZrUserFormBase;
 using System;
 using System.Collections.Generic;
@@ -858,7 +854,7 @@ namespace FenmeFen.IfcDataUpload.TalmeTor
 
             var classs = bllTalmeTorUpload.GetT_CK_CheckClass_NonAuto(sampleCheckClasses[0], ApplicationData.FC1);
             var talmeTorInstance = ZrCommon.TalmeTorHelper.GetInstance(ApplicationData.FC1);
-            var data = talmeTorInstance.detectionTest;
+            var data = talmeTorInstance.get_detectionTest();
 
             if (data.data.HasItem() && classs != null)
             {

@@ -1,0 +1,243 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRARITOR;
+using FenmeFen;
+using FenmeFen.LockReport;
+using FenmeFen.PrintLog;
+using FenmeFen.Report;
+using FenmeFen.ReportModify;
+using FenmeFen.ReportReceive;
+using FenmeFen.Submandate;
+using FenmeFen.WebTrust;
+using Xunit;
+using ZrApplicationMap;
+using ZrRegistration;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 046_FenmeFen, the report half: printing and viewing refused by the licence check and the print
+    /// it would record, the print log, receiving, locked reports, modification requests, sub-mandates,
+    /// the web trusts, other sites' reports and the supervision upload, against the stand-in.
+    /// </summary>
+    public class FenmeFenReportTests : IClassFixture<StandInFixture>
+    {
+        private const string Code = SelviLiaTests.Code, Trust = "WT046", Report = "BG046", Sample = "YP046", Guid046 = "pg-046";
+        private readonly StandInFixture standIn;
+
+        public FenmeFenReportTests(StandInFixture standIn)
+        {
+            this.standIn = standIn;
+            SelviLiaTests.Setup(standIn);
+            ApplicationData.CurrentUserCode = "admin";
+            ApplicationData.CurrentUserName = "管理员";
+            ApplicationData.ReportTempFolder = System.IO.Path.Combine(standIn.Folder, "Temp");
+            ApplicationData.PathConfigUser = standIn.Folder;
+            var db = Runtime.SQLObbeVik;
+            if (db.GetSingle($"SELECT 1 FROM T_CK_CheckCommonInfo WHERE TrustID='{Trust}'") != null) return;
+            db.ExecuteSql($"INSERT INTO T_SYS_Project(IsDel,FC,ProjectGuid,ProjectName,EntrustOrg,IsReportIssuance) VALUES(0,'ZR001ZR','{Guid046}',N'一号楼',N'建设公司',1)");
+            db.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(IsDel,FC,ZRCode,TrustID,SampleID,SampleGuid,ReportID,ProjectName,ProjectGuid,ConstructDepartmentName,委托人,TrustDate) VALUES(0,'ZR001ZR','{Code}','{Trust}','{Sample}','sg-046','{Report}',N'一号楼','{Guid046}',N'建设公司',N'张三',getdate())");
+            db.ExecuteSql($"INSERT INTO T_CK_CheckFlowInfo(IsDel,FC,ZRCode,SampleID,SampleGuid,CurrentFlow,AllFlow,CurrentStep) VALUES(0,'ZR001ZR','{Code}','{Sample}','sg-046','28d','28d',N'批准')");
+            db.ExecuteSql($"INSERT INTO T_CK_TrustReportInfo(IsDel,FC,ZRCode,TrustID,AgeDay,ReportID) VALUES(0,'ZR001ZR','{Code}','{Trust}','28d','{Report}')");
+            db.ExecuteSql($"INSERT INTO T_RP_TrustReportData(IsDel,FC,ReportType,ReportID,ZrCode,Days,TrustId,SampleID) VALUES(0,'ZR001ZR',N'报告','{Report}','{Code}','28d','{Trust}','{Sample}')");
+        }
+
+        private static string Q(string sql) => SelviLiaTests.Q(sql);
+
+        private static void Click(Control form, string strip, string button) =>
+            ModalSteps.Get<ToolStrip>(form, strip).Items.Find(button, true).Single().PerformClick();
+
+        private static void Ok(Form f, string text) =>
+            f.Controls.OfType<Button>().Single(b => b.Text == text).PerformClick();
+
+        [Fact]
+        public void PrintingIsRefusedByTheLicenceAndThePrintBehindItIsLogged()
+        {
+            using (var form = new FormReportPrintList())
+            using (var closer = new DialogCloser(DialogResult.OK))
+            {
+                form.Show();
+                Assert.Contains(ModalSteps.Get<DataGridView>(form, "dgvData").Rows.Cast<DataGridViewRow>(), r => r.Cells["报告编号"].Value.ToString() == Report);
+                Click(form, "toolStrip2", "btnViewRepor");
+                Assert.Contains(CodeVerification.UnregisteredMessage, closer.Texts);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FormReportPrint);
+            }
+            // What the print dialog does after the check: the report's print is recorded.
+            Type bllType = typeof(FormReportPrintList).Assembly.GetType("FenmeFen.Report.BllQueryReport");
+            object bll = Activator.CreateInstance(bllType, true);
+            Assert.True((bool)bllType.GetMethod("UpdatePrintReportState").Invoke(bll, new object[] {
+                new List<string> { Report }, new List<string> { "28d" }, new List<string> { Code }, new List<string> { Trust },
+                "ZR001ZR", "admin", "管理员", BRARITOR.Base.SystemInfo.bratalinEnum.PrintTargetEnum.报告打印.ToString() }));
+            Assert.Equal("1|管理员|报告打印", Q($"SELECT ReportPrintCount,PrintPerson,PrintTarget FROM T_CK_ReportPrint WHERE ReportID='{Report}'"));
+
+            using (var log = new FormReportPrintLog(Code, Trust, Report))
+            using (var steps = new ModalSteps(f => { f.Controls.OfType<TextBox>().First().Text = "补打"; Ok(f, "确定"); }))
+            {
+                log.Show();
+                var grid = log.Controls.OfType<DataGridView>().Single();
+                Assert.Equal(1, grid.Rows.Count);
+                log.Controls.OfType<ToolStrip>().Single().Items[0].PerformClick();
+                Assert.Empty(steps.Messages);
+            }
+            Assert.Equal("补打", Q($"SELECT Remark FROM T_CK_ReportPrint WHERE ReportID='{Report}'"));
+        }
+
+        [Fact]
+        public void ViewingAReportInTheReceiveListIsRefusedByTheLicence()
+        {
+            using (var form = new FormReportReceive("0"))
+            using (var closer = new DialogCloser(DialogResult.OK))
+            {
+                form.Show();
+                Click(form, "toolStripOperate", "btnViewReport");
+                Assert.Contains(CodeVerification.UnregisteredMessage, closer.Texts);
+            }
+        }
+
+        [Fact]
+        public void AReceiverIsRequiredAndTheReceiptIsSaved()
+        {
+            var item = new ItemReportReceive { ZrCode = Code, TrustID = Trust, ReportID = Report, AgeDay = "28d", 委托单位 = "建设公司", ProjectGuid = Guid046 };
+            List<ItemReportReceive> saved = null;
+            using (var form = new FormReceive(false, new List<ItemReportReceive> { item }, false))
+            using (var steps = new ModalSteps((Action<Form>)null))
+            {
+                // As FormReportReceive's handler does: its BllReportReceive saves the list.
+                Type bll = typeof(FormReceive).Assembly.GetType("FenmeFen.ReportReceive.BllReportReceive");
+                form.SaveDataEvent += list => { saved = list; bll.GetMethod("SavaInfo").Invoke(Activator.CreateInstance(bll, true), new object[] { list, IntPtr.Zero, "ZR001ZR" }); };
+                form.Show();
+                Ok(form, "确定");
+                Assert.Equal(new[] { "请输入领取人。" }, steps.Messages);
+                ModalSteps.Set(form, "txb领取人", "李四");
+                Ok(form, "确定");
+            }
+            Assert.Single(saved);
+            Assert.Equal("李四|管理员|现场领取|True", Q($"SELECT 领取人,经办人,报告交接方式,IsReceived FROM T_CK_ReportReceived WHERE ReportID='{Report}'"));
+            using (var view = new FormReceive(new ItemReportReceive { ZrCode = Code, TrustID = Trust, AgeDay = "28d" }))
+            {
+                view.Show();
+                Assert.Equal("李四", ModalSteps.Get<TextBox>(view, "txb领取人").Text);
+            }
+        }
+
+        [Fact]
+        public void ALockedReportIsIgnored()
+        {
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CK_LockReport(IsDel,FC,TrustID,ZRCode,ModifyPerson,ModifyReason,RemindUserCode,Status) VALUES(0,'ZR001ZR','{Trust}','{Code}',N'王五',N'改错字','admin',0)");
+            var dt = new BllLockReport("admin", "ZR001ZR").GetDataTable();
+            using (var form = new FormLockReportList(dt, "admin", "ZR001ZR"))
+            using (var steps = new ModalSteps((Action<Form>)null))
+            {
+                form.Show();
+                var ignore = ModalSteps.Get<ToolStrip>(form, "toolStripOperate").Items["btnIgnore"];
+                ignore.Visible = true;
+                ignore.PerformClick();
+                Assert.Equal(new[] { $"确认忽略委托编号为：{Trust} 的报告么？" }, steps.Messages);
+                Assert.Equal(0, ModalSteps.Get<DataGridView>(form, "dgvData").Rows.Count);
+            }
+            Assert.Equal("2", Q($"SELECT Status FROM T_CK_LockReport WHERE TrustID='{Trust}'"));
+        }
+
+        [Fact]
+        public void AModificationRequestNeedsAReasonAndIsSaved()
+        {
+            using (var form = new FormApply(Code, "水泥", Trust, Report, "建设公司", "一号楼"))
+            using (var steps = new ModalSteps((Action<Form>)null))
+            {
+                form.Show();
+                Click(form, "toolStripOperate", "btnPost");
+                Assert.Equal(new[] { "请输入修改原因及内容。" }, steps.Messages);
+                ModalSteps.Set(form, "txbModifyReason", "强度值录错");
+                Click(form, "toolStripOperate", "btnPost");
+            }
+            Assert.Equal($"{Report}|强度值录错|0", Q($"SELECT ReportID,ReasonAndContent,Status FROM T_RP_ReportModify_Apply WHERE TrustID='{Trust}'"));
+        }
+
+        [Fact]
+        public void ASubMandateNeedsItsClientAndIsSaved()
+        {
+            using (var form = new FrmSubmandateEdit("1"))
+            using (var steps = new ModalSteps((Action<Form>)null))
+            {
+                form.Show();
+                Ok(form, "保存");
+                Assert.Equal(new[] { "委托单位不能为空。" }, steps.Messages);
+                ModalSteps.Set(form, "TrustDepartment", "监理公司");
+                ModalSteps.Set(form, "ProjectName", "二号楼");
+                ModalSteps.Set(form, "UnitPrice", "120");
+                Ok(form, "保存");
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.Equal("二号楼|120|ZR001ZR", Q("SELECT ProjectName,UnitPrice,FC FROM T_CK_Submandate WHERE TrustDepartment='监理公司'"));
+            using (var list = new FrmSubmandate())
+            {
+                list.Show();
+                Assert.Contains(ModalSteps.Get<DataGridView>(list, "dgvData").Rows.Cast<DataGridViewRow>(), r => r.Cells["工程名称"].Value.ToString() == "二号楼");
+            }
+        }
+
+        [Fact]
+        public void AWebTrustIsListedAndSentBack()
+        {
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CUS_CheckCommonInfo(FC,ProjectGuid,ProjectName,ReportIssue,SampleProcess,ZrCode,SampleName,DetectionParamItemName,DetectionParam,TrustNum,CreateUser,TrustDate) VALUES('ZR001ZR','{Guid046}',N'一号楼',N'自取',N'退回','{Code}',N'水泥',N'抗压强度',N'抗压强度','LS046','u046',getdate())");
+            using (var form = new FormWebTrust())
+            using (var steps = new ModalSteps(f => { f.Controls.OfType<TextBox>().First().Text = "资料不全"; Ok(f, "确定"); }))
+            {
+                form.Show();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["委托流水号"].Value.ToString() == "LS046");
+                Assert.Equal("建设公司", row.Cells["委托单位"].Value.ToString());
+                row.Selected = true;
+                Click(form, "toolStripOperate", "btnBack");
+                Assert.Empty(steps.Messages);
+            }
+            Assert.Equal("未通过|资料不全", Q("SELECT AcceptState,AcceptStateReason FROM T_CUS_CheckCommonInfo WHERE TrustNum='LS046'"));
+        }
+
+        [Fact]
+        public void AnotherSitesReportsAreListedThroughItsService()
+        {
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_RP_TrustReportData_OtherDB_Config(IsDel,FC,Name,WebApiURL,UserCode,UserPassword,UrlClassify,Status) VALUES(0,'ZR001ZR',N'分站','{standIn.BaseAddress}','admin','{BRARITOR.Base.CommonFunctions.DES.Encrypt("123456")}',0,1)");
+            // The client's request log looks for ZrLog4Net.dll beside the test runner and says so.
+            using (new DialogCloser(DialogResult.OK))
+            {
+            var bll = new FenmeFen.ReportTotalWithOtherDB.BllTeledata { ListSiteInfo = new FenmeFen.ReportTotalWithOtherDB.BllReportTotalWithOtherDB().GetAllSite("ZR001ZR") };
+            Assert.Equal("分站", bll.ListSiteInfo.Single().Name);
+            var r = bll.GetReportList("分站", $" AND a.ReportID LIKE '%{Report}%'");
+            Assert.Null(r.Item1);
+            Assert.Equal(Report, r.Item2.Rows[0]["报告编号"].ToString());
+            }
+        }
+
+        [Fact]
+        public void ASupervisionUploadGoesToThePlatform()
+        {
+            ZrWebApi.JalleLor.BaseUrl = standIn.BaseAddress;
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_IFC_FJReportData(IsDel,FC,DataId,reportId,reportDate,projectSeatCode,projectSeatName,compactType,delegateId,checkUnitName,delegateDate,nodeCode,nodeName,twoCode,resultCode,resultName,trialDays,trialDaysReport) VALUES(0,'ZR001ZR',4601,'{Report}',getdate(),'s1',N'站',N'1','{Trust}',N'建设公司',getdate(),'n1',N'水泥','t1','1',N'合格',28,28)");
+            var r = ZrCommon.FJJGOperate.FJJGHelper.GetInstance("admin", "管理员").FJJGReportUpload(new BRARITOR.Model.FJJG.FJJG_UploadInfo { ReportId = Report, AgeDay = 28, DataId = 4601 });
+            Assert.Null(r.Error);
+            Assert.Contains("dataid 4601 已上传", r.Result);
+            Assert.True(new FenmeFen.FJJG_Upload.BllFJJGUpload().UpDate_FJReportDataStatus(new List<BRARITOR.Model.FJJG.FJJG_UploadInfo> { new BRARITOR.Model.FJJG.FJJG_UploadInfo { RowID = int.Parse(Q("SELECT RowID FROM T_IFC_FJReportData WHERE DataId=4601")), ReportId = Report, AgeDay = 28 } }));
+            Assert.Equal("0", Q($"SELECT JalleLorStatus FROM T_CK_TrustReportInfo WHERE ReportID='{Report}'"));
+        }
+
+        [Fact]
+        public void AnIssuanceRequestIsAuthorised()
+        {
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_RP_ReportIssuance_Apply(IsDel,FC,TrustID,ZRCode,ReportID,AgeDay,ApplyUserCode,ApplyUserName,Status) VALUES(0,'ZR001ZR','{Trust}','{Code}','{Report}','28d','admin',N'管理员',1)");
+            using (var form = new FenmeFen.ReportReceive.FormApplyList())
+            using (var steps = new ModalSteps((Action<Form>)null))
+            {
+                form.Show();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["报告编号"].Value.ToString() == Report).Selected = true;
+                Click(form, "toolStripOperate", "btnAuth");
+                Assert.Equal(new[] { "确定同意授权所选的 1 条申请么？" }, steps.Messages);
+            }
+            Assert.Equal("2|管理员", Q($"SELECT Status,AuthUserName FROM T_RP_ReportIssuance_Apply WHERE ReportID='{Report}'"));
+        }
+    }
+}

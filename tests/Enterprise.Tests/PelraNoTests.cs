@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BRARITOR;
+using PelraNo;
+using TalriDex;
+using Xunit;
+using ZrApplicationMap;
+using ZrSystemManage;
+using ZrSystemManage.BLL;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 067_PelraNo (ObbeVik.exe): the sign-in screen, the password change through
+    /// FormLogin.ShowChange, and the main window's menus, toolbar and registration menu for the
+    /// administrator of Database/, against the stand-in.
+    /// </summary>
+    public class PelraNoTests : IClassFixture<StandInFixture>
+    {
+        public PelraNoTests(StandInFixture standIn)
+        {
+            ZrLog4Net.File.InitLog4Net(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
+            Runtime.StartUp = standIn.Folder;
+            // Neither ZrTask.dll nor ZrTipsCount.dll lies here: the main window starts no
+            // background task and counts nothing in these tests.
+            ApplicationData.StartupPath = standIn.Folder;
+            ApplicationData.ReportTempFolder = "Temp";
+            Runtime.Init();
+            ApplicationData.IsSuperAdmin = false;
+            ApplicationData.FC1 = "ZR001ZR";
+            typeof(BRARITOR.Base.CommonFunctions.ReflectZrLog4Net).GetField("funcWriteLine", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, typeof(ZrLog4Net.File).GetMethod("WriteLine", new[] { typeof(string) }));
+        }
+
+        private static void Set(Control form, string name, string text) => ModalSteps.Get<Control>(form, name).Text = text;
+
+        private static void Login(Control form) => ModalSteps.Get<Button>(form, "btnLogin").PerformClick();
+
+        [Fact]
+        public void SignInRefusesAnEmptyNameAndAWrongPasswordThenSignsIn()
+        {
+            ApplicationData.CurrentUserName = null;
+            using (var login = new FormLogin())
+            {
+                login.Show();
+                Application.DoEvents();
+                using (var steps = new ModalSteps(null, null))
+                {
+                    Set(login, "txtUserCode", "");
+                    Login(login);
+                    Set(login, "txtUserCode", "admin");
+                    Set(login, "txtPassWord", "wrong");
+                    Login(login);
+                    Assert.Equal(new[] { "请输入用户名。", "用户名或密码错误，或者用户已停用。" }, steps.Messages);
+                }
+                Assert.Null(ApplicationData.CurrentUserName);
+                Set(login, "txtPassWord", "123456");
+                Login(login);
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+            Assert.Equal(new object[] { "admin", "管理员", "ZR001ZR", true, true },
+                new object[] { ApplicationData.CurrentUserCode, ApplicationData.CurrentUserName, ApplicationData.FC1, ApplicationData.IsAdmin, ApplicationData.IsLogined });
+        }
+
+        [Fact]
+        public void ShowChangeChangesThePasswordAndTheNewOneSignsIn()
+        {
+            ApplicationData.CurrentUserCode = "admin";
+            try
+            {
+                using (var steps = new ModalSteps(f =>
+                {
+                    Set(f, "txtPassWord", "123456");
+                    ModalSteps.Get<CheckBox>(f, "chkChangePassword").Checked = true;
+                    Set(f, "txtNewPassWord", "654321");
+                    Set(f, "txtNewPassWord2", "65432");
+                    Login(f);
+                    Set(f, "txtNewPassWord2", "654321");
+                    Login(f);
+                }, null, null))
+                {
+                    Assert.True(FormLogin.ShowChange());
+                    Assert.Equal(new[] { "两次输入的新密码不一致。", "密码已修改。" }, steps.Messages);
+                }
+                IZrUserLogin login = ZrUserLoginFactory.CreateInstace();
+                Assert.False(login.LoginUser("admin", "123456").Item1);
+                Assert.True(login.LoginUser("admin", "654321").Item1);
+            }
+            finally
+            {
+                new BllUserInfo().UpdatePassword("admin", "123456", "ZR001ZR");
+            }
+        }
+
+        [Fact]
+        public void MainWindowBuildsTheAdministratorsMenusAndRefusesARegistrationCode()
+        {
+            // As the program's start: the upgrade steps before sign-in (TalriDex.dll beside the
+            // tests), then the sign-in.
+            string folder = ApplicationData.StartupPath;
+            ApplicationData.StartupPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            Assert.True(new Helper<IUp>().Up());
+            ApplicationData.StartupPath = folder;
+            var result = ZrUserLoginFactory.CreateInstace().LoginUser("admin", "123456");
+            ApplicationData.CurrentUserCode = "admin";
+            ApplicationData.CurrentUserName = result.Item2;
+            ApplicationData.FC1 = result.Item3;
+            ApplicationData.IsAdmin = result.Item4;
+
+            using (var main = new FormMain())
+            {
+                for (int i = 0; i < 600 && !PelraNo.Initialize.Runtime.IsAfterLogin; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                Assert.True(PelraNo.Initialize.Runtime.IsAfterLogin);
+                MenuStrip menu = ModalSteps.Get<MenuStrip>(main, "myMenu1");
+                Func<string, IEnumerable<string>> children = name => menu.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == name).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text);
+                // The role's rows of T_SYS_Menu, then the help menu the window adds.
+                Assert.Equal(new[] { "切换用户" }, children("系统"));
+                Assert.Contains("用户管理", children("系统管理"));
+                Assert.Contains("特殊符号设置", children("基础管理"));
+                Assert.Equal("帮助", menu.Items[menu.Items.Count - 1].Text);
+                Assert.Contains("注册软件", children("帮助"));
+                // The administrator's quick button, tagged with the count it shows.
+                ToolStripItem button = ModalSteps.Get<ToolStrip>(main, "toolStrip1").Items.Cast<ToolStripItem>().Single();
+                Assert.Equal(new object[] { "切换用户", "试验" }, new[] { button.Text, button.Tag });
+
+                // The registration dialog refuses the code with the program's message box.
+                var texts = new List<string>();
+                using (var steps = new ModalSteps(f =>
+                {
+                    Set(f, "txtCode", "ABCD-1234-EFGH-5678");
+                    ModalSteps.Get<Button>(f, "btnReg").PerformClick();
+                    f.DialogResult = DialogResult.Cancel;
+                }, f =>
+                {
+                    texts.AddRange(Labels(f));
+                    f.DialogResult = DialogResult.OK;
+                }))
+                {
+                    menu.Items.Cast<ToolStripMenuItem>().Last().DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "注册软件").PerformClick();
+                }
+                Assert.Contains(ZrRegistration.CodeVerification.UnregisteredMessage, string.Join("|", texts));
+                Assert.Equal("0", Convert.ToString(Runtime.SQLObbeVik.GetSingle("SELECT COUNT(1) FROM T_DC_Registration")));
+            }
+        }
+
+        private static IEnumerable<string> Labels(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child.Text;
+                foreach (string t in Labels(child)) yield return t;
+            }
+        }
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRARITOR;
+using LorvoVel;
+using TalriDex;
+using Xunit;
+using ZrApplicationMap;
+using ZrCheckClassAutoMachineSet;
+using Config = BRARITOR.Model.T_CM_AutoGatherConfig;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 043_ZrCheckClassAutoMachineSet: the automatic machine set-up of a check item (task number
+    /// format and the fields sent to the machine) and the gather configs, against the stand-in.
+    /// </summary>
+    public class ZrCheckClassAutoMachineSetTests : IClassFixture<StandInFixture>
+    {
+        private static void x(string sql) => Runtime.SQLObbeVik.ExecuteSql(sql);
+        private static string rows(string sql) => string.Join(";", Runtime.SQLObbeVik.QueryTable(sql).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+
+        public ZrCheckClassAutoMachineSetTests(StandInFixture standIn)
+        {
+            ZrLog4Net.File.InitLog4Net(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
+            Runtime.StartUp = standIn.Folder;
+            Runtime.Init();
+            // The steps are loaded from TalriDex.dll beside the program.
+            ApplicationData.StartupPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(ApplicationData.StartupPath, "Temp"));
+            ApplicationData.FC1 = "ZR001ZR";
+            ApplicationData.CurrentUserCode = "admin";
+            ApplicationData.CurrentUserName = "管理员";
+            if (Runtime.SQLObbeVik.QueryTable("SELECT 1 FROM T_CK_CheckClass WHERE ZRCode='AM01'").Rows.Count > 0) return;
+            // The IsDel columns and T_CM_AutoGatherConfig come from 060_TalriDex's steps (V20180412, V20200217).
+            Assert.True(new Helper<IUp>().Up());
+            x("INSERT INTO T_CK_CheckClass(IsDel,FC,ZRCode,IsGather) VALUES(0,'ZR001ZR','AM01',1)");
+        }
+
+        private static FormAutoMachineSet open()
+        {
+            var form = new FormAutoMachineSet();
+            form.Show();
+            typeof(FormAutoMachineSet).GetMethod("lorvoVel1_CKTreeClickEvent", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { new ClassTreeOut { IsCheckClass = true, ZrCode = "AM01", Name = "混凝土抗压" } });
+            return form;
+        }
+
+        private static void addField(DataGridView grid, string show, string from, string field)
+        {
+            DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+            row.Cells["ShowName"].Value = show;
+            row.Cells["ValueFrom"].Value = from;
+            row.Cells["ValueWhere"].Value = "";
+            row.Cells["IsSendToTask"].Value = true;
+            row.Cells["TaskFieldName"].Value = field;
+        }
+
+        [Fact]
+        public void TheMachineSetUpOfACheckItemIsSavedAndShownAgain()
+        {
+            using (var form = open())
+            {
+                ModalSteps.Set(form, "txbTaskCodeField", "SampleID");
+                ModalSteps.Set(form, "txbTaskCodeFormat", "样品编号 @Day");
+                ModalSteps.Set(form, "txbTaskCodeWhere", "t1.ZRCode='AM01'");
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                addField(grid, "机器号", "'1'", "MachineID");
+                addField(grid, "试验日期", "t2.CheckDate", "CheckDate");
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    ModalSteps.Click(form, "btnSave");
+                    Assert.Equal(new[] { "操作成功！" }, d.Messages);
+                }
+            }
+            Assert.Equal("SampleID,样品编号 @Day,t1.ZRCode='AM01',True", rows("SELECT TaskCodeField,TaskCodeFormat,TaskCodeWhere,IsAuto FROM T_CM_AutoCheckClassSet WHERE ZrCode='AM01' AND FC='ZR001ZR' AND IsDel=0"));
+            Assert.Equal("机器号,MachineID;试验日期,CheckDate", rows("SELECT ShowName,TaskFieldName FROM T_CM_AutoCheckClassTaskFieldSet WHERE ZrCode='AM01' AND FC='ZR001ZR' AND IsDel=0 ORDER BY RowID"));
+
+            // Opened again, the item shows what was saved; the check item now counts as automatic.
+            using (var form = open())
+            {
+                Assert.Equal("样品编号 @Day", ModalSteps.Get<Control>(form, "txbTaskCodeFormat").Text);
+                Assert.Equal(new[] { "机器号", "试验日期" }, ModalSteps.Get<DataGridView>(form, "dgvData").Rows.Cast<DataGridViewRow>()
+                    .Where(r => !r.IsNewRow).Select(r => r.Cells["ShowName"].Value.ToString()));
+            }
+            Assert.Equal(new[] { "AM01" }, new BllAutoCheckClassSet().GetIsAutoCheckClass("ZR001ZR"));
+        }
+
+        [Fact]
+        public void ASetUpMissingARequiredValueIsRefused()
+        {
+            using (var form = open())
+            {
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                using (var d = new ModalSteps(null, null, null, null))
+                {
+                    ModalSteps.Set(form, "txbTaskCodeField", "");
+                    ModalSteps.Click(form, "btnSave");
+                    ModalSteps.Set(form, "txbTaskCodeField", "SampleID");
+                    ModalSteps.Set(form, "txbTaskCodeFormat", "");
+                    ModalSteps.Click(form, "btnSave");
+                    ModalSteps.Set(form, "txbTaskCodeFormat", "样品编号");
+                    addField(grid, "", "'1'", "MachineID");
+                    ModalSteps.Click(form, "btnSave");
+                    grid.Rows[0].Cells["ShowName"].Value = "机器号";
+                    grid.Rows[0].Cells["ValueFrom"].Value = "";
+                    ModalSteps.Click(form, "btnSave");
+                    Assert.Equal(new[] { "编号下发表字段不能为空", "编号格式不能为空", "展示字段不能为空", "取值来源不能为空" }, d.Messages);
+                }
+            }
+            Assert.Equal("", rows("SELECT TaskCodeFormat FROM T_CM_AutoCheckClassSet WHERE TaskCodeFormat='样品编号'"));
+        }
+
+        [Fact]
+        public void AGatherConfigIsSavedChangedWithALogAndDeleted()
+        {
+            // The gather configs' business class is internal to the part.
+            Type bllType = typeof(FormAutoMachineSet).Assembly.GetType("ZrCheckClassAutoMachineSet.NewGatherConfig.BllNewGatherConfig");
+            object bll = Activator.CreateInstance(bllType, true);
+            Func<string, object[], object> call = (m, a) => bllType.GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bll, a);
+            const string guid = "0b6f3a52-7d4e-4c1a-9e2f-5a8d3c7b1e90";
+
+            var config = new Config { FC = "ZR001ZR", ModelGuid = guid, SheetName = "原始记录", Cell = "B7", AgeDay = "28d", GatherWhere = "SELECT DestoryValue FROM T_TempData WHERE SampleID='[SampleID]'", Round1 = "1", Status = true };
+            Assert.Null(((BRARITOR.Model.BaseResult)call("SaveConfig", new object[] { config })).Error);
+            DataTable list = (DataTable)call("GetConfigsByModelGuid", new object[] { guid, "ZR001ZR" });
+            Assert.Equal("原始记录,B7,28d,SELECT DestoryValue FROM T_TempData WHERE SampleID='[SampleID]'",
+                string.Join(",", list.Rows[0]["SheetName"], list.Rows[0]["Cell"], list.Rows[0]["AgeDay"], list.Rows[0]["GatherWhere"]));
+
+            // A change is written with who made it and an operation log entry.
+            var saved = (Config)call("GetConfig", new object[] { Convert.ToInt32(list.Rows[0]["RowID"]) });
+            saved.Cell = "C7";
+            Assert.Null(((BRARITOR.Model.BaseResult)call("SaveConfig", new object[] { saved })).Error);
+            Assert.Equal("C7,管理员", rows($"SELECT Cell,LastModifyUser FROM T_CM_AutoGatherConfig WHERE RowID={saved.RowID}"));
+            Assert.Equal("Safe", rows("SELECT OperationType FROM T_Log_Operate WHERE OperationContent LIKE '修改采集配置：%C7%'"));
+
+            // Deleting keeps the row but drops it from the list.
+            Assert.Null(((BRARITOR.Model.BaseResult)call("DeleteConfig", new object[] { saved.RowID, "ZR001ZR" })).Error);
+            Assert.Equal(0, ((DataTable)call("GetConfigsByModelGuid", new object[] { guid, "ZR001ZR" })).Rows.Count);
+        }
+    }
+}

@@ -1,0 +1,154 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRARITOR;
+using Xunit;
+using ZrApplicationMap;
+using ZrSuperAdminTool.AdminTool;
+using ZrSuperAdminTool.ModifyIDs;
+using ZrSuperAdminTool.Uc;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// 053_ZrSuperAdminTool: the administrator's tools as the main program opens them (the tool
+    /// window with its tabs, the database test through the web service), the company code change and
+    /// the sample number change, against the stand-in.
+    /// </summary>
+    public class ZrSuperAdminToolTests : IClassFixture<StandInFixture>
+    {
+        private readonly StandInFixture standIn;
+
+        public ZrSuperAdminToolTests(StandInFixture standIn)
+        {
+            this.standIn = standIn;
+            ZrLog4Net.File.InitLog4Net(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
+            Runtime.StartUp = standIn.Folder;
+            ApplicationData.StartupPath = standIn.Folder;
+            Runtime.Init();
+            ApplicationData.FC1 = "ZR001ZR";
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> all(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
+
+        private static string single(string sql) => Convert.ToString(Runtime.SQLObbeVik.GetSingle(sql));
+
+        [Fact]
+        public void ToolWindowShowsTheListedToolsInOrder()
+        {
+            // The window loads its tools from ZrSuperAdminTool.dll beside the program.
+            ApplicationData.StartupPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            using (var main = new Form { IsMdiContainer = true })
+            {
+                main.Show();
+                new ZrSuperAdminTool.Helper().Show(main);
+                Form tools = main.MdiChildren.Single();
+                var tabs = ModalSteps.Get<TabControl>(tools, "tcMain").TabPages.Cast<TabPage>().Select(t => t.Text);
+                Assert.Equal(new[] { "项目推送", "系统初始化", "其他", "集团子分公司数据初始化", "WebUIInit", "TrustCommonInfo" }, tabs);
+                tools.Close();
+            }
+        }
+
+        [Fact]
+        public void DatabaseIsTestedThroughTheWebService()
+        {
+            using (var form = new FormApiDatabaseTest())
+            {
+                form.Show();
+                Assert.Equal(standIn.BaseAddress, ModalSteps.Get<TextBox>(form, "txbAddress").Text);
+                Assert.StartsWith("连接成功", form.TestConnect());
+                ModalSteps.Set(form, "txbSql", "SELECT FC FROM T_SYS_Filiale WHERE IsDel=0");
+                Assert.Contains("ZR001ZR", form.Query().Rows.Cast<System.Data.DataRow>().Select(r => r["FC"].ToString()));
+
+                // An address where nothing answers is reported, not thrown.
+                ModalSteps.Set(form, "txbAddress", "http://127.0.0.1:1");
+                Assert.StartsWith("连接失败", form.TestConnect());
+            }
+        }
+
+        [Fact]
+        public void CompanyCodeIsChangedInEveryTable()
+        {
+            using (var host = new Form())
+            using (var other = new UcOther())
+            {
+                host.Controls.Add(other);
+                host.Show();
+                var click = typeof(UcOther).GetMethod("btnUpdateFC_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                // Without a new code nothing is asked or changed.
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    click.Invoke(other, new object[] { null, EventArgs.Empty });
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "请输入 FC 的修改值。" }, d.Messages);
+                }
+                ModalSteps.Set(other, "txbNewFC", "ZR009ZR");
+                using (var d = new ModalSteps(null, null))
+                {
+                    click.Invoke(other, new object[] { null, EventArgs.Empty });
+                    Assert.StartsWith("影响数量：", d.Messages.Last());
+                }
+                Assert.Equal("ZR009ZR", single("SELECT FC FROM T_SYS_Filiale WHERE IsDel=0"));
+                Assert.Equal("0", single("SELECT COUNT(*) FROM T_SYS_UserInfo WHERE FC='ZR001ZR'"));
+
+                // Back again, for the other tests.
+                ModalSteps.Set(other, "txbNowFC", "ZR009ZR");
+                ModalSteps.Set(other, "txbNewFC", "ZR001ZR");
+                using (new ModalSteps(null, null))
+                    click.Invoke(other, new object[] { null, EventArgs.Empty });
+                Assert.Equal("ZR001ZR", single("SELECT FC FROM T_SYS_Filiale WHERE IsDel=0"));
+            }
+        }
+
+        [Fact]
+        public void SampleNumberInUseIsRefused()
+        {
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_CheckCommonInfo(ZRCode,SampleID,TrustID,FC,IsDel) VALUES('ZR053','YP-053-2','WT-053-2','ZR001ZR',0)");
+            using (var form = new FormModifySampleIDs("ZR053", "WT-053-1", "YP-053-1", "", "", "", "", ""))
+            {
+                form.Show();
+                ModalSteps.Set(form, "txbSampleIDNew", "YP-053-2");
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    ModalSteps.Get<Button>(form, "btnSampleID").PerformClick();
+                    Assert.Equal(new[] { "新样品编号：YP-053-2 已存在，请重新输入." }, d.Messages);
+                }
+            }
+        }
+
+        [Fact]
+        public void SystemIsInitialisedOnlyWhenTheSettingAllowsIt()
+        {
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_SYS_Witness(IsDel,WitnessNO,WitnessName,FC) VALUES(0,'J-053',N'见证人','ZR001ZR')");
+            using (var host = new Form())
+            using (var init = new UcSystemInit())
+            {
+                host.Controls.Add(init);
+                host.Show();
+                // Only the witnesses are cleared here (every option starts ticked).
+                foreach (var box in all(init).OfType<CheckBox>())
+                    box.Checked = box.Name == "ckbWintess";
+                var click = typeof(UcSystemInit).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    click.Invoke(init, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(new[] { "当前系统参数不允许系统初始化，如需操作请手动修改配置项：允许系统初始化。" }, d.Messages);
+                }
+                Assert.Equal("1", single("SELECT COUNT(*) FROM T_SYS_Witness"));
+
+                // The setting's row, as the settings screen (070) keeps it for the company.
+                Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_SYS_SystemConfig(IsDel,ConfigKey,ConfigValue,FC) VALUES(0,N'允许系统初始化',N'是','ZR001ZR')");
+                // Asked to confirm, then whether to go on without check items, then told the count.
+                using (var d = new ModalSteps(null, null, null))
+                {
+                    click.Invoke(init, new object[] { null, EventArgs.Empty });
+                    Assert.StartsWith("执行系统初始化，操作影响数据：", d.Messages.Last());
+                }
+                Assert.Equal("0", single("SELECT COUNT(*) FROM T_SYS_Witness"));
+                // The permission is switched off again after a run.
+                Assert.Equal("否", ZrSystemSet.GetValue.Get("允许系统初始化"));
+            }
+        }
+    }
+}
