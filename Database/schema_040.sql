@@ -14,3 +14,36 @@ INSERT INTO [dbo].[T_SYS_Role_Menu] ([RoleGuid], [MenuID], [MenuButton], [FC])
 SELECT '0f5d3c8a-91b2-4e7f-a6c4-3d2b1e0f9a87', [MenuID], [MenuButton], [FC] FROM [dbo].[T_SYS_Menu]
 WHERE [MenuCode] IN ('040001', '040002', '040003') AND [FC] = 'ZR001ZR'
 GO
+
+-- T_IFC_SamplePropertyConfig (FormSamplePropertyConfig's 福建 platform configuration): 060_TalriDex
+-- V2022051102 creates it when it is missing, without SelectCode (the chosen platform items, which
+-- the screen saves and reads back and no step adds), so it is created here with the step's columns
+-- and SelectCode; the step then finds it, and later steps add their columns.
+CREATE TABLE [dbo].[T_IFC_SamplePropertyConfig](
+	[RowID] [int] IDENTITY(1,1) NOT NULL PRIMARY KEY,
+	[ZrCode] [varchar](50) NULL,
+	[CheckClassName] [varchar](100) NULL,
+	[UseFieldName] [varchar](50) NULL,
+	[UseFieldText] [varchar](50) NULL,
+	[UseDefalutValue] [nvarchar](200) NULL,
+	[UseFieldUnit] [varchar](50) NULL,
+	[UseFieldType] [varchar](50) NULL,
+	[UseTableName] [varchar](30) NULL,
+	[UseWhere] [varchar](50) NULL,
+	[UseDays] [varchar](30) NULL,
+	[UseFieldResultName] [varchar](50) NULL,
+	[FirstCode] [varchar](30) NULL,
+	[SecondCode] [varchar](30) NULL,
+	[ThirdCode] [varchar](30) NULL,
+	[FourthCode] [varchar](30) NULL,
+	[ShowOrder] [int] NULL,
+	[CurveOrder] [int] NULL,
+	[CurveMaxValue] [varchar](100) NULL,
+	[ControlType] [int] NULL,
+	[EnumValue] [varchar](200) NULL,
+	[FC] [varchar](100) NULL,
+	[IsDel] [bit] NOT NULL DEFAULT ((0)),
+	[ConfigId] [bigint] NOT NULL,
+	[SelectCode] [varchar](200) NULL
+)
+GO

@@ -710,3 +710,8 @@ GO
 INSERT INTO [dbo].[T_SYS_CustomQueryWhere] ([IsDel], [FC], [ZrCode], [Classify], [ColumnsArray])
 VALUES (0, 'ZR001ZR', 'ALL', N'报告台账排序', N'ORDER BY CreateDateTime DESC、ORDER BY MAX(T_CK_TrustReportInfo.CreateDateTime) DESC')
 GO
+
+-- The brick check table holds its samples: the after-sign-in step V20200716 copies them
+-- (sampleid, fc) into T_CHK_Brick2.
+ALTER TABLE [dbo].[T_CHK_Brick] ADD [SampleID] [varchar](100) NULL
+GO

@@ -82,3 +82,8 @@ INSERT INTO [dbo].[T_SYS_Role_Menu] ([RoleGuid], [MenuID], [MenuButton], [FC])
 SELECT '0f5d3c8a-91b2-4e7f-a6c4-3d2b1e0f9a87', [MenuID], [MenuButton], [FC] FROM [dbo].[T_SYS_Menu]
 WHERE [MenuCode] IN ('075000', '075001') AND [FC] = 'ZR001ZR'
 GO
+
+-- The ledgers of 046_FenmeFen (委托台帐, 收费台帐, 报告台帐: the 检测部门 list) and 052_NorleVia read
+-- T_DC_DefaultValue with IsDel=0.
+IF NOT EXISTS (SELECT * FROM syscolumns WHERE id=object_id('T_DC_DefaultValue') AND name='IsDel') ALTER TABLE [dbo].[T_DC_DefaultValue] ADD [IsDel] [bit] NOT NULL DEFAULT ((0))
+GO

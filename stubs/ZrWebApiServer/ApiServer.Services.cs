@@ -144,7 +144,8 @@ namespace ZrWebApiServer
         }
 
         /// <summary>
-        /// The operations platform takes a trust (its ZRCode and sample) or a program's exception.
+        /// The operations platform takes a trust (its ZRCode and sample), a program's exception, a
+        /// client's registration code or its program version.
         /// </summary>
         private static ZrResponseInfo addData(string action, JObject body)
         {
@@ -159,6 +160,12 @@ namespace ZrWebApiServer
                 case "postexception":
                     if (string.IsNullOrEmpty(text(body, "MessageMD5"))) return missing("MessageMD5");
                     return new ZrResponseInfo { Code = 200, Message = "ok", Data = text(body, "MessageMD5") };
+                case "postregistrationcodeinfo":
+                case "postclientsoftversioninfo":
+                    // a client's registration code (empty while unregistered) or its program version
+                    if (string.IsNullOrEmpty(text(body, "OrgCode"))) return missing("OrgCode");
+                    Console.WriteLine("ApiAddData/" + action + " " + text(body, "OrgCode") + "|" + text(body, "SoftType") + "|" + text(body, "Version") + text(body, "DueDate"));
+                    return new ZrResponseInfo { Code = 200, Message = "ok", Data = text(body, "OrgCode") };
             }
             return null;
         }

@@ -110,14 +110,33 @@ namespace Enterprise.Tests
             Tuple<TrustChargeDTO, List<SelviLia.Model.T_CHR_CheckItemDetail>, List<SelviLia.Model.T_CHR_AdditionDetail>> result;
             var ctrls = new Dictionary<string, ZrCHKFormBase.CtrlItem>();
             using (var form = new FormChargeDetail(Code, "全部", "抗压强度、抗折强度", ctrls, "优惠"))
-            // No additional charge is set: under Mono a bound additional row with auto calculation
-            // recurses (CellValueChanged is raised again for an equal value).
-            using (var d = new ModalSteps(f => ModalSteps.Click(f, "btnConfirm")))
-                result = form.MyShowDialog(null, null, AmountCalcClassifyEnum.自动计算);
+            {
+                // The 加急费 line is computed by the charge rules and handed in as the caller hands back
+                // the lines it holds. Bound in the constructor, Mono loops: its cell raises
+                // CellValueChanged again when 0 is written over 0 in Ad_Quantity (.NET does not).
+                db.ExecuteSql("INSERT INTO T_CHR_AdditonSet(TypeName,OrderNumber,ProjectType,UnitPrice,QuantityFormula,UseWhere,Status,ZrCode,IsDel,FC) VALUES(N'加急费',1,N'全部','50','','',1,'T005',0,'ZR001ZR')");
+                var ad = new SelviLia.Bll.BllChargeDetail().GetAdditionalChargeByZrCode(Code, "全部", ctrls, "ZR001ZR").Rows[0];
+                var extra = new List<SelviLia.Model.T_CHR_AdditionDetail> { new SelviLia.Model.T_CHR_AdditionDetail { TypeName = ad["Ad_TypeName"].ToString(),
+                    UnitPrice = ad["Ad_UnitPrice"].ToString(), Quantity = Convert.ToInt32(ad["Ad_Quantity"]), ChargeAmount = ad["Ad_ChargeAmount"].ToString(), ActualAmount = ad["Ad_ChargeAmount"].ToString() } };
+                using (var d = new ModalSteps(f =>
+                {
+                    ModalSteps.Get<DataGridView>(f, "dgvAddition").Rows[0].Cells["Ad_Quantity"].Value = "2";
+                    ZrCheckFlowTests.Shot(f, "005_FormChargeDetail");
+                    ModalSteps.Click(f, "btnConfirm");
+                }))
+                    result = form.MyShowDialog(null, extra, AmountCalcClassifyEnum.自动计算);
+            }
             Assert.Equal("42.5", result.Item1.CheckItemCharge);
-            Assert.Equal("0", result.Item1.AddtionCharge);
+            Assert.Equal("100", result.Item1.AddtionCharge);
             Assert.Equal("抗压强度|30,抗折强度|12.5", string.Join(",", result.Item2.Select(i => i.CheckItemName + "|" + Convert.ToDecimal(i.ActualAmount).ToString("0.##"))));
-            Assert.Empty(result.Item3);
+            // Saved as the commission's save does it, then read back for the sample.
+            var save = new ZrTrust.BLL.TrustSaveParams { SaveType = ZrCHKFormBase.SaveTypeEnum.Update, SampleIDs = new[] { "S005" }, TrustID = "W005", FC = "ZR001ZR", ZRCode = Code,
+                ListSql = new List<string>(), ListSqlParams = new List<List<System.Data.SqlClient.SqlParameter>>() };
+            bool nullAlert = false, zeroAlert = false;
+            Assert.False(new ZrTrust.BLL.BllTrustSave().SaveChargeDetail(save, result, 1, 1, 0, AmountCalcClassifyEnum.自动计算, ref nullAlert, ref zeroAlert).IsCancle);
+            Assert.True(db.ExecuteSqlTran(save.ListSql, save.ListSqlParams) > 0);
+            var back = new SelviLia.Bll.BllChargeDetail().GetAdditionalCharge("S005", "ZR001ZR").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray.Skip(1).Select(v => Convert.ToDecimal(v).ToString("0.##"))));
+            Assert.Equal("加急费:50|2|100|100", Q("SELECT TypeName FROM T_CHR_AdditionDetail WHERE IsDel=0 AND SampleID='S005'") + ":" + string.Join(",", back));
         }
 
         [Fact]

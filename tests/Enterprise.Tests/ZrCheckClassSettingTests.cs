@@ -7,6 +7,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BRARITOR;
 using LorvoVel;
+using SamplePropertyConfig;
 using Xunit;
 using ZrApplicationMap;
 using ZrCheckClassSetting;
@@ -209,6 +210,52 @@ namespace Enterprise.Tests
                 Assert.Equal(chosen.id + "|" + chosen.parentId, rows("SELECT HaiMaidetectionTestId,HaiMaidetectionTestParentId FROM T_CK_CheckClass WHERE ZRCode='040001'"));
             }
             Assert.Equal("水泥(抗压强度,细度);砂()", tree);
+        }
+
+        [Fact]
+        public void SamplePropertyConfigIsSavedForTwoPlatformParameters()
+        {
+            // The 福建 platform's upload tree (a class, an item, its two parameters) that its download fills in,
+            // and the query hook the platform's tree dialog reads it through, as the host sets it.
+            var db = Runtime.SQLObbeVik;
+            db.ExecuteSql("CREATE TABLE T_IFC_UploadTree(RowId int IDENTITY(1,1) NOT NULL PRIMARY KEY, CreateDateTime datetime NOT NULL, Id bigint NOT NULL, PId bigint NOT NULL, Code varchar(10) NOT NULL, Name nvarchar(100) NOT NULL, SortIndex int NOT NULL DEFAULT ((1)), Status bit NOT NULL DEFAULT ((1)), IsCheckItem bit NOT NULL DEFAULT ((0)))");
+            db.ExecuteSql("INSERT INTO T_IFC_UploadTree(CreateDateTime,Id,PId,Code,Name,IsCheckItem) VALUES(getdate(),1,0,'01','建筑材料',0),(getdate(),2,1,'0101','水泥',0),(getdate(),3,2,'010101','抗压强度',1),(getdate(),4,2,'010102','细度',1)");
+            db.ExecuteSql("UPDATE T_CK_CheckItem SET CheckItemAlias=CheckItem,Status=1 WHERE ZRCode='040001'");
+            db.ExecuteSql("UPDATE T_CK_CheckClass SET CheckClassify=1 WHERE ZRCode='040001'");
+            // A sample field configured earlier (over the web service an empty result comes back without its columns).
+            db.ExecuteSql("INSERT INTO T_IFC_SamplePropertyConfig(ZrCode,UseFieldName,UseFieldText,UseFieldType,SecondCode,FC,IsDel,ConfigId) VALUES('040001','SampleSpec','规格','样品信息','0101','ZR001ZR',0,0)");
+            ObbeVik.Infrastructure.Runtime.InitParam = new ObbeVik.Infrastructure.Models.InitParamModel { QueryTable = sql => Runtime.SQLObbeVik.QueryTable(sql) };
+            Func<int, Action<Form>> pickParameter = i => u => { var t = ModalSteps.Get<DataGridView>(u, "dgvTree"); t.CurrentCell = t.Rows[i].Cells[0]; ModalSteps.Get<Button>(u, "btnOK").PerformClick(); };
+            using (var f = new FormSamplePropertyConfig())
+            using (var d = new ModalSteps(t => treeClick(ModalSteps.Get<Control>(t, "checkClassTreeForUser1"), "CKTreeDoubleClickEvent", cement),
+                t => { t.Controls.OfType<TreeView>().Single().Nodes.Find("0101", true)[0].Checked = true; t.Controls.OfType<Button>().First(b => b.Text == "确定").PerformClick(); },
+                pickParameter(1), pickParameter(0), null, null))
+            {
+                f.Show();
+                click(f, "btnShowTree");
+                click(f, "btnShowTreeUser");
+                var items = ModalSteps.Get<DataGridView>(f, "dgvCheckItem");
+                var samples = ModalSteps.Get<DataGridView>(f, "dgvSampleInfo");
+                var cellClick = typeof(FormSamplePropertyConfig).GetMethod("dgvCheckItem_CellClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                for (int i = 0; i < 2; i++)
+                {
+                    cellClick.Invoke(f, new object[] { items, new DataGridViewCellEventArgs(3, i) });
+                    items.Rows[i].Cells["chkCheckItem"].Value = true;
+                    items.Rows[i].Cells["UseFieldName"].Value = "R" + i;
+                }
+                // A ticked sample field without its platform name is refused, nothing is written.
+                samples.Rows[1].Cells["chkSample"].Value = true;
+                click(f, "btnSave");
+                var refused = rows("SELECT COUNT(*) FROM T_IFC_SamplePropertyConfig WHERE UseFieldName='ComponentPosition'");
+                samples.Rows[1].Cells["SampleName"].Value = "部位";
+                click(f, "btnSave");
+                Assert.Equal(new[] { "平台样品名称不能为空！", "保存成功！" }, d.Messages);
+                Assert.Equal("0", refused);
+                Assert.Equal("样品信息|SampleSpec|规格||0101||;样品信息|ComponentPosition|部位||0101|01|0101;试验信息|R0|R0|010102|0101|01|0101;试验信息|R1|R1|010101|0101|01|0101",
+                    rows("SELECT UseFieldType,UseFieldName,UseFieldText,ThirdCode,SecondCode,FirstCode,SelectCode FROM T_IFC_SamplePropertyConfig WHERE IsDel=0 AND ZrCode='040001' ORDER BY RowID"));
+                Assert.Equal("水泥", ModalSteps.Get<TextBox>(f, "txbCheckClass2").Text);
+                Assert.Equal(new[] { "细度=细度|R0", "抗压强度=抗压强度|R1" }, items.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CheckItemAlias"].Value + "=" + r.Cells["CheckName"].Value + "|" + r.Cells["UseFieldName"].Value));
+            }
         }
     }
 }

@@ -37,6 +37,8 @@ namespace ZrCommon.FJJGOperate
         FJJGHelper(string userID, string userName)
         {
             userCode = userID;
+            // 034's upload services (the 福建 tree, its settings and logs) read through this.
+            ObbeVik.Infrastructure.Runtime.InitParam = new InitParamModel { QueryTable = SQLObbeVik.QueryTable, Logout = logOut, LogoutError = logOut };
         }
 
         public static DataTable GetTableTrustID(string sampleName, string trustID)
