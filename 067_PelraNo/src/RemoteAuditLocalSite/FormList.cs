@@ -108,7 +108,7 @@ namespace PelraNo.RemoteAuditLocalSite
             UCSiteList uc = new UCSiteList(siteName, address);
             // Picking a site closes this dialog with OK.
             uc.SelectedOkEvent += () => { this.DialogResult = DialogResult.OK; };
-            uc.DeletekEvent += (c) => this.Controls.Remove(c);
+            uc.DeletekEvent += (c) => { this.Controls.Remove(c); dictSiteInfo.Remove(siteName); };
             uc.Width = this.Width;
             this.Controls.Add(uc);
             uc.Dock = DockStyle.Top;
