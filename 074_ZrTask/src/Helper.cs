@@ -21,6 +21,10 @@ namespace ZrTask
             // Fires once after the startup delay; for example sleep = 5 gives a 5000 ms first
             // tick. Disabling it on the first tick means task discovery runs only once.
             Timer t = new Timer(sleep * 1000);
+            // Kept with the repeating timers, so that a user switched before the delay ends does
+            // not get the tasks started after all.
+            if (listTimer == null) listTimer = new List<Timer>();
+            listTimer.Add(t);
             t.Enabled = true;
             t.Elapsed += (s, e) =>
             {

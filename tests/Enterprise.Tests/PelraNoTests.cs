@@ -119,6 +119,8 @@ namespace Enterprise.Tests
                     Thread.Sleep(100);
                 }
                 Assert.True(PelraNo.Initialize.Runtime.IsAfterLogin);
+                // The background tasks started after sign-in stop here, as a user switch stops them.
+                ((ZrTask.Helper)typeof(FormMain).Assembly.GetType("PelraNo.Initialize.AfterLogin").GetField("ZrTaskHelper").GetValue(null))?.Disposed();
                 MenuStrip menu = ModalSteps.Get<MenuStrip>(main, "myMenu1");
                 Func<string, IEnumerable<string>> children = name => menu.Items.Cast<ToolStripMenuItem>().Single(i => i.Text == name).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text);
                 // The role's rows of T_SYS_Menu, then the help menu the window adds.
