@@ -18,7 +18,7 @@ if [ -n "$address" ] && ! curl -s -m 2 "$address/Api/Test/Index" >/dev/null; the
     done
 fi
 
-# The file server's stand-in on the port that Database/schema_075.sql sets (TBMFileExplainFtpPort).
+# The file server's stand-in on the port that Database/schema_075.sql sets (文件FTP端口).
 if ! (exec 3<>/dev/tcp/127.0.0.1/2121) 2>/dev/null; then
     mkdir -p FtpRoot
     /usr/bin/python3 ftpd.py 2121 FtpRoot >ftpd.log 2>&1 &

@@ -34,3 +34,13 @@ INSERT INTO [dbo].[T_SYS_Role_Menu] ([RoleGuid], [MenuID], [MenuButton], [FC])
 SELECT '0f5d3c8a-91b2-4e7f-a6c4-3d2b1e0f9a87', [MenuID], [MenuButton], [FC] FROM [dbo].[T_SYS_Menu]
 WHERE [MenuCode] = '063001' AND [FC] = 'ZR001ZR'
 GO
+
+-- The company's check-class tree as 检测树管理 leaves it at its plainest: one folder at the root
+-- (ParentCode 0, no ZRCode, a Guid Code as the screen gives new folders) and one check class under
+-- it. A lab's database always holds its tree; the ledgers (委托台帐, 收费台帐) load their check
+-- classes from it when they open.
+INSERT INTO [dbo].[T_BASE_JCTreeForUser] ([Code], [ParentCode], [ZRCode], [Name], [CustomName], [PinYin], [PinYinFirst], [IsCheckClass], [IsCommon], [Status], [StandradCode], [SortIndex], [IsDel], [FC])
+VALUES ('e4f51e3d-6fb2-4f2e-b80e-93918df0dc68', '0', '', N'建筑材料', '', 'JIANZHUCAILIAO', 'JZCL', 0, 0, 1, '', 1, 0, 'ZR001ZR')
+INSERT INTO [dbo].[T_BASE_JCTreeForUser] ([Code], [ParentCode], [ZRCode], [Name], [CustomName], [PinYin], [PinYinFirst], [IsCheckClass], [IsCommon], [Status], [StandradCode], [SortIndex], [IsDel], [FC])
+VALUES ('7a612dcd-9f18-4b1c-9c6f-edc8f3640d38', 'e4f51e3d-6fb2-4f2e-b80e-93918df0dc68', 'JC0001', N'水泥胶砂强度', '', 'SHUINIJIAOSHAQIANGDU', 'SNJSQD', 1, 0, 1, '', 1, 0, 'ZR001ZR')
+GO

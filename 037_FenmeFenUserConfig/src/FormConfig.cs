@@ -13,5 +13,8 @@ namespace FenmeFenUserConfig
         {
             this.Text = classify + "查询列设置";
         }
+
+        /// <summary>主窗体菜单按逗号拆参数时去掉空项："1,委托台帐," 只传两项</summary>
+        public FormConfig(string model, string classify) : this(model, classify, null) { }
     }
 }

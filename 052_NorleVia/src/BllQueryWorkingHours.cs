@@ -31,7 +31,7 @@ namespace NorleVia
                                                 DateTime dtEnd, string fc)
         {
             fc = SqlLiteral(fc);
-            string strSql = string.Format("select T_CK_CheckCommonInfo.ZrCode,T_CK_CheckCommonInfo.SampleID,T_CK_CheckCommonInfo.TrustID,T_CK_CheckCommonInfo.ReportId,\r\n            CASE WHEN  T_BASE_JCTreeForUser.CustomName <>'' THEN  T_BASE_JCTreeForUser.CustomName ELSE T_BASE_JCTreeForUser.Name END CheckClassName,\r\n            T_CK_CheckCommonInfo.CheckItems,T_CK_CheckCommonInfo.CheckItemHours,T_CK_CheckCommonInfo.CheckItemHoursSub,T_CK_CheckCommonInfo.TrustDate,\r\n                T_CK_CheckFlowInfo.CurrentFlow,T_CK_CheckFlowInfo.CurrentStep,{0},{1},{2}\r\n            from T_CK_CheckCommonInfo,T_CK_CheckFlowInfo,T_BASE_JCTreeForUser \r\n            where T_CK_CheckCommonInfo.isdel=0 and T_CK_CheckFlowInfo.isdel=0 and T_BASE_JCTreeForUser.isdel=0 \r\n            and T_CK_CheckCommonInfo.fc='{3}' and T_CK_CheckFlowInfo.fc='{3}' and T_BASE_JCTreeForUser.fc='{3}'\r\n            and T_CK_CheckCommonInfo.sampleid=T_CK_CheckFlowInfo.sampleid\r\n            and T_CK_CheckCommonInfo.Zrcode=T_BASE_JCTreeForUser.Zrcode", getCheckFiled("CheckPersonName"), getCheckFiled("CheckOtherPerson"), getCheckFiled("ReportDate"), fc);
+            string strSql = string.Format("select T_CK_CheckCommonInfo.ZrCode,T_CK_CheckCommonInfo.SampleID,T_CK_CheckCommonInfo.TrustID,T_CK_CheckCommonInfo.ReportId,\r\n            CASE WHEN  T_BASE_JCTreeForUser.CustomName <>'' THEN  T_BASE_JCTreeForUser.CustomName ELSE T_BASE_JCTreeForUser.Name END CheckClassName,\r\n            T_CK_CheckCommonInfo.CheckItems,T_CK_CheckCommonInfo.CheckItemHours,T_CK_CheckCommonInfo.CheckItemHoursSub,T_CK_CheckCommonInfo.TrustDate,\r\n                t2.CurrentFlow,t2.CurrentStep,{0},{1},{2}\r\n            from T_CK_CheckCommonInfo,T_CK_CheckFlowInfo t2,T_BASE_JCTreeForUser \r\n            where T_CK_CheckCommonInfo.isdel=0 and t2.isdel=0 and T_BASE_JCTreeForUser.isdel=0 \r\n            and T_CK_CheckCommonInfo.fc='{3}' and t2.fc='{3}' and T_BASE_JCTreeForUser.fc='{3}'\r\n            and T_CK_CheckCommonInfo.sampleid=t2.sampleid\r\n            and T_CK_CheckCommonInfo.Zrcode=T_BASE_JCTreeForUser.Zrcode", getCheckFiled("CheckPersonName"), getCheckFiled("CheckOtherPerson"), getCheckFiled("ReportDate"), fc);
             if (QueryType == QueryType.按委托日期)//按委托日期进行查询
             {
 
@@ -40,7 +40,7 @@ namespace NorleVia
             }
             if (QueryType == QueryType.按报告日期)//按报告日期查询,用作导出明细报表
             {
-                strSql += string.Format(" and T_CK_CheckFlowInfo.CurrentStep ='报告'");
+                strSql += string.Format(" and t2.CurrentStep ='报告'");
 
             }
 
@@ -54,7 +54,7 @@ namespace NorleVia
             }
             if (!String.IsNullOrEmpty(UserName))//按用户查询
             {
-                strWhere += string.Format(" and (CheckPersonName ='{0}' or ('、'+CheckOtherPerson+'、') like '、{0}、')", UserName.Replace("'", "''"));
+                strWhere += string.Format(" and (CheckPersonName ='{0}' or ('、'+CheckOtherPerson+'、') like '%、{0}、%')", UserName.Replace("'", "''"));
             }
             strAllSql = strAllSql + strWhere + " order by TrustDate";
             return SQLObbeVik.QueryTable(strAllSql);

@@ -26,6 +26,9 @@ namespace ZrSystemManage
             SelectionMode = DataGridViewSelectionMode.FullRowSelect };
         ZrDbComponent.WinFormPager winFormPager1 = new ZrDbComponent.WinFormPager { Dock = DockStyle.Bottom };
 
+        /// <summary>菜单打开（不传参数）：浏览，不选择</summary>
+        public FormWT_UserInfoList() : this(false) { }
+
         public FormWT_UserInfoList(bool isSelect, string[] roleNames = null)
         {
             this.isSelect = isSelect;

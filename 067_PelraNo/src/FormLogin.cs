@@ -94,6 +94,7 @@ namespace PelraNo
             ApplicationData.CurrentUserName = result.Item2;
             ApplicationData.FC1 = result.Item3;
             ApplicationData.IsAdmin = result.Item4;
+            ApplicationData.IsSuperAdmin = userCode == "888";
             ApplicationData.IsLogined = true;
             ZrLog4Net.File.WriteLine($"登录成功：{userCode}，{result.Item2}，FC:{result.Item3}");
             ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.登录日志, isChange ? "切换用户" : "登录", ApplicationData.FC1);

@@ -643,7 +643,7 @@ namespace PelraNo
             drawNumberInToolButtonTimer = new System.Timers.Timer(2000);
             // Configured values of 60 or less become 120. A setting of 90 refreshes every 90 s; a
             // setting of 30 refreshes every 120 s.
-            int rate = Extend.ToInt(GetValue.Get(ConfigKey.DrawNumberRefreshInterval));
+            int rate = Extend.ToInt(GetValue.Get(ConfigKey.工具栏红标刷新频率));
             if (rate <= 60)
                 rate = 120;
             drawNumberInToolButtonTimer.Enabled = true;

@@ -13,11 +13,11 @@ namespace BRARITOR.Sample
             // One read of all live settings of this FC; a missing key reads as "" (or false).
             DataTable dt = Runtime.SQLObbeVik.QueryTable(string.Format("SELECT ConfigKey,ConfigValue FROM T_SYS_SystemConfig WHERE IsDel=0 AND FC='{0}'", toSqlValue(fc)));
             EnterpriseCode = get(dt, "TBMEnterpriseCode");
-            EnterpriseName = get(dt, "TBMEnterpriseName");
-            ReportDeclare = get(dt, "ObbeVikDeclare");
-            ReportAddress = get(dt, "ObbeVikAddress");
-            IsUsingCustomQRCode = get(dt, "ObbeVikIsUsingCustomQRCode").ToBool();
-            CustomQRCodeServerUrl = get(dt, "TBMCustomQRCodeServerUrl");
+            EnterpriseName = get(dt, "公司名称");
+            ReportDeclare = get(dt, "报告声明");
+            ReportAddress = get(dt, "报告地址");
+            IsUsingCustomQRCode = get(dt, "启用自定义二维码功能").ToBool();
+            CustomQRCodeServerUrl = get(dt, "自定义二维码服务地址");
         }
 
         /// <summary>

@@ -13,22 +13,22 @@ namespace ZrApplicationMap
         public static Dictionary<string, string> KVWebCommonInfoAndTBMCommonInfo = new Dictionary<string, string>();
 
         /// <summary>
-        /// 报告使用自定义二维码（系统设置 ObbeVikIsUsingCustomQRCode）
+        /// 报告使用自定义二维码（系统设置 启用自定义二维码功能）
         /// </summary>
         public static bool IsUsingCustomQRCode;
 
         /// <summary>
-        /// 自定义二维码服务地址（系统设置 TBMCustomQRCodeServerUrl）
+        /// 自定义二维码服务地址（系统设置 自定义二维码服务地址）
         /// </summary>
         public static string CustomQRCodeServerUrl;
 
         /// <summary>
-        /// 报告声明（系统设置 ObbeVikDeclare）
+        /// 报告声明（系统设置 报告声明）
         /// </summary>
         public static string Declare;
 
         /// <summary>
-        /// 报告上的地址（系统设置 ObbeVikAddress）
+        /// 报告上的地址（系统设置 报告地址）
         /// </summary>
         public static string Address;
     }

@@ -50,7 +50,8 @@ namespace ZrDbComponent
             string sql = GetPageSql(pageInfo);
             Runtime.PrintPageSql(sql);
             // 没有表头字段时外层取全部列，行号列 RowNumber 也在其中（调用方如 FormQuerySample 自己隐藏它）
-            return BRARITOR.Runtime.SQLObbeVik.QueryTable(sql);
+            // 以二进制取表：空页也带着列（JSON 的空表没有列，调用方按列名处理时会出错）
+            return BRARITOR.Runtime.SQLObbeVik.QueryTableWithArrayByte(sql);
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace ZrWebApiServer
         private const string userObjects =
             "SELECT rowid AS id, name COLLATE NOCASE AS name, type, sql FROM sqlite_master " +
             "WHERE type IN ('table','view') AND name NOT LIKE 'sqlite!_%' ESCAPE '!' AND substr(name, 1, 2) <> '__' " +
-            "AND name NOT IN ('sysobjects','syscolumns','syscomments','sysindexes') AND name NOT LIKE 'sys.%' AND name NOT LIKE 'INFORMATION!_SCHEMA.%' ESCAPE '!'";
+            "AND name NOT IN ('sysobjects','syscolumns','syscomments','sysindexes','systypes') AND name NOT LIKE 'sys.%' AND name NOT LIKE 'INFORMATION!_SCHEMA.%' ESCAPE '!'";
 
         private static readonly string[][] catalogViews =
         {
@@ -33,6 +33,9 @@ namespace ZrWebApiServer
                 "SELECT o.id AS id, p.name COLLATE NOCASE AS name, p.cid + 1 AS colid, p.cid + 1 AS colorder, __xtype(p.type) AS xtype, " +
                 "__xtype(p.type) AS xusertype, __collength(p.type) AS length, CASE WHEN p.\"notnull\" THEN 0 ELSE 1 END AS isnullable, " +
                 "__basetype(p.type) AS typename, p.dflt_value AS cdefault FROM \"__userobjects\" o JOIN pragma_table_info(o.name) p" },
+            // The type names of syscolumns.xtype/xusertype (the ids __xtype gives).
+            new[] { "systypes",
+                "SELECT column1 COLLATE NOCASE AS name, column2 AS xtype, column2 AS xusertype FROM (VALUES ('image', 34), ('text', 35), ('uniqueidentifier', 36), ('date', 40), ('time', 41), ('datetime2', 42), ('tinyint', 48), ('smallint', 52), ('int', 56), ('smalldatetime', 58), ('real', 59), ('money', 60), ('datetime', 61), ('float', 62), ('ntext', 99), ('bit', 104), ('decimal', 106), ('numeric', 108), ('smallmoney', 122), ('bigint', 127), ('varbinary', 165), ('varchar', 167), ('binary', 173), ('char', 175), ('timestamp', 189), ('nvarchar', 231), ('nchar', 239), ('xml', 241))" },
             new[] { "sysindexes",
                 "SELECT t.rowid AS id, substr(i.name, length(i.tbl_name) + 2) COLLATE NOCASE AS name, i.rowid AS indid, 0 AS status " +
                 "FROM sqlite_master i JOIN sqlite_master t ON t.type = 'table' AND t.name = i.tbl_name WHERE i.type = 'index' AND i.sql IS NOT NULL" },

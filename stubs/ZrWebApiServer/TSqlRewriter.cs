@@ -96,6 +96,17 @@ namespace ZrWebApiServer
                     i++;
                     continue;
                 }
+                // A date range bound written in the client's short date form ('12/14/2026',
+                // '2026/12/14'): SQL Server reads it as a date; the stand-in stores dates as
+                // 'yyyy-MM-dd HH:mm:ss.fff', so the bound is compared in that form.
+                DateTime shortDate;
+                if (t.Kind == TokKind.String && r.Count > 0 && (r[r.Count - 1].IsOp(">=") || r[r.Count - 1].IsOp("<=") || r[r.Count - 1].IsOp(">") || r[r.Count - 1].IsOp("<")) &&
+                    t.Text.Contains("/") && DateTime.TryParseExact(t.Text.Trim(), new[] { "M/d/yyyy", "yyyy/M/d", "M/d/yyyy H:mm:ss", "yyyy/M/d H:mm:ss" },
+                        System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out shortDate))
+                {
+                    r.Add(Node.S(shortDate.ToString(shortDate.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)));
+                    continue;
+                }
                 if (t.Kind == TokKind.Dot && next != null && next.IsKind(TokKind.Dot) && r.Count > 0)
                 {
                     // DB..X
@@ -232,6 +243,19 @@ namespace ZrWebApiServer
                                     i++;
                                     continue;
                                 }
+                            case "COLUMNPROPERTY":
+                                {
+                                    // COLUMNPROPERTY(id, column, 'PRECISION'): the column's length as syscolumns
+                                    // gives it; other properties give 0.
+                                    var parts = TSql.SplitCommas(args).Select(tokens).ToList();
+                                    string prop = parts.Count > 2 && parts[2].Count == 1 && parts[2][0].IsKind(TokKind.String) ? parts[2][0].Tok.Text : "";
+                                    if (parts.Count == 3 && prop.Equals("PRECISION", StringComparison.OrdinalIgnoreCase))
+                                        r.Add(Node.Group(Template("SELECT __clen FROM (SELECT c.length AS __clen, c.name AS __cname, c.id AS __cid FROM syscolumns c) WHERE __cid = (__ARG0) AND __cname = (__ARG1)", parts[0], parts[1])));
+                                    else
+                                        r.Add(new Node(new Tok(TokKind.Number, "0")));
+                                    i++;
+                                    continue;
+                                }
                             case "COL_LENGTH":
                                 {
                                     var parts = TSql.SplitCommas(args).Select(tokens).ToList();
@@ -292,6 +316,7 @@ namespace ZrWebApiServer
             }
 
             list = outerApply(list);
+            list = selectAliases(list);
             list = top(list);
             list = chains(list);
             list = forXmlPath(list);
@@ -358,6 +383,38 @@ namespace ZrWebApiServer
                 r.Add(n);
             }
             return r;
+        }
+
+        /// <summary>
+        /// A column written "name = expr" in a SELECT list (T-SQL's alias form) becomes
+        /// "expr AS name"; "@variable = expr" stays an assignment.
+        /// </summary>
+        private static List<Node> selectAliases(List<Node> list)
+        {
+            for (int i = 0; i < list.Count; i++)
+            {
+                if (!list[i].Is("SELECT")) continue;
+                int start = i + 1;
+                int end = start;
+                while (end < list.Count && !list[end].Is("FROM", "INTO", "WHERE", "UNION", "ORDER", "GROUP", "HAVING", "EXCEPT", "INTERSECT", "SELECT") &&
+                    !list[end].IsKind(TokKind.Semicolon))
+                    end++;
+                var items = TSql.SplitCommas(list.Skip(start).Take(end - start).ToList());
+                if (!items.Any(c => c.Count > 2 && c[0].Name != null && !c[0].Name.StartsWith("@", StringComparison.Ordinal) && c[1].IsOp("="))) continue;
+                var columns = items.Select(c =>
+                {
+                    if (c.Count <= 2 || c[0].Name == null || c[0].Name.StartsWith("@", StringComparison.Ordinal) || !c[1].IsOp("=")) return c;
+                    var moved = c.Skip(2).ToList();
+                    moved.Add(Node.W("AS"));
+                    moved.Add(Node.Q(c[0].Name));
+                    return moved;
+                }).ToList();
+                var joined = TSql.JoinCommas(columns);
+                list.RemoveRange(start, end - start);
+                list.InsertRange(start, joined);
+                i = start + joined.Count - 1;
+            }
+            return list;
         }
 
         /// <summary>

@@ -155,6 +155,66 @@ namespace Enterprise.Tests
             using (var f = new CHK_Currency.Form1()) { f.Show(); Assert.Single(All(f).OfType<AxDSOFramer.AxFramerControl>()); }
         }
 
+        [Fact]
+        public void OfficeScreenFillsTheNotedCellAndItsReportGoesToTheFtpServer()
+        {
+            var t = new XSSFWorkbook();
+            var cell = t.CreateSheet("报告").CreateRow(1).CreateCell(1);
+            var anchor = t.GetCreationHelper().CreateClientAnchor(); anchor.Col1 = 1; anchor.Row1 = 1; anchor.Col2 = 3; anchor.Row2 = 4;
+            cell.CellComment = t.GetSheetAt(0).CreateDrawingPatriarch().CreateCellComment(anchor);
+            cell.CellComment.String = new XSSFRichTextString("[结构部位]");
+            var ms = new MemoryStream(); t.Write(ms, true);
+            BRARITOR.Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_RP_ReportModelXls(ZrCode,FC,IsDel,Status,ModelType,ModelGuid,ModelFile,OrderNumber,SampleCount) VALUES(@Z,@F,0,1,N'报告','m-163',@M,1,1)",
+                new[] { new SqlParameter("@Z", Doc), new SqlParameter("@F", FC), new SqlParameter("@M", ms.ToArray()) });
+            BRARITOR.Runtime.SQLObbeVik.ExecuteSql($"UPDATE T_CK_CheckCurrencyCommonInfo SET 结构部位=N'二层柱' WHERE SampleID='YP-162'");
+            string root = Path.Combine(Path.GetTempPath(), "chk-ftp-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            ApplicationData.FileExplainFtpAddress = "127.0.0.1";
+            ApplicationData.FileExplainFtpPort = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var ftpd = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/usr/bin/python3", $"\"{Path.Combine(StandInFixture.Bin, "ftpd.py")}\" {ApplicationData.FileExplainFtpPort} \"{root}\"") { UseShellExecute = false, RedirectStandardError = true });
+            ftpd.ErrorDataReceived += (s, e) => { };
+            ftpd.BeginErrorReadLine();
+
+            var cc = CheckClassGetInstance.GetCheckClassUIInstance(Doc, FC, "YP-162");
+            cc.UserZrCode = Doc;
+            CHKProessFormBase pi;
+            using (new ModalSteps(null, null)) pi = cc.GetProcessInfoControl();
+            try
+            {
+                using (var steps = new ModalSteps())
+                using (Host(pi))
+                {
+                    pi.DataInitial(CHKFromTypeEnum.CheckResult, Doc, "", "YP-162", "28d", SaveTypeEnum.QuerySavedData, OperationTypeEnum.录入, Data2(Doc, "YP-162"));
+                    pi.AllDataInitialAddtionAfter();
+                    // The trust's samples, as the process screen (018 FormProcess) hands them to its panels.
+                    pi.CurrentTrustIDData = new BllCheckClassData().GetSampleData(Doc, "WT-YP-162", FC, true);
+                    pi.Shown();
+                    var office = All(pi).OfType<AxDSOFramer.AxFramerControl>().Single();
+                    var bar = (ToolStrip)C(pi, "toolStrip1");
+                    bar.Items["toolStripButton2"].PerformClick();
+                    // 报告操作 → 重新获取样品信息 writes the sample's values into the noted cells.
+                    ((ToolStripDropDownButton)bar.Items["toolStripDropDownButton1"]).DropDownItems["重新获取样品信息ToolStripMenuItem"].PerformClick();
+                    using (var f = File.OpenRead(office.DocumentFullName))
+                        Assert.Equal("二层柱", new XSSFWorkbook(f).GetSheetAt(0).GetRow(1).GetCell(1).StringCellValue);
+
+                    // Saving the trial uploads the report to the file server.
+                    Assert.Null(pi.SaveSqlAddition(out _, out _).Error);
+                    string sent = Directory.GetFiles(root, "*", SearchOption.AllDirectories).Single();
+                    Assert.Equal(File.ReadAllBytes(office.DocumentFullName), File.ReadAllBytes(sent));
+                    Assert.Equal(Path.GetFileName(office.DocumentFullName), Q("SELECT ReportAttachmentFileName28d FROM T_CK_CheckCurrencyCommonInfo WHERE SampleID='YP-162'"));
+                    Assert.Empty(steps.Messages);
+                }
+            }
+            finally
+            {
+                ftpd.Kill();
+                ftpd.WaitForExit(5000);
+            }
+        }
+
         static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         static System.Data.DataTable Data2(string zr, string sample) => new BllCheckClassData().GetSampleData(zr, sample, FC);

@@ -142,6 +142,36 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AModifiedTrustLocksItsReportUntilTheTrialIsSavedAgain()
+        {
+            // The concrete press sample YP-001 of trust WT-001, at its check on 28d.
+            ZrCHKCommonFromTests.Setup(standIn);
+            const string zr = ZrCHKCommonFromTests.Zr, fc = ZrCHKCommonFromTests.FC;
+            var db = Runtime.SQLObbeVik;
+            if (db.GetSingle($"SELECT 1 FROM T_BASE_JCTreeForUser WHERE ZRCode='{zr}'") == null)
+                db.ExecuteSql($"INSERT INTO T_BASE_JCTreeForUser(Code,ParentCode,ZRCode,Name,CustomName,IsCheckClass,IsCommon,Status,IsDel,FC) VALUES('01','0','{zr}',N'混凝土抗压','',1,0,1,0,'{fc}')");
+            db.ExecuteSql($"UPDATE T_CK_CheckFlowInfo SET CurrentStep=N'校核',CurrentFlow='28d',AllFlow='28d',CheckPersonID28d='admin' WHERE SampleID='YP-001' AND FC='{fc}'");
+            db.ExecuteSql($"UPDATE T_CK_CheckCommonInfo SET AllFlow='28d' WHERE SampleID='YP-001' AND FC='{fc}'");
+            // What 064's trust save adds when a trust past its check is modified.
+            db.ExecuteSql(BRARITOR.Sample.Extend.Extend.GetReportLockSql("WT-001", zr, "28d", fc, "改强度等级"));
+            Assert.True(BRARITOR.Sample.Extend.Extend.ReportIsLocking("WT-001", zr, fc));
+            using (var form = new FormLockReportList(new BllLockReport("admin", fc).GetDataTable(), "admin", fc))
+            using (var steps = new ModalSteps(f => { Click(f, "toolStripOperate", "btnTempSave"); if (f.Visible) f.DialogResult = DialogResult.Cancel; }))
+            {
+                form.Show();
+                Click(form, "toolStripOperate", "brnRefsh");
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["委托编号"].Value.ToString() == "WT-001");
+                Assert.Equal("混凝土抗压|管理员|改强度等级", string.Join("|", new[] { "检测项目", "修改人员", "修改原因" }.Select(c => row.Cells[c].Value)));
+                grid.ClearSelection();
+                row.Selected = true;
+                Click(form, "toolStripOperate", "btnOpenTrial");
+                Assert.Empty(steps.Messages);
+            }
+            Assert.Equal("1", Q("SELECT Status FROM T_CK_LockReport WHERE TrustID='WT-001'"));
+        }
+
+        [Fact]
         public void AModificationRequestNeedsAReasonAndIsSaved()
         {
             using (var form = new FormApply(Code, "水泥", Trust, Report, "建设公司", "一号楼"))

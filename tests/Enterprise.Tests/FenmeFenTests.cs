@@ -26,6 +26,8 @@ namespace Enterprise.Tests
             ApplicationData.CurrentUserName = ApplicationData.CurrentUserCode = "admin";
             ApplicationData.MachineInfo = "test";
             ApplicationData.PathConfigUser = standIn.Folder;
+            // The ledgers' column set-up is cached per process: another class's stand-in may have left its own.
+            ZrCache.Helper.RemoveAll();
             var db = Runtime.SQLObbeVik;
             if (db.GetSingle($"SELECT 1 FROM T_BASE_JCTreeForUser WHERE ZRCode='{Code}'") != null) return;
             db.ExecuteSql($"INSERT INTO T_BASE_JCTreeForUser(Code,ZRCode,Name,CustomName,IsDel,FC,IsCheckClass) VALUES('{Code}','{Code}',N'钢筋','',0,'ZR001ZR',1)");
@@ -82,6 +84,38 @@ namespace Enterprise.Tests
                 close(form);
             }
             Assert.Equal("0|admin|True", q($"SELECT ConfirmType,ConfirmPerson,isConfirm FROM T_CK_TrustConfirm WHERE SampleID='YP{id}'"));
+        }
+
+        [Fact]
+        public void TheClientSignsOnThePadAndTheSignatureIsSavedWithTheConfirmation()
+        {
+            string id = addSample();
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            Action<Form> sign = pad =>
+            {
+                // A stroke as the pad receives it: button down, two moves, button up (LParam = y << 16 | x).
+                foreach (var (msg, x, y) in new[] { (0x201, 100, 100), (0x200, 300, 200), (0x200, 500, 120), (0x202, 500, 120) })
+                    typeof(drawForm).GetMethod("WndProc", flags).Invoke(pad, new object[] { Message.Create(pad.Handle, msg, IntPtr.Zero, (IntPtr)((y << 16) | x)) });
+                typeof(Control).GetMethod("OnKeyDown", flags).Invoke(pad, new object[] { new KeyEventArgs(Keys.Return) });
+            };
+            using (var form = new FormTrust())
+            {
+                shown(form);
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["样品编号"].Value.ToString() == "YP" + id).Cells["选择"].Value = true;
+                using (var steps = new ModalSteps(f =>
+                {
+                    f.Controls.OfType<Button>().Single(b => b.Text == "签字").PerformClick();
+                    Assert.NotNull(f.Controls.OfType<PictureBox>().Single().Image);
+                    f.Controls.OfType<Button>().Single(b => b.Text == "确认").PerformClick();
+                }, sign))
+                {
+                    ModalSteps.Click(form, "btnConfirm");
+                    Assert.Empty(steps.Messages);
+                }
+                close(form);
+            }
+            Assert.Equal("1|1", q($"SELECT ConfirmType,CASE WHEN DATALENGTH(ConfirmImage)>0 THEN 1 ELSE 0 END FROM T_CK_TrustConfirm WHERE SampleID='YP{id}'"));
         }
 
         [Fact]

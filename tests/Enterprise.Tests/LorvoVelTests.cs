@@ -63,11 +63,13 @@ namespace Enterprise.Tests
             drop(company, master.Nodes[1], null);
             manage.toolsButton.btnSave.PerformClick();
             var saved = Runtime.SQLObbeVik.QueryTable("SELECT Code,ParentCode,ZRCode,LastModifyUser FROM T_BASE_JCTreeForUser WHERE IsDel=0 AND FC='ZR001ZR' ORDER BY Code");
-            Assert.Equal(new[] { "01,0,", "0101,01,HNT001", "0102,01,HNT002", "02,0,", "0201,02,GJ001" },
+            // After the rows the company tree is shipped with (Database/schema_063.sql).
+            Assert.Equal(new[] { "01,0,", "0101,01,HNT001", "0102,01,HNT002", "02,0,", "0201,02,GJ001",
+                "7a612dcd-9f18-4b1c-9c6f-edc8f3640d38,e4f51e3d-6fb2-4f2e-b80e-93918df0dc68,JC0001", "e4f51e3d-6fb2-4f2e-b80e-93918df0dc68,0," },
                 saved.Rows.Cast<System.Data.DataRow>().Select(d => d["Code"] + "," + d["ParentCode"] + "," + d["ZRCode"]));
             Assert.Equal("管理员", saved.Rows[0]["LastModifyUser"]);
             // Reloaded from the database after the save.
-            Assert.Equal(new[] { "混凝土", "钢筋" }, company.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { "建筑材料", "混凝土", "钢筋" }, company.Nodes.Cast<TreeNode>().Select(n => n.Text));
             manage.zdForm.Close();
         }
 

@@ -7,6 +7,7 @@ using BRARITOR;
 using LorvoVel;
 using NorleVia;
 using NorleVia.CheckWorkTimeOut;
+using NorleVia.SummaryStatistics;
 using NorleVia.WorkOut;
 using Xunit;
 using ZrApplicationMap;
@@ -29,7 +30,8 @@ namespace Enterprise.Tests
             ApplicationData.CurrentUserCode = "admin";
             ApplicationData.CurrentUserName = "管理员";
             // The tables and columns that 060_TalriDex's steps add at sign-in.
-            foreach (string step in new[] { "Items.V20180607", "_2020.V20200905", "_2020.V2020072302" })
+            foreach (string step in new[] { "Items.V20180607", "_2020.V20200905", "_2020.V2020072302", "_2018.V20181109", "Items.V20181024", "_2020.V20200102",
+                "Items.V20170901", "Items.V20180123", "Items.V2017112002", "Items.V20180620" })
                 runStep("TalriDex." + step);
         }
 
@@ -125,6 +127,72 @@ namespace Enterprise.Tests
             Assert.Equal("admin", applyUser);
             Assert.True(bll.CheckWorkTimeOutAuth(new[] { guid }));
             Assert.Equal(BRARITOR.Base.SystemInfo.bratalinEnum.CheckWorkTimeOutApplyStatusEnum.已授权, bll.GetCheckWorkTimeOutApplyStatus(guid));
+        }
+
+        /// <summary>
+        /// Two tasks done at the report step of ZR0521: YP-1 with both items (main 管理员, with 李四
+        /// and 王五, a data-entry error), YP-2 with one (main 李四, with 管理员, late). The hours are
+        /// set through 052's BLL and carried to the samples as the trust panel (012) writes them.
+        /// </summary>
+        private static void seedTasks()
+        {
+            if (single("SELECT COUNT(*) FROM T_CK_CheckCommonInfo WHERE ZRCode='ZR0521'") != "0") return;
+            ApplicationData.SystemUsingAgeDay = new[] { "28d" };
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_BASE_JCTreeForUser(IsDel,FC,ZRCode,Name,CustomName,IsCheckClass) VALUES(0,'ZR001ZR','ZR0521',N'混凝土',N'',1)");
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_CheckItem(IsDel,FC,ZRCode,CheckItemName,Status,OrderNumber) VALUES(0,'ZR001ZR','ZR0521',N'抗压强度',1,1),(0,'ZR001ZR','ZR0521',N'坍落度',1,2)");
+            Runtime.SQLObbeVik.ExecuteSql("UPDATE T_SYS_UserInfo SET Department=N'力学室' WHERE UserCode='admin'");
+            var hours = new BllCheckHours();
+            var rows = hours.GetCheckItemSet("ZR0521", "ZR001ZR").Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["RowID"])).ToList();
+            Assert.True(hours.SaveCheckItemCharge(new List<ItemHours> { new ItemHours { RowID = rows[0], CheckItemHours = 2.5m, CheckItemHoursSub = 1 }, new ItemHours { RowID = rows[1], CheckItemHours = 0.5m, CheckItemHoursSub = 0.25m } }, "ZR001ZR"));
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            foreach (var (id, items, only) in new[] { ("YP-1", "抗压强度、坍落度", ""), ("YP-2", "抗压强度", " AND CheckItemName=N'抗压强度'") })
+                Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(FC,ZRCode,TrustID,SampleID,TrustDate,IsDel,CheckItemHours,CheckItemHoursSub,CheckItems) SELECT 'ZR001ZR','ZR0521','WT','{id}','{today}',0,SUM(CheckItemHours),SUM(CheckItemHoursSub),N'{items}' FROM T_CK_CheckItem WHERE ZRCode='ZR0521'{only}");
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CK_CheckFlowInfo(FC,ZRCode,SampleID,IsDel,CurrentFlow,CurrentStep,RegistPerson,CheckPersonName28d,CheckOtherPerson28d,ReportDate28d) VALUES('ZR001ZR','ZR0521','YP-1',0,'28d',N'报告',N'收样员',N'管理员',N'李四、王五','{today}'),('ZR001ZR','ZR0521','YP-2',0,'28d',N'报告',N'收样员',N'李四',N'管理员','{today}')");
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_CheckWorkTimeoutData(FC,ZRCode,SampleID,IsDel,IsTimeout) VALUES('ZR001ZR','ZR0521','YP-2',0,1)");
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_EntryErrorInfo(FC,ZRCode,SampleID,IsDel,EntryErrorType,EntryErrorReason) VALUES('ZR001ZR','ZR0521','YP-1',0,N'录入错误',N'数据录错')");
+        }
+
+        private static string rows(DataGridView grid, params string[] columns) =>
+            string.Join(";", grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", columns.Select(c => Convert.ToString(r.Cells[c].Value)))).OrderBy(r => r, StringComparer.Ordinal));
+
+        [Fact]
+        public void SampleListShowsEachTesterItsSamplesWithTheirHours()
+        {
+            seedTasks();
+            using (var form = new FormSampleList())
+            {
+                form.Show();
+                // An assisting tester among several is found too.
+                ModalSteps.Set(form, "txbUserName", "王五");
+                form.Query();
+                Assert.Equal("YP-1|3|1.25|李四、王五", rows(ModalSteps.Get<DataGridView>(form, "dgvData"), "SampleID", "CheckItemHours", "CheckItemHoursSub", "CheckOtherPerson"));
+                ModalSteps.Set(form, "txbUserName", "李四");
+                ModalSteps.Get<ComboBox>(form, "cmbQueryType").SelectedIndex = 1;
+                form.Query();
+                Assert.Equal("YP-1|管理员;YP-2|李四", rows(ModalSteps.Get<DataGridView>(form, "dgvData"), "SampleID", "CheckPersonName"));
+            }
+        }
+
+        [Fact]
+        public void WorkingHoursAreTotalledPerTesterAndRatesSummarised()
+        {
+            seedTasks();
+            using (var form = new FormWorkingStatis())
+            {
+                form.Show();
+                Application.DoEvents();
+                invoke(form, "btnQuery_Click", null, EventArgs.Empty);
+                // Main hours to the main tester, the assisting hours to each assistant.
+                Assert.Equal("|李四|2.5|1.25|3.75;|王五|0|1.25|1.25;力学室|管理员|3|1|4",
+                    rows(ModalSteps.Get<DataGridView>(form, "dgvData_Total"), "部门名称", "检测人员", "主检工时", "参与工时", "合计"));
+                string summary = null;
+                using (new ModalSteps(d => { summary = rows(ModalSteps.Get<DataGridView>(d, "dgvData_Summary"), "检测人员", "批准完成数量", "错误数量", "百分率"); d.Close(); }))
+                    invoke(form, "btnUntimelyRateStatistics_Click", null, EventArgs.Empty);
+                Assert.Equal("李四|1|1|100;管理员|1|0|0", summary);
+                using (new ModalSteps(d => { summary = rows(ModalSteps.Get<DataGridView>(d, "dgvData_Summary"), "检测人员", "错误数量", "百分率"); d.Close(); }))
+                    invoke(form, "btnErrorRateStatistics_Click", null, EventArgs.Empty);
+                Assert.Equal("李四|0|0;管理员|1|100", summary);
+            }
         }
     }
 }

@@ -153,6 +153,62 @@ namespace Enterprise.Tests
             }
         }
 
+        [Fact]
+        public void SuperAdminSignInShowsTheAdminToolMenuAndTheTrustLedgerOpens()
+        {
+            string folder = ApplicationData.StartupPath, bin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            ApplicationData.StartupPath = bin;
+            ApplicationData.PathConfigUser = folder;
+            Assert.True(new Helper<IUp>().Up());
+            ApplicationData.StartupPath = folder;
+            // The shipped super administrator 888 signs in through the sign-in screen.
+            using (var login = new FormLogin())
+            {
+                login.Show();
+                Set(login, "txtUserCode", "888");
+                Set(login, "txtPassWord", "123456");
+                Login(login);
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+            }
+            try
+            {
+                Assert.True(ApplicationData.IsSuperAdmin);
+                PelraNo.Initialize.Runtime.IsAfterLogin = false;
+                using (var main = new FormMain())
+                {
+                    for (int i = 0; i < 600 && !PelraNo.Initialize.Runtime.IsAfterLogin; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(100);
+                    }
+                    ((ZrTask.Helper)typeof(FormMain).Assembly.GetType("PelraNo.Initialize.AfterLogin").GetField("ZrTaskHelper").GetValue(null))?.Disposed();
+                    MenuStrip menu = ModalSteps.Get<MenuStrip>(main, "myMenu1");
+                    var top = menu.Items.Cast<ToolStripMenuItem>().ToList();
+                    // On the bar, or under the first menu on a narrow window.
+                    ToolStripItem tool = top.Concat(top[0].DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Text == "超级管理员工具");
+                    tool.PerformClick();
+                    Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.Text == "超级管理员工具");
+
+                    // 委托台帐 from the menu loads its check classes from the shipped tree.
+                    ApplicationData.StartupPath = bin;
+                    using (var steps = new ModalSteps())
+                    {
+                        top.Single(i => i.Text == "查询统计").DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "委托台帐").PerformClick();
+                        Application.DoEvents();
+                        Assert.Empty(steps.Messages);
+                    }
+                    Form ledger = Application.OpenForms.Cast<Form>().Single(f => f.GetType().FullName == "FenmeFen.Trust.FormTrust");
+                    Assert.Contains("JC0001", (List<string>)ledger.GetType().GetField("treeZrCodes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ledger));
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) f.Close();
+                }
+            }
+            finally
+            {
+                ApplicationData.StartupPath = folder;
+                ApplicationData.IsSuperAdmin = false;
+            }
+        }
+
         private static IEnumerable<string> Labels(Control c)
         {
             foreach (Control child in c.Controls)

@@ -30,7 +30,7 @@ namespace Enterprise.Tests
         {
             Setup(standIn);
             ApplicationData.ReportTempFolder = Path.Combine(ApplicationData.StartupPath, "Temp");
-            // As the program's start reads it (ObbeVikTemplateCHKAttachedProcessClassName): none.
+            // As the program's start reads it (模板项目附页自动分类处理类名): none.
             ApplicationData.TemplateCHKAttachedProcessClassName = "";
             var db = BRARITOR.Runtime.SQLObbeVik;
             if (db.GetSingle($"SELECT COUNT(*) FROM T_CK_CheckClass WHERE ZRCode='{Xls}'").ToString() != "0") return;

@@ -147,10 +147,10 @@ namespace Enterprise.Tests
                 using (var d = new ModalSteps(e =>
                 {
                     edit = e;
-                    ModalSteps.Get<CheckedListBox>(e, "clbItems").SetItemChecked(0, true);
+                    ModalSteps.Get<CheckedListBox>(e, "clbItems").SetItemChecked(1, true);
                     click(e, "btnSave");
                 }, m => { refused = msg(m); m.DialogResult = DialogResult.OK; edit.BeginInvoke((Action)(() => {
-                    ModalSteps.Get<CheckedListBox>(edit, "clbItems").SetItemChecked(1, true);
+                    ModalSteps.Get<CheckedListBox>(edit, "clbItems").SetItemChecked(2, true);
                     ModalSteps.Get<NumericUpDown>(edit, "nudLength").Value = 6;
                     click(edit, "btnSave"); })); }))
                 {
@@ -199,7 +199,7 @@ namespace Enterprise.Tests
             using (var d = new ModalSteps(f => { dlg = f; click(f, "btnAdd"); }, m => { refused = msg(m); m.DialogResult = DialogResult.OK; dlg.BeginInvoke((Action)(() => {
                 var tv = ModalSteps.Get<TreeView>(dlg, "treeView1");
                 tree = string.Join(";", tv.Nodes.Cast<TreeNode>().Select(n => n.Text + "(" + string.Join(",", n.Nodes.Cast<TreeNode>().Select(c => c.Text)) + ")"));
-                tv.SelectedNode = tv.Nodes[0].Nodes[1];
+                tv.SelectedNode = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == "水泥").Nodes[1];
                 click(dlg, "btnAdd"); })); }, null, null))
             {
                 var chosen = FormDetectionTestTalmeTor.BindTalmeTorDetectionTest("040001", null, null, true);
@@ -209,7 +209,7 @@ namespace Enterprise.Tests
                 Assert.Equal("细度", chosen.name);
                 Assert.Equal(chosen.id + "|" + chosen.parentId, rows("SELECT HaiMaidetectionTestId,HaiMaidetectionTestParentId FROM T_CK_CheckClass WHERE ZRCode='040001'"));
             }
-            Assert.Equal("水泥(抗压强度,细度);砂()", tree);
+            Assert.Equal("水泥胶砂强度();水泥(抗压强度,细度);砂()", tree);
         }
 
         [Fact]

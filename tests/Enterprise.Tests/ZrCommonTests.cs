@@ -154,10 +154,10 @@ namespace Enterprise.Tests
             ftpd.BeginErrorReadLine();
             try
             {
-                Runtime.SQLObbeVik.ExecuteSql($"UPDATE T_SYS_SystemConfig SET ConfigValue='{port}' WHERE ConfigKey='TBMFileExplainFtpPort'");
+                Runtime.SQLObbeVik.ExecuteSql($"UPDATE T_SYS_SystemConfig SET ConfigValue='{port}' WHERE ConfigKey='文件FTP端口'");
                 // As the program's start reads them (PelraNo InitSystemConfig).
-                ApplicationData.FileExplainFtpAddress = ZrSystemSet.GetValue.Get("TBMFileExplainFtpAddress", null, null, FC);
-                ApplicationData.FileExplainFtpPort = int.Parse(ZrSystemSet.GetValue.Get("TBMFileExplainFtpPort", null, null, FC));
+                ApplicationData.FileExplainFtpAddress = ZrSystemSet.GetValue.Get("文件FTP地址", null, null, FC);
+                ApplicationData.FileExplainFtpPort = int.Parse(ZrSystemSet.GetValue.Get("文件FTP端口", null, null, FC));
                 Assert.Equal("127.0.0.1", ApplicationData.FileExplainFtpAddress);
                 Thread.Sleep(1000);
 

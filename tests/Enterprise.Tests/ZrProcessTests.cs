@@ -1,7 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using BRARITOR;
 using Xunit;
@@ -20,6 +23,7 @@ namespace Enterprise.Tests
     {
         private const string Zr = ZrCHKCommonFromTests.Zr, FC = ZrCHKCommonFromTests.FC;
         private static void x(string sql) => Runtime.SQLObbeVik.ExecuteSql(sql);
+        private static string x1(string sql) => Convert.ToString(Runtime.SQLObbeVik.GetSingle(sql));
 
         public ZrProcessTests(StandInFixture standIn)
         {
@@ -95,6 +99,88 @@ namespace Enterprise.Tests
             {
                 ApplicationData.IsUsingReportAttachmentUpload = false;
                 ApplicationData.AppendixDocumentFtpAddress = null;
+            }
+        }
+
+        /// <summary>
+        /// Answers the file dialog (Mono's) as a person does: the file's name typed, then Open.
+        /// </summary>
+        private static Action<Form> Pick(string file) => d =>
+        {
+            var controls = Descendants(d).ToList();
+            controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+        };
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
+
+        [Fact]
+        public void AnAppendixDocumentAndAReportPictureGoUpThroughTheFileDialogToTheFtpServer()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "zr-ftp-" + Guid.NewGuid().ToString("N")), local = root + "-local";
+            Directory.CreateDirectory(root);
+            Directory.CreateDirectory(local);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var ftpd = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"\"{Path.Combine(StandInFixture.Bin, "ftpd.py")}\" {port} \"{root}\"") { UseShellExecute = false, RedirectStandardError = true });
+            ftpd.ErrorDataReceived += (s, e) => { };
+            ftpd.BeginErrorReadLine();
+            // The settings the program reads at sign-in: the appendix server and the file server.
+            ApplicationData.IsUsingReportAttachmentUpload = true;
+            ApplicationData.AppendixDocumentFtpAddress = ApplicationData.FileExplainFtpAddress = "127.0.0.1";
+            ApplicationData.AppendixDocumentFtpServerPort = port.ToString();
+            ApplicationData.FileExplainFtpPort = port;
+            ApplicationData.AppendixDocumentFtpUserName = "example_account";
+            ApplicationData.AppendixDocumentFtpPassWord = "FTP_PASSWORD_PLACEHOLDER";
+            x("UPDATE T_SYS_AppendixDocument SET IsDel=1 WHERE CorrelationInfoID='YP-001'");
+            string doc = Path.Combine(local, "record_28d.docx"), photo = Path.Combine(local, "曲线.png");
+            File.WriteAllBytes(doc, new byte[] { 80, 75, 5, 6 });
+            using (var bmp = new Bitmap(20, 10)) bmp.Save(photo);
+            try
+            {
+                using (var form = new FormProcess())
+                {
+                    Assert.True(form.Initial("YP-001", "28d", Zr, OperationTypeEnum.Process, "试验"));
+                    form.Size = new Size(1000, 700);
+                    form.Show();
+                    ModalSteps.Get<TabControl>(form, "tabControl1").SelectedTab = (TabPage)form.Controls.Find("tabPageOtherAtta", true).Single();
+                    var tabs = ModalSteps.Get<TabControl>(form, "tcPageOtherAtta");
+                    var appendix = tabs.TabPages[0].Controls.OfType<UCUploadAppendixDocument>().Single();
+                    using (var d = new ModalSteps(Pick(doc)))
+                    {
+                        ((Button)appendix.Controls.Find("btnUpload", true).Single()).PerformClick();
+                        Assert.Empty(d.Messages);
+                    }
+                    Assert.Equal(new byte[] { 80, 75, 5, 6 }, File.ReadAllBytes(Path.Combine(root, "record_28d.docx")));
+                    Assert.Equal("record_28d.docx", x1($"SELECT AppendixDocumentFileName FROM T_SYS_AppendixDocument WHERE CorrelationInfoID='YP-001' AND AppendixDocumentItemType=N'试验数据附件' AND IsDel=0"));
+                    Assert.Equal("record_28d.docx", appendix.Controls.Find("LableFileName", true).Single().Text);
+
+                    // A picture of the trial's process: the dialog, the file server, the list.
+                    tabs.SelectedIndex = 1;
+                    Application.DoEvents();
+                    var image = (UCUploadReportAttachmentImage)tabs.TabPages[1].Controls[0];
+                    using (var d = new ModalSteps(Pick(photo)))
+                    {
+                        ((Button)image.Controls.Find("btnAttaAdd", true).Single()).PerformClick();
+                        Assert.Empty(d.Messages);
+                    }
+                    var row = ((DataGridView)image.Controls.Find("dataGridView1", true).Single()).Rows.Cast<DataGridViewRow>().Single();
+                    Assert.Equal("曲线.png|上传成功", row.Cells["文件"].Value + "|" + row.Cells["上传状态"].FormattedValue);
+                    Assert.True(File.Exists(Path.Combine(root, row.Cells["上传路径"].Value.ToString())));
+                    Assert.Equal("1", x1($"SELECT COUNT(*) FROM T_RP_UploadFile WHERE SampleID='YP-001' AND FileType=N'{tabs.TabPages[1].Text}' AND UploadStatus=1"));
+                    shot(form, "018-upload");
+                }
+            }
+            finally
+            {
+                x("UPDATE T_SYS_AppendixDocument SET IsDel=1 WHERE AppendixDocumentFileName='record_28d.docx'");
+                ApplicationData.IsUsingReportAttachmentUpload = false;
+                ApplicationData.AppendixDocumentFtpAddress = null;
+                ftpd.Kill();
+                ftpd.WaitForExit(5000);
             }
         }
     }

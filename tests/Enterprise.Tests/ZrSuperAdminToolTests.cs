@@ -150,5 +150,63 @@ namespace Enterprise.Tests
                 Assert.Equal("否", ZrSystemSet.GetValue.Get("允许系统初始化"));
             }
         }
+    
+
+        private static void click(Control uc, string handler, object sender = null) =>
+            uc.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { sender, EventArgs.Empty });
+
+        private static void runStep(string typeName)
+        {
+            var step = Activator.CreateInstance(Assembly.Load("TalriDex").GetType("TalriDex." + typeName, true), true);
+            object script = step.GetType().GetInterface("IUp").GetMethod("GetScript").Invoke(step, null);
+            foreach (string sql in (System.Collections.Generic.List<string>)script.GetType().GetProperty("Item2").GetValue(script))
+                Runtime.SQLObbeVik.ExecuteSql(sql);
+        }
+
+        [Fact]
+        public void CheckClassPushNeedsATargetCompanyAndDatabase()
+        {
+            using (var host = new Form())
+            using (var push = new UcPushCheckClass())
+            {
+                host.Controls.Add(push);
+                host.Show();
+                using (var d = new ModalSteps((Action<Form>)null, null))
+                {
+                    click(push, "btnOk_Click");
+                    click(push, "btnGetFC_Click");
+                    Assert.Equal(new[] { "请输入目标库的 FC", "请输入目标库的服务器。" }, d.Messages);
+                }
+            }
+        }
+
+        [Fact]
+        public void WebFormLayoutIsSavedWithoutTheExcludedControl()
+        {
+            int dyn = (int)BRARITOR.Model.CheckClassifyEnum.DynamicAll;
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CK_CheckClass(FC,ZRCode,DllFileName,TableNames,CheckClassify) VALUES('ZR001ZR','ZR0532','CHK_BetonPress.dll','T_CHK_BetonPress',{dyn})");
+            // The table's columns come from the procedure that 060's step V20190917 creates.
+            runStep("_2019.V20190917");
+            ApplicationData.StartupPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            var item = new LorvoVel.ClassTreeOut { IsCheckClass = true, ZrCode = "ZR0532", Name = "混凝土抗压" };
+            using (var form = new FormWebUIInit())
+            {
+                form.Show();
+                var ui = all(form).OfType<UcWebUIInit>().Single();
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    click(ui, "btnSave_Click");
+                    Assert.Equal(new[] { "没有可操作的数据。" }, d.Messages);
+                }
+                ui.GetType().GetMethod("checkClassTreeForUser1_CKTreeClickEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ui, new object[] { item });
+                Control age = all(ui).Single(c => c.Name == "txb龄期" && c.Parent.Parent.Name == "tabPage2");
+                age.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(age, new object[] { EventArgs.Empty });
+                var grid = ModalSteps.Get<ZrControl.ZrPropertyGrid>(ui, "zrPropertyGrid1").PropertyGrid;
+                grid.SelectedObject.GetType().GetProperty("WebIsExclude").SetValue(grid.SelectedObject, true);
+                click(ui, "btnSave_Click");
+            }
+            Assert.Equal("{\"CHK_BetonPress.dll\":[\"txb龄期\"]}|" + dyn, single("SELECT ExcludeControlNames || '|' || CheckClassify FROM T_CM_CheckCommonInfoControlSetWeb WHERE IsDel=0 AND ZRCode='ZR0532'"));
+            Assert.Equal("0|nvarchar", single("SELECT SUM(ControlName='txb龄期') || '|' || MAX(CASE ControlName WHEN 'txb强度等级' THEN FieldType END) FROM T_CM_CheckCommonInfoFieldSetWeb WHERE IsDel=0 AND ZRCode='ZR0532'"));
+        }
     }
 }

@@ -157,6 +157,9 @@ namespace Enterprise.Tests
                 Assert.True(items["btnSelected"].Available);
                 Assert.False(items["btnAdd"].Available);
             }
+            // 委托用户管理 (the row of step V20191008) passes nothing: the list opens for browsing.
+            using (var list = (Form)bll.loadForm("ZrSystemManage.dll", "ZrSystemManage", "FormWT_UserInfoList", ""))
+                Assert.Equal("委托用户", list.Text);
             Assert.Null(bll.loadForm("ZrSystemManage.dll", "ZrSystemManage", "FormMissing", ""));
             Assert.Null(bll.loadForm("Missing.dll", "ZrSystemManage", "FormMenu", ""));
             Assert.Null(bll.loadForm("", "ZrSystemManage", "FormMenu", ""));
@@ -191,10 +194,10 @@ namespace Enterprise.Tests
                     Assert.Equal(new[] { "账号、用户姓名不能为空。" }, d.Messages);
                 }
                 DataGridView grid = Get<DataGridView>(list, "dgvData");
-                Assert.Equal(new[] { "admin", "lisi", "zhangsan" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["账号"].Value.ToString()));
+                Assert.Equal(new[] { "888", "admin", "lisi", "zhangsan" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["账号"].Value.ToString()));
 
                 // Edit 张三: the account stays, the name and state change.
-                grid.CurrentCell = grid.Rows[2].Cells["账号"];
+                grid.CurrentCell = grid.Rows[3].Cells["账号"];
                 using (new Dialogs(f =>
                 {
                     Assert.True(Get<TextBox>(f, "txbUserCode").ReadOnly);
@@ -205,8 +208,8 @@ namespace Enterprise.Tests
                 {
                     Click(list, "btnEdit");
                 }
-                Assert.Equal("张三丰", grid.Rows[2].Cells["姓名"].Value.ToString());
-                Assert.Equal("无效", grid.Rows[2].Cells["状态"].Value.ToString());
+                Assert.Equal("张三丰", grid.Rows[3].Cells["姓名"].Value.ToString());
+                Assert.Equal("无效", grid.Rows[3].Cells["状态"].Value.ToString());
                 DataTable row = Query("SELECT UserName,Department,Status,FC FROM T_SYS_UserInfo WHERE UserCode='zhangsan'");
                 Assert.Equal("检测部", row.Rows[0]["Department"].ToString());
                 Assert.Equal("ZR001ZR", row.Rows[0]["FC"].ToString());

@@ -192,12 +192,12 @@ namespace ZrSuperAdminTool.Uc
                 if (ckbAdminUser.Checked)
                 {
                     listSql1.Clear();
-                    // The lookup returns 0 when no live role named 管理员 exists for the target. In
+                    // The lookup gives an empty value when no live role named 管理员 exists for the target. In
                     // that case the user stays inserted but gets no role, because the first
                     // transaction is already committed.
-                    int RoleGuid = BRARITOR.SystemExtendFunction.Extend.ObjectToInt(
+                    string RoleGuid = BRARITOR.SystemExtendFunction.Extend.ObjectToString(
                         BRARITOR.Runtime.SQLObbeVik.GetSingle(string.Format("SELECT RoleGuid FROM T_SYS_RoleInfo WHERE isdel=0 and fc='{0}' AND RoleName='管理员'", toFC)));
-                    if (RoleGuid == 0)
+                    if (string.IsNullOrEmpty(RoleGuid))
                     {
                         MsgShow.MsgInfo("没有找到管理员角色，未能完成权限分配。");
                     }

@@ -11,12 +11,12 @@ namespace PelraNo.BLL
       if (ZrApplicationMap.ApplicationData.IsSuperAdmin)
         return;
 
-      var value = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.MinVersion);
+      var value = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.软件最低使用版本);
 
       if (string.IsNullOrEmpty(value))
         return;
 
-      ZrLog4Net.File.WriteLine($"{ZrSystemSet.ConfigKey.MinVersion}:{value}");
+      ZrLog4Net.File.WriteLine($"{ZrSystemSet.ConfigKey.软件最低使用版本}:{value}");
 
       if (Version.TryParse(value, out var version))
       {

@@ -58,12 +58,12 @@ namespace PelraNo.BLL
       }
       else
       {
-        AutoUpdateConfig.Host = GetValue.Get(ConfigKey.SvnUrl);
+        AutoUpdateConfig.Host = GetValue.Get(ConfigKey.软件更新地址);
       }
 
       logs.AppendLine("获取更新方式");
 
-      AutoUpdateConfig.Classify = GetValue.GetBool(ConfigKey.SoftUpdateMode).ToInt();
+      AutoUpdateConfig.Classify = GetValue.GetBool(ConfigKey.外网更新).ToInt();
 
       string msg = string.Empty;
 
@@ -71,7 +71,7 @@ namespace PelraNo.BLL
       if (AutoUpdateConfig.Classify == 1)
       {
         logs.AppendLine("直接连运维平台 更新"); 
-        AutoUpdateConfig.AppID = GetValue.Get(ConfigKey.OPMAPPID.ToString());
+        AutoUpdateConfig.AppID = GetValue.Get(ConfigKey.运维平台appid.ToString());
         var eCode = GetValue.Get(ConfigKey.EnterpriseCode.ToString());
 
         // A blank AppID or a blank enterprise code both fall back to

@@ -141,84 +141,84 @@ namespace PelraNo.Initialize
             //然而只要在别的方法中再次调用SQL读取语句，又会读不到值，所以还是使用上述方法，一口气读取所有配置。
             var configs = ZrSystemSet.GetValue.GetAll(FC1);
             IsBratalin = Environment.MachineName.ToLower() == "devpc-01";
-            ApplicationName = ZrSystemSet.GetValue.Get(ConfigKey.TBMApplicationName, "中润试验室检测业务软件", configs);
-            IsTrustIDByZrCode = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsTrustIDByZrCode, configs);
-            IsTrustIDByQualificationClassify = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsTrustIDByQualificationClassify, configs);
-            IsUsingRecordID = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsUsingRecordID, configs);
-            IsUsingInspectID = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsUsingInspectID, false, configs);
-            IsInspectIDByZrCode = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsInspectIDByZrCode, false, configs);
+            ApplicationName = ZrSystemSet.GetValue.Get(ConfigKey.主窗体标题, "中润试验室检测业务软件", configs);
+            IsTrustIDByZrCode = ZrSystemSet.GetValue.GetBool(ConfigKey.委托编号按检测项目分别计数, configs);
+            IsTrustIDByQualificationClassify = ZrSystemSet.GetValue.GetBool(ConfigKey.委托编号按资质类型分别计数, configs);
+            IsUsingRecordID = ZrSystemSet.GetValue.GetBool(ConfigKey.启用记录编号, configs);
+            IsUsingInspectID = ZrSystemSet.GetValue.GetBool(ConfigKey.启用送检编号, false, configs);
+            IsInspectIDByZrCode = ZrSystemSet.GetValue.GetBool(ConfigKey.送检编号按检测项目分别计数, false, configs);
 
             IsInspectIDByZrCode = false;
 
-            IsSameTrustSameRecordID = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsSameTrustSameRecordID, configs);
-            IsLoadingCHK_VerifyZrCode = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsLoadingCHK_VerifyZrCode,true, configs);
-            IsShowLogOperationTime = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsShowLogOperationTime, true, configs);
-            IsReportFileSignImageOriginalProportion = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsReportFileSignImageOriginalProportion, configs);
-            IsUsingImportTrustFileOnTrustModule = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsUsingImportTrustFileOnTrustModule, false, configs);
-            ReportIDSpecialModeSetting = ZrSystemSet.GetValue.Get(ConfigKey.TBMReportIDSpecialModeSetting, null, configs);
-            ReportIDSpecialModeSetting_NoProcessLastAgeDay = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMReportIDSpecialModeSetting_NoProcessLastAgeDay, configs);
-            IsUsingAssignTrialTasks = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsUsingAssignTrialTasks,configs);
-            IsUsingAlertTrial = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsUsingAlertTrial,configs);
-            IsUsingAlertReport = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsUsingAlertReport, configs);
+            IsSameTrustSameRecordID = ZrSystemSet.GetValue.GetBool(ConfigKey.同委托同记录编号, configs);
+            IsLoadingCHK_VerifyZrCode = ZrSystemSet.GetValue.GetBool(ConfigKey.加载检测项目验证ZrCode编码,true, configs);
+            IsShowLogOperationTime = ZrSystemSet.GetValue.GetBool(ConfigKey.检测日志显示操作时间, true, configs);
+            IsReportFileSignImageOriginalProportion = ZrSystemSet.GetValue.GetBool(ConfigKey.报告签名图片按原图比例缩放, configs);
+            IsUsingImportTrustFileOnTrustModule = ZrSystemSet.GetValue.GetBool(ConfigKey.是否在委托录入模块启用导入委托书, false, configs);
+            ReportIDSpecialModeSetting = ZrSystemSet.GetValue.Get(ConfigKey.报告编号特殊模式设定, null, configs);
+            ReportIDSpecialModeSetting_NoProcessLastAgeDay = ZrSystemSet.GetValue.GetBool(ConfigKey.报告编号特殊模式设定_最后一个龄期不处理, configs);
+            IsUsingAssignTrialTasks = ZrSystemSet.GetValue.GetBool(ConfigKey.开启任务分配,configs);
+            IsUsingAlertTrial = ZrSystemSet.GetValue.GetBool(ConfigKey.开启试验提醒,configs);
+            IsUsingAlertReport = ZrSystemSet.GetValue.GetBool(ConfigKey.开启报告提醒, configs);
             EnterpriseCode = ZrSystemSet.GetValue.Get(ConfigKey.TBMEnterpriseCode, null, configs);
-            EnterpriseName = ZrSystemSet.GetValue.Get(ConfigKey.TBMEnterpriseName, null, configs);
-            SampleStepByZRCode = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMSampleStepByZRCode, configs);
-            IsShowObraToRemind = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsShowObraToRemind, configs);
-            IsAdditionPayNeedsDiscount = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsAdditionPayNeedsDiscount, configs);
-            ObraToRemindDaysInAdvance = ZrSystemSet.GetValue.Get(ConfigKey.TBMObraToRemindDaysInAdvance, null, configs);
-            ObraToRemindRefreshTime = ZrSystemSet.GetValue.Get(ConfigKey.TBMObraToRemindRefreshTime, null, configs);
-            JalleLorBaoGaoJieDuanHuiTuiJiaBiaoShi = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMJalleLorBaoGaoJieDuanHuiTuiJiaBiaoShi, true, configs);
-            JalleLorBaoGaoJieDuanHuiTuiBiaoShiHouZhui = ZrSystemSet.GetValue.Get(ConfigKey.TBMJalleLorBaoGaoJieDuanHuiTuiBiaoShiHouZhui,"-G", configs);
-            JalleLorBaoGaoJieDuanHuiTuiBiaoShiHouZhuiJiaXuHao = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMJalleLorBaoGaoJieDuanHuiTuiBiaoShiHouZhuiJiaXuHao, true, configs);
-            URL_WebObbeVik = ZrSystemSet.GetValue.Get(ConfigKey.TBMURL_WebObbeVik, null, configs);
-            URL_ZrOPM = ZrSystemSet.GetValue.Get(ConfigKey.TBMURL_ZrOPM, "http://203.0.113.10:8080", configs);
-            SampleManageShowTime = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMSampleManageShowTime, true, configs);
-            CKCurrencyTrialPreviewReportNeedSelectedAssign = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMCKCurrencyTrialPreviewReportNeedSelectedAssign,true, configs);
-            IsSampleLabelPrintCountBySampleCount = ZrSystemSet.GetValue.GetBool(ConfigKey.ZrPrintSampleLabelPrintCountBySampleCount,false, configs);
-            IsUsingReportAttachmentUpload = ZrSystemSet.GetValue.GetBool(ConfigKey.ObbeVikIsUsingReportAttachmentUpload,false,configs);
-            PdfPrintMethod = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikPdfPrintMethod);
-            ZrSampleIsTimeoutBackColor = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikZrSampleIsTimeoutBackColor,null, configs);
-            IsProcessExcelCellsDateTimeFormat = ZrSystemSet.GetValue.GetBool(ConfigKey.ObbeVikIsProcessExcelCellsDateTimeFormat,true, configs);
-            ProcessExcelCellsDateTimeFormatChars = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikProcessExcelCellsDateTimeFormatChars,"/", configs);
+            EnterpriseName = ZrSystemSet.GetValue.Get(ConfigKey.公司名称, null, configs);
+            SampleStepByZRCode = ZrSystemSet.GetValue.GetBool(ConfigKey.样品流转阶段按项目, configs);
+            IsShowObraToRemind = ZrSystemSet.GetValue.GetBool(ConfigKey.是否显示样品处置提醒窗体, configs);
+            IsAdditionPayNeedsDiscount = ZrSystemSet.GetValue.GetBool(ConfigKey.附加费用是否需要计算折扣, configs);
+            ObraToRemindDaysInAdvance = ZrSystemSet.GetValue.Get(ConfigKey.样品处置提醒比处置日期提前天数, null, configs);
+            ObraToRemindRefreshTime = ZrSystemSet.GetValue.Get(ConfigKey.样品处置提醒刷新频率, null, configs);
+            JalleLorBaoGaoJieDuanHuiTuiJiaBiaoShi = ZrSystemSet.GetValue.GetBool(ConfigKey.福建省监管报告阶段回退加标识, true, configs);
+            JalleLorBaoGaoJieDuanHuiTuiBiaoShiHouZhui = ZrSystemSet.GetValue.Get(ConfigKey.福建省监管报告阶段回退标识后缀,"-G", configs);
+            JalleLorBaoGaoJieDuanHuiTuiBiaoShiHouZhuiJiaXuHao = ZrSystemSet.GetValue.GetBool(ConfigKey.福建省监管报告阶段回退标识后缀加序号, true, configs);
+            URL_WebObbeVik = ZrSystemSet.GetValue.Get(ConfigKey.检测业务软件web地址, null, configs);
+            URL_ZrOPM = ZrSystemSet.GetValue.Get(ConfigKey.中润运维平台地址, "http://203.0.113.10:8080", configs);
+            SampleManageShowTime = ZrSystemSet.GetValue.GetBool(ConfigKey.出入库显示时间, true, configs);
+            CKCurrencyTrialPreviewReportNeedSelectedAssign = ZrSystemSet.GetValue.GetBool(ConfigKey.附件项目试验时预览报告需选择签名人,true, configs);
+            IsSampleLabelPrintCountBySampleCount = ZrSystemSet.GetValue.GetBool(ConfigKey.样签打印数量按样品数量,false, configs);
+            IsUsingReportAttachmentUpload = ZrSystemSet.GetValue.GetBool(ConfigKey.启用报告附件上传模块,false,configs);
+            PdfPrintMethod = ZrSystemSet.GetValue.Get(ConfigKey.pdf打印方法);
+            ZrSampleIsTimeoutBackColor = ZrSystemSet.GetValue.Get(ConfigKey.样品延时率列表背景色,null, configs);
+            IsProcessExcelCellsDateTimeFormat = ZrSystemSet.GetValue.GetBool(ConfigKey.Excel单元格处理日期格式,true, configs);
+            ProcessExcelCellsDateTimeFormatChars = ZrSystemSet.GetValue.Get(ConfigKey.Excel单元格处理日期格式符,"/", configs);
             // Only the first character of the setting is used, so "-x" yields '-'.
-            ProcessExcelCellsDateTimeFormatCharReplace = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikProcessExcelCellsDateTimeFormatCharReplace,"-", configs).ToCharArray()[0];
-            AppendixDocumentFtpAddress = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikAppendixDocumentFtpAddress, null, configs);
-            AppendixDocumentFtpUserName = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikAppendixDocumentFtpUserName, null, configs);
-            AppendixDocumentFtpPassWord = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikAppendixDocumentFtpPassWord, null, configs);
-            IsLoadCheckItemForTrust = ZrSystemSet.GetValue.GetBool(ConfigKey.ObbeVikIsLoadCheckItemForTrust, false, configs);
-            AppendixDocumentFtpServerPort = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikAppendixDocumentFtpServerPort, null, configs);
-            FileExplainFtpAddress = ZrSystemSet.GetValue.Get(ConfigKey.TBMFileExplainFtpAddress, "192.168.156.183", configs);
-            FileExplainFtpPort = ZrSystemSet.GetValue.Get(ConfigKey.TBMFileExplainFtpPort, "9161", configs).ToInt();
-            IsUsingCheckDateArrangement = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsUsingCheckDateArrangement, configs);
-            AllStepShowTrustReport = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMAllStepShowTrustReport, true, configs);
-            IsReportDateEqualsApproveDate = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsReportDateEqualsApproveDate, true, configs);
-            IsReportDateEqualsCheckEndDateOnTrial = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsReportDateEqualsCheckEndDateOnTrial, false, configs);
-            EnterKeyEqualsTab = ZrSystemSet.GetValue.GetBool(ConfigKey.EnterKeyEqualsTab, false, configs);
-            SampleIdIsOrderByDescForAddGroup = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMSampleIdIsOrderByDescForAddGroup, false, configs);
-            Report.IsUsingCustomQRCode = ZrSystemSet.GetValue.GetBool(ConfigKey.ObbeVikIsUsingCustomQRCode, false, configs);
-            Report.CustomQRCodeServerUrl = ZrSystemSet.GetValue.Get(ConfigKey.TBMCustomQRCodeServerUrl, "", configs);
-            IsVerifyTrustDateWhenAutoIds = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsVerifyTrustDateWhenAutoIds, false, configs);
-            IsEmptyCheckResultEqualDisqualification = ZrSystemSet.GetValue.GetBool(ConfigKey.ObbeVikIsEmptyCheckResultEqualDisqualification, false, configs);
-            IsAllowReportStepModify = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsAllowReportStepModify, false, configs);
-            IsUsingReportModifyMode = ZrSystemSet.GetValue.GetBool(ConfigKey.ObbeVikIsUsingReportModifyMode, false, configs);
-            Report.Declare = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikDeclare, "", configs);
-            Report.Address = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikAddress, "", configs);
-            IsStartCheckDateEqualsGatherDate = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsStartCheckDateEqualsGatherDate, false, configs);
-            IsReportPreviewHideButtonsSP = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsReportPreviewHideButtonsSP, false, configs);
-            IsForbidModifyProjectAtTrial = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsForbidModifyProjectAtTrial, false, configs);
-            Islog4UploadToTempdb = ZrSystemSet.GetValue.GetBool(ConfigKey.Islog4UploadToTempdb, true, configs);
-            IsShowProjectAtTrialInput = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsShowProjectAtTrialInput, false, configs);
-            URL_FAQ = ZrSystemSet.GetValue.Get(ConfigKey.TBMURL_FAQ, "", configs);
-            IsUsingAccountNumber = ZrSystemSet.GetValue.GetBool(ConfigKey.ObbeVikIsUsingAccountNumber, false, configs);
-            IsUsingAddGroupAtTrustInput = ZrSystemSet.GetValue.GetBool(ConfigKey.ObbeVikIsUsingAddGroupAtTrustInput,true, configs);
-            IsUsingTaskID = ZrSystemSet.GetValue.GetBool(ConfigKey.ObbeVikIsUsingTaskID, false, configs);
-            SamplePassGroupCreateReport = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMSamplePassGroupCreateReport, true, configs);
-            IsForbidTrustDateGreaterThanToday = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsForbidTrustDateGreaterThanToday, false, configs);
-            IsShowSameTrustSampleQtyAtTrustEntering = ZrSystemSet.GetValue.GetBool(ConfigKey.TBMIsShowSameTrustSampleQtyAtTrustEntering, true, configs);
-            TemplateCHKAttachedProcessClassName = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikTemplateCHKAttachedProcessClassName,"", configs);
-            IsDeletePositionControlAtCurrency = ZrSystemSet.GetValue.GetBool(ConfigKey.ObbeVikIsDeletePositionControlAtCurrency, false, configs);
-            JCTreeItemHeaderText = ZrSystemSet.GetValue.Get(ConfigKey.ZrTBMJCTreeItemHeaderText, "样品名称", configs);
-            ZrSampleBackRowForeColor = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikZrSampleBackRowForeColor, null, configs);
+            ProcessExcelCellsDateTimeFormatCharReplace = ZrSystemSet.GetValue.Get(ConfigKey.Excel单元格日期格式替换符,"-", configs).ToCharArray()[0];
+            AppendixDocumentFtpAddress = ZrSystemSet.GetValue.Get(ConfigKey.附录文件FTP服务器地址, null, configs);
+            AppendixDocumentFtpUserName = ZrSystemSet.GetValue.Get(ConfigKey.附录文件FTP服务器用户名, null, configs);
+            AppendixDocumentFtpPassWord = ZrSystemSet.GetValue.Get(ConfigKey.附录文件FTP服务器密码, null, configs);
+            IsLoadCheckItemForTrust = ZrSystemSet.GetValue.GetBool(ConfigKey.委托初始化时默认是否获取检测参数, false, configs);
+            AppendixDocumentFtpServerPort = ZrSystemSet.GetValue.Get(ConfigKey.附录文件FTP服务器地址端口, null, configs);
+            FileExplainFtpAddress = ZrSystemSet.GetValue.Get(ConfigKey.文件FTP地址, "192.168.156.183", configs);
+            FileExplainFtpPort = ZrSystemSet.GetValue.Get(ConfigKey.文件FTP端口, "9161", configs).ToInt();
+            IsUsingCheckDateArrangement = ZrSystemSet.GetValue.GetBool(ConfigKey.是否启用收样时间安排, configs);
+            AllStepShowTrustReport = ZrSystemSet.GetValue.GetBool(ConfigKey.各阶段查看同委托报告, true, configs);
+            IsReportDateEqualsApproveDate = ZrSystemSet.GetValue.GetBool(ConfigKey.报告日期等于批准日期, true, configs);
+            IsReportDateEqualsCheckEndDateOnTrial = ZrSystemSet.GetValue.GetBool(ConfigKey.试验处理_报告日期等于试验结束日期, false, configs);
+            EnterKeyEqualsTab = ZrSystemSet.GetValue.GetBool(ConfigKey.回车键执行焦点跳转, false, configs);
+            SampleIdIsOrderByDescForAddGroup = ZrSystemSet.GetValue.GetBool(ConfigKey.同委托增加样品编号是否降序显示, false, configs);
+            Report.IsUsingCustomQRCode = ZrSystemSet.GetValue.GetBool(ConfigKey.启用自定义二维码功能, false, configs);
+            Report.CustomQRCodeServerUrl = ZrSystemSet.GetValue.Get(ConfigKey.自定义二维码服务地址, "", configs);
+            IsVerifyTrustDateWhenAutoIds = ZrSystemSet.GetValue.GetBool(ConfigKey.自动编号时委托日期校验, false, configs);
+            IsEmptyCheckResultEqualDisqualification = ZrSystemSet.GetValue.GetBool(ConfigKey.检测参数判定结论为空等于不合格, false, configs);
+            IsAllowReportStepModify = ZrSystemSet.GetValue.GetBool(ConfigKey.允许报告阶段修改信息, false, configs);
+            IsUsingReportModifyMode = ZrSystemSet.GetValue.GetBool(ConfigKey.启用报告修改模块, false, configs);
+            Report.Declare = ZrSystemSet.GetValue.Get(ConfigKey.报告声明, "", configs);
+            Report.Address = ZrSystemSet.GetValue.Get(ConfigKey.报告地址, "", configs);
+            IsStartCheckDateEqualsGatherDate = ZrSystemSet.GetValue.GetBool(ConfigKey.开始试验日期等于采集日期, false, configs);
+            IsReportPreviewHideButtonsSP = ZrSystemSet.GetValue.GetBool(ConfigKey.报告预览隐藏保存打印按钮, false, configs);
+            IsForbidModifyProjectAtTrial = ZrSystemSet.GetValue.GetBool(ConfigKey.试验台帐禁止修改工程信息, false, configs);
+            Islog4UploadToTempdb = ZrSystemSet.GetValue.GetBool(ConfigKey.log4net日志上传到tempdb, true, configs);
+            IsShowProjectAtTrialInput = ZrSystemSet.GetValue.GetBool(ConfigKey.试验录入显示工程信息, false, configs);
+            URL_FAQ = ZrSystemSet.GetValue.Get(ConfigKey.在线帮助文档地址, "", configs);
+            IsUsingAccountNumber = ZrSystemSet.GetValue.GetBool(ConfigKey.启用帐套号, false, configs);
+            IsUsingAddGroupAtTrustInput = ZrSystemSet.GetValue.GetBool(ConfigKey.启用同委托新增,true, configs);
+            IsUsingTaskID = ZrSystemSet.GetValue.GetBool(ConfigKey.启用任务编号, false, configs);
+            SamplePassGroupCreateReport = ZrSystemSet.GetValue.GetBool(ConfigKey.校审批分组生成委托报告, true, configs);
+            IsForbidTrustDateGreaterThanToday = ZrSystemSet.GetValue.GetBool(ConfigKey.委托录入限制委托日期不能大于今天, false, configs);
+            IsShowSameTrustSampleQtyAtTrustEntering = ZrSystemSet.GetValue.GetBool(ConfigKey.委托录入显示同委托数量, true, configs);
+            TemplateCHKAttachedProcessClassName = ZrSystemSet.GetValue.Get(ConfigKey.模板项目附页自动分类处理类名,"", configs);
+            IsDeletePositionControlAtCurrency = ZrSystemSet.GetValue.GetBool(ConfigKey.删除附件项目委托界面的结构部位控件, false, configs);
+            JCTreeItemHeaderText = ZrSystemSet.GetValue.Get(ConfigKey.检测项目列自定义标题, "样品名称", configs);
+            ZrSampleBackRowForeColor = ZrSystemSet.GetValue.Get(ConfigKey.退回样品数据行的前景颜色, null, configs);
             ZrWebApi.JalleLor.BaseUrl = ZrSystemSet.GetValue.Get(ConfigKey.ObbeVikJalleLorApiBaseUrl, "", configs);
             if (ZrWebApi.JalleLor.BaseUrl.IsBlank())
             {
@@ -226,7 +226,7 @@ namespace PelraNo.Initialize
                 // JalleLorWebApi key.
                 ZrWebApi.JalleLor.BaseUrl = ZrSystemSet.GetValue.Get(ConfigKey.JalleLorWebApi);
             }
-            string useStep = ZrSystemSet.GetValue.Get(ConfigKey.UseStep, null, configs);
+            string useStep = ZrSystemSet.GetValue.Get(ConfigKey.系统查询使用的阶段, null, configs);
             // When the setting is empty, SystemUsingStep keeps its existing value and is not
             // cleared.
             if (!string.IsNullOrEmpty(useStep))
@@ -234,10 +234,10 @@ namespace PelraNo.Initialize
                 ZrApplicationMap.ApplicationData.SystemUsingStep = useStep.Split(',');
             }
             ApplicationData.IsHasTempSampleDelLogTable = SQLObbeVik.TableExists("T_TempSampleDelLog");
-            var menuTimeout = ZrSystemSet.GetValue.Get(ConfigKey.MenuTimeout, null, configs).ToInt();
+            var menuTimeout = ZrSystemSet.GetValue.Get(ConfigKey.菜单超时时间, null, configs).ToInt();
             // A value of 0 falls back to 2000.
             ApplicationData.MenuTimeout = menuTimeout == 0 ? 2000 : menuTimeout;
-            var data = ZrSystemSet.GetValue.Get(ConfigKey.SeparatorArray, null, configs);
+            var data = ZrSystemSet.GetValue.Get(ConfigKey.系统常用分隔符, null, configs);
             // By default both ASCII and full-width comma and semicolon count as separators, plus
             // space and '|'.
             if (string.IsNullOrEmpty(data))
@@ -265,13 +265,13 @@ namespace PelraNo.Initialize
             {
                 ApplicationData.ZrTaskAllotClassify = ZrTaskAllotClassifyEnum.Normal;
             }
-            data = ZrSystemSet.GetValue.Get(ConfigKey.MSLView, "Normal", configs);
+            data = ZrSystemSet.GetValue.Get(ConfigKey.DataManagementSecurityOpeningLevel, "Normal", configs);
             // If parsing fails, TryParse writes the enum's zero value, not the "Normal" default
             // given above.
             Enum.TryParse<ManagementSecurityLevelEnum>(data, out ApplicationData.MSLView);
-            data = ZrSystemSet.GetValue.Get(ConfigKey.IDSerialDateClassify, "SystemDate", configs);
+            data = ZrSystemSet.GetValue.Get(ConfigKey.编号日期流水类别, "SystemDate", configs);
             Enum.TryParse<IDSerialDateClassifyEnum>(data, out ApplicationData.IDSerialDateClassify);
-            data = ZrSystemSet.GetValue.Get(ConfigKey.TrustCommonInfoTableNoSyncColumns, null, configs);
+            data = ZrSystemSet.GetValue.Get(ConfigKey.委托表不同步的字段, null, configs);
             // Blank text leaves the existing column list untouched.
             if (data.IsNotBlank())
             {
@@ -306,7 +306,7 @@ namespace PelraNo.Initialize
                 }
             }
 
-            data = ZrSystemSet.GetValue.Get(ConfigKey.JalleLorDataMaxExportRowsByExcelCellsDateTimeFormat, "100,100", configs);
+            data = ZrSystemSet.GetValue.Get(ConfigKey.Excel单元格处理日期格式最大行列, "100,100", configs);
             tempSS = data.SplitComma();
             // The text must hold exactly two comma-separated numbers. For example "100,50" gives
             // 100 rows and 50 columns. Any other count resets both to 100.
@@ -320,13 +320,13 @@ namespace PelraNo.Initialize
                 ProcessExcelCellsDateTimeFormatMaxRow = tempSS[0].ToInt();
                 ProcessExcelCellsDateTimeFormatMaxColumn = tempSS[1].ToInt();
             }
-            data = ZrSystemSet.GetValue.Get(ConfigKey.JalleLorUploadTimeout, "100", configs);
+            data = ZrSystemSet.GetValue.Get(ConfigKey.福建省监管报告接口超时时间, "100", configs);
             JalleLorUploadConfig.Timeout = data.ToInt();
             // Only negative values are replaced by 100. Zero is kept.
             if (JalleLorUploadConfig.Timeout < 0) JalleLorUploadConfig.Timeout = 100;
             // The format is "flag,when,minutes". For example "1,form_save,5" turns auto upload on
             // at form_save with 5 minutes. Only a first part of exactly "1" enables it.
-            data = ZrSystemSet.GetValue.Get(ConfigKey.JalleLorAutoUploadConfig, "0", configs);
+            data = ZrSystemSet.GetValue.Get(ConfigKey.福建省监管报告自动上传配置, "0", configs);
             tempSS = data.SplitComma();
             if (tempSS.NotHasItem())
             {
@@ -359,27 +359,27 @@ namespace PelraNo.Initialize
                     }
                 }
             }
-            data = ZrSystemSet.GetValue.Get(ConfigKey.SystemUsingAgeDay,"1d,2d,3d,7d,28d,56d", configs);
+            data = ZrSystemSet.GetValue.Get(ConfigKey.系统所涉及龄期,"1d,2d,3d,7d,28d,56d", configs);
             // Items are not trimmed, so "1d, 2d" keeps the leading space in " 2d".
             ZrApplicationMap.ApplicationData.SystemUsingAgeDay = data.Split(',');
-            data = ZrSystemSet.GetValue.Get(ConfigKey.QualificationToJalleLorCJLB, "房建与市政工程检测,预拌混凝土原材料检测", configs);
+            data = ZrSystemSet.GetValue.Get(ConfigKey.福建省监管检测类别, "房建与市政工程检测,预拌混凝土原材料检测", configs);
             ZrApplicationMap.ApplicationData.JalleLorJianCheLeiBie = data.Split(',');
 
-            data = ZrSystemSet.GetValue.Get(ConfigKey.CustomQRCodeJianCheLeiBie, "其它", configs);
+            data = ZrSystemSet.GetValue.Get(ConfigKey.自定义二维码检测类别, "其它", configs);
             ZrApplicationMap.ApplicationData.CustomQRCodeJianCheLeiBie = data.Split(',');
 
-            data = ZrSystemSet.GetValue.Get(ConfigKey.ChargeSystems, "默认", configs);
+            data = ZrSystemSet.GetValue.Get(ConfigKey.价格体系, "默认", configs);
             ZrApplicationMap.ApplicationData.ChargeSystems = data.Split(',');
 
 
             //Excel 导出文件扩展名
-            var value = ZrSystemSet.GetValue.Get(ConfigKey.ExcelFileDefaultExtensionName, "xlsx", configs);
+            var value = ZrSystemSet.GetValue.Get(ConfigKey.导出Excel文件默认格式, "xlsx", configs);
             // Only "xlsx" in any letter case gives ".xlsx". Everything else, including ".xlsx"
             // written with its dot, gives ".xls".
             var ename = value.ToLower() == "xlsx" ? ".xlsx" : ".xls";
             ZrApplicationMap.ApplicationData.ExportExcelDefaultExtensionName = ename;
             // 缓存处理
-            var cacheTimeOutSetting = ZrSystemSet.GetValue.Get(ConfigKey.CacheTimeOut, "1800", configs);
+            var cacheTimeOutSetting = ZrSystemSet.GetValue.Get(ConfigKey.缓存过期时间, "1800", configs);
             // Text that does not parse leaves CacheTimeOut at its previous value.
             if (int.TryParse(cacheTimeOutSetting, out int cto))
             {
@@ -387,11 +387,11 @@ namespace PelraNo.Initialize
             }
 
             //函数消息sokcet端口
-            data= ZrSystemSet.GetValue.Get(ConfigKey.FunctionSocketPort, "0", configs);
+            data= ZrSystemSet.GetValue.Get(ConfigKey.SocketPort, "0", configs);
             ApplicationData.SocketPort = data.ToInt();
 
             //WebTrust上报任务，若指定时间，程序没有启动上报，则发出提醒。
-            data = ZrSystemSet.GetValue.Get(ConfigKey.WebTrustStartAuditTimeout, "10", configs);
+            data = ZrSystemSet.GetValue.Get(ConfigKey.web委托在线审批超时分钟数, "10", configs);
             ApplicationData.WebTrustStartAuditTimeout = data.ToInt();
             // Accepted range is 1 to 60. Anything outside it becomes 10.
             if (ApplicationData.WebTrustStartAuditTimeout <= 0 || ApplicationData.WebTrustStartAuditTimeout > 60) ApplicationData.WebTrustStartAuditTimeout = 10;

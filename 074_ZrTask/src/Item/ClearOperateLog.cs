@@ -16,7 +16,7 @@ namespace ZrTask.Item
 
         bool ITask.IsSuperAdmin => false;
 
-        string ITask.Name => ConfigKey.AUTOCLEAROPERATELOG.ToString();
+        string ITask.Name => ConfigKey.自动清除一年前操作记录.ToString();
 
         bool ITask.Once => true;
 
@@ -38,11 +38,11 @@ namespace ZrTask.Item
             sqlList.Add($"DELETE FROM T_SYS_Notice WHERE CreateDateTime<'{ApplicationData.StartUpDateTime.AddDays(-180).ToString("yyyy-MM-dd 00:00:00")}' AND FC='{fc}'");
             sqlList.Add($"DELETE FROM T_SYS_SerialLockStatus WHERE CreateDateTime<'{ApplicationData.StartUpDateTime.AddDays(-180).ToString("yyyy-MM-dd 00:00:00")}' AND FC='{fc}'");
 
-            bool b = GetValue.GetBool(ConfigKey.AUTOCLEAROPERATELOG, null, ApplicationData.FC1);
+            bool b = GetValue.GetBool(ConfigKey.自动清除一年前操作记录, null, ApplicationData.FC1);
             if (b)
             {
                 // Only the operation log uses the one-year cutoff, and only when
-                // AUTOCLEAROPERATELOG is enabled for this FC.
+                // 自动清除一年前操作记录 is enabled for this FC.
                 sqlList.Add($"DELETE FROM T_Log_Operate WHERE OperationTime<'{ApplicationData.StartUpDateTime.AddDays(-365).ToString("yyyy-MM-dd 00:00:00")}' AND FC='{fc}'");
             }
             else
