@@ -199,7 +199,7 @@ namespace Enterprise.Tests
                     }
                     Form ledger = Application.OpenForms.Cast<Form>().Single(f => f.GetType().FullName == "FenmeFen.Trust.FormTrust");
                     Assert.Contains("JC0001", (List<string>)ledger.GetType().GetField("treeZrCodes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ledger));
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) f.Close();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) f.Dispose();
                 }
             }
             finally
