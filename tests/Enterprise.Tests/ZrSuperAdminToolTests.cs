@@ -184,6 +184,9 @@ namespace Enterprise.Tests
         public void WebFormLayoutIsSavedWithoutTheExcludedControl()
         {
             int dyn = (int)BRARITOR.Model.CheckClassifyEnum.DynamicAll;
+            // ZR0532 is not the plug-in's own code: the check of the two codes is off, as its setting allows
+            // (the main window's test, earlier in the same process, reads it on).
+            ApplicationData.IsLoadingCHK_VerifyZrCode = false;
             Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CK_CheckClass(FC,ZRCode,DllFileName,TableNames,CheckClassify) VALUES('ZR001ZR','ZR0532','CHK_BetonPress.dll','T_CHK_BetonPress',{dyn})");
             // The table's columns come from the procedure that 060's step V20190917 creates.
             runStep("_2019.V20190917");
