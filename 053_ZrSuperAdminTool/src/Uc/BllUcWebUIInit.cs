@@ -31,20 +31,12 @@ namespace ZrSuperAdminTool.Uc
             return "'" + (value ?? string.Empty).Replace("'", "''") + "'";
         }
 
-        /// <summary>
-        /// Reads go through QueryTable with the values written in: over the web service
-        /// GetSingle with parameters runs the statement as a transaction and gives its count.
-        /// </summary>
-        static string first(string sql)
-        {
-            var dt = SQLObbeVik.QueryTable(sql);
-            return dt == null || dt.Rows.Count == 0 ? string.Empty : dt.Rows[0][0].ObjectToString();
-        }
-
         string getSingle(string field, CHKFromTypeEnum fromType, string zrCode, string fc)
         {
-            return first("SELECT TOP 1 " + field + " FROM T_CM_CheckCommonInfoControlSetWeb WHERE IsDel=0 AND CHKFromType=" + literal(fromType.ToString())
-                + " AND ZRCode=" + literal(zrCode) + " AND FC=" + literal(fc) + " ORDER BY RowID DESC");
+            // Values are written in: over the web service GetSingle with parameters runs the statement as a
+            // transaction and gives its count.
+            return SQLObbeVik.GetSingle("SELECT TOP 1 " + field + " FROM T_CM_CheckCommonInfoControlSetWeb WHERE IsDel=0 AND CHKFromType=" + literal(fromType.ToString())
+                + " AND ZRCode=" + literal(zrCode) + " AND FC=" + literal(fc) + " ORDER BY RowID DESC").ObjectToString();
         }
 
         /// <summary>
@@ -85,7 +77,7 @@ namespace ZrSuperAdminTool.Uc
             sqls.Add("UPDATE T_CM_CheckCommonInfoFieldSetWeb SET IsDel=1,DeleteDateTime=GETDATE()" + whereCurrent);
             parameters.Add(keyParams(fromType, zrCode, fc));
 
-            int checkClassify = first("SELECT TOP 1 CheckClassify FROM T_CK_CheckClass WHERE IsDel=0 AND ZRCode=" + literal(zrCode) + " AND FC=" + literal(fc)).ObjectToInt();
+            int checkClassify = SQLObbeVik.GetSingle("SELECT TOP 1 CheckClassify FROM T_CK_CheckClass WHERE IsDel=0 AND ZRCode=" + literal(zrCode) + " AND FC=" + literal(fc)).ObjectToInt();
 
             sqls.Add("INSERT INTO T_CM_CheckCommonInfoControlSetWeb(MachineInfo,ZRCode,FC,CHKFromType,ControlSetting,ExcludeControlNames,ShowListControlNames,CheckClassify)"
                 + " VALUES(@MachineInfo,@ZRCode,@FC,@CHKFromType,@ControlSetting,@ExcludeControlNames,@ShowListControlNames,@CheckClassify)");
