@@ -307,7 +307,8 @@ namespace DataBaseRemark
             string.IsNullOrEmpty(tag) ? "" : string.Format(" AND Tag LIKE '%{0}%'", SqlText(tag)),
             string.IsNullOrEmpty(remark) ? "" : string.Format(" AND Remark LIKE '%{0}%'", SqlText(remark)),
             string.IsNullOrEmpty(xtype) ? "" : string.Format(" AND XType='{0}'", SqlText(xtype)));
-            return SQLObbeVik.QueryTable(sql);
+            // Read as bytes: an empty list keeps its columns, which the form lays out (JSON's empty table has none).
+            return SQLObbeVik.QueryTableWithArrayByte(sql);
         }
         /// <summary>
         /// 获取所有不存在的脚本对象

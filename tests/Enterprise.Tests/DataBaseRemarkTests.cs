@@ -38,26 +38,23 @@ namespace Enterprise.Tests
             var db = Runtime.SQLObbeVik;
             db.ExecuteSql("CREATE VIEW v_Trust AS SELECT UserCode, UserName FROM T_SYS_UserInfo");
             db.ExecuteSql("CREATE PROCEDURE p_GetUser @code varchar(30) AS SELECT * FROM T_SYS_UserInfo WHERE UserCode=@code");
-            // Through the web service an empty list comes back without columns, which the form
-            // cannot lay out; the first objects are recorded as its 同步未存在对象 button does.
-            var bll = Activator.CreateInstance(typeof(FormDbObjectRemark).Assembly.GetType("DataBaseRemark.BllDataBaseRemark"),
-                new Dictionary<string, string> { { "P", "存储过程" }, { "V", "视图" }, { "TR", "触发器" } });
-            int synced = (int)bll.GetType().GetMethod("UpdateObjectInfo").Invoke(bll, null);
-            Assert.True(synced >= 2);
-            db.ExecuteSql("CREATE PROCEDURE p_Second AS SELECT 1");
-
             var form = new FormDbObjectRemark();
             var grid = Field<DataGridView>(form, "dataGridView1");
             using (var closer = new DialogCloser(DialogResult.OK))
             {
+                // Nothing recorded yet: the list opens empty, and 同步未存在对象 records the objects.
                 form.Show();
-                Assert.Equal(synced, grid.Rows.Count);
+                Assert.Equal(0, grid.Rows.Count);
+                Click(form, "toolStripButton5_Click");
+                int synced = grid.Rows.Count;
+                Assert.True(synced >= 2);
+                db.ExecuteSql("CREATE PROCEDURE p_Second AS SELECT 1");
                 Click(form, "toolStripButton5_Click");
                 Assert.Equal(synced + 1, grid.Rows.Count);
                 var rows = grid.Rows.Cast<DataGridViewRow>().ToDictionary(r => r.Cells["ObjectName"].Value.ToString());
                 Assert.Equal("存储过程", rows["p_Second"].Cells["对象类别"].FormattedValue);
                 Click(form, "btnModify_Click");
-                Assert.Equal(3, closer.Texts.Count);
+                Assert.Equal(5, closer.Texts.Count);
                 rows["p_GetUser"].Cells["备注"].Value = "按用户代码查用户";
                 rows["p_GetUser"].Cells["标签"].Value = "用户";
                 rows["v_Trust"].Cells["备注"].Value = "委托视图";

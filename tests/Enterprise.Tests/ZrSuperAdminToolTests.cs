@@ -164,6 +164,68 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void BranchCompanyGetsMenusRolesItsAdministratorAndProjects()
+        {
+            // The password hash logs through ZrLog4Net.dll, which it looks for beside the runner.
+            typeof(BRARITOR.Base.CommonFunctions.ReflectZrLog4Net).GetField("funcWriteLine", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, typeof(ZrLog4Net.File).GetMethod("WriteLine", new[] { typeof(string) }));
+            using (var host = new Form())
+            using (var init = new UcInitFilialeData())
+            {
+                host.Controls.Add(init);
+                host.Show();
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    click(init, "btnOK2_Click");
+                    Assert.Equal(new[] { "必须子分公司。" }, d.Messages);
+                }
+                // The companies as the two choosers (btnSelectSourceFC/btnSelectTargetFC) keep them.
+                foreach (var v in new[] { ("fromFC", "ZR001ZR"), ("toFC", "ZR053FG"), ("toName", "分公司") })
+                    typeof(UcInitFilialeData).GetField(v.Item1, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(init, v.Item2);
+                foreach (var box in all(init).OfType<CheckBox>())
+                    box.Checked = new[] { "ckbMenu", "ckbRole", "ckbAdminUser" }.Contains(box.Name);
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    click(init, "btnOK2_Click");
+                    Assert.Equal(new[] { "管理员账号密码不能为空。" }, d.Messages);
+                }
+                ModalSteps.Set(init, "txbAdminUser", "fg053");
+                ModalSteps.Set(init, "txbAdminPwd", "123");
+                ModalSteps.Set(init, "txbAdminName", "分公司管理员");
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    // The log names the ticked options beside the clicked button.
+                    click(init, "btnOK2_Click", ModalSteps.Get<Button>(init, "btnOK2"));
+                    Assert.StartsWith("影响数量：", d.Messages.Single());
+                }
+
+                // The projects: the source's tree as 数据来源 loads it, every node ticked.
+                Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_CheckClass(FC,ZRCode,DllFileName,IsDel) VALUES('ZR001ZR','JC0001','CHK_Currency.dll',0)");
+                var tree = ModalSteps.Get<LorvoVel.CheckClassTreeForUser>(init, "checkClassTreeForUser1");
+                tree.Init(null, 0, "ZR001ZR");
+                tree.IsUserDefinitionClickEvent = true;
+                tree.SetCheckBox(true);
+                foreach (TreeNode node in tree.TVCheckClass.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())))
+                    node.Checked = true;
+                foreach (var box in all(init).OfType<CheckBox>())
+                    box.Checked = new[] { "ckbT_Base_JCTreeForUser", "ckbT_CK_CheckClass" }.Contains(box.Name);
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    click(init, "btnOK1_Click", ModalSteps.Get<Button>(init, "btnOK1"));
+                    Assert.Equal(new[] { "影响数量：3" }, d.Messages);
+                }
+            }
+            Assert.Equal("水泥胶砂强度,建筑材料", single("SELECT GROUP_CONCAT(Name) FROM (SELECT Name FROM T_BASE_JCTreeForUser WHERE IsDel=0 AND FC='ZR053FG' ORDER BY Name DESC)"));
+            Assert.Equal("CHK_Currency.dll", single("SELECT DllFileName FROM T_CK_CheckClass WHERE IsDel=0 AND FC='ZR053FG' AND ZRCode='JC0001'"));
+            string role = single("SELECT RoleGuid FROM T_SYS_RoleInfo WHERE IsDel=0 AND FC='ZR053FG' AND RoleName='管理员'");
+            Assert.NotEqual("0f5d3c8a-91b2-4e7f-a6c4-3d2b1e0f9a87", role);
+            Assert.Equal(role, single("SELECT RoleGuid FROM T_SYS_UserInfo WHERE IsDel=0 AND FC='ZR053FG' AND UserCode='fg053'"));
+            Assert.NotEqual("0", single("SELECT COUNT(*) FROM T_SYS_Menu WHERE IsDel=0 AND FC='ZR053FG'"));
+            Assert.Equal(single("SELECT COUNT(*) FROM T_SYS_Menu WHERE IsDel=0 AND FC='ZR053FG'"),
+                single($"SELECT COUNT(*) FROM T_SYS_Role_Menu WHERE FC='ZR053FG' AND RoleGuid='{role}'"));
+        }
+
+        [Fact]
         public void CheckClassPushNeedsATargetCompanyAndDatabase()
         {
             using (var host = new Form())
