@@ -19,14 +19,14 @@ namespace Enterprise.Tests
     /// FormLogin.ShowChange, and the main window's menus, toolbar and registration menu for the
     /// administrator of Database/, against the stand-in.
     /// </summary>
-    public class PelraNoTests : IClassFixture<StandInFixture>
+    public class PelraNoTests : IClassFixture<StandInFixture>, IDisposable
     {
         public PelraNoTests(StandInFixture standIn)
         {
             ZrLog4Net.File.InitLog4Net(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
             Runtime.StartUp = standIn.Folder;
             // Neither ZrTask.dll nor ZrTipsCount.dll lies here: the main window starts no
-            // background task and counts nothing in these tests.
+            // background task and counts nothing while the tests keep this folder.
             ApplicationData.StartupPath = standIn.Folder;
             ApplicationData.ReportTempFolder = "Temp";
             Runtime.Init();
@@ -35,6 +35,13 @@ namespace Enterprise.Tests
             typeof(BRARITOR.Base.CommonFunctions.ReflectZrLog4Net).GetField("funcWriteLine", BindingFlags.NonPublic | BindingFlags.Static)
                 .SetValue(null, typeof(ZrLog4Net.File).GetMethod("WriteLine", new[] { typeof(string) }));
         }
+
+        /// <summary>
+        /// The toolbar counts' timer is static and outlives the main window (the program stops it
+        /// only by exiting): stopped here, it counts nothing against a later class's database.
+        /// </summary>
+        public void Dispose() =>
+            ((System.Timers.Timer)typeof(FormMain).GetField("drawNumberInToolButtonTimer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))?.Stop();
 
         private static void Set(Control form, string name, string text) => ModalSteps.Get<Control>(form, name).Text = text;
 
