@@ -69,5 +69,36 @@ namespace Enterprise.Tests
             Assert.Equal(1, Convert.ToInt32(Runtime.SQLObbeVik.GetSingle("SELECT COUNT(*) FROM T_SYS_CustomQueryWhere WHERE IsDel=0 AND ZrCode='ALL' AND Classify=N'试验台账' AND IsMultiTable=1 AND FC='ZR001ZR'")));
             form.Close();
         }
+        [Fact]
+        public void QueryTablesAreEditedSavedAndAnEmptySetRefused()
+        {
+            // The menu row of step V2018061104 (查询对应表设置), CallParams null.
+            var form = (Form)new BllMenu().loadForm("FenmeFenUserConfig.dll", "FenmeFenUserConfig", "FormConfigTable", null);
+            form.Show();
+            Application.DoEvents();
+            var grid = (DataGridView)form.Controls.Find("dgvData", true).Single();
+            Func<string[]> rows = () => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => r.Cells["Classify"].Value + "|" + r.Cells["AllTables"].Value + "|" + r.Cells["DefaultColumn"].Value).ToArray();
+            Assert.Contains("试验台账|T_CK_CheckCommonInfo,T_CK_CheckFlowInfo|ZrCode,SampleID,ReportID", rows());
+            grid.Rows.Add("收费台账", "T_CK_CheckCommonInfo,T_CK_CheckFlowInfo", "ZrCode,TrustID 委托编号");
+            using (var d = new ZrPayRecordTests.Dialogs(Enumerable.Repeat<Action<Form>>(null, 10).ToArray()))
+            {
+                ZrPayRecordTests.Click(form, "btnSave");
+                Assert.Contains("收费台账|T_CK_CheckCommonInfo,T_CK_CheckFlowInfo|ZrCode,TrustID 委托编号", rows());
+                // Every row removed: nothing is saved.
+                while (rows().Length > 0)
+                {
+                    grid.ClearSelection();
+                    grid.Rows[0].Selected = true;
+                    ZrPayRecordTests.Click(form, "btnDelete");
+                }
+                ZrPayRecordTests.Click(form, "btnSave");
+                Assert.Equal("没有要保存的数据。", d.Messages.Last());
+            }
+            var cfg = new FenmeFenUserConfig.BllConfigTable().GetConfigTable("收费台账", "ZR001ZR");
+            Assert.Equal("T_CK_CheckCommonInfo,T_CK_CheckFlowInfo", cfg.Item1);
+            Assert.Equal("ZrCode,TrustID 委托编号", cfg.Item2);
+            form.Close();
+        }
     }
 }

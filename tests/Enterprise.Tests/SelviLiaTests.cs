@@ -17,7 +17,7 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// 005_SelviLia: check item charges (with a sub-charge), the charge details of a sample and the
-    /// additional charge types, against the stand-in.
+    /// additional charge types and settings, and the other charges of projects, against the stand-in.
     /// </summary>
     public class SelviLiaTests : IClassFixture<StandInFixture>
     {
@@ -163,6 +163,97 @@ namespace Enterprise.Tests
             Assert.Equal(new List<string> { "加急费" }, new BllAdditionalType().GetUseData("ZR001ZR"));
             using (var again = new FormAdditionalType())
                 Assert.Equal("禁用", ModalSteps.Get<DataGridView>(again, "dgv").Rows[1].Cells["Status"].Value);
+        }
+
+        [Fact]
+        public void AdditionalChargesAreSetForTheClassAndForAll()
+        {
+            var db = Runtime.SQLObbeVik;
+            db.ExecuteSql("UPDATE T_CHR_AdditonSet SET IsDel=1");
+            foreach (var type in new[] { "加急费", "复检费" })
+                if (db.GetSingle($"SELECT 1 FROM T_CHR_AdditionalType WHERE IsDel=0 AND Status=1 AND FC='ZR001ZR' AND TypeName=N'{type}'") == null)
+                    db.ExecuteSql($"INSERT INTO T_CHR_AdditionalType(OrderNumber,TypeName,Status,FC,IsDel) VALUES(9,N'{type}',1,'ZR001ZR',0)");
+            using (var form = (Form)Activator.CreateInstance(typeof(FormAdditonSet), new object[] { "项目" }))
+            {
+                form.Show();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgv");
+                using (var d = new ModalSteps((Action<Form>)null, null))
+                {
+                    // Nothing is saved before a check class is picked, nor with a price of three decimals.
+                    ModalSteps.Click(form, "btnSave");
+                    PickClass(form, "lorvoVel1_CKTreeClickEvent");
+                    grid.Rows.Add(null, "1", "加急费", "全部", "50", "", "", "", "启用");
+                    grid.Rows.Add(null, "2", "复检费", "全部", "12.345", "", "", "", "禁用");
+                    ModalSteps.Click(form, "btnSave");
+                    grid.Rows[1].Cells["UnitPrice"].Value = "30";
+                    ModalSteps.Click(form, "btnSave");
+                    grid.Rows[0].Cells["UnitPrice"].Value = "60";
+                    ModalSteps.Click(form, "btnSave");
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "请选择检测分类", "请正确填写信息!" }, d.Messages);
+                }
+                Assert.Equal(2, grid.Rows.Count - 1);
+                ZrCheckFlowTests.Shot(form, "005_FormAdditonSet");
+                grid.Rows[1].Selected = true;
+                ModalSteps.Click(form, "btnDel");
+            }
+            using (var form = (Form)Activator.CreateInstance(typeof(FormAdditonSet), new object[] { "公共" }))
+            {
+                form.Show();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgv");
+                grid.Rows.Add(null, "1", "复检费", "全部", "8", "", "", "", "启用");
+                ModalSteps.Click(form, "btnSave");
+            }
+            Assert.Equal("T005|加急费|60|True,ALL|复检费|8|True", Q("SELECT ZrCode,TypeName,UnitPrice,Status FROM T_CHR_AdditonSet WHERE IsDel=0 ORDER BY RowID"));
+            // The charge of a sample of the class takes both its own and the common ones.
+            Assert.Equal(2, new SelviLia.Bll.BllChargeDetail().GetAdditionalChargeByZrCode(Code, "全部", "ZR001ZR").Rows.Count);
+        }
+
+        [Fact]
+        public void OtherChargesAreRegisteredListedAndDeleted()
+        {
+            var db = Runtime.SQLObbeVik;
+            if (db.GetSingle("SELECT 1 FROM T_SYS_Project WHERE ProjectGuid='P005'") == null)
+                db.ExecuteSql("INSERT INTO T_SYS_Project(ProjectGuid,ProjectCode,ProjectName,FC,IsDel) VALUES('P005','GC005',N'一号楼','ZR001ZR',0)");
+            db.ExecuteSql("DELETE FROM T_CHR_OtherDetail");
+            using (var form = (Form)Activator.CreateInstance(typeof(FormOtherCharge), new object[0]))
+            {
+                form.Show();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                // The project is picked in the program's project list (068), as 选择 opens it.
+                Action<Form> pick = f =>
+                {
+                    var list = f.Controls.Find("dataGridViewDefault1", true).OfType<DataGridView>().Single();
+                    list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells.Cast<DataGridViewCell>().Any(c => "GC005".Equals(c.Value))).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    f.GetType().GetMethod("btnSelected_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+                };
+                using (var d = new ModalSteps(pick, null, pick))
+                {
+                    ModalSteps.Get<Button>(form, "btnSelectProject").PerformClick();
+                    ModalSteps.Set(form, "txbChargeType", "复印费");
+                    // An amount with three decimals is refused.
+                    ModalSteps.Set(form, "txbChargeAmount", "5.555");
+                    ModalSteps.Click(form, "btnSave");
+                    ModalSteps.Set(form, "txbChargeAmount", "20");
+                    ModalSteps.Click(form, "btnSave");
+                    ModalSteps.Get<Button>(form, "btnSelectProject").PerformClick();
+                    ModalSteps.Set(form, "txbChargeType", "邮寄费");
+                    ModalSteps.Set(form, "txbChargeAmount", "12.5");
+                    ModalSteps.Click(form, "btnSave");
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "请输入有效的收费金额，最多2位小数。" }, d.Messages);
+                }
+                Assert.Equal(2, grid.Rows.Count);
+                ZrCheckFlowTests.Shot(form, "005_FormOtherCharge");
+                // The list shows the newest first; the older one is deleted after the question.
+                grid.CurrentCell = grid.Rows[1].Cells["ChargeType"];
+                using (var d = new ModalSteps(f => f.DialogResult = DialogResult.OK))
+                    ModalSteps.Click(form, "btnDel");
+                ModalSteps.Set(form, "txbSearchKey", "GC005");
+                ModalSteps.Click(form, "btnQuery");
+                Assert.Equal("邮寄费", grid.Rows.Cast<DataGridViewRow>().Single().Cells["ChargeType"].Value);
+            }
+            Assert.Equal("P005|GC005|一号楼|邮寄费|12.5|False", Q("SELECT ProjectGuid,ProjectCode,ProjectName,ChargeType,ChargeAmount,IsPaid FROM T_CHR_OtherDetail WHERE IsDel=0"));
         }
     }
 }

@@ -9,7 +9,6 @@ using TalriDex;
 using Xunit;
 using ZrApplicationMap;
 using ZrCheckClassAutoMachineSet;
-using Config = BRARITOR.Model.T_CM_AutoGatherConfig;
 
 namespace Enterprise.Tests
 {
@@ -114,30 +113,60 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void AGatherConfigIsSavedChangedWithALogAndDeleted()
+        public void GatherConfigsAreAddedChangedWithALogAndDeletedInTheirScreen()
         {
-            // The gather configs' business class is internal to the part.
-            Type bllType = typeof(FormAutoMachineSet).Assembly.GetType("ZrCheckClassAutoMachineSet.NewGatherConfig.BllNewGatherConfig");
-            object bll = Activator.CreateInstance(bllType, true);
-            Func<string, object[], object> call = (m, a) => bllType.GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bll, a);
             const string guid = "0b6f3a52-7d4e-4c1a-9e2f-5a8d3c7b1e90";
+            if (rows($"SELECT 1 FROM T_RP_ReportModelXls WHERE ModelGuid='{guid}'") == "")
+            {
+                x($"INSERT INTO T_RP_ReportModelXls(ZrCode,FC,IsDel,Status,ModelType,ModelName,ModelGuid) VALUES('AM01','ZR001ZR',0,1,N'记录表',N'抗压记录','{guid}')");
+                x($"INSERT INTO T_RP_ReportModelXlsSheet(SheetName,FC,IsDel,ModelGuid) VALUES(N'原始记录','ZR001ZR',0,'{guid}')");
+            }
+            // The menu row 自动采集设置 names this form with no parameters.
+            using (var form = (Form)Activator.CreateInstance(typeof(FormAutoMachineSet).Assembly.GetType("ZrCheckClassAutoMachineSet.NewGatherConfig.FormConfigList")))
+            {
+                form.Show();
+                form.GetType().GetMethod("lorvoVel1_CKTreeClickEvent", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { new ClassTreeOut { IsCheckClass = true, ZrCode = "AM01", Name = "混凝土抗压" } });
+                Assert.Equal("抗压记录", ModalSteps.Get<DataGridView>(form, "dgvModel").Rows[0].Cells["ModelName"].Value);
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvConfig");
+                Func<string, string, string, Action<Form>> fill = (sheet, cell, where) => f =>
+                {
+                    ModalSteps.Set(f, "cmbSheetName", sheet);
+                    ModalSteps.Set(f, "txbCell", cell);
+                    ModalSteps.Set(f, "txbAgeDay", "28d");
+                    ModalSteps.Set(f, "txbGatherWhere", where);
+                    ModalSteps.Click(f, "btnSave");
+                    if (f.DialogResult != DialogResult.OK) f.DialogResult = DialogResult.Cancel;
+                };
+                using (var d = new ModalSteps(fill("原始记录", "B7", "SELECT DestoryValue FROM T_TempData WHERE SampleID='[SampleID]'"), null,
+                    fill("原始记录", "B8", ""), null, fill("原始记录", "", ""), null))
+                {
+                    ModalSteps.Click(form, "btnAdd");
+                    ModalSteps.Click(form, "btnAdd");
+                    ModalSteps.Click(form, "btnAdd");
+                    Assert.Equal(new[] { "操作成功！", "操作成功！", "表格位置不能为空" }, d.Messages);
+                }
+                Assert.Equal("原始记录,B7,28d,SELECT DestoryValue FROM T_TempData WHERE SampleID='[SampleID]';原始记录,B8,28d,",
+                    rows($"SELECT SheetName,Cell,AgeDay,GatherWhere FROM T_CM_AutoGatherConfig WHERE ModelGuid='{guid}' AND IsDel=0 ORDER BY RowID"));
+                Assert.Equal(new[] { "B7", "B8" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Cell"].Value.ToString()));
 
-            var config = new Config { FC = "ZR001ZR", ModelGuid = guid, SheetName = "原始记录", Cell = "B7", AgeDay = "28d", GatherWhere = "SELECT DestoryValue FROM T_TempData WHERE SampleID='[SampleID]'", Round1 = "1", Status = true };
-            Assert.Null(((BRARITOR.Model.BaseResult)call("SaveConfig", new object[] { config })).Error);
-            DataTable list = (DataTable)call("GetConfigsByModelGuid", new object[] { guid, "ZR001ZR" });
-            Assert.Equal("原始记录,B7,28d,SELECT DestoryValue FROM T_TempData WHERE SampleID='[SampleID]'",
-                string.Join(",", list.Rows[0]["SheetName"], list.Rows[0]["Cell"], list.Rows[0]["AgeDay"], list.Rows[0]["GatherWhere"]));
+                // A change is written with who made it and an operation log entry.
+                grid.CurrentCell = grid.Rows[0].Cells["Cell"];
+                using (var d = new ModalSteps(f => { ModalSteps.Set(f, "txbCell", "C7"); ModalSteps.Click(f, "btnSave"); }, null))
+                    ModalSteps.Click(form, "btnEdit");
+                Assert.Equal("C7,管理员", rows($"SELECT Cell,LastModifyUser FROM T_CM_AutoGatherConfig WHERE ModelGuid='{guid}' AND Cell='C7'"));
+                Assert.Equal("Safe", rows("SELECT OperationType FROM T_Log_Operate WHERE OperationContent LIKE '修改采集配置：%C7%'"));
 
-            // A change is written with who made it and an operation log entry.
-            var saved = (Config)call("GetConfig", new object[] { Convert.ToInt32(list.Rows[0]["RowID"]) });
-            saved.Cell = "C7";
-            Assert.Null(((BRARITOR.Model.BaseResult)call("SaveConfig", new object[] { saved })).Error);
-            Assert.Equal("C7,管理员", rows($"SELECT Cell,LastModifyUser FROM T_CM_AutoGatherConfig WHERE RowID={saved.RowID}"));
-            Assert.Equal("Safe", rows("SELECT OperationType FROM T_Log_Operate WHERE OperationContent LIKE '修改采集配置：%C7%'"));
-
-            // Deleting keeps the row but drops it from the list.
-            Assert.Null(((BRARITOR.Model.BaseResult)call("DeleteConfig", new object[] { saved.RowID, "ZR001ZR" })).Error);
-            Assert.Equal(0, ((DataTable)call("GetConfigsByModelGuid", new object[] { guid, "ZR001ZR" })).Rows.Count);
+                // Deleting keeps the row but drops it from the list.
+                grid.CurrentCell = grid.Rows[1].Cells["Cell"];
+                using (var d = new ModalSteps(null, null))
+                {
+                    ModalSteps.Click(form, "btnDelete");
+                    Assert.Equal(new[] { "确认要删除该数据？", "操作成功！" }, d.Messages);
+                }
+                Assert.Equal(new[] { "C7" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Cell"].Value.ToString()));
+                Assert.Equal("B8,True", rows($"SELECT Cell,IsDel FROM T_CM_AutoGatherConfig WHERE ModelGuid='{guid}' AND IsDel=1"));
+            }
         }
     }
 }

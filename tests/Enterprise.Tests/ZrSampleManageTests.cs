@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,7 +13,8 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// 079_ZrSampleManage: samples at the test step put in store one by one (with their storage
-    /// details) or scanned in batches, and the storage details edited, against the stand-in.
+    /// details) or scanned in batches, the storage details edited, and stored samples checked out
+    /// and returned (样品出库 / 样品状态查询), against the stand-in.
     /// </summary>
     public class ZrSampleManageTests : IClassFixture<StandInFixture>
     {
@@ -118,6 +120,71 @@ namespace Enterprise.Tests
                 ModalSteps.Click(form, "btnSave");
                 Assert.Equal(new[] { "操作失败" }, d.Messages);
             }
+        }
+
+        private static string listed(Form form) => string.Join(" | ", ModalSteps.Get<DataGridView>(form, "dgvData").Rows.Cast<DataGridViewRow>()
+            .Select(r => r.Cells["样品编号"].Value + "," + r.Cells["状态"].FormattedValue));
+
+        private static void select(Form form, string sampleID)
+        {
+            DataGridView grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["样品编号"].Value.ToString() == sampleID).Cells["样品编号"];
+        }
+
+        private static void clickTree(Form form, string zrCode)
+        {
+            var tree = ModalSteps.Get<CheckClassTreeForUser>(form, "lorvoVel1");
+            ((Delegate)typeof(CheckClassTreeForUser).GetField("CKTreeClickEvent", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree))
+                .DynamicInvoke(new ClassTreeOut { IsCheckClass = true, ZrCode = zrCode });
+        }
+
+        [Fact]
+        public void StoredSamplesAreCheckedOutAndReturned()
+        {
+            // BackPerson and BackDateTime, which 060's sign-in step V20170901 adds.
+            Type step = System.Reflection.Assembly.Load("TalriDex").GetType("TalriDex.Items.V20170901", true);
+            object script = step.GetInterface("IUp").GetMethod("GetScript").Invoke(Activator.CreateInstance(step, true), null);
+            foreach (string sql in (List<string>)script.GetType().GetProperty("Item2").GetValue(script))
+                Runtime.SQLObbeVik.ExecuteSql(sql);
+            sample("ZR794", "YP-O1", "YP-O2");
+            foreach (string id in new[] { "YP-O1", "YP-O2" })
+                Assert.True(new BllStroage().SaveAddInData(new T_CK_SampleStorage { ZrCode = "ZR794", SampleID = id, SendPerson = "张三", Quantity = "1组", InDateTime = DateTime.Today, FC = "ZR001ZR" }).Item1);
+
+            using (var form = new FormStroage("0"))
+            using (var d = new ModalSteps((Action<Form>)null))
+            {
+                form.Show();
+                Application.DoEvents();
+                // Nothing listed yet.
+                ModalSteps.Click(form, "btnOutStroage");
+                Assert.Equal(new[] { "没有可操作的数据。" }, d.Messages);
+                clickTree(form, "ZR794");
+                Assert.Equal("YP-O2,已入库 | YP-O1,已入库", listed(form));
+                select(form, "YP-O1");
+                ModalSteps.Click(form, "btnOutStroage");
+                // A sample out of store leaves the check-out list.
+                Assert.Equal("YP-O2,已入库", listed(form));
+                Assert.Single(d.Messages);
+            }
+            Assert.Equal("YP-O1,,张三,1组,1 | YP-O2,,张三,1组,0", stored("ZR794"));
+
+            Runtime.SQLObbeVik.ExecuteSql("UPDATE T_CK_CheckFlowInfo SET CurrentStep=N'审核' WHERE ZrCode='ZR794' AND SampleID='YP-O1'");
+            using (var form = new FormStroage("1"))
+            using (var d = new ModalSteps())
+            {
+                form.Show();
+                Application.DoEvents();
+                clickTree(form, "ZR794");
+                Assert.Equal("YP-O2,已入库 | YP-O1,已出库", listed(form));
+                select(form, "YP-O1");
+                ModalSteps.Click(form, "btnBack");
+                Assert.Equal("YP-O2,已入库 | YP-O1,返库", listed(form));
+                Assert.Empty(d.Messages);
+            }
+            // Returned to store, the sample is back at the test step.
+            Assert.Equal("YP-O1,,张三,1组,2 | YP-O2,,张三,1组,0", stored("ZR794"));
+            Assert.Equal("试验,admin", string.Join(",", Runtime.SQLObbeVik.QueryTable(
+                "SELECT b.CurrentStep,a.BackPerson FROM T_CK_SampleStorage a, T_CK_CheckFlowInfo b WHERE a.ZrCode=b.ZrCode AND a.SampleID=b.SampleID AND a.SampleID='YP-O1' AND a.ZrCode='ZR794'").Rows[0].ItemArray));
         }
     }
 }
