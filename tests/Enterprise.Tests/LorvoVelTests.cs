@@ -46,12 +46,15 @@ namespace Enterprise.Tests
         [Fact]
         public void MasterTreeFoldersAreDraggedIntoTheCompanyTreeAndSaved()
         {
-            foreach (string r in new[] { "01,0,,混凝土,0,1", "0101,01,HNT001,混凝土抗压,1,1", "0102,01,HNT002,混凝土抗渗,1,2", "02,0,,钢筋,0,2", "0201,02,GJ001,钢筋拉伸,1,1" })
+            foreach (string r in new[] { "01,0,,混凝土,0,1", "0101,01,HNT001,混凝土抗压,1,1", "0102,01,HNT002,混凝土抗渗,1,2", "02,0,,钢筋,0,2", "0201,02,GJ001,钢筋拉伸,1,1,1" })
             {
                 string[] v = r.Split(',');
                 Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_BASE_JCTree (Code,ParentCode,ZRCode,Name,CustomName,PinYin,PinYinFirst,IsCheckClass,IsCommon,Status,StandradCode,SortIndex) " +
-                    $"VALUES ('{v[0]}','{v[1]}','{v[2]}',N'{v[3]}','','','',{v[4]},0,1,'',{v[5]})");
+                    $"VALUES ('{v[0]}','{v[1]}','{v[2]}',N'{v[3]}','','','',{v[4]},{(v.Length > 6 ? 1 : 0)},1,'',{v[5]})");
             }
+            // The columns of T_CK_CheckClass that 060's sign-in steps V2017083103 and V20170911 add.
+            foreach (string c in new[] { "IsShowQRCode", "IsAddReportIdByTrust", "IsAddReportIdByDay" })
+                Runtime.SQLObbeVik.ExecuteSql($"ALTER TABLE T_CK_CheckClass ADD {c} bit DEFAULT(0)");
             var menu = ZrUserLoginFactory.CreateInstace().GetUserMenu("admin", "ZR001ZR").Single(m => m.FrmName == "TestItemsTreeManage");
             var manage = (bratalinDynamicFormBase)new BllMenu().loadForm(menu.DllName, menu.FrmNameSapce, menu.FrmName, menu.MenuParamter);
             manage.ShowFormForModal();
@@ -71,6 +74,12 @@ namespace Enterprise.Tests
             // Reloaded from the database after the save.
             Assert.Equal(new[] { "建筑材料", "混凝土", "钢筋" }, company.Nodes.Cast<TreeNode>().Select(n => n.Text));
             manage.zdForm.Close();
+            // The common item gets its default settings row from a thread of its own, waited for here
+            // (ended with the stand-in, its query would fail with a box nobody answers).
+            string dll = null;
+            for (int i = 0; i < 100 && dll == null; i++, System.Threading.Thread.Sleep(100))
+                dll = (string)Runtime.SQLObbeVik.GetSingle("SELECT DllFileName FROM T_CK_CheckClass WHERE IsDel=0 AND FC='ZR001ZR' AND ZRCode='GJ001'");
+            Assert.Equal("CHK_Currency.dll", dll);
         }
 
         [Fact]
