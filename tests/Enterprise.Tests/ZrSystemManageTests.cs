@@ -440,5 +440,38 @@ namespace Enterprise.Tests
                 Assert.Equal("ZR003ZR", new ZrSystemManage.Helpers.Filiale().GetFiliale().FC);
             }
         }
+
+        [Fact]
+        public void ThePasswordIsChangedFromItsMenuScreen()
+        {
+            // 密码修改 (the row of step V20171201) passes nothing: the signed-in user's password.
+            ApplicationData.StartupPath = Path.GetDirectoryName(typeof(BllMenu).Assembly.Location);
+            var form = (Form)new BllMenu().loadForm("ZrSystemManage.dll", "ZrSystemManage", "FormModifyPassword", null);
+            try
+            {
+                Show(form);
+                Button ok = Get<Button>(form, "btnOK");
+                using (var d = new Dialogs(null, null, null))
+                {
+                    Set(form, "txbOldPassWord", "wrong");
+                    Set(form, "txbNewPassWord", "pw-new");
+                    Set(form, "txbNewPassWord2", "pw-other");
+                    ok.PerformClick();
+                    Set(form, "txbNewPassWord2", "pw-new");
+                    ok.PerformClick();
+                    Set(form, "txbOldPassWord", "123456");
+                    ok.PerformClick();
+                    Assert.Equal(new[] { "两次输入的新密码不一致。", "原密码错误。", "密码已修改。" }, d.Messages);
+                }
+                Assert.True(form.IsDisposed);
+                Assert.False(ZrUserLoginFactory.CreateInstace().LoginUser("admin", "123456").Item1);
+                Assert.True(ZrUserLoginFactory.CreateInstace().LoginUser("admin", "pw-new").Item1);
+            }
+            finally
+            {
+                form.Dispose();
+                new BllUserInfo().UpdatePassword("admin", "123456", "ZR001ZR");
+            }
+        }
     }
 }
