@@ -181,6 +181,8 @@ namespace Enterprise.Tests
             {
                 Assert.True(ApplicationData.IsSuperAdmin);
                 PelraNo.Initialize.Runtime.IsAfterLogin = false;
+                // Windows that other tests left open (MsgTips' shared window among them) stay.
+                var earlier = Application.OpenForms.Cast<Form>().ToList();
                 using (var main = new FormMain())
                 {
                     for (int i = 0; i < 600 && !PelraNo.Initialize.Runtime.IsAfterLogin; i++)
@@ -206,7 +208,7 @@ namespace Enterprise.Tests
                     }
                     Form ledger = Application.OpenForms.Cast<Form>().Single(f => f.GetType().FullName == "FenmeFen.Trust.FormTrust");
                     Assert.Contains("JC0001", (List<string>)ledger.GetType().GetField("treeZrCodes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ledger));
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) f.Dispose();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && !earlier.Contains(f)).ToList()) f.Dispose();
                 }
             }
             finally
