@@ -19,8 +19,8 @@ using ZrRegistration;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// 046_FenmeFen, the report half: printing and viewing refused by the licence check and the print
-    /// it would record, the print log, receiving, locked reports, modification requests, sub-mandates,
+    /// 046_FenmeFen, the report half: the report ledger, printing and viewing refused by the licence
+    /// check and the print it would record, the print log, receiving, locked reports, modification requests, sub-mandates,
     /// the web trusts, other sites' reports and the supervision upload, against the stand-in.
     /// </summary>
     public class FenmeFenReportTests : IClassFixture<StandInFixture>
@@ -94,6 +94,48 @@ namespace Enterprise.Tests
                 form.Show();
                 Click(form, "toolStripOperate", "btnViewReport");
                 Assert.Contains(CodeVerification.UnregisteredMessage, closer.Texts);
+            }
+        }
+
+        [Fact]
+        public void TheReportLedgerListsTwoTrustsByTrustAndClassAndClearsItsFilter()
+        {
+            var db = Runtime.SQLObbeVik;
+            db.ExecuteSql("INSERT INTO T_BASE_JCTreeForUser(Code,ParentCode,ZRCode,Name,CustomName,IsDel,FC,IsCheckClass,Status) VALUES('T046','0','T046',N'砂浆','',0,'ZR001ZR',1,1)");
+            foreach (var t in new[] { new[] { Code, "A", "28d" }, new[] { "T046", "B", "7d" } })
+            {
+                db.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(IsDel,FC,ZRCode,TrustID,SampleID,SampleGuid,ReportID,TrustTag) VALUES(0,'ZR001ZR','{t[0]}','WT046{t[1]}','YP046{t[1]}','sg-046{t[1]}','BG046{t[1]}',2)");
+                db.ExecuteSql($"INSERT INTO T_RP_TrustReportData(IsDel,FC,ReportType,ReportID,ZrCode,Days,TrustId,SampleID) VALUES(0,'ZR001ZR',N'报告','BG046{t[1]}','{t[0]}','{t[2]}','WT046{t[1]}','YP046{t[1]}')");
+            }
+            using (var form = new FormReport("报告"))
+            {
+                form.Show();
+                Func<string[]> query = () =>
+                {
+                    ModalSteps.Get<Button>(form, "btnQuery").PerformClick();
+                    return ModalSteps.Get<DataGridView>(form, "dgvData").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["委托编号"].Value + "|" + r.Cells["报告天数"].Value)
+                        .Where(r => r.StartsWith("WT046A") || r.StartsWith("WT046B")).ToArray();
+                };
+                Assert.Equal(new[] { "WT046A|28d", "WT046B|7d" }, query().OrderBy(r => r));
+                ModalSteps.Set(form, "txbTrustID", "046A");
+                Assert.Equal(new[] { "WT046A|28d" }, query());
+                using (var d = new ModalSteps(f =>
+                {
+                    var tree = ModalSteps.Get<TreeView>(f, "tvCheckClass");
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => ((LorvoVel.TestItem)n.Tag).ZRCode == "T046");
+                    ModalSteps.Click(f, "btnOk");
+                }))
+                {
+                    ModalSteps.Get<Button>(form, "btnClear").PerformClick();
+                    Assert.Equal("", ModalSteps.Get<TextBox>(form, "txbTrustID").Text);
+                    ModalSteps.Get<Button>(form, "btnSelectCheckClass").PerformClick();
+                    Assert.Empty(d.Messages);
+                }
+                Assert.Equal("砂浆", ModalSteps.Get<TextBox>(form, "txbCheckClass").Text);
+                Assert.Equal(new[] { "WT046B|7d" }, query());
+                // Cleared, every class of the tree is searched again.
+                ModalSteps.Get<Button>(form, "btnClear").PerformClick();
+                Assert.Equal(new[] { "WT046A|28d", "WT046B|7d" }, query().OrderBy(r => r));
             }
         }
 

@@ -121,8 +121,8 @@ namespace FenmeFen.Report
                 isnull(max(c.ReportPrintCount),0) as ReportPrintCount";
             pageInfo.SelectFieldsForHeadText = @"ZRCode,TrustID 委托编号,SampleId 样品编号 ,ReportID 报告编号,ProjectName 工程名称,ProjectCode 工程代码,ConstructDepartmentName 委托单位,
             TrustDate 委托日期,Days 报告天数,CASE WHEN  ReportPrintCount>0 THEN '已打印' ELSE '未打印' end  打印状态";
-            pageInfo.TableName = @"T_CK_CheckCommonInfo b LEFT JOIN T_RP_TrustReportData a on a.ReportType='{0}' and a.IsDel=0 and
-            a.ZRCode=b.ZRCode AND a.FC=b.FC And a.SampleID=b.SampleID LEFT JOIN T_CK_ReportPrint c ON a.ReportId=c.ReportID AND a.FC=c.FC AND a.ZRCode=c.ZRCode";
+            pageInfo.TableName = string.Format(@"T_CK_CheckCommonInfo b LEFT JOIN T_RP_TrustReportData a on a.ReportType='{0}' and a.IsDel=0 and
+            a.ZRCode=b.ZRCode AND a.FC=b.FC And a.SampleID=b.SampleID LEFT JOIN T_CK_ReportPrint c ON a.ReportId=c.ReportID AND a.FC=c.FC AND a.ZRCode=c.ZRCode", EscapeSql(reportType));
 
 
             pageInfo.Where = string.Format("WHERE  b.IsDel=0 AND b.FC='{1}'", reportType,EscapeSql(fc));

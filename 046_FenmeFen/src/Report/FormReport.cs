@@ -104,14 +104,11 @@ namespace FenmeFen.Report
             // the list is cut down to the one code picked in the selection dialog.
             if (string.IsNullOrEmpty(currentZrCode))
             {
-                // This assigns the tree's own list, so the Clear and Add in the other branch on a
-                // later search change that same list object.
                 listZrCode = lorvoVel1.ListZrCode;
             }
             else
             {
-                listZrCode.Clear();
-                listZrCode.Add(currentZrCode);
+                listZrCode = new List<string> { currentZrCode };
             }
 
             var pageInfo = bllQueryReport.GetPageInfo(listZrCode, getWhere(),
@@ -349,12 +346,13 @@ namespace FenmeFen.Report
 
         private void btnQuery_Click(object sender, EventArgs e)
         {
-
+            bindingData();
         }
 
         private void btnClear_Click(object sender, EventArgs e)
         {
-
+            currentZrCode = "";
+            AboutFormControls.InitControlsText(splitContainer1.Panel1);
         }
 
         private void chkCustomWhere_CheckedChanged(object sender, EventArgs e)
