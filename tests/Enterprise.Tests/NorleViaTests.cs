@@ -69,7 +69,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void WorkOutItemIsAddedThenAppliedFor()
+        public void WorkOutItemsAreAddedDeletedAndAppliedFor()
         {
             Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_Performance_WorkItems(FC,Job,PerformanceClassify,ItemClassify,ItemName,UnitPrice) VALUES('ZR001ZR',N'检测员',N'加班',N'加班项目',N'夜间加班',80)");
             using (var items = new FormWorkOutItems("1"))
@@ -91,7 +91,17 @@ namespace Enterprise.Tests
                     ModalSteps.Click(items, "btnAdd");
                     Assert.Equal(new[] { "请输入申请事项。" }, d.Messages);
                 }
-                Assert.Equal(new[] { "夜间加班", "外出取样" }, ModalSteps.Get<DataGridView>(items, "dgvData").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["申请事项"].Value.ToString()));
+                var grid = ModalSteps.Get<DataGridView>(items, "dgvData");
+                Assert.Equal(new[] { "夜间加班", "外出取样" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["申请事项"].Value.ToString()));
+                // Both deleted: the items' own ids, not the applications', are checked; the list
+                // left empty says so.
+                foreach (DataGridViewRow r in grid.Rows) r.Cells["选择"].Value = true;
+                using (var d = new ModalSteps(null, null))
+                {
+                    ModalSteps.Click(items, "btnDel");
+                    Assert.Equal(new[] { "确认删除所选数据吗？", "没有配置" }, d.Messages);
+                }
+                Assert.Equal("0", single("SELECT COUNT(*) FROM T_Performance_WorkItems WHERE IsDel=0"));
             }
 
             using (var apply = new FormWorkOutModify(0))

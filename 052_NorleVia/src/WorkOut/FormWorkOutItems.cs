@@ -133,7 +133,7 @@ namespace NorleVia.WorkOut
         }
         private void btnDel_Click(object sender, EventArgs e)
         {
-            var ids = getRowIDs(1);
+            var ids = getRowIDs();
             if (ids.NotHasItem())
                 return;
             string tip = "确认删除所选数据吗？";
