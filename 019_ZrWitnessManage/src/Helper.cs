@@ -23,9 +23,9 @@ namespace ZrWitnessManage
         string userType = "";
 
         /// <summary>
-        /// This is derived from ApplicationData.DicWitnessSet for the user type. Strict maps to 0,
-        /// which looks up by number. Single maps to 1, which looks up by name. A missing key or any
-        /// other state gives -1, and lookups are then off.
+        /// This is derived from ApplicationData.DicWitnessSet for the user type. LoadByNO maps to
+        /// 0, which looks up by number. LoadByName maps to 1, which looks up by name. A missing key
+        /// gives -1, and lookups are then off.
         /// </summary>
         int inputModal;//-1禁止输入；0按编号输入；1按姓名输入
 
@@ -62,11 +62,11 @@ namespace ZrWitnessManage
             inputModal = -1;
             if (ApplicationData.DicWitnessSet.ContainsKey(this.userType))
             {
-                if (ApplicationData.DicWitnessSet[this.userType] == WitnessSettingState.Strict)
+                if (ApplicationData.DicWitnessSet[this.userType] == WitnessSettingState.LoadByNO)
                 {
                     inputModal = 0;
                 }
-                else if (ApplicationData.DicWitnessSet[this.userType] == WitnessSettingState.Single)
+                else if (ApplicationData.DicWitnessSet[this.userType] == WitnessSettingState.LoadByName)
                 {
                     inputModal = 1;
                 }

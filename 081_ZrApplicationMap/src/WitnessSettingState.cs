@@ -7,28 +7,12 @@ namespace ZrApplicationMap
     public enum WitnessSettingState
     {
         /// <summary>
-        /// 编号与姓名都须匹配
-        /// </summary>
-        Strict,
-        /// <summary>
-        /// 编号或姓名其一匹配即可
-        /// </summary>
-        Single,
-        /// <summary>
         /// 按编号搜人员
         /// </summary>
         LoadByNO,
         /// <summary>
         /// 按姓名搜人员
         /// </summary>
-        LoadByName,
-        /// <summary>
-        /// 姓名搜人员
-        /// </summary>
-        Name,
-        /// <summary>
-        /// 按资源编码搜人员
-        /// </summary>
-        ResourceCode
+        LoadByName
     }
 }

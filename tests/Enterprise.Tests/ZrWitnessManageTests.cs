@@ -141,11 +141,16 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void SameNamedWitnessesArePickedFromTheRepeatList()
+        public void AWitnessEnteredTwiceIsPickedFromTheRepeatList()
         {
             Add("取样人员", "QY1", "孙七", "一公司");
-            Add("取样人员", "QY2", "孙七", "二公司");
-            ApplicationData.DicWitnessSet["取样人员"] = WitnessSettingState.Single;
+            Add("取样人员", "QY1", "孙七", "二公司");
+            // As the settings screen stores them and the program's start reads them.
+            foreach (var kv in new[] { "WitnessSetting|取样人员,见证人员", "取样人员联动|编号搜人员", "见证人员联动|姓名搜人员" })
+                Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_SYS_SystemConfig(IsDel,ConfigKey,ConfigValue,Tag,Classify,FC) VALUES(0,'{kv.Split('|')[0]}','{kv.Split('|')[1]}',N'业务',1,'ZR001ZR')");
+            ApplicationData.DicWitnessSet.Clear();
+            new PelraNo.Initialize.InitSystemConfig();
+            Assert.Equal(new[] { "取样人员=LoadByNO", "见证人员=LoadByName" }, ApplicationData.DicWitnessSet.Select(p => p.Key + "=" + p.Value));
             using (var host = new Form())
             {
                 var no = new TextBox();
@@ -154,7 +159,7 @@ namespace Enterprise.Tests
                 host.Controls.AddRange(new Control[] { no, name, unit });
                 host.Show();
                 new Helper().SetWitnessLink("取样人员", no, name, unit);
-                name.Text = " 孙七 ";
+                no.Text = " QY1 ";
                 using (new ModalSteps(f =>
                 {
                     DataGridView g = ModalSteps.Get<DataGridView>(f, "dgvData");
@@ -164,9 +169,9 @@ namespace Enterprise.Tests
                     ModalSteps.Click(f, "btnSelected");
                 }))
                 {
-                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(name, new object[] { new KeyEventArgs(Keys.Enter) });
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(no, new object[] { new KeyEventArgs(Keys.Enter) });
                 }
-                Assert.Equal("QY2|孙七|二公司", no.Text + "|" + name.Text + "|" + unit.Text);
+                Assert.Equal("QY1|孙七|二公司", no.Text + "|" + name.Text + "|" + unit.Text);
             }
         }
 

@@ -415,17 +415,17 @@ namespace PelraNo.Initialize
                     var vstate = ZrSystemSet.GetValue.Get(item + "联动", "", configs, FC1);
                     if (vstate == "姓名搜人员")
                     {
-                        ApplicationData.DicWitnessSet.Add(item, ZrApplicationMap.WitnessSettingState.Name);
+                        ApplicationData.DicWitnessSet.Add(item, ZrApplicationMap.WitnessSettingState.LoadByName);
                     }
                     else
                     {
                         // "不开启" leaves the name out entirely. Any other text, including empty,
-                        // maps to ResourceCode.
+                        // maps to LoadByNO.
                         if (vstate == "不开启")
                         {
                             continue;
                         }
-                        ApplicationData.DicWitnessSet.Add(item, ZrApplicationMap.WitnessSettingState.ResourceCode);
+                        ApplicationData.DicWitnessSet.Add(item, ZrApplicationMap.WitnessSettingState.LoadByNO);
                     }
                 }
             }
