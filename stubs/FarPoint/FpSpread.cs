@@ -1,12 +1,14 @@
 // Stand-in for FarPoint.Win.Spread.FpSpread (not served here): a plain WinForms spreadsheet
 // control. It holds its sheets, draws the active one as a grid with headers and sheet tabs, lets
-// the mouse pick and select cells, and opens (and, in Excel.cs, saves) xls/xlsx workbooks with NPOI.
+// the mouse pick and select cells and the keyboard move the active cell and type into it, and opens
+// (and, in Excel.cs, saves) xls/xlsx workbooks with NPOI.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using FarPoint.Win.Spread.CellType;
 using FarPoint.Win.Spread.Model;
@@ -573,6 +575,7 @@ namespace FarPoint.Win.Spread
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
+            endEdit(true);
             Focus();
             if (e.Y >= Height - TabHeight)
             {
@@ -652,6 +655,7 @@ namespace FarPoint.Win.Spread
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
+            endEdit(true);
             int step = e.Delta > 0 ? -3 : 3;
             if ((ModifierKeys & Keys.Shift) == Keys.Shift)
             {
@@ -673,6 +677,94 @@ namespace FarPoint.Win.Spread
             {
                 SelectionChanged(this, new SelectionChangedEventArgs(activeSheet, range));
             }
+        }
+
+        #endregion
+
+        #region 键盘编辑
+
+        private TextBox editor;
+
+        /// <summary>
+        /// A character typed on the active cell starts editing it, unless the sheet is protected
+        /// and the cell locked.
+        /// </summary>
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            base.OnKeyPress(e);
+            if (e.Handled || char.IsControl(e.KeyChar) || (activeSheet.Protect && activeSheet.ActiveCell.Locked))
+            {
+                return;
+            }
+            CellRange span = activeSheet.SpanAt(activeSheet.ActiveRowIndex, activeSheet.ActiveColumnIndex)
+                ?? new CellRange(activeSheet.ActiveRowIndex, activeSheet.ActiveColumnIndex, 1, 1);
+            editor = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.None, Font = activeSheet.ActiveCell.Font, Text = e.KeyChar.ToString() };
+            editor.Bounds = Rectangle.Round(RectangleF.Inflate(cellBounds(span.Row, span.Column, span.RowCount, span.ColumnCount), -2, -2));
+            editor.LostFocus += (s, a) => endEdit(true);
+            Controls.Add(editor);
+            editor.Focus();
+            editor.SelectionStart = 1;
+            e.Handled = true;
+        }
+
+        /// <summary>
+        /// Arrows, Enter and Tab end the editing and move the active cell; Escape drops the edit.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            int rows = keyData == Keys.Up ? -1 : keyData == Keys.Down || keyData == Keys.Enter ? 1 : 0;
+            int columns = keyData == Keys.Left ? -1 : keyData == Keys.Right || keyData == Keys.Tab ? 1 : 0;
+            if (keyData == Keys.Escape && editor != null)
+            {
+                endEdit(false);
+                return true;
+            }
+            if (rows == 0 && columns == 0)
+            {
+                return base.ProcessCmdKey(ref msg, keyData);
+            }
+            endEdit(true);
+            SheetView sheet = activeSheet;
+            CellRange span = sheet.SpanAt(sheet.ActiveRowIndex, sheet.ActiveColumnIndex);
+            int row = Math.Max(0, Math.Min(sheet.RowCount - 1, sheet.ActiveRowIndex + (rows > 0 && span != null ? span.RowCount : rows)));
+            int column = Math.Max(0, Math.Min(sheet.ColumnCount - 1, sheet.ActiveColumnIndex + (columns > 0 && span != null ? span.ColumnCount : columns)));
+            CellRange range = sheet.SpanAt(row, column) ?? new CellRange(row, column, 1, 1);
+            sheet.ActiveRowIndex = range.Row;
+            sheet.ActiveColumnIndex = range.Column;
+            topRow = Math.Min(topRow, range.Row);
+            leftColumn = Math.Min(leftColumn, range.Column);
+            while (topRow < range.Row && rowY(range.Row + 1) > Height - TabHeight)
+            {
+                topRow++;
+            }
+            while (leftColumn < range.Column && columnX(range.Column + 1) > Width)
+            {
+                leftColumn++;
+            }
+            select(range);
+            return true;
+        }
+
+        /// <summary>
+        /// Ends the editing; kept, the text becomes the cell's value (none when empty) unless the
+        /// cell's regular expression refuses it.
+        /// </summary>
+        private void endEdit(bool keep)
+        {
+            TextBox box = editor;
+            if (box == null)
+            {
+                return;
+            }
+            editor = null;
+            RegularExpressionCellType pattern = activeSheet.ActiveCell.CellType as RegularExpressionCellType;
+            if (keep && (pattern == null || box.Text.Length == 0 || Regex.IsMatch(box.Text, pattern.RegularExpression ?? "")))
+            {
+                activeSheet.ActiveCell.Value = box.Text.Length == 0 ? null : box.Text;
+            }
+            Controls.Remove(box);
+            box.Dispose();
+            Focus();
         }
 
         #endregion

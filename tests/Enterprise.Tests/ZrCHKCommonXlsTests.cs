@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BRARITOR.Model;
 using FarPoint.Win.Spread;
@@ -97,6 +98,27 @@ namespace Enterprise.Tests
 
         static FpSpread Report(Control pi) => ((ZrXlsControl.UCExcel)C(pi, "panelReport").Controls[0]).FpSpread1;
 
+        /// <summary>
+        /// A click on the cell, then the text typed and Enter, each key given to the focused control
+        /// as the message loop gives it (the spread, or the cell's editor once typing has begun).
+        /// </summary>
+        static void Type(FpSpread spread, int row, int column, string text)
+        {
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            var sheet = spread.ActiveSheet;
+            float x = 40 + sheet.Columns[column].Width / 2, y = 20 + sheet.Rows[row].Height / 2;
+            for (int c = 0; c < column; c++) x += sheet.Columns[c].Width;
+            for (int r = 0; r < row; r++) y += sheet.Rows[r].Height;
+            typeof(Control).GetMethod("OnMouseDown", flags).Invoke(spread, new object[] { new MouseEventArgs(MouseButtons.Left, 1, (int)x, (int)y, 0) });
+            foreach (var (msg, key) in text.Select(ch => (0x102, (int)ch)).Concat(new[] { (0x100, (int)Keys.Enter) }))
+            {
+                Control focused = spread.Controls.Cast<Control>().FirstOrDefault(c => c.Focused) ?? spread;
+                var m = Message.Create(focused.Handle, msg, (IntPtr)key, IntPtr.Zero);
+                if (msg == 0x102 || !focused.PreProcessMessage(ref m))
+                    typeof(Control).GetMethod("WndProc", flags).Invoke(focused, new object[] { m });
+            }
+        }
+
         static void Close(Control pi) => pi.FindForm().Close();
 
         [Fact]
@@ -110,7 +132,10 @@ namespace Enterprise.Tests
             Assert.Equal("报告|YP-X1|1", $"{sheet.SheetName}|{sheet.Cells[2, 1].Value}|{sheet.Cells[3, 1].Value}");
             // Only the configured input cell is open on the protected sheet.
             Assert.True(sheet.Protect && sheet.Cells[2, 1].Locked && !sheet.Cells[4, 1].Locked);
-            sheet.Cells[4, 1].Value = "5.6";
+            // The user clicks B3 and B5 and types: the read-only B3 keeps its value, B5 takes 5.6.
+            Type(Report(pi), 2, 1, "x");
+            Type(Report(pi), 4, 1, "5.6");
+            Assert.Equal("YP-X1|5.6", $"{sheet.Cells[2, 1].Value}|{sheet.Cells[4, 1].Value}");
             Assert.Equal("", pi.SaveSqlAddition(out List<string> sqls, out List<List<SqlParameter>> ps).Error ?? "");
             Assert.Equal(1, Exec(sqls, ps));
             Close(pi);
