@@ -154,7 +154,7 @@ INSERT INTO [dbo].[T_SYS_User_Role] ([UserID], [RoleID], [RoleGuid], [FC])
 VALUES (1, 1, '0f5d3c8a-91b2-4e7f-a6c4-3d2b1e0f9a87', 'ZR001ZR')
 
 INSERT INTO [dbo].[T_SYS_Department] ([DeptCode], [ParentCode], [DeptName], [IsTest], [FC])
-VALUES ('01', '', N'检测部', 1, 'ZR001ZR')
+VALUES ('01', '0', N'检测部', 1, 'ZR001ZR')
 
 -- Settings: the database version before the first upgrade step, so that all steps run at
 -- sign-in, and the company's code and name.

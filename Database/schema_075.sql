@@ -68,10 +68,11 @@ INSERT INTO [dbo].[T_DC_SpecialChar] ([CharType], [CharSting], [FC]) VALUES (N'�
 INSERT INTO [dbo].[T_DC_SpecialChar] ([CharType], [CharSting], [FC]) VALUES (N'希腊字母', N'μ', 'ZR001ZR')
 INSERT INTO [dbo].[T_DC_SpecialChar] ([CharType], [CharSting], [FC]) VALUES (N'希腊字母', N'Ω', 'ZR001ZR')
 
+-- Tag holds the remark, as before 060's step V2017093002, which moves it to Remark and clears Tag.
 INSERT INTO [dbo].[T_SYS_SystemConfig] ([ConfigKey], [ConfigValue], [Tag], [Classify], [FC])
-VALUES (N'文件FTP地址', '127.0.0.1', N'业务', 1, 'ZR001ZR')
+VALUES (N'文件FTP地址', '127.0.0.1', N'文件FTP地址', 1, 'ZR001ZR')
 INSERT INTO [dbo].[T_SYS_SystemConfig] ([ConfigKey], [ConfigValue], [Tag], [Classify], [FC])
-VALUES (N'文件FTP端口', '2121', N'业务', 1, 'ZR001ZR')
+VALUES (N'文件FTP端口', '2121', N'文件FTP端口', 1, 'ZR001ZR')
 
 INSERT INTO [dbo].[T_SYS_Menu] ([MenuCode], [MenuName], [FrmName], [FrmNameSapce], [MenuParamter], [DllName], [ParentMenuCode], [OrderId], [Status], [IsDel], [MenuButton], [FC])
 VALUES ('075000', N'基础管理', '', '', '', '', '', 75, 1, 0, '', 'ZR001ZR')

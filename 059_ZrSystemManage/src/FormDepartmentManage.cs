@@ -228,8 +228,8 @@ namespace ZrSystemManage
             {
                 // The cells are looked up by the column Name values set in initTreeHeader.
                 // Renaming a column there breaks these lookups.
-                pCode = this.tgv.CurrentRow.Cells["部门编码"].Value.ToString();
-                pName = this.tgv.CurrentRow.Cells["部门名称"].Value.ToString();
+                pCode = Convert.ToString(this.tgv.CurrentRow.Cells["部门编码"].Value);
+                pName = Convert.ToString(this.tgv.CurrentRow.Cells["部门名称"].Value);
             }
             bool flag = false;
             FormDeptmentEdit f = new FormDeptmentEdit(null);

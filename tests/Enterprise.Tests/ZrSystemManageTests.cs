@@ -355,26 +355,26 @@ namespace Enterprise.Tests
             // The column that 060's step V20170922 adds.
             if (Query("SELECT * FROM T_SYS_Department WHERE 1=0").Columns.IndexOf("DisplayCode") < 0)
                 Runtime.SQLObbeVik.ExecuteSql("alter table T_SYS_Department add DisplayCode varchar(20)");
-            Runtime.SQLObbeVik.ExecuteSql("UPDATE T_SYS_Department SET ParentCode='0',DisplayCode='01'");
             var form = new FormDepartmentManage("1");
             try
             {
                 Show(form);
+                // 添加 with the seeded 检测部 (no code: it predates that column) as the current row.
                 using (var d = new Dialogs(f =>
                 {
                     Set(f, "txbDeptName", "力学室");
                     Click(f, "btnSave");
-                    Set(f, "txbDisplayCode", "01");
-                    Click(f, "btnSave");
                     Set(f, "txbDisplayCode", "0101");
-                    Set(f, "txbParentCode", Single("SELECT DeptCode FROM T_SYS_Department WHERE DisplayCode='01'"));
+                    Set(f, "txbParentCode", Single("SELECT DeptCode FROM T_SYS_Department WHERE DeptName='检测部'"));
                     Click(f, "btnSave");
-                }, null, null, f =>
+                }, null, f =>
                 {
                     Set(f, "txbDeptName", "业务室");
+                    Set(f, "txbDisplayCode", "0101");
+                    Click(f, "btnSave");
                     Set(f, "txbDisplayCode", "02");
                     Click(f, "btnSave");
-                }))
+                }, null))
                 {
                     Click(form, "btnAdd");
                     Click(form, "btnAdd");

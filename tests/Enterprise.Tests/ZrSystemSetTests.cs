@@ -27,9 +27,11 @@ namespace Enterprise.Tests
             ApplicationData.CurrentUserName = "管理员";
             ApplicationData.IsAdmin = true;
             ApplicationData.IsSuperAdmin = false;
-            // The tables as 060's steps V2017093002 (Remark) and V20180419 (pictures) leave them.
+            // The tables as 060's steps V2017093002 (Remark, with the seeded rows' Tag moved into it)
+            // and V20180419 (pictures) leave them.
             var db = Runtime.SQLObbeVik;
-            db.ExecuteSql("IF NOT EXISTS(SELECT 1 FROM sys.columns WHERE object_id=OBJECT_ID('T_SYS_SystemConfig') AND name='Remark') ALTER TABLE T_SYS_SystemConfig ADD Remark nvarchar(300)");
+            if (!db.ColumnExists("T_SYS_SystemConfig", "Remark"))
+                db.ExecuteSqlTran_DbUpdate(((TalriDex.IUp)Activator.CreateInstance(typeof(TalriDex.IUp).Assembly.GetType("TalriDex.Items.V2017093002"))).GetScript().Item2);
             db.ExecuteSql("IF(object_id('T_SYS_SystemConfigPic','U') IS NULL) CREATE TABLE [dbo].[T_SYS_SystemConfigPic]([RowID] [int] PRIMARY KEY IDENTITY(1,1) NOT NULL,[ConfigKey] [varchar](50) NULL,[PicByte] [image] NULL,[FC] [varchar](100) NULL,[IsDel] [bit])");
         }
 
@@ -67,6 +69,9 @@ namespace Enterprise.Tests
                 Assert.Equal(BRARITOR.Base.CommonFunctions.Hash.GetSHA256HashFromString("abc"), GetValue.Get(ConfigKey.试验采集数据特殊操作密码));
 
                 var dgv = field<DataGridView>(list, "dgvData");
+                // The seeded file server rows show their remark under 备注.
+                field<TextBox>(list, "txbKey").Text = "文件FTP";
+                Assert.Equal(new object[] { "文件FTP地址:文件FTP地址", "文件FTP端口:文件FTP端口" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells["ConfigKey"].Value}:{r.Cells["Remark"].Value}").OrderBy(k => k));
                 field<TextBox>(list, "txbKey").Text = "测试参数";
                 Assert.Equal(new object[] { "测试参数B", "测试参数A" }, dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ConfigKey"].Value));
                 Assert.Equal("UserDefined", dgv.Rows[1].Cells["Classify"].FormattedValue);
