@@ -163,5 +163,5 @@ VALUES ('DataBase-Version', '2017.8.1.1', N'系统', 1, 'ZR001ZR')
 INSERT INTO [dbo].[T_SYS_SystemConfig] ([ConfigKey], [ConfigValue], [Tag], [Classify], [FC])
 VALUES ('TBMEnterpriseCode', 'ZR001', N'系统', 1, 'ZR001ZR')
 INSERT INTO [dbo].[T_SYS_SystemConfig] ([ConfigKey], [ConfigValue], [Tag], [Classify], [FC])
-VALUES (N'公司名称', N'中润', N'系统', 1, 'ZR001ZR')
+VALUES (N'公司名称', N'中润', N'公司名称', 1, 'ZR001ZR')
 GO
