@@ -269,7 +269,8 @@ namespace FenmeFenUserConfig
         }
         /// <summary>
         /// Column set for the audit list. step is inserted into the status text, for example giving
-        /// 未审核 when step is 审核.
+        /// 未审核 when step is 审核. The columns are named as 061's audit grid (SampleID, ...) binds
+        /// and reads them, and as 样品审核's default order (ORDER BY SampleID DESC) names them.
         /// </summary>
         public static void SetColumnsAudit(List<ColumnHeader_Multi> listColumns,string step)
         {
@@ -309,7 +310,7 @@ namespace FenmeFenUserConfig
                 listColumns.Add(new ColumnHeader_Multi()
                 {
                     CN = "sampleid",
-                    HT = "样品编号",
+                    HT = "SampleID",
                     TN = "T_CK_CheckCommonInfo",
                     Index = index++
                 });
@@ -317,7 +318,7 @@ namespace FenmeFenUserConfig
                 listColumns.Add(new ColumnHeader_Multi()
                 {
                     CN = "trustid",
-                    HT = "委托编号",
+                    HT = "TrustID",
                     TN = "T_CK_CheckCommonInfo",
                     Index = index++
                 });
@@ -325,41 +326,41 @@ namespace FenmeFenUserConfig
                 listColumns.Add(new ColumnHeader_Multi()
                 {
                     CN = "reportid",
-                    HT = "报告编号",
+                    HT = "ReportID",
                     TN = "T_CK_CheckCommonInfo",
                     Index = index++
                 });
             // These three columns are matched on the lower-cased header text rather than the
             // column name, because their CN is a generated expression.
-            if (!d.ContainsValue("报告日期"))
+            if (!d.ContainsValue("reportdate"))
             {
                 listColumns.Add(new ColumnHeader_Multi()
                 {
                     Index = index++,
-                    CN = BRARITOR.Sample.Helper.GetReportDateFiledForSelectHeaderNoFormat("T_CK_CheckFlowInfo", "CurrentFlow", "报告日期")
+                    CN = BRARITOR.Sample.Helper.GetReportDateFiledForSelectHeaderNoFormat("T_CK_CheckFlowInfo", "CurrentFlow", "ReportDate")
                 });
             }
-            if (!d.ContainsValue("检测结果"))
+            if (!d.ContainsValue("checkresultvalue"))
             {
                 listColumns.Add(new ColumnHeader_Multi()
                 {
                     Index = index++,
-                    CN = BRARITOR.Sample.Helper.GetDateFiledForHeader("T_CK_CheckFlowInfo", "CurrentFlow", "CheckResultValue", "检测结果")
+                    CN = BRARITOR.Sample.Helper.GetDateFiledForHeader("T_CK_CheckFlowInfo", "CurrentFlow", "CheckResultValue", "CheckResultValue")
                 });
             }
-            if (!d.ContainsValue("检测结论"))
+            if (!d.ContainsValue("checkresultcontent"))
             {
                 listColumns.Add(new ColumnHeader_Multi()
                 {
                     Index = index++,
-                    CN = BRARITOR.Sample.Helper.GetDateFiledForHeader("T_CK_CheckFlowInfo", "CurrentFlow", "CheckResultContent", "检测结论")
+                    CN = BRARITOR.Sample.Helper.GetDateFiledForHeader("T_CK_CheckFlowInfo", "CurrentFlow", "CheckResultContent", "CheckResultContent")
                 });
             }
             if (!d.ContainsKey("currentflow"))
                 listColumns.Add(new ColumnHeader_Multi()
                 {
                     CN = "currentflow",
-                    HT = "当前龄期",
+                    HT = "CurrentFlow",
                     TN = "T_CK_CheckFlowInfo",
                     Index = index++
                 });
@@ -382,7 +383,7 @@ namespace FenmeFenUserConfig
                 listColumns.Add(new ColumnHeader_Multi()
                 {
                     CN = "allflow",
-                    HT = "经历龄期",
+                    HT = "AllFlow",
                     TN = "T_CK_CheckFlowInfo",
                     Index = index++
                 });
@@ -398,7 +399,7 @@ namespace FenmeFenUserConfig
                 listColumns.Add(new ColumnHeader_Multi()
                 {
                     CN = "ProjectCode",
-                    HT = "工程代码",
+                    HT = "ProjectCode",
                     TN = "T_CK_CheckCommonInfo",
                     Index = index++
                 });
@@ -406,7 +407,7 @@ namespace FenmeFenUserConfig
                 listColumns.Add(new ColumnHeader_Multi()
                 {
                     CN = "ProjectName",
-                    HT = "工程名称",
+                    HT = "ProjectName",
                     TN = "T_CK_CheckCommonInfo",
                     Index = index++
                 });

@@ -51,11 +51,6 @@ namespace Enterprise.Tests
             x($"INSERT INTO T_RP_TrustReportData_OtherDB_Config(FC,Name,WebApiURL,UserCode,UserPassword,UrlClassify,Status) VALUES('ZR001ZR',N'本站','{standIn.BaseAddress}','admin','{DES.Encrypt("123456")}',0,1)");
             x($"INSERT INTO T_RP_TrustReportData_OtherDB_Config(FC,Name,WebApiURL,UserCode,UserPassword,UrlClassify,Status) VALUES('ZR001ZR',N'旧站','{standIn.BaseAddress}','admin','{DES.Encrypt("654321")}',0,1)");
             x("INSERT INTO T_RP_TrustReportData(IsDel,FC,ZrCode,TrustId,ReportId,ReportType) VALUES(0,'ZR001ZR','RA01','WT-RA-001','BG-RA-001',N'报告')");
-            // The approval list's columns, named as the screen's grid names them.
-            x("INSERT INTO T_SYS_CustomQueryWhere(IsDel,FC,ZrCode,Classify,IsMultiTable,ColumnsArray) VALUES(0,'ZR001ZR','ALL',N'样品审核',1,'[" +
-              "{\"CN\":\"sampleid\",\"HT\":\"SampleID\",\"TN\":\"T_CK_CheckCommonInfo\",\"Index\":1},{\"CN\":\"trustid\",\"HT\":\"TrustID\",\"TN\":\"T_CK_CheckCommonInfo\",\"Index\":2}," +
-              "{\"CN\":\"reportid\",\"HT\":\"ReportID\",\"TN\":\"T_CK_CheckCommonInfo\",\"Index\":3},{\"CN\":\"currentflow\",\"HT\":\"CurrentFlow\",\"TN\":\"T_CK_CheckFlowInfo\",\"Index\":4}," +
-              "{\"CN\":\"allflow\",\"HT\":\"AllFlow\",\"TN\":\"T_CK_CheckFlowInfo\",\"Index\":5},{\"CN\":\"CheckResultValue\",\"HT\":\"CheckResultValue\",\"TN\":\"T_CK_CheckFlowInfo\",\"Index\":6}]')");
             // An approval sent back goes to 审核 (the 流程阶段配置 screen's setting).
             x("UPDATE T_CM_CheckStepSet SET BackStepType=N'审核' WHERE StepType=N'批准' AND FC='ZR001ZR'");
             x("INSERT INTO T_CK_CheckClass(IsDel,FC,ZRCode) VALUES(0,'ZR001ZR','RA01')");
