@@ -71,6 +71,15 @@ namespace ZrAudit
         }
 
         /// <summary>
+        /// 校核、审核、批准（FormAudit）：本地样品，阶段由菜单参数给出，没有站点
+        /// </summary>
+        protected FormRemoteAudit(string step) : this()
+        {
+            Text = currentStep = step;
+            panel1.Visible = false;
+        }
+
+        /// <summary>
         /// 处理自定义预览pdf
         /// </summary>
         private void processIPreviewPdf()
@@ -135,8 +144,10 @@ namespace ZrAudit
             cmbSite.SelectedIndexChanged += (s, e) => initSelectedSiteInfo();
         }
 
-        private void initSelectedSiteInfo()
+        protected void initSelectedSiteInfo()
         {
+            // The broadcast names the step passed, as 试验's pass sends 2 (ZrSocket's branches 2-5).
+            zrSocketDataClassify = (byte)(Array.IndexOf(new[] { "试验", "校核", "审核", "批准" }, currentStep) + 2);
             initTree();
             initEvent();
 

@@ -35,8 +35,6 @@ namespace Enterprise.Tests
             // The step settings and columns that 060_TalriDex's steps add (T_CM_CheckStepSet.ZRCode, T_CK_CheckClass.IsAssignAuditPerson...).
             Assert.True(new Helper<IUp>().Up());
             x("INSERT INTO T_SYS_UserInfo(UserCode,UserName,Status,IsDel,IsFilterZrCode,RoleGuid,FC) VALUES('u01',N'张三',1,0,0,'0f5d3c8a-91b2-4e7f-a6c4-3d2b1e0f9a87','ZR001ZR')");
-            x("INSERT INTO T_SYS_Menu(MenuCode,MenuName,FrmName,FrmNameSapce,MenuParamter,DllName,IsDel,FC) VALUES('T003',N'审核','FormAudit','ZrAudit',N'审核','ZrAudit.dll',0,'ZR001ZR')");
-            x("INSERT INTO T_SYS_Role_Menu(RoleGuid,MenuID,FC) SELECT '0f5d3c8a-91b2-4e7f-a6c4-3d2b1e0f9a87',MenuID,FC FROM T_SYS_Menu WHERE MenuCode='T003'");
             x("INSERT INTO T_CK_CheckClass(IsDel,FC,ZRCode,IsAssignAuditPerson) VALUES(0,'ZR001ZR','SN01',1)");
             foreach (var id in new[] { "S001", "S002" })
             {

@@ -109,6 +109,55 @@ namespace Enterprise.Tests
             Assert.Equal("RA-001,报告,0,;RA-002,审核,1,报告结论有误", rows("SELECT SampleID,CurrentStep,IsBack,BackReason FROM T_CK_CheckFlowInfo WHERE SampleID IN ('RA-001','RA-002') ORDER BY SampleID"));
         }
 
+        /// <summary>
+        /// 校核, 审核 and 批准 as their menu rows open FormAudit: a sample passed through all three
+        /// to 报告, another sent back from 批准 with its reason after the empty reason was refused.
+        /// </summary>
+        [Fact]
+        public void TheAuditStepsPassASampleOnAndSendOneBackWithItsReason()
+        {
+            foreach (var (id, at) in new[] { ("RA-011", "校核"), ("RA-012", "批准") })
+            {
+                x($"INSERT INTO T_CK_CheckCommonInfo(IsDel,FC,ZRCode,TrustID,SampleID,ReportID) VALUES(0,'ZR001ZR','RA01','WT-{id}','{id}','BG-{id}')");
+                x($"INSERT INTO T_CK_CheckFlowInfo(IsDel,FC,ZRCode,SampleID,CurrentFlow,AllFlow,CurrentStep,CheckResultValue28d) VALUES(0,'ZR001ZR','RA01','{id}','28d','28d',N'{at}',N'合格')");
+            }
+            var menus = ZrSystemManage.ZrUserLoginFactory.CreateInstace().GetUserMenu("admin", "ZR001ZR").Where(m => m.FrmName == "FormAudit").ToList();
+            foreach (var step in new[] { "校核", "审核", "批准" })
+            {
+                var m = menus.Single(i => i.MenuName == step);
+                using (var d = new ModalSteps(null, null, null, step == "批准" ? (Action<Form>)(f =>
+                {
+                    var ok = f.Controls.OfType<Button>().Single(b => b.Text == "确定");
+                    ok.PerformClick();
+                    f.Controls.OfType<TextBox>().Single().Text = "签字不全";
+                    ok.PerformClick();
+                }) : null, null))
+                using (var form = (FormAudit)new ZrSystemManage.BLL.BllMenu().loadForm(m.DllName, m.FrmNameSapce, m.FrmName, m.MenuParamter))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    typeof(FormRemoteAudit).GetMethod("lorvoVel1_CKTreeClickEvent", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { new ClassTreeOut { IsCheckClass = true, ZrCode = "RA01", Name = "混凝土抗压" } });
+                    var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                    Assert.Equal(step, form.Text);
+                    Assert.Contains("RA-011", ids(grid));
+                    grid.ClearSelection();
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["SampleID"].Value.ToString() == "RA-011").Selected = true;
+                    ModalSteps.Click(form, "btnPass");
+                    Assert.DoesNotContain("RA-011", ids(grid));
+                    if (step == "批准")
+                    {
+                        grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["SampleID"].Value.ToString() == "RA-012").Selected = true;
+                        ModalSteps.Click(form, "btnBack");
+                    }
+                    Assert.Equal(step == "批准" ? new[] { $"没有项目权限或者在 [{step}] 阶段没有需要处理的项目。", "是否确定通过所选样品", "是否确定退回所选样品", "请输入原因" }
+                        : new[] { $"没有项目权限或者在 [{step}] 阶段没有需要处理的项目。", "是否确定通过所选样品" }, d.Messages);
+                }
+            }
+            Assert.Equal("RA-011,报告,0,;RA-012,审核,1,签字不全", rows("SELECT SampleID,CurrentStep,IsBack,BackReason FROM T_CK_CheckFlowInfo WHERE SampleID IN ('RA-011','RA-012') ORDER BY SampleID"));
+            Assert.Equal("管理员,管理员,管理员", rows("SELECT ProvePerson28d,AuditPerson28d,ApprovePerson28d FROM T_CK_CheckFlowInfo WHERE SampleID='RA-011'"));
+        }
+
         [Fact]
         public void ASitesReportsAreListedAndAWrongSitePasswordIsRefused()
         {

@@ -194,8 +194,6 @@ namespace Enterprise.Tests
         [Fact]
         public void NextStepAssigneesBecomeTasks()
         {
-            x("INSERT INTO T_SYS_Menu(MenuCode,MenuName,FrmName,FrmNameSapce,MenuParamter,DllName,IsDel,FC) VALUES('T029',N'审核','FormAudit','ZrAudit',N'审核','ZrAudit.dll',0,'ZR001ZR')");
-            x("INSERT INTO T_SYS_Role_Menu(RoleGuid,MenuID,FC) SELECT '0f5d3c8a-91b2-4e7f-a6c4-3d2b1e0f9a87',MenuID,FC FROM T_SYS_Menu WHERE MenuCode='T029'");
             using (var form = new FormAssignPerson("SN01", "S001", "审核", "7"))
             {
                 form.SelectedEvent += sqls => sqls.ForEach(s => x(s));
