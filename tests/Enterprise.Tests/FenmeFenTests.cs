@@ -68,7 +68,7 @@ namespace Enterprise.Tests
         [Fact]
         public void TheTrustLedgerListsTheSampleAndItsConfirmationIsSaved()
         {
-            string id = addSample();
+            string id = addSample(), received = addSample("收样确认");
             using (var form = new FormTrust())
             {
                 shown(form);
@@ -76,6 +76,7 @@ namespace Enterprise.Tests
                 var row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["样品编号"].Value.ToString() == "YP" + id);
                 Assert.Equal("待确认", row.Cells["委托确认"].Value.ToString());
                 row.Cells["选择"].Value = true;
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["样品编号"].Value.ToString() == "YP" + received).Cells["选择"].Value = true;
                 using (var steps = new ModalSteps(f => f.Controls.OfType<Button>().Single(b => b.Text == "确认").PerformClick()))
                 {
                     ModalSteps.Click(form, "btnConfirm");
@@ -84,6 +85,8 @@ namespace Enterprise.Tests
                 close(form);
             }
             Assert.Equal("0|admin|True", q($"SELECT ConfirmType,ConfirmPerson,isConfirm FROM T_CK_TrustConfirm WHERE SampleID='YP{id}'"));
+            // The confirmation is the receipt: the sample waiting at 收样确认 goes on to 试验, the other stays.
+            Assert.Equal("试验,试验", q($"SELECT CurrentStep FROM T_CK_CheckFlowInfo WHERE SampleID IN ('YP{id}','YP{received}')"));
         }
 
         [Fact]

@@ -89,6 +89,9 @@ namespace FenmeFen.Trust
             }
             if (bllQueryTrust.SaveConfirm(listItemConfirm, ApplicationData.FC1))
             {
+                // The confirmation is the receipt: a sample waiting at 收样确认 moves on to its next step.
+                foreach (var item in listItemConfirm)
+                    BRARITOR.Runtime.SQLObbeVik.ExecuteSql(ZrCheckFlow.ZrCheckFlowUpdateFactory.CreateInstace().GetNextStepSql(item.ZrCode, item.SampleID, "收样确认", ApplicationData.FC1) + " AND CurrentStep='收样确认'");
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
