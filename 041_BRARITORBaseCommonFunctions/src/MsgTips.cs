@@ -78,8 +78,9 @@ namespace BRARITOR.Base.CommonFunctions
             lb.TextAlign = ContentAlignment.MiddleCenter;//设置字的位置为中心
             lb.Parent = pmsg;//信息的确切位置为在控件里
             lb.Font = new Font("宋体", 12);//display word's style
-            // When the window closes, the handle is animated with these flags over 100 ms.
-            f.FormClosed += (s, e) => AnimateWindow(f.Handle, 100, 589824 | 0x00010000);
+            // When the window closes, the handle is animated with these flags over 100 ms (through
+            // MsgTips2's wrapper: Mono has no AnimateWindow).
+            f.FormClosed += (s, e) => MsgTips2.animateWindow(f.Handle, 100, 589824 | 0x00010000);
             IntPtr handle = f.Handle;//建立窗口句柄，Show 只在句柄存在时显示（Mono 的 Screen.GetWorkingArea 不建立句柄）
             isInit = true;
         }
@@ -281,7 +282,7 @@ namespace BRARITOR.Base.CommonFunctions
         /// AnimateWindow where user32 exists; elsewhere (Mono on Linux) the window simply shows
         /// without animation.
         /// </summary>
-        private static bool animateWindow(IntPtr hwnd, int dwTime, int dwFlags)
+        internal static bool animateWindow(IntPtr hwnd, int dwTime, int dwFlags)
         {
             try
             {

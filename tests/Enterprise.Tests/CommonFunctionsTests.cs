@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using BRARITOR.Base.CommonFunctions;
 using BRARITOR.SystemExtendFunction;
@@ -127,6 +128,9 @@ namespace Enterprise.Tests
                 }
             }
             Assert.NotNull(tips);
+            // A user switch closes every open window, the tip's too: what its closing runs holds
+            // under Mono, which has no AnimateWindow (raised here, the shared window kept open).
+            typeof(Form).GetMethod("OnFormClosed", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tips, new object[] { new FormClosedEventArgs(CloseReason.UserClosing) });
         }
     }
 }
