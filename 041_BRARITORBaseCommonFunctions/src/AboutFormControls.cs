@@ -198,9 +198,9 @@ namespace BRARITOR.Base.CommonFunctions
             EventHandlerList list = (EventHandlerList)pi.GetValue(control, null);
 
             // The key field is looked up as "Event" plus the event name on Control itself, e.g.
-            // "Click" gives "EventClick"; a name with no such field makes fi null and the next
-            // line throws.
-            FieldInfo fi = typeof(Control).GetField("Event" + eventName, flag2);
+            // "Click" gives "EventClick" (Mono names it "ClickEvent"); a name with neither field
+            // makes fi null and the next line throws.
+            FieldInfo fi = typeof(Control).GetField("Event" + eventName, flag2) ?? typeof(Control).GetField(eventName + "Event", flag2);
             Delegate click;
             // A null entry means nothing is subscribed, so there is nothing to remove.
             click = list[fi.GetValue(control)];

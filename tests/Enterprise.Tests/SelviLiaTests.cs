@@ -78,7 +78,15 @@ namespace Enterprise.Tests
                     // An amount with three decimals is refused; nothing is written.
                     grid.Rows[0].Cells["CheckItemMoney"].Value = "12.345";
                     ModalSteps.Click(form, "btnSave");
-                    grid.Rows[0].Cells["CheckItemMoney"].Value = "35.5";
+                    // Typed as a user does: the amount's box opens (its earlier KeyPress handlers
+                    // cleared) and refuses a letter.
+                    grid.CurrentCell = grid.Rows[0].Cells["CheckItemMoney"];
+                    grid.BeginEdit(true);
+                    var letter = new KeyPressEventArgs('a');
+                    typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid.EditingControl, new object[] { letter });
+                    Assert.True(letter.Handled);
+                    grid.EditingControl.Text = "35.5";
+                    grid.EndEdit();
                     grid.Rows[1].Cells["CheckItemMoney"].Value = "20";
                     grid.Rows[1].Cells["Unit"].Value = "组";
                     ModalSteps.Click(form, "btnSave");
