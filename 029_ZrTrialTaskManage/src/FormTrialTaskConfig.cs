@@ -71,7 +71,8 @@ namespace ZrTrialTaskManage
                 DataGridViewCheckBoxColumn dgvCheck = new DataGridViewCheckBoxColumn(false)
                 {
                     Name = "选择",
-                    HeaderText = "选择"
+                    HeaderText = "选择",
+                    CellTemplate = new Elephant.FormUtils.DataGridViewCheckBoxSelectCell()
                 };
                 dataGridView1.Columns.Insert(0, dgvCheck);
                 dataGridView1.Columns["选择"].Width = 50;

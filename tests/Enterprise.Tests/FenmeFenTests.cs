@@ -214,6 +214,35 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheChargeLedgerSumsTheTickedRows()
+        {
+            string[] ids = { addSample(), addSample() };
+            using (var form = new FormCharge())
+            {
+                shown(form);
+                ModalSteps.Get<Button>(form, "btnQuery").PerformClick();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                Func<string, int> row = id => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["样品编号"].Value.ToString() == "YP" + id).Index;
+                Func<string> sum = () =>
+                {
+                    for (int i = 0; i < 20; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    return ModalSteps.Get<StatusStrip>(form, "statusStrip1").Items["lblSelectedSum"].Text;
+                };
+                // Ticked as clicks do it (the ledger writes 1/0 into 选择); one is unticked again.
+                ModalSteps.ClickCell(grid, row(ids[0]), "选择");
+                ModalSteps.ClickCell(grid, row(ids[1]), "选择");
+                Assert.Equal("选择数量：2，总价：240.00，折后价格：240.00", sum());
+                ModalSteps.ClickCell(grid, row(ids[0]), "选择");
+                Assert.Equal("选择数量：1，总价：120.00，折后价格：120.00", sum());
+                close(form);
+            }
+        }
+
+        [Fact]
         public void ATrialSampleIsSentBackToAChosenStepWithAReason()
         {
             string id = addSample("审核");

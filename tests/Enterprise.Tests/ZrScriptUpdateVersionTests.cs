@@ -47,7 +47,8 @@ namespace Enterprise.Tests
                 Get<Button>(form, "btnSearch").PerformClick();
                 Assert.Equal(new[] { "S2", "S1" }, Rows(grid));
 
-                grid.Rows[1].Cells["选择"].Value = true;
+                // Ticked as a click does it: the ledger writes 1 into 选择.
+                ModalSteps.ClickCell(grid, 1, "选择");
                 using (new Dialogs((Action<Form>)null))
                 {
                     Click(form, "btnConfirmUpdate");

@@ -82,7 +82,9 @@ namespace Enterprise.Tests
                     // No person chosen: refused. Then two persons for both items, confirmed.
                     ModalSteps.Click(form, "btnSave");
                     chosen.Items.Add("admin:管理员", true);
-                    chosen.Items.Add("u01:张三", true);
+                    // 张三 ticked in the staff grid, as a click does it.
+                    var staff = ModalSteps.Get<DataGridView>(form, "dataGridView1");
+                    ModalSteps.ClickCell(staff, staff.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["编号"].Value.ToString() == "u01").Index, "选择");
                     ModalSteps.Click(form, "btnSave");
                     Assert.Equal("请先选择人员。", d.Messages[0]);
                     Assert.StartsWith("确认设置这2个项目分配给这些人员:admin,u01", d.Messages[1]);

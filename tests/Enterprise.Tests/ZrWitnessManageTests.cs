@@ -58,6 +58,17 @@ namespace Enterprise.Tests
         public static void Click(Control form, string button) => Get<ToolStrip>(form, "toolStripOperate").Items[button].PerformClick();
 
         /// <summary>
+        /// A mouse click on a grid cell as Mono's grid raises it: the cell made current, CellClick
+        /// (on the button's press), then CellContentClick.
+        /// </summary>
+        public static void ClickCell(DataGridView grid, int row, string column)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            foreach (string raise in new[] { "OnCellClick", "OnCellContentClick" })
+                typeof(DataGridView).GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+        }
+
+        /// <summary>
         /// Also disposes the dialogs, which the code leaves to the finalizer (under Mono that one
         /// lays out their disposed owner and fails).
         /// </summary>

@@ -128,6 +128,7 @@ namespace FenmeFen.Charge
             FormClosed += (s, e) =>
             {
                 userQueryWhereHelper.RemoveControl(groupCustomWhere);
+                timer2.Enabled = false;//关闭后不再合计：否则每秒读已关闭的表格
             };
 
             SetDataGridViewBinding(dgvData, null);
