@@ -133,8 +133,6 @@ namespace PelraNo
                 }
             };
 
-            Visible = true;
-            Opacity = 1;
             ZrLog4Net.File.WriteLine("this.initOtherEvent");
             initOtherEvent();//各种事件
 
@@ -143,6 +141,10 @@ namespace PelraNo
 
             ZrLog4Net.File.WriteLine("this.Shown");
             Shown += FormMain_Shown;
+            // Shown is attached before the window shows: .NET raises it later from the message
+            // loop, Mono at once when Visible first turns true.
+            Visible = true;
+            Opacity = 1;
         }
 
         private void FormMain_Shown(object sender, EventArgs e)
@@ -182,7 +184,7 @@ namespace PelraNo
             {
                 // Items with empty text are hidden, and the close, restore and minimize items get
                 // a white background.
-                if (e.Item.Text.Length == 0)
+                if (string.IsNullOrEmpty(e.Item.Text))//Mono 最大化子窗体时加入的按钮没有 Text
                 {
                     e.Item.Visible = false;
                 }
@@ -592,6 +594,9 @@ namespace PelraNo
             ZrQuicklyTools.Helper toolHelper = new ZrQuicklyTools.Helper();
             //3.初始化工具栏
             toolHelper.InitToolStrip(toolStrip1,null, ZrApplicationMap.ApplicationData.FC1);
+            // Mono's first layout of the fixed-height strip sizes the buttons without their 48 px
+            // images (text only, the counts drawn on the images unseen); a second one sizes them whole.
+            toolStrip1.PerformLayout();
             //4.处理工具栏按钮的点击事件
             toolHelper.ToolStripButtonClickEvent += (menuCode) =>
             {

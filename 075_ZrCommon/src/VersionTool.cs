@@ -22,21 +22,23 @@ namespace ZrCommon
         }
         public string GetVersion()
         {
-            Type wps = Type.GetTypeFromProgID("Ket.Application");//wps2013
+            // Mono has no COM activation: its GetTypeFromProgID throws where .NET returns null.
+            Func<string, Type> getTypeFromProgID = id => { try { return Type.GetTypeFromProgID(id); } catch (NotImplementedException) { return null; } };
+            Type wps = getTypeFromProgID("Ket.Application");//wps2013
             if (wps != null)
             {
                 return "WPS2013";
             }
             else
             {
-                wps = Type.GetTypeFromProgID("Kwps.Application");//wps2016
+                wps = getTypeFromProgID("Kwps.Application");//wps2016
                 if (wps != null)
                 {
                     return "WPS2016";
                 }
                 else
                 {
-                    Type excel = Type.GetTypeFromProgID("EXCEL.Application");
+                    Type excel = getTypeFromProgID("EXCEL.Application");
                     if (excel != null)
                     {
                         List<int> verionNames = new List<int>() { 2007, 2010, 2013, 2016 };

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -117,8 +119,20 @@ namespace Enterprise.Tests
             ApplicationData.CurrentUserName = result.Item2;
             ApplicationData.FC1 = result.Item3;
             ApplicationData.IsAdmin = result.Item4;
+            // Two samples wait at 试验, counted for the toolbar by ZrTipsCount.dll in the start folder.
+            foreach (string id in new[] { "YP067a", "YP067b" })
+                Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CK_CheckFlowInfo(IsDel,FC,ZRCode,SampleID,CurrentStep) VALUES(0,'ZR001ZR','JC0001','{id}',N'试验')");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZrTipsCount.dll"), Path.Combine(folder, "ZrTipsCount.dll"), true);
+            AutoUpdateConfig.Host = null;
 
-            using (var main = new FormMain())
+            // The window's Shown steps run (Mono raises Shown as the window first shows): a first
+            // sign-in's office version dialog comes up.
+            string shown = null;
+            FormMain created;
+            using (new ModalSteps(f => { shown = f.GetType().Name; f.Close(); }))
+                created = new FormMain();
+            Assert.Equal("FormSetConfig", shown);
+            using (var main = created)
             {
                 for (int i = 0; i < 600 && !PelraNo.Initialize.Runtime.IsAfterLogin; i++)
                 {
@@ -139,6 +153,16 @@ namespace Enterprise.Tests
                 // The administrator's quick button, tagged with the count it shows.
                 ToolStripItem button = ModalSteps.Get<ToolStrip>(main, "toolStrip1").Items.Cast<ToolStripItem>().Single();
                 Assert.Equal(new object[] { "切换用户", "试验" }, new[] { button.Text, button.Tag });
+                // The button is laid out with its 48 px image, on which the count timer draws the
+                // two samples' badge; the update check has taken its address.
+                Assert.True(button.Bounds.Height > 48, button.Bounds.ToString());
+                for (int i = 0; i < 150 && ((Bitmap)button.Image).GetPixel(2, 9).ToArgb() != Color.Red.ToArgb(); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+                Assert.Equal(Color.Red.ToArgb(), ((Bitmap)button.Image).GetPixel(2, 9).ToArgb());
+                Assert.NotNull(AutoUpdateConfig.Host);
 
                 // The registration dialog refuses the code with the program's message box.
                 var texts = new List<string>();
@@ -183,7 +207,10 @@ namespace Enterprise.Tests
                 PelraNo.Initialize.Runtime.IsAfterLogin = false;
                 // Windows that other tests left open (MsgTips' shared window among them) stay.
                 var earlier = Application.OpenForms.Cast<Form>().ToList();
-                using (var main = new FormMain())
+                FormMain created;
+                using (new ModalSteps(f => f.Close()))
+                    created = new FormMain();
+                using (var main = created)
                 {
                     for (int i = 0; i < 600 && !PelraNo.Initialize.Runtime.IsAfterLogin; i++)
                     {
