@@ -5,7 +5,7 @@
 # ZrCheckConclusion, ZrCheckFlow, NorleVia). With no display it runs inside xvfb-run.
 set -u
 cd "$(dirname "$0")/bin" || { echo "Build first: dotnet build Enterprise.sln" >&2; exit 1; }
-export MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled
+export MONO_IOMAP=all
 app=${1:-ObbeVik}
 
 address=$(sed -n 's/^软件数据库=\(http[^[:space:]]*\).*/\1/p' Settings.ini | head -n 1)
