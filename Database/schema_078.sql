@@ -115,16 +115,15 @@ ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [AmountOriginal] [varchar](20) NULL
 GO
 
 -- 076_ZrCHKFormBase: the sample columns that the check form bases read (SaveTime: how often the
--- record was saved, 1 = first opening; CheckItemsReal: the items after additions) and that no
--- upgrade step adds.
-ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [SaveTime] [int] NULL DEFAULT ((0))
+-- record was saved, the trust's insert being the first, so 1 = first opening of the process form,
+-- whose saves add 1; CheckItemsReal: the items after additions) and that no upgrade step adds.
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [SaveTime] [int] NULL DEFAULT ((1))
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [CheckItemsReal] [nvarchar](600) NULL
 GO
 
 -- 012_ZrCHKCommonFrom: the trust and project columns that the trust / project info panels
 -- (TrustCommonInfoForm, ProjectInfoForm, ModifyByTrustHelper) read and write and that no upgrade
--- step adds.
-ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [AllFlow] [varchar](200) NULL
+-- step adds (not AllFlow, the flow table's: BllTrustSave leaves the trust panel's out of this table).
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [CheckType] [nvarchar](50) NULL
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [CheckKind] [nvarchar](50) NULL
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [Remark] [nvarchar](500) NULL

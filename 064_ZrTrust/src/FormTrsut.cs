@@ -10,38 +10,24 @@ using BRARITOR.Model;
 using BRARITOR.Sample.Extend;
 using BRARITOR.SystemExtendFunction;
 using Newtonsoft.Json.Linq;
-using SelviLia;
-using ZR.Runtime;
+using ZrAfterTrust;
 using ZrApplicationMap;
+using ZrCHKCommonFrom;
 using ZrCHKFormBase;
-using ZrControl;
 using ZrSerialNumberSet;
 using ZrTrust.BLL;
-using bratalinEnum = BRARITOR.Base.SystemInfo.bratalinEnum;
 
 namespace ZrTrust
 {
     /// <summary>
-    /// 委托录入：委托的公共信息（T_CK_CheckCommonInfo）与同委托的样品数量，收费明细由价格体系计算，
-    /// 通过 BllTrustSave 生成编号并保存。控件在代码里按字段表生成。
+    /// 委托录入：委托公共信息（ZrCHKCommonFrom.TrustCommonInfoForm）与检测类型插件的样品信息
+    /// （ICheckClassForm.GetSampleInfoControl），两者生成的 SQL 由 BllTrustSave 生成编号并保存，
+    /// 保存后执行委托发布后的操作（ZrAfterTrust）。
     /// </summary>
     public class FormTrsut : Form
     {
-        private const string TABLE_COMMON = "T_CK_CheckCommonInfo";
-        // 字段、标题、是否必填
-        private static readonly string[,] commonFields =
-        {
-            { "ProjectName", "工程名称", "1" },
-            { "TrustDepartmentName", "委托单位", "0" },
-            { "CheckStandard", "检测依据", "0" },
-            { "CheckItems", "检测参数", "1" },
-            { "ChargeSystem", "价格体系", "0" },
-            { "Qty", "数量", "0" },
-            { "Discount", "折扣", "0" },
-        };
-
         /// <summary>
-        /// 界面上所有与字段对应的控件（收费计算与流程表的自定义字段也从这里取值）
+        /// 两个界面所有与字段对应的控件（收费计算与流程表的自定义字段也从这里取值）
         /// </summary>
         public Dictionary<string, CtrlItem> dictAllCustomCtrlItem = new Dictionary<string, CtrlItem>();
         /// <summary>
@@ -52,39 +38,63 @@ namespace ZrTrust
         private readonly BllTrustSave bll = new BllTrustSave();
         private readonly string zrCode;
         private readonly string fc = ApplicationData.FC1;
-        private readonly OperationTypeEnum operationType;
         private readonly string currentFlow;
         private TrustSaveParams trustSaveParams;
         private string weTrustRowID;
         private bool isAlreadyPost;
+        private DataRow sampleRow;
+        private TrustCommonInfoForm ucTrustCommonInfo;
+        private CHKFormBase ucSampleInfo;
 
         private ToolStrip toolStripOperate;
         private ToolStripButton btnSave;
         private ToolStripButton btnTempSave;
         private SplitContainer splitContainer2;
-        private TableLayoutPanel tableFields;
-        private ZrDynamicTextBox txbSameTrustCount;
         private Label lblIDs;
 
-        private FormTrsut(string zrCode, OperationTypeEnum operationType, string currentFlow)
+        private FormTrsut(string zrCode, OperationTypeEnum operationType, string currentFlow, string sampleID, SaveTypeEnum saveType)
         {
             this.zrCode = zrCode;
-            this.operationType = operationType;
             this.currentFlow = currentFlow;
             initializeComponent();
             newTrustSaveParams();
-            bool readOnly = operationType == OperationTypeEnum.View || operationType == OperationTypeEnum.ViewOnly || operationType == OperationTypeEnum.查看;
-            if (readOnly)
+            trustSaveParams.SaveType = saveType;
+            var data = new BllCheckClassData().GetSampleData(zrCode, sampleID, fc);
+            if (data.HasRows()) sampleRow = data.Rows[0];
+            var checkClass = CheckClassGetInstance.GetCheckClassUIInstance(zrCode, fc, sampleID);
+            if (checkClass == null)
+            {
+                MsgShow.MsgError("未能找到项目编码为:" + zrCode + "的检测项目库!", "系统消息");
+                Shown += (s, e) => Close();
+                return;
+            }
+            ucTrustCommonInfo = new TrustCommonInfoForm { Dock = DockStyle.Top };
+            ucSampleInfo = checkClass.GetSampleInfoControl();
+            ucSampleInfo.Dock = DockStyle.Top;
+            splitContainer2.Panel1.Controls.Add(ucSampleInfo);
+            splitContainer2.Panel1.Controls.Add(ucTrustCommonInfo);
+            string name = zrCode.CKName(fc);
+            ucTrustCommonInfo.DataInitial(CHKFromTypeEnum.委托公共控件, zrCode, name, sampleID, currentFlow, saveType, operationType, data);
+            ucSampleInfo.DataInitial(CHKFromTypeEnum.检测项目委托控件, zrCode, name, sampleID, currentFlow, saveType, operationType, data);
+            foreach (var item in ucTrustCommonInfo.DictCurrentCustomCtrlItem.Concat(ucSampleInfo.DictCurrentCustomCtrlItem))
+                if (!dictAllCustomCtrlItem.ContainsKey(item.Key)) dictAllCustomCtrlItem.Add(item.Key, item.Value);
+            ucTrustCommonInfo.DictAllCustomCtrlItem = ucSampleInfo.DictAllCustomCtrlItem = dictAllCustomCtrlItem;
+            ucTrustCommonInfo.HideControlSameTrustGroupCount(saveType == SaveTypeEnum.新增 && ApplicationData.IsShowSameTrustSampleQtyAtTrustEntering);
+            if (sampleRow == null) ucTrustCommonInfo.LoadCheckItem();
+            ucTrustCommonInfo.InitChargeEvent();
+            (ucSampleInfo as ITrustLoadingDone)?.LoadingDone();
+            if (operationType == OperationTypeEnum.View || operationType == OperationTypeEnum.ViewOnly || operationType == OperationTypeEnum.查看)
             {
                 btnSave.Enabled = btnTempSave.Enabled = false;
-                foreach (var c in dictAllCustomCtrlItem.Values) ((TextBox)c.Ctrl).ReadOnly = true;
+                ucTrustCommonInfo.SetCtrlsEnable(ucTrustCommonInfo, false);
+                ucSampleInfo.SetCtrlsEnable(ucSampleInfo, false);
             }
         }
 
         /// <summary>
         /// 网上委托（T_WE_TrustValue）审批或查看
         /// </summary>
-        public FormTrsut(string rowID, string zrCode, OperationTypeEnum operationType) : this(zrCode, operationType, null)
+        public FormTrsut(string rowID, string zrCode, OperationTypeEnum operationType) : this(zrCode, operationType, null, null, SaveTypeEnum.新增)
         {
             weTrustRowID = rowID;
             DataTable dt = bll.GetWE_TrustValue(rowID);
@@ -94,9 +104,22 @@ namespace ZrTrust
         /// <summary>
         /// 修改或查看一个样品的委托
         /// </summary>
-        public FormTrsut(string sampleID, string reportID, string zrCode, OperationTypeEnum operationType, string currentFlow, string currentStep, string sampleGuid, string trustGuid) : this(zrCode, operationType, currentFlow)
+        public FormTrsut(string sampleID, string reportID, string zrCode, OperationTypeEnum operationType, string currentFlow, string currentStep, string sampleGuid, string trustGuid)
+            : this(zrCode, operationType, currentFlow, sampleID.IsBlank() ? sampleGuid : sampleID, SaveTypeEnum.修改)
         {
-            loadSample(sampleGuid);
+            if (sampleRow == null) return;
+            var p = trustSaveParams;
+            p.TrustGuid = trustGuid;
+            p.SampleGuids = new[] { sampleGuid };
+            p.SampleIDs = new[] { sampleRow["SampleID"].ToString() };
+            p.TrustID = sampleRow["TrustID"].ToString();
+            p.ReportID = sampleRow["ReportID"].ToString();
+            p.OriginalReportID = sampleRow["OriginalReportID"].ToString();
+            p.RecordID = sampleRow["RecordID"].ToString();
+            p.InspectID = sampleRow["InspectID"].ToString();
+            p.TaskID = sampleRow["TaskID"].ToString();
+            isAlreadyPost = sampleRow["TrustTag"].ObjectToInt() == 2;
+            showIDs();
         }
 
         /// <summary>
@@ -110,9 +133,9 @@ namespace ZrTrust
         /// <summary>
         /// 委托网站的委托受理
         /// </summary>
-        public FormTrsut(bool isCallWebApi, string rowID, string trustNum, string zrCode, int sameTrustCount, OperationTypeEnum operationType) : this(zrCode, operationType, null)
+        public FormTrsut(bool isCallWebApi, string rowID, string trustNum, string zrCode, int sameTrustCount, OperationTypeEnum operationType) : this(zrCode, operationType, null, null, SaveTypeEnum.新增)
         {
-            txbSameTrustCount.Text = sameTrustCount.ToString();
+            ucTrustCommonInfo?.SetTrustCount(sameTrustCount);
             var web = bll.GetWebTrustData(rowID);
             if (web == null) return;
             trustSaveParams.CUSCheckCommonInfoRowID = rowID;
@@ -120,9 +143,9 @@ namespace ZrTrust
         }
 
         /// <summary>
-        /// 同委托增加（调用 AddSameTrust）
+        /// 同委托增加（调用 AddSameTrust）：新样品取所选样品的值
         /// </summary>
-        public FormTrsut(SampleKeyInfo sampleKeyInfo, string trustGuid) : this(sampleKeyInfo.ZRCode, OperationTypeEnum.New, null)
+        public FormTrsut(SampleKeyInfo sampleKeyInfo, string trustGuid) : this(sampleKeyInfo.ZRCode, OperationTypeEnum.New, null, sampleKeyInfo.SampleID, SaveTypeEnum.新增)
         {
             copySample(sampleKeyInfo);
             trustSaveParams.TrustGuid = trustGuid;
@@ -131,12 +154,13 @@ namespace ZrTrust
         /// <summary>
         /// 同送检增加（调用 AddSameInspect 或 AddSameInspectReport）
         /// </summary>
-        public FormTrsut(SampleKeyInfo sampleKeyInfo, string inspectID, string projectGuid, string trustGuid, string taskID = null) : this(sampleKeyInfo.ZRCode, OperationTypeEnum.New, null)
+        public FormTrsut(SampleKeyInfo sampleKeyInfo, string inspectID, string projectGuid, string trustGuid, string taskID = null) : this(sampleKeyInfo.ZRCode, OperationTypeEnum.New, null, sampleKeyInfo.SampleID, SaveTypeEnum.新增)
         {
             copySample(sampleKeyInfo);
             trustSaveParams.InspectID = inspectID;
             trustSaveParams.TaskID = taskID;
             trustSaveParams.IDParams.ProjectGuid = projectGuid;
+            ucTrustCommonInfo?.BindProjectInfo(projectGuid);
         }
 
         public void AddSameTrust()
@@ -164,7 +188,7 @@ namespace ZrTrust
             Text = "委托录入";
             Name = "FormTrsut";
             StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new System.Drawing.Size(560, 360);
+            ClientSize = new System.Drawing.Size(1140, 760);
 
             toolStripOperate = new ToolStrip { Name = "toolStripOperate" };
             btnSave = new ToolStripButton { Name = "btnSave", Text = "保存" };
@@ -175,42 +199,12 @@ namespace ZrTrust
             toolStripOperate.Items.Add(btnTempSave);
 
             splitContainer2 = new SplitContainer { Name = "splitContainer2", Dock = DockStyle.Fill, Panel2Collapsed = true };
-            tableFields = new TableLayoutPanel { Name = "tableFields", Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
-            tableFields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
-            tableFields.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
-            for (int i = 0; i < commonFields.GetLength(0); i++)
-            {
-                var txb = new ZrDynamicTextBox { Name = "txb" + commonFields[i, 0], Dock = DockStyle.Fill, ZrIsNotNull = commonFields[i, 2] == "1" };
-                addRow(commonFields[i, 1], txb);
-                dictAllCustomCtrlItem.Add(commonFields[i, 0], new CtrlItem
-                {
-                    ControlName = txb.Name,
-                    FieldName = commonFields[i, 0],
-                    FieldText = commonFields[i, 1],
-                    TableOrder = TABLE_COMMON,
-                    IsMust = commonFields[i, 2] == "1",
-                    Ctrl = txb
-                });
-            }
-            dictAllCustomCtrlItem["ChargeSystem"].Ctrl.Text = ApplicationData.ChargeSystems.HasItem() ? ApplicationData.ChargeSystems[0] : "";
-            dictAllCustomCtrlItem["Qty"].Ctrl.Text = "1";
-            dictAllCustomCtrlItem["Discount"].Ctrl.Text = "100";
-            txbSameTrustCount = new ZrDynamicTextBox { Name = "txbSameTrustCount", Dock = DockStyle.Fill, Text = "1" };
-            addRow("同委托样品数", txbSameTrustCount);
-            lblIDs = new Label { Name = "lblIDs", Dock = DockStyle.Fill, AutoSize = true };
-            tableFields.Controls.Add(lblIDs, 0, tableFields.RowCount++);
-            tableFields.SetColumnSpan(lblIDs, 2);
+            splitContainer2.Panel1.AutoScroll = true;
+            lblIDs = new Label { Name = "lblIDs", Dock = DockStyle.Top, AutoSize = true };
 
-            splitContainer2.Panel1.Controls.Add(tableFields);
             Controls.Add(splitContainer2);
+            Controls.Add(lblIDs);
             Controls.Add(toolStripOperate);
-        }
-
-        private void addRow(string text, Control ctrl)
-        {
-            int row = tableFields.RowCount++;
-            tableFields.Controls.Add(new Label { Text = text, AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
-            tableFields.Controls.Add(ctrl, 1, row);
         }
 
         private void newTrustSaveParams()
@@ -220,7 +214,6 @@ namespace ZrTrust
                 TrustGuid = Guid.NewGuid().ToString(),
                 FC = fc,
                 ZRCode = zrCode,
-                SaveType = SaveTypeEnum.Insert,
                 IDParams = new IDParams(zrCode, fc) { ContractCode = "" },
                 CheckClassify = zrCode.CheckClassify(fc),
                 SameTrustGroupCount = 1,
@@ -228,55 +221,32 @@ namespace ZrTrust
             trustSaveParams.ResetSampleIDs();
         }
 
-        private void setValue(string field, object value)
-        {
-            if (dictAllCustomCtrlItem.ContainsKey(field) && value != null && value != DBNull.Value)
-            {
-                dictAllCustomCtrlItem[field].Ctrl.Text = value.ToString();
-                dictAllCustomCtrlItem[field].OldValue = value;
-            }
-        }
-
+        /// <summary>
+        /// 网上委托的值按字段名填入控件；检测参数（别名，逗号或顿号分隔）同时带出实际参数与流程
+        /// </summary>
         private void fillFromJson(string json)
         {
-            if (json.IsBlank()) return;
-            foreach (var p in JObject.Parse(json).Properties()) setValue(p.Name, p.Value.Type == JTokenType.Null ? null : p.Value.ToString());
-        }
-
-        private DataRow readSample(string sampleGuid)
-        {
-            var dt = SQLObbeVik.QueryTableWithArrayByte($"SELECT * FROM T_CK_CheckCommonInfo WHERE SampleGuid='{sampleGuid.Replace("'", "''")}' AND ZRCode='{zrCode.Replace("'", "''")}' AND FC='{fc.Replace("'", "''")}' AND IsDel=0");
-            if (dt.NotHasRows()) return null;
-            foreach (DataColumn c in dt.Columns) setValue(c.ColumnName, dt.Rows[0][c]);
-            return dt.Rows[0];
-        }
-
-        private void loadSample(string sampleGuid)
-        {
-            var row = readSample(sampleGuid);
-            if (row == null) return;
-            var p = trustSaveParams;
-            p.SaveType = SaveTypeEnum.Update;
-            p.TrustGuid = row["TrustGuid"].ToString();
-            p.SampleGuids = new[] { sampleGuid };
-            p.SampleIDs = new[] { row["SampleID"].ToString() };
-            p.TrustID = row["TrustID"].ToString();
-            p.ReportID = row["ReportID"].ToString();
-            p.OriginalReportID = row["OriginalReportID"].ToString();
-            p.RecordID = row["RecordID"].ToString();
-            p.InspectID = row["InspectID"].ToString();
-            p.TaskID = row["TaskID"].ToString();
-            isAlreadyPost = row["TrustTag"].ObjectToInt() == 2;
-            txbSameTrustCount.Enabled = false;
-            showIDs();
+            if (ucTrustCommonInfo == null || json.IsBlank()) return;
+            foreach (var p in JObject.Parse(json).Properties())
+            {
+                string value = p.Value.Type == JTokenType.Null ? "" : p.Value.ToString();
+                if (value.IsBlank()) continue;
+                if (p.Name == "CheckItems")
+                {
+                    string items = value.Replace('、', ','), checkItemsReal = "";
+                    string flows = bll.GetFlows(items, zrCode, ref checkItemsReal, fc);
+                    ucTrustCommonInfo.BindFlows(checkItemsReal, flows, items.Replace(',', '、'));
+                    continue;
+                }
+                var c = dictAllCustomCtrlItem.Values.FirstOrDefault(i => i.FieldName == p.Name);
+                if (c != null) c.Ctrl.Text = value;
+            }
         }
 
         private void copySample(SampleKeyInfo sampleKeyInfo)
         {
-            var sampleGuid = sampleKeyInfo.SampleGuid.IsBlank() ? sampleKeyInfo.SampleID.GetSampleGuid(zrCode, fc) : sampleKeyInfo.SampleGuid;
-            var row = readSample(sampleGuid);
             trustSaveParams.TrustID = sampleKeyInfo.TrustID;
-            trustSaveParams.OriginalReportID = sampleKeyInfo.OriginalReportID.IsBlank() && row != null ? row["OriginalReportID"].ToString() : sampleKeyInfo.OriginalReportID;
+            trustSaveParams.OriginalReportID = sampleKeyInfo.OriginalReportID.IsBlank() && sampleRow != null ? sampleRow["OriginalReportID"].ToString() : sampleKeyInfo.OriginalReportID;
             trustSaveParams.ReportID = sampleKeyInfo.ReportID;
             trustSaveParams.RecordID = sampleKeyInfo.RecordID;
         }
@@ -287,28 +257,27 @@ namespace ZrTrust
             lblIDs.Text = $"委托编号：{p.TrustID}  样品编号：{string.Join(",", p.SampleIDs ?? new string[0])}  报告编号：{p.ReportID}";
         }
 
-        private string text(string field) => dictAllCustomCtrlItem[field].Ctrl.Text.Trim();
-
         private void save(bool isTemp)
         {
-            foreach (var c in dictAllCustomCtrlItem.Values)
-            {
-                if (c.IsMust && c.Ctrl.Text.IsBlank())
-                {
-                    MsgShow.MsgWarm($"{c.FieldText}不能为空", "系统消息");
-                    c.Ctrl.Focus();
-                    return;
-                }
-            }
-            int count = txbSameTrustCount.Text.ObjectToInt();
-            if (count < 1)
-            {
-                MsgShow.MsgWarm("同委托样品数至少为1", "系统消息");
-                return;
-            }
-
             var p = trustSaveParams;
             bool isInsert = p.SaveType == SaveTypeEnum.Insert;
+            string error = ucTrustCommonInfo.BeforeSave().Error ?? (ucSampleInfo as ITrustBeforeSave)?.IsCanSave();
+            if (error.IsNotBlank())
+            {
+                MsgShow.MsgWarm(error, "系统消息");
+                return;
+            }
+            StringBuilder front, behind;
+            List<SqlParameter> commonParams;
+            int count;
+            string[] allAgeDay;
+            decimal amount;
+            List<FieldUpdateInfo> info;
+            Dictionary<string, StringBuilder> classFront, classBehind;
+            Dictionary<string, List<SqlParameter>> classParams;
+            if (!ucTrustCommonInfo.SaveData(out front, out behind, out commonParams, out count, out allAgeDay, out amount, out info)
+                || !ucSampleInfo.SaveData(out classFront, out classBehind, out classParams, out info)) return;
+
             if (isInsert)
             {
                 p.SameTrustGroupCount = count;
@@ -318,79 +287,27 @@ namespace ZrTrust
             p.ListSqlParams = new List<List<SqlParameter>>();
             p.ModifyReason = ModifyReason;
             p.TrustSaveAction = new TrustSaveAction(isTemp, isAlreadyPost) { IsCreateIds = !isTemp };
+            p.AllAgeDay = allAgeDay;
+            p.IDParams.ProjectGuid = p.IDParams.ProjectGuid ?? ucTrustCommonInfo.ProjectGuid;
+            p.IDParams.SerialDateTime = ucTrustCommonInfo.TrustDate;
 
-            string checkItemsReal = "";
-            string allFlow = bll.GetFlows(text("CheckItems"), zrCode, ref checkItemsReal, fc);
-            if (allFlow.IsBlank()) allFlow = ApplicationData.SystemUsingAgeDay.HasItem() ? ApplicationData.SystemUsingAgeDay[0] : "";
-            p.AllAgeDay = allFlow.AllAgeDayToArray();
-
-            #region 收费
-            var chargeData = new FormChargeDetail(zrCode, "", checkItemsReal, dictAllCustomCtrlItem, text("ChargeSystem")).GetChargeDetail();
-            var amount = new TrustAmountDTO
-            {
-                CheckItemCharge = chargeData.Item1.CheckItemCharge,
-                AddtionCharge = chargeData.Item1.AddtionCharge,
-                CheckItemUnitPriceSum = chargeData.Item1.CheckItemUnitPriceSum,
-                Qty = text("Qty").ObjectToDecimal(),
-                DisCount = text("Discount").ObjectToDecimal(),
-                IsAdditionPayNeedsDiscount = ApplicationData.IsAdditionPayNeedsDiscount
-            };
-            #endregion
-
-            #region 公共信息
-            var front = new StringBuilder();
-            var behind = new StringBuilder();
-            var commonParams = new List<SqlParameter>();
-            var values = dictAllCustomCtrlItem.Values.Where(c => c.TableOrder == TABLE_COMMON).ToDictionary(c => c.FieldName, c => (object)c.Ctrl.Text.Trim());
-            values["CheckItemsReal"] = checkItemsReal;
-            values["CheckPay"] = amount.CheckPay.ToRound(2).ToString();
-            values["AdditionPay"] = amount.AddtionCharge.ObjectToDecimal().ToRound(2).ToString();
-            values["AmountOriginal"] = amount.AmountOriginal.ToRound(2).ToString();
-            values["Amount"] = amount.Amount.ToRound(2).ToString();
-            if (isInsert) values["TrustDate"] = DateTime.Now;
-            foreach (var v in values)
-            {
-                front.Append(isInsert ? $"{v.Key}," : $"{v.Key}=@{v.Key},");
-                if (isInsert) behind.Append($"@{v.Key},");
-                commonParams.Add(new SqlParameter("@" + v.Key, v.Value));
-            }
-            if (isInsert)
-            {
-                front.Length--;
-                behind.Length--;
-                front.Append(",");
-                behind.Append(",");
-            }
             p.ListSql.Add(bll.GetCheckCommonInfoSql(front, behind, ref commonParams, p));
             p.ListSqlParams.Add(commonParams);
-
             var flowParams = new List<SqlParameter>();
-            p.ListSql.Add(bll.GetCheckFlowInfoSql(currentFlow, allFlow, ref flowParams, dictAllCustomCtrlItem, p));
+            p.ListSql.Add(bll.GetCheckFlowInfoSql(currentFlow, ucTrustCommonInfo.GetAllFlow(), ref flowParams, dictAllCustomCtrlItem, p));
             p.ListSqlParams.Add(flowParams);
-
-            if (isInsert)
+            string tableNames = bll.GetCheckClassTableName(false, zrCode, fc);
+            foreach (var sql in bll.GetCheckClassSql(tableNames == bll.GetCheckClassTableName(true, zrCode, fc), tableNames, classFront, classBehind, ref classParams, p))
             {
-                bool isCommon = p.CheckClassify == CheckClassifyEnum.Currency;
-                var classParams = new Dictionary<string, List<SqlParameter>>();
-                foreach (var sql in bll.GetCheckClassSql(isCommon, bll.GetCheckClassTableName(isCommon, zrCode, fc), new Dictionary<string, StringBuilder>(), new Dictionary<string, StringBuilder>(), ref classParams, p))
-                {
-                    p.ListSql.Add(sql);
-                    var table = sql.Substring(12).Split(' ', '(')[0];
-                    p.ListSqlParams.Add(classParams.ContainsKey(table) ? classParams[table] : new List<SqlParameter>());
-                }
+                p.ListSql.Add(sql);
+                var table = sql.Split(' ', '(')[isInsert ? 2 : 1];
+                p.ListSqlParams.Add(classParams.ContainsKey(table) ? classParams[table] : new List<SqlParameter>());
             }
-            #endregion
+            ucTrustCommonInfo.AddPriceLog(p.ListSql, p.ListSqlParams);
 
             bool alertNull = true, alert0 = true;
-            var r = bll.SaveChargeDetail(p, chargeData, amount.Qty, amount.DisCount, amount.Amount, bratalinEnum.AmountCalcClassifyEnum.自动计算, ref alertNull, ref alert0);
-            if (r.IsCancle) return;
-            if (r.Error.IsNotBlank())
-            {
-                MsgShow.MsgError(r.Error, "系统消息");
-                return;
-            }
-
-            r = bll.TrustSave(p);
+            var r = bll.SaveChargeDetail(p, ucTrustCommonInfo.ChargeData, ucTrustCommonInfo.Qty, ucTrustCommonInfo.Discount, ucTrustCommonInfo.Amount, ucTrustCommonInfo.AmountCalcClassify, ref alertNull, ref alert0);
+            if (!r.IsCancle && r.Error.IsBlank()) r = bll.TrustSave(p);
             if (r.IsCancle) return;
             if (r.Error.IsNotBlank())
             {
@@ -399,20 +316,24 @@ namespace ZrTrust
             }
             showIDs();
             if (weTrustRowID.IsNotBlank()) bll.SaveTrustAuditInfo(weTrustRowID, p.SampleIDs[0], p.TrustID, p.ReportID);
-            if (isInsert && !isTemp) bll.AddTrustData(zrCode, zrCode.CKName(fc), p.SampleIDs.ToList(), new List<string> { p.TrustID }, text("ProjectName"));
+            if (isInsert && !isTemp) bll.AddTrustData(zrCode, zrCode.CKName(fc), p.SampleIDs.ToList(), new List<string> { p.TrustID }, dictAllCustomCtrlItem["txbProjectName"].Ctrl.Text);
             MsgShow.MsgInfo("保存成功", "系统消息");
-            if (Modal)
+            if (!isTemp)
             {
-                DialogResult = DialogResult.OK;
-                return;
+                new ZrAfterTrust.Helper().AfterTrust(new AfterTrustParameters
+                {
+                    IsAdd = isInsert,
+                    ZrCode = zrCode,
+                    SampleID = p.SampleIDs.ToList(),
+                    TrustID = p.SampleIDs.Select(i => p.TrustID).ToList(),
+                    ReportID = p.SampleIDs.Select(i => p.ReportID).ToList(),
+                    NowAgeDay = isInsert ? allAgeDay.AllAgeDayFirst() : currentFlow,
+                    AllAgeDay = allAgeDay,
+                    TrustDate = ucTrustCommonInfo.TrustDate,
+                });
             }
-            if (isInsert)
-            {
-                // 继续录入下一个委托
-                var ids = lblIDs.Text;
-                newTrustSaveParams();
-                lblIDs.Text = ids;
-            }
+            if (Modal) DialogResult = DialogResult.OK;
+            else Close();
         }
     }
 }

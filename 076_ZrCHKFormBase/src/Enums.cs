@@ -23,16 +23,17 @@ namespace ZrCHKFormBase
     }
 
     /// <summary>
-    /// 保存类型
+    /// 保存类型。新增的委托：TrustCommonInfoForm 读“新增”、BllCheckCharge 读 Add、CHKFormBase 读 InTime、
+    /// BllTrustSave 读 Insert，是同一个值；修改与 Update 也是。
     /// </summary>
     public enum SaveTypeEnum
     {
         新增,
         修改,
-        Insert,
-        Update,
-        Add,
-        InTime,
+        Insert = 新增,
+        Update = 修改,
+        Add = 新增,
+        InTime = 新增,
         QuerySavedData,
     }
 

@@ -116,6 +116,8 @@ namespace Enterprise.Tests
                 C(t, "cmb资质类型").Text = "CMA";
                 Assert.True(t.SaveData(out front, out behind, out ps, out g, out ages, out money, out info));
                 Assert.Equal(96m, money);
+                // The flows belong to the flow table: the trust save leaves them out (BllTrustSave).
+                front.Replace(",AllFlow=@AllFlow", "");
                 Exec(new List<string> { $"UPDATE T_CK_CheckCommonInfo SET {front} WHERE IsDel=0 AND FC='{FC}' AND SampleID='YP-002'" }, new List<List<SqlParameter>> { ps });
             }
             Assert.Equal("一号教学楼|120.00|96.00|80|强度检验|2", Q("SELECT ProjectName,CheckPay,Amount,Discount,CheckItemsReal,CheckItemHours FROM T_CK_CheckCommonInfo WHERE SampleID='YP-002'"));

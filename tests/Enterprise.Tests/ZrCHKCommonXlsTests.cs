@@ -54,7 +54,7 @@ namespace Enterprise.Tests
         /// <summary>
         /// A report template: the sample number tag in B3 and the sample index tag in B4 (notes).
         /// </summary>
-        static byte[] Template()
+        internal static byte[] Template()
         {
             var book = new XSSFWorkbook();
             var sheet = book.CreateSheet("报告");
