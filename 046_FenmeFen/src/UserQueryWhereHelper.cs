@@ -258,12 +258,12 @@ namespace FenmeFen
                     "and T_CK_CheckFlowInfo.FC=T_BASE_JCTreeForUser.FC and T_BASE_JCTreeForUser.Isdel=0 ";
             result.SelectFields = "T_CK_CheckCommonInfo.ZrCode,T_CK_CheckCommonInfo.SampleGuid,T_CK_CheckCommonInfo.CheckDepartment,T_CK_CheckCommonInfo.SampleID,T_CK_CheckCommonInfo.TrustID\r\n" +
                     ",T_CK_CheckCommonInfo.ReportID,T_CK_CheckCommonInfo.ProjectName,T_CK_CheckCommonInfo.ProjectCode,\r\n" +
-                    "T_CK_CheckCommonInfo.ConstructDepartmentName, T_CK_CheckCommonInfo.TrustDate,T_CK_CheckFlowInfo.CurrentFlow,\r\n" +
+                    "T_CK_CheckCommonInfo.TrustDepartmentName, T_CK_CheckCommonInfo.TrustDate,T_CK_CheckFlowInfo.CurrentFlow,\r\n" +
                     "T_CK_CheckFlowInfo.CurrentStep,T_CK_CheckFlowInfo.AllFlow,\r\n" +
                     " case T_CK_TrustConfirm.isConfirm when '1' then '已确认' else '待确认' end isConfirm,\r\n" +
                     "CASE WHEN LEN(T_BASE_JCTreeForUser.CustomName)=0 THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.Name END Name ";
 
-            result.SelectFieldsForHeadText = "Name " + ApplicationData.JCTreeItemHeaderText + ",CheckDepartment 检测部门,SampleID 样品编号,TrustID 委托编号,ReportID 报告编号,ProjectName 工程名称,ProjectCode 工程代码,ConstructDepartmentName 委托单位,TrustDate 委托日期,CurrentFlow 当前天数,CurrentStep 当前阶段,AllFlow 经历天数,ZrCode,SampleGuid,isConfirm 委托确认";
+            result.SelectFieldsForHeadText = "Name " + ApplicationData.JCTreeItemHeaderText + ",CheckDepartment 检测部门,SampleID 样品编号,TrustID 委托编号,ReportID 报告编号,ProjectName 工程名称,ProjectCode 工程代码,TrustDepartmentName 委托单位,TrustDate 委托日期,CurrentFlow 当前天数,CurrentStep 当前阶段,AllFlow 经历天数,ZrCode,SampleGuid,isConfirm 委托确认";
 
             result.Where = string.Format(" AND T_CK_CheckCommonInfo.SampleID=T_CK_CheckFlowInfo.SampleID AND \r\n" +
             "T_CK_CheckCommonInfo.ZRCode=T_BASE_JCTreeForUser.ZRCode AND T_CK_CheckFlowInfo.IsDel=0 AND\r\n" +
