@@ -22,3 +22,11 @@ CREATE TABLE [dbo].[T_WE_TrustValue] (
 	[SampleID] [varchar](50) NULL,
 	[ReportID] [varchar](50) NULL)
 GO
+
+-- The master check-class tree (综合树 in 063's 检测树管理, T_BASE_JCTree), from which a company's
+-- tree is taken and which no screen or step fills: 046's 网站委托 list (its 检测项目 column) and
+-- BllTrustSave.GetCheckClass read a class's name from it by ZRCode. It ships holding the classes
+-- of the shipped company tree (IsContain 0: not one of 026's sample rows).
+INSERT INTO [dbo].[T_BASE_JCTree] ([Code], [ParentCode], [ZRCode], [Name], [CustomName], [PinYin], [PinYinFirst], [IsCheckClass], [IsCommon], [Status], [StandradCode], [SortIndex], [IsDel], [IsContain])
+SELECT [Code], [ParentCode], [ZRCode], [Name], [CustomName], [PinYin], [PinYinFirst], [IsCheckClass], [IsCommon], [Status], [StandradCode], [SortIndex], [IsDel], 0 FROM [dbo].[T_BASE_JCTreeForUser]
+GO

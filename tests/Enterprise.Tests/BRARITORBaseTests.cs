@@ -34,7 +34,7 @@ namespace Enterprise.Tests
             ApplicationData.StartupPath = standIn.Folder;
             Runtime.Init();
             var db = Runtime.SQLObbeVik;
-            if (Convert.ToInt32(db.GetSingle("SELECT COUNT(*) FROM T_BASE_JCTree")) > 0) return;
+            if (Convert.ToInt32(db.GetSingle("SELECT COUNT(*) FROM T_BASE_JCTree WHERE ItemCode IS NOT NULL")) > 0) return;
             db.ExecuteSql("INSERT INTO T_BASE_JCTree(ItemCode,ItemName,ItemLevel,SampleName,SampleCode,IsContain) VALUES ('01','建筑材料',1,NULL,NULL,1),('0101','胶凝材料',2,NULL,NULL,1)," +
                 "('010101','水泥',3,'通用硅酸盐水泥','SN01',1),('010102','粉煤灰',3,NULL,'FMH01',1),('010103','停用',3,NULL,'TY01',0)");
             db.ExecuteSql("INSERT INTO T_AllTable(样品代码,关联表名) VALUES ('SN01','T_SN_Cement')");

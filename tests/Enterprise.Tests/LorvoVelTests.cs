@@ -59,11 +59,13 @@ namespace Enterprise.Tests
             var manage = (bratalinDynamicFormBase)new BllMenu().loadForm(menu.DllName, menu.FrmNameSapce, menu.FrmName, menu.MenuParamter);
             manage.ShowFormForModal();
             TreeView master = Field<TreeView>(manage, "_tvSystem"), company = Field<TreeView>(manage, "_tvUser");
-            drop(company, master.Nodes[0], null);
+            // The master tree also holds the shipped classes (Database/schema_064.sql).
+            Func<string, TreeNode> folder = name => master.Nodes.Cast<TreeNode>().Single(n => n.Text == name);
+            drop(company, folder("混凝土"), null);
             // An item the company tree already holds is refused.
-            drop(company, master.Nodes[0].Nodes[0], company.Nodes[0]);
+            drop(company, folder("混凝土").Nodes[0], company.Nodes[0]);
             Assert.Equal("检测项目: 混凝土抗压 HNT001 项目已存在。", Field<Label>(manage, "lblFormMessage").Text);
-            drop(company, master.Nodes[1], null);
+            drop(company, folder("钢筋"), null);
             manage.toolsButton.btnSave.PerformClick();
             var saved = Runtime.SQLObbeVik.QueryTable("SELECT Code,ParentCode,ZRCode,LastModifyUser FROM T_BASE_JCTreeForUser WHERE IsDel=0 AND FC='ZR001ZR' ORDER BY Code");
             // After the rows the company tree is shipped with (Database/schema_063.sql).
