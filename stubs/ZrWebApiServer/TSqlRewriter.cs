@@ -326,13 +326,15 @@ namespace ZrWebApiServer
         /// <summary>
         /// FROM a OUTER APPLY (SELECT TOP 1 x, y FROM b WHERE ...) t (SQLite has no APPLY): the
         /// clause goes, and each t.x becomes the scalar subquery (SELECT x FROM b WHERE ... LIMIT 1),
-        /// which gives NULL where the applied query has no row, as OUTER APPLY does.
+        /// which gives NULL where the applied query has no row, as OUTER APPLY does; with
+        /// SELECT TOP 1 * every t.x is read so. CROSS APPLY keeps only the rows for which the
+        /// applied query has a row: its clause becomes JOIN (SELECT 1) ON EXISTS (the query).
         /// </summary>
         private static List<Node> outerApply(List<Node> list)
         {
             for (int i = 0; i + 3 < list.Count; i++)
             {
-                if (!list[i].Is("OUTER") || !list[i + 1].Is("APPLY") || !list[i + 2].IsGroup) continue;
+                if (!list[i].Is("OUTER", "CROSS") || !list[i + 1].Is("APPLY") || !list[i + 2].IsGroup) continue;
                 var sub = list[i + 2].Items;
                 int aliasAt = list[i + 3].Is("AS") ? i + 4 : i + 3;
                 if (aliasAt >= list.Count || list[aliasAt].Name == null) continue;
@@ -354,15 +356,17 @@ namespace ZrWebApiServer
                         columns[name] = scalar;
                     }
                     string alias = list[aliasAt].Name;
+                    bool cross = list[i].Is("CROSS");
                     list.RemoveRange(i, aliasAt - i + 1);
-                    list = replaceApplied(list, alias, columns);
+                    if (cross) list.InsertRange(i, Template("JOIN (SELECT 1) ON EXISTS __ARG0", new List<Node> { Node.Group(sub) }));
+                    list = replaceApplied(list, alias, columns, from == 2 && sub[1].IsOp("*") ? sub.Skip(from).ToList() : null);
                     i--;
                 }
             }
             return list;
         }
 
-        private static List<Node> replaceApplied(List<Node> nodes, string alias, Dictionary<string, List<Node>> columns)
+        private static List<Node> replaceApplied(List<Node> nodes, string alias, Dictionary<string, List<Node>> columns, List<Node> starFrom)
         {
             var r = new List<Node>();
             for (int i = 0; i < nodes.Count; i++)
@@ -370,13 +374,13 @@ namespace ZrWebApiServer
                 var n = nodes[i];
                 if (n.IsGroup)
                 {
-                    r.Add(Node.Group(replaceApplied(n.Items, alias, columns)));
+                    r.Add(Node.Group(replaceApplied(n.Items, alias, columns, starFrom)));
                     continue;
                 }
                 if (n.Name != null && string.Equals(n.Name, alias, StringComparison.OrdinalIgnoreCase) && i + 2 < nodes.Count &&
-                    nodes[i + 1].IsKind(TokKind.Dot) && nodes[i + 2].Name != null && columns.ContainsKey(nodes[i + 2].Name))
+                    nodes[i + 1].IsKind(TokKind.Dot) && nodes[i + 2].Name != null && (columns.ContainsKey(nodes[i + 2].Name) || starFrom != null))
                 {
-                    r.Add(Node.Group(columns[nodes[i + 2].Name]));
+                    r.Add(Node.Group(columns.ContainsKey(nodes[i + 2].Name) ? columns[nodes[i + 2].Name] : new[] { Node.W("SELECT"), nodes[i + 2] }.Concat(starFrom)));
                     i += 2;
                     continue;
                 }
@@ -444,7 +448,16 @@ namespace ZrWebApiServer
                     while (end > 0 && list[end - 1].IsKind(TokKind.Semicolon)) end--;
                     var add = new List<Node> { Node.W("LIMIT") };
                     add.AddRange(limit);
-                    list.InsertRange(end, add);
+                    // SELECT TOP n ... UNION ALL SELECT ...: the TOP limits the first SELECT only.
+                    int union = list.FindIndex(i, x => x.Is("UNION", "EXCEPT", "INTERSECT"));
+                    if (union > i)
+                    {
+                        var first = list.GetRange(i, union - i);
+                        first.AddRange(add);
+                        list.RemoveRange(i, union - i);
+                        list.InsertRange(i, Template("SELECT * FROM __ARG0", new List<Node> { Node.Group(first) }));
+                    }
+                    else list.InsertRange(end, add);
                 }
                 break;
             }

@@ -216,6 +216,8 @@ namespace ZrWebApiServer
                     else if (u == "ELSE" && caseDepth == 0) break;
                     else if (starters.Contains(u) && kind != "MERGE" && !continues(list, kind, u, ref seenSet, ref seenValues, ref seenSelect, ref cteMain))
                         break;
+                    // WITH ... INSERT INTO ... SELECT: after its CTEs the statement goes on as its main word.
+                    else if (kind == "WITH" && cteMain) kind = u;
                     if (u == "VALUES") seenValues = true;
                 }
                 list.Add(n);

@@ -197,7 +197,8 @@ namespace ZrWebApiServer
                         }
                         sb.Append(sql[i++]);
                     }
-                    list.Add(new Tok(TokKind.Quoted, sb.ToString()));
+                    // SQL Server ignores trailing spaces in a name ([T_CHK_BetonRebound ]).
+                    list.Add(new Tok(TokKind.Quoted, sb.ToString().TrimEnd(' ')));
                     continue;
                 }
                 if (c == '"')

@@ -97,6 +97,60 @@ namespace Enterprise.Tests
             }
         }
 
+        /// <summary>
+        /// Three sent trusts (TrustTag 2) of the class, each with its report, as trust entry and
+        /// the report step leave them; prints are recorded as the print dialog does after its check.
+        /// </summary>
+        private static void threeTrusts(string printType, params string[] printed)
+        {
+            var db = Runtime.SQLObbeVik;
+            foreach (string t in new[] { "WR046A", "WR046B", "WR046C" })
+            {
+                if (db.GetSingle($"SELECT 1 FROM T_CK_TrustCommonInfo WHERE TrustID='{t}'") != null) break;
+                db.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(IsDel,FC,ZRCode,TrustID,SampleID,TrustTag) VALUES(0,'ZR001ZR','{Code}','{t}','S{t}',2)");
+                db.ExecuteSql($"INSERT INTO T_CK_TrustCommonInfo(IsDel,FC,ZRCode,TrustID,ProjectName,TrustDate,TrustTag) VALUES(0,'ZR001ZR','{Code}','{t}',N'二号楼',getdate(),2)");
+                db.ExecuteSql($"INSERT INTO T_CK_TrustReportInfo(IsDel,FC,ZRCode,TrustID,AgeDay,ReportID) VALUES(0,'ZR001ZR','{Code}','{t}','28d','B{t}')");
+            }
+            var prints = new List<string>();
+            foreach (string t in printed)
+                new BllQueryBase().GetSavePrintLog(prints, Code, "", t, "B" + t, "28d", printType, "ZR001ZR");
+            db.ExecuteSqlTran(prints);
+        }
+
+        private static string[] listed(Form form, params string[] columns) =>
+            ModalSteps.Get<DataGridView>(form, "dgvData").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", columns.Select(c => r.Cells[c].Value))).OrderBy(x => x).ToArray();
+
+        [Fact]
+        public void TheReceiveLedgerListsThePrintedReportsOfTheQueriedTrusts()
+        {
+            threeTrusts("报告", "WR046A", "WR046B");
+            using (var form = new FormReportReceive("0"))
+            {
+                form.Show();
+                ModalSteps.Set(form, "txbTrustID", "WR046");
+                ModalSteps.Get<Button>(form, "btnSearch").PerformClick();
+                Assert.Equal(new[] { "BWR046A", "BWR046B" }, listed(form, "报告编号"));
+            }
+        }
+
+        [Fact]
+        public void TheRawMaterialPrintListShowsEachQueriedTrustsPrintState()
+        {
+            threeTrusts("原材料", "WR046B");
+            // As the program's start fills it (PelraNo InitSystemConfig).
+            ApplicationData.DictSampleFileConfig["原材料"] = new BRARITOR.Model.SampleFileConfig();
+            using (var form = new FormOtherPrintListByTrustID("原材料"))
+            {
+                form.Show();
+                ModalSteps.Set(form, "txbTrustID", "WR046");
+                ModalSteps.Click(form, "btnSearch");
+                Assert.Equal(new[] { "WR046A 未打印", "WR046B 已打印", "WR046C 未打印" }, listed(form, "委托编号", "打印状态"));
+                ModalSteps.Get<ComboBox>(form, "cmbIsReportPrinted").SelectedItem = "已打印";
+                ModalSteps.Click(form, "btnSearch");
+                Assert.Equal(new[] { "WR046B" }, listed(form, "委托编号"));
+            }
+        }
+
         [Fact]
         public void AReceiverIsRequiredAndTheReceiptIsSaved()
         {

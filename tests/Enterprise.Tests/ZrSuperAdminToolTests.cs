@@ -25,9 +25,14 @@ namespace Enterprise.Tests
             this.standIn = standIn;
             ZrLog4Net.File.InitLog4Net(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
             Runtime.StartUp = standIn.Folder;
-            ApplicationData.StartupPath = standIn.Folder;
+            ApplicationData.StartupPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
             Runtime.Init();
             ApplicationData.FC1 = "ZR001ZR";
+            // The database as sign-in upgrades it (TalriDex.dll beside the program): a step names its table
+            // with a trailing space ([T_CHK_BetonRebound ]), another creates T_CK_TrustCommonInfo, which number changes sync.
+            if (Runtime.SQLObbeVik.GetSingle("SELECT 1 FROM sysobjects WHERE name='T_CK_TrustCommonInfo'") == null)
+                Assert.True(new TalriDex.Helper<TalriDex.IUp>().Up());
+            ApplicationData.StartupPath = standIn.Folder;
         }
 
         private static System.Collections.Generic.IEnumerable<Control> all(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(all(x)));
@@ -102,9 +107,11 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void SampleNumberInUseIsRefused()
+        public void SampleNumberInUseIsRefusedAndAFreeOneTaken()
         {
             Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_CheckCommonInfo(ZRCode,SampleID,TrustID,FC,IsDel) VALUES('ZR053','YP-053-2','WT-053-2','ZR001ZR',0)");
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_CheckCommonInfo(ZRCode,SampleID,TrustID,TrustGuid,FC,IsDel) VALUES('ZR053','YP-053-1','WT-053-1','tg-053-1','ZR001ZR',0)");
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_TrustCommonInfo(ZRCode,SampleIDs,TrustID,TrustGuid,FC,IsDel) VALUES('ZR053','YP-053-1','WT-053-1','tg-053-1','ZR001ZR',0)");
             using (var form = new FormModifySampleIDs("ZR053", "WT-053-1", "YP-053-1", "", "", "", "", ""))
             {
                 form.Show();
@@ -114,6 +121,15 @@ namespace Enterprise.Tests
                     ModalSteps.Get<Button>(form, "btnSampleID").PerformClick();
                     Assert.Equal(new[] { "新样品编号：YP-053-2 已存在，请重新输入." }, d.Messages);
                 }
+                ModalSteps.Set(form, "txbSampleIDNew", "YP-053-3");
+                ModalSteps.Set(form, "txbSampleIDNewSerial", "3");
+                using (var d = new ModalSteps(null, null))
+                {
+                    ModalSteps.Get<Button>(form, "btnSampleID").PerformClick();
+                    Assert.Equal(new[] { "确认修改操作吗？", "影响数量:1" }, d.Messages);
+                }
+                Assert.Equal("WT-053-1|3", SelviLiaTests.Q("SELECT TrustID,SampleIDSerialNum FROM T_CK_CheckCommonInfo WHERE SampleID='YP-053-3'"));
+                Assert.Equal("YP-053-3", SelviLiaTests.Q("SELECT SampleIDs FROM T_CK_TrustCommonInfo WHERE TrustID='WT-053-1'"));
             }
         }
 
@@ -121,14 +137,15 @@ namespace Enterprise.Tests
         public void SystemIsInitialisedOnlyWhenTheSettingAllowsIt()
         {
             Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_SYS_Witness(IsDel,WitnessNO,WitnessName,FC) VALUES(0,'J-053',N'见证人','ZR001ZR')");
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CHK_BetonRebound(SampleID,IsDel,FC) VALUES('YP-053-9',1,'ZR001ZR')");
             using (var host = new Form())
             using (var init = new UcSystemInit())
             {
                 host.Controls.Add(init);
                 host.Show();
-                // Only the witnesses are cleared here (every option starts ticked).
+                // Only the witnesses and deleted rows are cleared here (every option starts ticked).
                 foreach (var box in all(init).OfType<CheckBox>())
-                    box.Checked = box.Name == "ckbWintess";
+                    box.Checked = box.Name == "ckbWintess" || box.Name == "ckbIsDelEq1";
                 var click = typeof(UcSystemInit).GetMethod("btnOk_Click", BindingFlags.NonPublic | BindingFlags.Instance);
                 using (var d = new ModalSteps((Action<Form>)null))
                 {
@@ -146,11 +163,28 @@ namespace Enterprise.Tests
                     Assert.StartsWith("执行系统初始化，操作影响数据：", d.Messages.Last());
                 }
                 Assert.Equal("0", single("SELECT COUNT(*) FROM T_SYS_Witness"));
+                Assert.Equal("0", single("SELECT COUNT(*) FROM T_CHK_BetonRebound"));
                 // The permission is switched off again after a run.
                 Assert.Equal("否", ZrSystemSet.GetValue.Get("允许系统初始化"));
             }
         }
     
+
+        [Fact]
+        public void TrustsWithoutTheirSharedRowAreSynced()
+        {
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_CheckCommonInfo(ZRCode,SampleID,TrustID,TrustGuid,FC,IsDel) VALUES('ZR053','YP-053-7','WT-053-7','tg-053-7','ZR001ZR',0)");
+            using (var host = new Form())
+            using (var uc = new UcT_CK_TrustCommonInfo())
+            using (var d = new ModalSteps(null, null))
+            {
+                host.Controls.Add(uc);
+                host.Show();
+                click(uc, "btnSync_Click");
+                Assert.StartsWith("影响数量：", d.Messages.Last());
+            }
+            Assert.Equal("YP-053-7", single("SELECT SampleIDs FROM T_CK_TrustCommonInfo WHERE TrustID='WT-053-7'"));
+        }
 
         private static void click(Control uc, string handler, object sender = null) =>
             uc.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { sender, EventArgs.Empty });
