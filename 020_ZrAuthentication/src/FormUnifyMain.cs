@@ -31,7 +31,8 @@ namespace ZrAuthentication
 
         private static DataTable getUnifyList(string fc)
         {
-            DataTable tb = SQLObbeVik.QueryTable("SELECT AuthClassify AS 书签,Abstract AS 摘要,AuthDateStart AS 认证开始,AuthDateEnd AS 认证结束," +
+            // Read as bytes: an empty list keeps its columns, FC among them (JSON's empty table has none).
+            DataTable tb = SQLObbeVik.QueryTableWithArrayByte("SELECT AuthClassify AS 书签,Abstract AS 摘要,AuthDateStart AS 认证开始,AuthDateEnd AS 认证结束," +
                 "UseDateStart AS 使用开始,UseDateEnd AS 使用结束,FC FROM T_SYS_Auth_Unify WHERE IsDel=0");
             if (tb == null) return null;
             // Rows of other companies are left out here, so no value is spliced into the SQL.

@@ -123,5 +123,24 @@ namespace Enterprise.Tests
             Assert.Equal("", Get<UCAuth>(again, "authOther").AuthNO);
             again.Close();
         }
+
+        [Fact]
+        public void UnifiedSealsOpenWithTheirColumnsWhenNoneIsSaved()
+        {
+            // T_SYS_Auth_Unify is made by the upgrade steps at sign-in.
+            Assert.True(new TalriDex.Helper<TalriDex.IUp>().Up());
+            using (var form = new FormMain())
+            {
+                form.Show();
+                Click(form, "btnAuthUnify");
+                Pump();
+                using (var unify = Application.OpenForms.OfType<FormUnifyMain>().Single())
+                {
+                    var grid = unify.Controls.OfType<DataGridView>().Single();
+                    Assert.Equal(new[] { "书签", "摘要", "认证开始", "认证结束", "使用开始", "使用结束" }, grid.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                    Assert.Equal(0, grid.Rows.Count);
+                }
+            }
+        }
     }
 }

@@ -222,8 +222,6 @@ namespace Enterprise.Tests
             db.ExecuteSql("INSERT INTO T_IFC_UploadTree(CreateDateTime,Id,PId,Code,Name,IsCheckItem) VALUES(getdate(),1,0,'01','建筑材料',0),(getdate(),2,1,'0101','水泥',0),(getdate(),3,2,'010101','抗压强度',1),(getdate(),4,2,'010102','细度',1)");
             db.ExecuteSql("UPDATE T_CK_CheckItem SET CheckItemAlias=CheckItem,Status=1 WHERE ZRCode='040001'");
             db.ExecuteSql("UPDATE T_CK_CheckClass SET CheckClassify=1 WHERE ZRCode='040001'");
-            // A sample field configured earlier (over the web service an empty result comes back without its columns).
-            db.ExecuteSql("INSERT INTO T_IFC_SamplePropertyConfig(ZrCode,UseFieldName,UseFieldText,UseFieldType,SecondCode,FC,IsDel,ConfigId) VALUES('040001','SampleSpec','规格','样品信息','0101','ZR001ZR',0,0)");
             ObbeVik.Infrastructure.Runtime.InitParam = new ObbeVik.Infrastructure.Models.InitParamModel { QueryTable = sql => Runtime.SQLObbeVik.QueryTable(sql) };
             Func<int, Action<Form>> pickParameter = i => u => { var t = ModalSteps.Get<DataGridView>(u, "dgvTree"); t.CurrentCell = t.Rows[i].Cells[0]; ModalSteps.Get<Button>(u, "btnOK").PerformClick(); };
             using (var f = new FormSamplePropertyConfig())
@@ -243,15 +241,17 @@ namespace Enterprise.Tests
                     items.Rows[i].Cells["chkCheckItem"].Value = true;
                     items.Rows[i].Cells["UseFieldName"].Value = "R" + i;
                 }
+                // With no sample field configured yet only 结构部位 is offered.
+                Assert.Equal(1, samples.Rows.Count);
                 // A ticked sample field without its platform name is refused, nothing is written.
-                samples.Rows[1].Cells["chkSample"].Value = true;
+                samples.Rows[0].Cells["chkSample"].Value = true;
                 click(f, "btnSave");
                 var refused = rows("SELECT COUNT(*) FROM T_IFC_SamplePropertyConfig WHERE UseFieldName='ComponentPosition'");
-                samples.Rows[1].Cells["SampleName"].Value = "部位";
+                samples.Rows[0].Cells["SampleName"].Value = "部位";
                 click(f, "btnSave");
                 Assert.Equal(new[] { "平台样品名称不能为空！", "保存成功！" }, d.Messages);
                 Assert.Equal("0", refused);
-                Assert.Equal("样品信息|SampleSpec|规格||0101||;样品信息|ComponentPosition|部位||0101|01|0101;试验信息|R0|R0|010102|0101|01|0101;试验信息|R1|R1|010101|0101|01|0101",
+                Assert.Equal("样品信息|ComponentPosition|部位||0101|01|0101;试验信息|R0|R0|010102|0101|01|0101;试验信息|R1|R1|010101|0101|01|0101",
                     rows("SELECT UseFieldType,UseFieldName,UseFieldText,ThirdCode,SecondCode,FirstCode,SelectCode FROM T_IFC_SamplePropertyConfig WHERE IsDel=0 AND ZrCode='040001' ORDER BY RowID"));
                 Assert.Equal("水泥", ModalSteps.Get<TextBox>(f, "txbCheckClass2").Text);
                 Assert.Equal(new[] { "细度=细度|R0", "抗压强度=抗压强度|R1" }, items.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CheckItemAlias"].Value + "=" + r.Cells["CheckName"].Value + "|" + r.Cells["UseFieldName"].Value));

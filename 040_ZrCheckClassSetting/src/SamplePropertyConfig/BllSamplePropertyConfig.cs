@@ -94,7 +94,8 @@ namespace SamplePropertyConfig
             // Every configured sample field is reported as checked ('1'). Its RowID is also copied
             // into configRowID.
             string strSql = $"  select RowID, UseFieldName Description, '1'  chkSample, RowID configRowID,UseFieldText UseFieldName \r\n                                         from T_IFC_SamplePropertyConfig where isdel=0 and ZRCode = '{SqlValue(ZrCode)}' and SecondCode = '{SqlValue(currentUserCode)}' and FC = '{SqlValue(fc)}' and UseFieldType='样品信息'";
-            DataTable dataTable = db.GetDataTable(strSql);
+            // Read as bytes: an empty list keeps its columns, which SetDt filters on (JSON's empty table has none).
+            DataTable dataTable = SQLObbeVik.QueryTableWithArrayByte(strSql);
             return SetDt(dataTable);
         }
 
