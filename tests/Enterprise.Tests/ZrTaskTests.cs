@@ -45,6 +45,20 @@ namespace Enterprise.Tests
             ApplicationData.StartUpDateTime = Runtime.SQLObbeVik.GetServerDateTime();
         }
 
+        /// <summary>
+        /// Requests the program's web-service client has sent so far, and whether one is still
+        /// waiting for its answer (BRARITOR.DB.HttpClientFactory lends each a client, busy till then).
+        /// </summary>
+        private static Tuple<int, bool> Requests()
+        {
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static;
+            lock (typeof(BRARITOR.DB.HttpClientFactory).GetField("lock", flags).GetValue(null))
+            {
+                var clients = ((Dictionary<int, BRARITOR.DB.HttpClientFactory.Status>)typeof(BRARITOR.DB.HttpClientFactory).GetField("dictHttpClientStatus", flags).GetValue(null)).Values;
+                return Tuple.Create(clients.Sum(c => c.CallCount), clients.Any(c => c.Busy));
+            }
+        }
+
         private static int Count(string where) =>
             Runtime.SQLObbeVik.QueryTable("SELECT ID FROM T_SYS_Notice WHERE " + where).Rows.Count;
 
@@ -73,6 +87,22 @@ namespace Enterprise.Tests
             Assert.Contains(timers, t => t.Enabled);
             helper.Disposed();
             Assert.DoesNotContain(timers, t => t.Enabled);
+
+            // The one-shot tasks run on threads of their own, which Disposed leaves alone, and
+            // several query the stand-in (ScriptUpdateNotice's query, sent after the stand-in had
+            // closed, showed the client's retry box on its thread and a later class's window hung
+            // the whole run): the test waits until none is waiting for an answer and none has been
+            // sent for 2 s.
+            int quiet = 0;
+            var last = Requests();
+            for (int i = 0; i < 1500 && quiet < 20; i++)
+            {
+                Thread.Sleep(100);
+                var now = Requests();
+                quiet = now.Item2 || now.Item1 != last.Item1 ? 0 : quiet + 1;
+                last = now;
+            }
+            Assert.Equal(20, quiet);
         }
     }
 }
