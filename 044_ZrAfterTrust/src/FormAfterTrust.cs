@@ -118,6 +118,9 @@ namespace ZrAfterTrust
 
                 form.Dock = DockStyle.Fill;
                 form.Show();
+                // Mono's ShowDialog disables every open form, these embedded ones too (.NET only
+                // the other top-level windows): they are enabled again as the dialog loads.
+                Load += (s, e) => form.Enabled = true;
             }
 
             foreach (TabPage item in tabPages)

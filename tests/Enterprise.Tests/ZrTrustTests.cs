@@ -208,7 +208,8 @@ namespace Enterprise.Tests
             {
                 title = f.Text;
                 var grid = (DataGridView)find(f, "dgvData");
-                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["账号"].Value.ToString() == "admin").Cells["选择"].Value = true;
+                // Ticked by a click, as a tester is chosen on the tab.
+                ModalSteps.ClickCell(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["账号"].Value.ToString() == "admin").Index, "选择");
                 ModalSteps.Click(f, "btnSave");
             });
             Runtime.SQLObbeVik.ExecuteSql($"UPDATE T_CK_CheckClass SET IsAssignAuditPerson=0 WHERE ZRCode='{Code}'");

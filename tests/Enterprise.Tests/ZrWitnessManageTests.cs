@@ -59,10 +59,11 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// A mouse click on a grid cell as Mono's grid raises it: the cell made current, CellClick
-        /// (on the button's press), then CellContentClick.
+        /// (on the button's press), then CellContentClick. A disabled grid takes no click.
         /// </summary>
         public static void ClickCell(DataGridView grid, int row, string column)
         {
+            Assert.True(grid.Enabled, "the grid is disabled");
             grid.CurrentCell = grid.Rows[row].Cells[column];
             foreach (string raise in new[] { "OnCellClick", "OnCellContentClick" })
                 typeof(DataGridView).GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });

@@ -111,6 +111,8 @@ namespace ZrAfterTrust.TrialTask
                 DataGridViewCheckBoxColumn dgvsCboxCol = new DataGridViewCheckBoxColumn(false);
                 dgvsCboxCol.Name = "选择";
                 dgvsCboxCol.HeaderText = "选择";
+                // Mono raises no CurrentCellDirtyStateChanged: this cell commits a click itself.
+                dgvsCboxCol.CellTemplate = new Elephant.FormUtils.DataGridViewCheckBoxSelectCell();
 
                 dgvData.Columns.Insert(0, dgvsCboxCol);
 
@@ -409,6 +411,8 @@ namespace ZrAfterTrust.TrialTask
             this.lblAlreadyUser.ForeColor = Color.Blue;
             this.lblAlreadyUser.Name = "lblAlreadyUser";
             this.lblAlreadyUser.Size = new Size(300, 21);
+            // Mono lays a strip's text box out at its text's width, not at this Size.
+            this.lblAlreadyUser.TextBox.MinimumSize = new Size(300, 0);
             // 
             // dgvData
             // 
