@@ -190,7 +190,7 @@ CREATE TABLE [dbo].[T_CM_CheckStepSet](
 	[FC] varchar(100) NULL,
 	[StepOrder] int NULL,
 	[StepType] nvarchar(100) NULL,
-	[Status] int NULL DEFAULT ((1)))
+	[Status] bit NULL DEFAULT ((1)))
 GO
 
 CREATE TABLE [dbo].[T_CM_QuerySampleList](
@@ -447,12 +447,13 @@ ALTER TABLE [dbo].[T_CM_CheckFlowNextStep] ADD [StepType] [nvarchar](100) NULL
 GO
 
 -- The program's default check flow (the steps V20180315 orders, 'All' after V2018041204 and
--- V20180416) and the first step of a following age day, which GetAllStepConfig needs.
+-- V20180416), an audit step sending a sample back to 试验, and the first step of a following age
+-- day, which GetAllStepConfig needs.
 INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status]) VALUES ('ZR001ZR', 2, N'收样确认', 1)
 INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status]) VALUES ('ZR001ZR', 3, N'试验', 1)
-INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status]) VALUES ('ZR001ZR', 4, N'校核', 1)
-INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status]) VALUES ('ZR001ZR', 5, N'审核', 1)
-INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status]) VALUES ('ZR001ZR', 6, N'批准', 1)
+INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status], [BackStepType]) VALUES ('ZR001ZR', 4, N'校核', 1, N'试验')
+INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status], [BackStepType]) VALUES ('ZR001ZR', 5, N'审核', 1, N'试验')
+INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status], [BackStepType]) VALUES ('ZR001ZR', 6, N'批准', 1, N'试验')
 INSERT INTO [dbo].[T_CM_CheckStepSet] ([FC], [StepOrder], [StepType], [Status]) VALUES ('ZR001ZR', 7, N'报告', 1)
 INSERT INTO [dbo].[T_CM_CheckFlowNextStep] ([FC], [StepType]) VALUES ('ZR001ZR', N'试验')
 GO

@@ -449,7 +449,7 @@ namespace ZrProcess
 
             // Machine data is fetched silently when the form opens. The false argument suppresses
             // error dialogs.
-            getTrialGatherData(false);
+            if (isProcessOpening) getTrialGatherData(false);
             watch.Stop();
             //#131360 点击试验，处理完数据后滚动条调到最上面
             if (_ucCheckProcessInfo is ITrialLoadingDone)
