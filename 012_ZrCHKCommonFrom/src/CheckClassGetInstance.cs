@@ -34,14 +34,14 @@ namespace ZrCHKCommonFrom
         private static ICheckClassForm getcheckClassForm(CheckClassifyEnum cc, string zrCode, string fc, string trustID)
         {
             string dllName = null;
-            if (cc == CheckClassifyEnum.DynamicAll)
+            if (cc == CheckClassifyEnum.Develop)
             {
                 if (trustID.IsNotBlank()) dllName = Extend.TrustID2DllName(trustID, zrCode, fc);
                 if (dllName.IsBlank()) dllName = Extend.DllName(zrCode, ApplicationData.FC1);
             }
-            else if (cc == CheckClassifyEnum.Currency || cc == CheckClassifyEnum.DynamicNomal)
+            else if (cc == CheckClassifyEnum.Attachment || cc == CheckClassifyEnum.Excel)
                 dllName = "CHK_Currency.dll";
-            else if (cc == CheckClassifyEnum.CommomXLS)
+            else if (cc == CheckClassifyEnum.Template)
                 dllName = "ZrCHKCommonXls.dll";
 
             if (String.IsNullOrEmpty(dllName)) return null;

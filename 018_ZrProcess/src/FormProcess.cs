@@ -1819,7 +1819,7 @@ namespace ZrProcess
         private void btnPreviewReport_Click(object sender, EventArgs e)
         {
 
-            previewSampleFile(BRARITOR.Model.Enums.SampleFileEnum.初始报告);
+            previewSampleFile(BRARITOR.Model.Enums.SampleFileEnum.报告);
         }
 
         private void btnPreviewRecord_Click(object sender, EventArgs e)
@@ -1842,7 +1842,7 @@ namespace ZrProcess
                 return;
             }
             Loading ld = new Loading(Handle);
-            if (sampleFile == BRARITOR.Model.Enums.SampleFileEnum.初始报告)
+            if (sampleFile == BRARITOR.Model.Enums.SampleFileEnum.报告)
             {
                 // The initial report is generated elsewhere after saving. The form waits 5 s, then
                 // polls up to 10 times at 2 s intervals, about 25 s at most, while keeping the UI
@@ -1855,7 +1855,7 @@ namespace ZrProcess
             Exception ex = null;
             try
             {
-                if (sampleFile == BRARITOR.Model.Enums.SampleFileEnum.初始报告)
+                if (sampleFile == BRARITOR.Model.Enums.SampleFileEnum.报告)
                 {
                     for (int i = 0; i < 10; i++)
                     {

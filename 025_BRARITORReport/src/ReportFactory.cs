@@ -67,7 +67,7 @@ namespace BRARITOR.Report
             _fc = fc;
             // Culture, and the View, Industrymap and meetingrecord types in any category, always
             // use the Word generator.
-            if (cc == BRARITOR.Model.CheckClassifyEnum.Culture
+            if (cc == BRARITOR.Model.CheckClassifyEnum.Develop
                 || reportType == SampleFileEnum.View.ToString()
                 || reportType == SampleFileEnum.Industrymap.ToString()
                 || reportType == SampleFileEnum.meetingrecord.ToString()
@@ -75,7 +75,7 @@ namespace BRARITOR.Report
             {
                 return reportWordImpl;
             }
-            else if (cc == BRARITOR.Model.CheckClassifyEnum.Concrete)
+            else if (cc == BRARITOR.Model.CheckClassifyEnum.Attachment)
             {
                 if (reportType == SampleFileEnum.Recordtemplate.ToString())
                 {
@@ -83,7 +83,7 @@ namespace BRARITOR.Report
                 }
                 return reportWordImpl;
             }
-            else if (cc == BRARITOR.Model.CheckClassifyEnum.Placard)
+            else if (cc == BRARITOR.Model.CheckClassifyEnum.Template)
             {
                 // For Placard, record-style outputs go to the Xls generator and all other types to
                 // Word.
@@ -97,7 +97,7 @@ namespace BRARITOR.Report
                 }
                 return reportWordImpl;
             }
-            else if (cc == BRARITOR.Model.CheckClassifyEnum.Soil)
+            else if (cc == BRARITOR.Model.CheckClassifyEnum.Excel)
             {
                 if (reportType == SampleFileEnum.Recordtemplate.ToString())
                 {
@@ -117,15 +117,15 @@ namespace BRARITOR.Report
             // This overload always uses ApplicationData.FC1 as the fc.
             _fc =ApplicationData.FC1;
             BRARITOR.Model.CheckClassifyEnum classify = BRARITOR.Sample.Extend.Extend.CheckClassify(zrCode, _fc, true);
-            if (classify == BRARITOR.Model.CheckClassifyEnum.Culture)
+            if (classify == BRARITOR.Model.CheckClassifyEnum.Develop)
             {
                 return reportWordImpl;
             }
-            else if (classify == BRARITOR.Model.CheckClassifyEnum.Concrete || classify == BRARITOR.Model.CheckClassifyEnum.Soil)
+            else if (classify == BRARITOR.Model.CheckClassifyEnum.Attachment || classify == BRARITOR.Model.CheckClassifyEnum.Excel)
             {
                 return reportCurrencyImpl;
             }
-            else if (classify == BRARITOR.Model.CheckClassifyEnum.Placard)
+            else if (classify == BRARITOR.Model.CheckClassifyEnum.Template)
             {
                 return reportXlsImpl;
             }

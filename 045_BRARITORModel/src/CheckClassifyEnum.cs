@@ -9,13 +9,5 @@ namespace BRARITOR.Model
         Attachment,//附件类型（提供原始记录界面查询）
         Template,//模板类型（提供检测数据查询界面使用）
         Excel,//Excel数据
-        Culture,
-        Concrete,
-        Placard,
-        Soil,
-        DynamicAll,
-        Currency,
-        DynamicNomal,
-        CommomXLS,
     }
 }

@@ -17,7 +17,7 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// 016_CHKCurrency: the general check-class plug-in, loaded by the name CHK_Currency.dll for the
-    /// Currency (report upload) and DynamicNomal (office document) classes: the sample field saved
+    /// Attachment (report upload) and Excel (office document) classes: the sample field saved
     /// and read back, the report panel, the sheets of an Excel report chosen, and the report
     /// template opened in the office document control.
     /// </summary>
@@ -31,7 +31,7 @@ namespace Enterprise.Tests
             ApplicationData.ReportTempFolder = Path.Combine(ApplicationData.StartupPath, "Temp");
             var db = BRARITOR.Runtime.SQLObbeVik;
             if (db.GetSingle($"SELECT COUNT(*) FROM T_CK_CheckClass WHERE ZRCode='{Up}'").ToString() != "0") return;
-            foreach (var (zr, cc, sample) in new[] { (Up, CheckClassifyEnum.Currency, "YP-161"), (Doc, CheckClassifyEnum.DynamicNomal, "YP-162") })
+            foreach (var (zr, cc, sample) in new[] { (Up, CheckClassifyEnum.Attachment, "YP-161"), (Doc, CheckClassifyEnum.Excel, "YP-162") })
             {
                 int c = (int)cc;
                 db.ExecuteSql($"INSERT INTO T_CK_CheckClass(FC,ZRCode,DllFileName,TableNames,CheckClassify) VALUES('{FC}','{zr}','CHK_Currency.dll','T_CK_CheckCurrencyCommonInfo',{c})");

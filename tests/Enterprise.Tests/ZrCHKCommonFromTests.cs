@@ -45,7 +45,7 @@ namespace Enterprise.Tests
             if (db.GetSingle("SELECT COUNT(*) FROM T_CK_CheckClass WHERE ZRCode='" + Zr + "'").ToString() != "0") return;
             Assert.True(new Helper<IUp>().Up());
             Assert.True(new Helper<IUpAfterLogin>().Up());
-            int dyn = (int)CheckClassifyEnum.DynamicAll;
+            int dyn = (int)CheckClassifyEnum.Develop;
             foreach (var sql in new[] {
                 $"INSERT INTO T_CK_CheckClass(FC,ZRCode,DllFileName,TableNames,CheckClassify) VALUES('{FC}','{Zr}','CHK_BetonPress.dll','T_CHK_BetonPress',{dyn})",
                 $"INSERT INTO T_CK_CheckItem(IsDel,Status,FC,ZRCode,CheckItemGuid,CheckItemName,CheckItemAlias,CheckItemFlow,OrderNumber,CheckItemHours,CheckItemHoursSub) VALUES(0,1,'{FC}','{Zr}','g-kyqd',N'强度检验',N'抗压强度','28d',1,2,0.5)",

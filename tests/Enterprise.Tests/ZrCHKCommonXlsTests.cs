@@ -19,7 +19,7 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// 015_ZrCHKCommonXls: the Excel-template plug-in, loaded by the name ZrCHKCommonXls.dll for the
-    /// CommomXLS class: the report template filled from the sample's bookmarks, saved and read back;
+    /// Template class: the report template filled from the sample's bookmarks, saved and read back;
     /// the check items split into pages for the attached sheets (and the split remembered); the
     /// sheets kept by 筛选报告页; the messages for a missing template or bookmarks.
     /// </summary>
@@ -35,7 +35,7 @@ namespace Enterprise.Tests
             ApplicationData.TemplateCHKAttachedProcessClassName = "";
             var db = BRARITOR.Runtime.SQLObbeVik;
             if (db.GetSingle($"SELECT COUNT(*) FROM T_CK_CheckClass WHERE ZRCode='{Xls}'").ToString() != "0") return;
-            int c = (int)CheckClassifyEnum.CommomXLS;
+            int c = (int)CheckClassifyEnum.Template;
             foreach (var (zr, trust, sample) in new[] { (Xls, "WT-X1", "YP-X1"), (Xls, "WT-X2", "YP-X2"), (NoModel, "WT-X3", "YP-X3") })
             {
                 if (db.GetSingle($"SELECT COUNT(*) FROM T_CK_CheckClass WHERE ZRCode='{zr}'").ToString() == "0")

@@ -134,7 +134,7 @@ namespace Enterprise.Tests
         public void WordReportIsFilledWithTheSampleFormatStoredAndFetched()
         {
             // One trust of two samples; the report shows the whole trust, a page a sample.
-            trust("ZR023", new[] { "YP-023", "YP-024" }, CheckClassifyEnum.Culture, "报告", "报告.docx",
+            trust("ZR023", new[] { "YP-023", "YP-024" }, CheckClassifyEnum.Develop, "报告", "报告.docx",
                 docx("<w:p><w:r><w:t>检测报告</w:t></w:r></w:p>" + bookmark(1, "样品编号：", "样品编号") + bookmark(2, "委托编号：", "委托编号")),
                 "样品编号", "SampleID", "委托编号", "TrustID");
             // The second sample's own format for its SampleID: 16 pt, centred.
@@ -157,7 +157,7 @@ namespace Enterprise.Tests
         public void ExcelRecordOfTheTrustLeavesItsUploadSheetOutOfThePdf()
         {
             string record = SampleFileEnum.Record.ToString();
-            trust("ZR025", new[] { "YP-025" }, CheckClassifyEnum.Placard, record, null, null);
+            trust("ZR025", new[] { "YP-025" }, CheckClassifyEnum.Template, record, null, null);
             // The trust's filled workbook as the record screen stores it: the record sheet and the
             // sheet of the data for the upload.
             var book = new XSSFWorkbook();

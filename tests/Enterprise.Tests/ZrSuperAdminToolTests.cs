@@ -279,7 +279,7 @@ namespace Enterprise.Tests
         [Fact]
         public void WebFormLayoutIsSavedWithoutTheExcludedControl()
         {
-            int dyn = (int)BRARITOR.Model.CheckClassifyEnum.DynamicAll;
+            int dyn = (int)BRARITOR.Model.CheckClassifyEnum.Develop;
             // ZR0532 is not the plug-in's own code: the check of the two codes is off, as its setting allows
             // (the main window's test, earlier in the same process, reads it on).
             ApplicationData.IsLoadingCHK_VerifyZrCode = false;

@@ -50,7 +50,7 @@ namespace Enterprise.Tests
             db.ExecuteSql($"INSERT INTO T_BASE_JCTreeForUser(Code,ParentCode,ZRCode,Name,CustomName,IsCheckClass,IsCommon,Status,IsDel,FC) VALUES('64','0','{Code}',N'砂浆','',1,0,1,0,'ZR001ZR')");
             // The Excel template plug-in's class, numbered from the enum as the loader reads it.
             db.ExecuteSql("INSERT INTO T_CK_CheckClass(IsDel,FC,ZRCode,DllFileName,TableNames,CheckClassify,SampleID_Mode,SampleID_SerialMode,SampleID_Prefix,SampleID_SerialLength,ReportID_Mode,ReportID_SerialMode,ReportID_Prefix,ReportID_SerialLength) " +
-                $"VALUES(0,'ZR001ZR','{Code}','ZrCHKCommonXls.dll','T_CK_CheckCurrencyCommonInfo',{(int)CheckClassifyEnum.CommomXLS},'按流水号','逐年流水','YP',3,'按流水号','逐年流水','BG',3)");
+                $"VALUES(0,'ZR001ZR','{Code}','ZrCHKCommonXls.dll','T_CK_CheckCurrencyCommonInfo',{(int)CheckClassifyEnum.Template},'按流水号','逐年流水','YP',3,'按流水号','逐年流水','BG',3)");
             foreach (var i in new[] { "1|抗压强度|28d|100|80", "2|稠度|3d|50|40" }.Select(x => x.Split('|')))
             {
                 db.ExecuteSql($"INSERT INTO T_CK_CheckItem(IsDel,FC,ZRCode,CheckItemGuid,CheckItemName,CheckItemAlias,CheckItemFlow,OrderNumber,Status) VALUES(0,'ZR001ZR','{Code}','t{i[0]}',N'{i[1]}',N'{i[1]}','{i[2]}',{i[0]},1)");

@@ -31,7 +31,7 @@ namespace CHK
                 // Only the RcFile classification uses the document-viewer process screen; a blank
                 // user code or any other class gets the plain process screen.
                 CheckClassifyEnum  checkClass =  Extend.CheckClassify(UserZrCode, ZrApplicationMap.ApplicationData.FC1, true);
-                if (checkClass == CheckClassifyEnum.DynamicNomal)
+                if (checkClass == CheckClassifyEnum.Excel)
                 {
                     // The viewer control needs its ActiveX component registered before the screen
                     // is created, so registration is attempted here first.

@@ -23,7 +23,6 @@ namespace BRARITOR.Model.Enums
         // 其他模块按名称使用的文件类型（名称即文件类型文本，故各自成值）
         Report = 14,
         TrustReport = 15,
-        初始报告 = 16,
         Record = 17,
         记录表文件 = 18,
         Cover = 19,

@@ -439,7 +439,7 @@ namespace ZrTrust.BLL
             #region 处理样品状态
             if (trustSaveParams.TrustSaveAction.IsAlreadyPost && trustSaveParams.TrustID.IsNotBlank())
             {
-                if (ApplicationData.IsV4 && trustSaveParams.ZRCode.CheckClassify(trustSaveParams.FC, true) == CheckClassifyEnum.Currency)
+                if (ApplicationData.IsV4 && trustSaveParams.ZRCode.CheckClassify(trustSaveParams.FC, true) == CheckClassifyEnum.Attachment)
                 {
                     //如果修改的时候发现试验进度锁报告了，那么替试验员解锁报告并通知试验员报告未完毕.
                     var v = trustSaveParams.SampleIDs[0].SampleIDGetNowAgeDayAndStep(trustSaveParams.ZRCode, trustSaveParams.FC);
