@@ -10,6 +10,7 @@ using BRARITOR.Model.Enums;
 using NPOI.XSSF.UserModel;
 using BRARITOR;
 using BRARITOR.Model;
+using BRARITOR.Sample.Extend;
 using TalriDex;
 using Xunit;
 using ZrApplicationMap;
@@ -151,6 +152,19 @@ namespace Enterprise.Tests
             string xml = documentXml(onServer("SourceFileServerPath", "YP-023"));
             Assert.Matches("<w:jc w:val=\"center\" ?/>.*<w:sz w:val=\"32\" ?/>.*YP-024<", xml);
             Assert.Contains(">WT-YP-023<", xml);
+        }
+
+        [Fact]
+        public void ASampleOfTheShippedClassLoadsItsPlugInAndGetsItsReport()
+        {
+            // A sample of the class Database/ ships (JC0001), numbered as the trust entry numbers it.
+            trust("JC0001", new[] { "SN-0001" }, "JC0001".CheckClassify(FC, false), "报告", null, null);
+            Assert.Equal("ZrCHKCommonXls", ZrCHKCommonFrom.CheckClassGetInstance.GetCheckClassUIInstance("JC0001", FC, "SN-0001").GetType().Assembly.GetName().Name);
+            // 通过's report task, then 报告预览's look-up.
+            BaseResult made = BRARITOR.Report.Create.BySampleID("JC0001", "SN-0001", "28d", FC, "报告");
+            Assert.True(string.IsNullOrEmpty(made.Error), made.Error);
+            Assert.True(File.Exists(BRARITOR.Report.Get.BySampleIDPdf("JC0001", "28d", "SN-0001", SampleFileEnum.报告.ToString(), FC)));
+            Assert.Contains(">SN-0001<", documentXml(onServer("SourceFileServerPath", "SN-0001")));
         }
 
         [Fact]

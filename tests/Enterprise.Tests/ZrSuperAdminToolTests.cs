@@ -233,8 +233,7 @@ namespace Enterprise.Tests
                     Assert.StartsWith("影响数量：", d.Messages.Single());
                 }
 
-                // The projects: the source's tree as 数据来源 loads it, every node ticked.
-                Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_CheckClass(FC,ZRCode,DllFileName,IsDel) VALUES('ZR001ZR','JC0001','CHK_Currency.dll',0)");
+                // The projects: the source's tree as 数据来源 loads it, every node ticked (its class ships in Database/).
                 var tree = ModalSteps.Get<LorvoVel.CheckClassTreeForUser>(init, "checkClassTreeForUser1");
                 tree.Init(null, 0, "ZR001ZR");
                 tree.IsUserDefinitionClickEvent = true;
@@ -250,7 +249,7 @@ namespace Enterprise.Tests
                 }
             }
             Assert.Equal("水泥胶砂强度,建筑材料", single("SELECT GROUP_CONCAT(Name) FROM (SELECT Name FROM T_BASE_JCTreeForUser WHERE IsDel=0 AND FC='ZR053FG' ORDER BY Name DESC)"));
-            Assert.Equal("CHK_Currency.dll", single("SELECT DllFileName FROM T_CK_CheckClass WHERE IsDel=0 AND FC='ZR053FG' AND ZRCode='JC0001'"));
+            Assert.Equal("ZrCHKCommonXls.dll", single("SELECT DllFileName FROM T_CK_CheckClass WHERE IsDel=0 AND FC='ZR053FG' AND ZRCode='JC0001'"));
             string role = single("SELECT RoleGuid FROM T_SYS_RoleInfo WHERE IsDel=0 AND FC='ZR053FG' AND RoleName='管理员'");
             Assert.NotEqual("0f5d3c8a-91b2-4e7f-a6c4-3d2b1e0f9a87", role);
             Assert.Equal(role, single("SELECT RoleGuid FROM T_SYS_UserInfo WHERE IsDel=0 AND FC='ZR053FG' AND UserCode='fg053'"));

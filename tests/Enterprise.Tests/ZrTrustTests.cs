@@ -153,7 +153,7 @@ namespace Enterprise.Tests
                 var report = (ZrXlsControl.UCExcel)find(f, "panelReport").Controls[0];
                 sheet = report.FpSpread1.Sheets[0].Cells[2, 1].Value + "";
                 f.Close();
-            }))
+            }, null))
             {
                 list.Show();
                 Application.DoEvents();
@@ -161,7 +161,8 @@ namespace Enterprise.Tests
                 grid.ClearSelection();
                 grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["样品编号"].Value.ToString() == ids[0]).Selected = true;
                 ModalSteps.Click(list, "btnOpen");
-                Assert.Empty(steps.Messages);
+                // The trial opened unsaved asks before it closes.
+                Assert.Equal(new[] { "操作未保存，确认直接退出吗？" }, steps.Messages);
             }
             Assert.Equal(ids[0], sheet);
         }
