@@ -10,6 +10,7 @@ using BRARITOR.Model.Enums;
 using NPOI.XSSF.UserModel;
 using BRARITOR;
 using BRARITOR.Model;
+using BRARITOR.Sample.Extend;
 using TalriDex;
 using Xunit;
 using ZrApplicationMap;
@@ -134,7 +135,7 @@ namespace Enterprise.Tests
         public void WordReportIsFilledWithTheSampleFormatStoredAndFetched()
         {
             // One trust of two samples; the report shows the whole trust, a page a sample.
-            trust("ZR023", new[] { "YP-023", "YP-024" }, CheckClassifyEnum.Culture, "报告", "报告.docx",
+            trust("ZR023", new[] { "YP-023", "YP-024" }, CheckClassifyEnum.Develop, "报告", "报告.docx",
                 docx("<w:p><w:r><w:t>检测报告</w:t></w:r></w:p>" + bookmark(1, "样品编号：", "样品编号") + bookmark(2, "委托编号：", "委托编号")),
                 "样品编号", "SampleID", "委托编号", "TrustID");
             // The second sample's own format for its SampleID: 16 pt, centred.
@@ -154,10 +155,23 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ASampleOfTheShippedClassLoadsItsPlugInAndGetsItsReport()
+        {
+            // A sample of the class Database/ ships (JC0001), numbered as the trust entry numbers it.
+            trust("JC0001", new[] { "SN-0001" }, "JC0001".CheckClassify(FC, false), "报告", null, null);
+            Assert.Equal("ZrCHKCommonXls", ZrCHKCommonFrom.CheckClassGetInstance.GetCheckClassUIInstance("JC0001", FC, "SN-0001").GetType().Assembly.GetName().Name);
+            // 通过's report task, then 报告预览's look-up.
+            BaseResult made = BRARITOR.Report.Create.BySampleID("JC0001", "SN-0001", "28d", FC, "报告");
+            Assert.True(string.IsNullOrEmpty(made.Error), made.Error);
+            Assert.True(File.Exists(BRARITOR.Report.Get.BySampleIDPdf("JC0001", "28d", "SN-0001", SampleFileEnum.报告.ToString(), FC)));
+            Assert.Contains(">SN-0001<", documentXml(onServer("SourceFileServerPath", "SN-0001")));
+        }
+
+        [Fact]
         public void ExcelRecordOfTheTrustLeavesItsUploadSheetOutOfThePdf()
         {
             string record = SampleFileEnum.Record.ToString();
-            trust("ZR025", new[] { "YP-025" }, CheckClassifyEnum.Placard, record, null, null);
+            trust("ZR025", new[] { "YP-025" }, CheckClassifyEnum.Template, record, null, null);
             // The trust's filled workbook as the record screen stores it: the record sheet and the
             // sheet of the data for the upload.
             var book = new XSSFWorkbook();

@@ -50,7 +50,7 @@ namespace Enterprise.Tests
             db.ExecuteSql($"INSERT INTO T_BASE_JCTreeForUser(Code,ParentCode,ZRCode,Name,CustomName,IsCheckClass,IsCommon,Status,IsDel,FC) VALUES('64','0','{Code}',N'砂浆','',1,0,1,0,'ZR001ZR')");
             // The Excel template plug-in's class, numbered from the enum as the loader reads it.
             db.ExecuteSql("INSERT INTO T_CK_CheckClass(IsDel,FC,ZRCode,DllFileName,TableNames,CheckClassify,SampleID_Mode,SampleID_SerialMode,SampleID_Prefix,SampleID_SerialLength,ReportID_Mode,ReportID_SerialMode,ReportID_Prefix,ReportID_SerialLength) " +
-                $"VALUES(0,'ZR001ZR','{Code}','ZrCHKCommonXls.dll','T_CK_CheckCurrencyCommonInfo',{(int)CheckClassifyEnum.CommomXLS},'按流水号','逐年流水','YP',3,'按流水号','逐年流水','BG',3)");
+                $"VALUES(0,'ZR001ZR','{Code}','ZrCHKCommonXls.dll','T_CK_CheckCurrencyCommonInfo',{(int)CheckClassifyEnum.Template},'按流水号','逐年流水','YP',3,'按流水号','逐年流水','BG',3)");
             foreach (var i in new[] { "1|抗压强度|28d|100|80", "2|稠度|3d|50|40" }.Select(x => x.Split('|')))
             {
                 db.ExecuteSql($"INSERT INTO T_CK_CheckItem(IsDel,FC,ZRCode,CheckItemGuid,CheckItemName,CheckItemAlias,CheckItemFlow,OrderNumber,Status) VALUES(0,'ZR001ZR','{Code}','t{i[0]}',N'{i[1]}',N'{i[1]}','{i[2]}',{i[0]},1)");
@@ -153,7 +153,7 @@ namespace Enterprise.Tests
                 var report = (ZrXlsControl.UCExcel)find(f, "panelReport").Controls[0];
                 sheet = report.FpSpread1.Sheets[0].Cells[2, 1].Value + "";
                 f.Close();
-            }))
+            }, null))
             {
                 list.Show();
                 Application.DoEvents();
@@ -161,7 +161,8 @@ namespace Enterprise.Tests
                 grid.ClearSelection();
                 grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["样品编号"].Value.ToString() == ids[0]).Selected = true;
                 ModalSteps.Click(list, "btnOpen");
-                Assert.Empty(steps.Messages);
+                // The trial opened unsaved asks before it closes.
+                Assert.Equal(new[] { "操作未保存，确认直接退出吗？" }, steps.Messages);
             }
             Assert.Equal(ids[0], sheet);
         }
