@@ -27,7 +27,8 @@ namespace Enterprise.Tests
             this.steps = new Queue<Action<Form>>(steps);
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && seen.Add(f)).ToList())
+                // A dialog of another thread (067's start splash) is not the code's step.
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !f.InvokeRequired && seen.Add(f)).ToList())
                 {
                     handled.Add(f);
                     if (this.steps.Count == 0 || this.steps.Peek() == null)
