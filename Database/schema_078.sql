@@ -156,10 +156,10 @@ INSERT INTO [dbo].[T_CK_CheckClass] ([IsDel], [FC], [ZRCode], [DllFileName], [Ta
 VALUES (0, 'ZR001ZR', 'JC0001', 'ZrCHKCommonXls.dll', 'T_CK_CheckCurrencyCommonInfo', 2, N'按流水号', N'逐年流水', 'SN', 4, N'按流水号', N'逐年流水', 'BG', 4)
 INSERT INTO [dbo].[T_CK_TrustIDSetting] ([FC], [TrustID_Prefix], [TrustID_HaveYear], [TrustID_YearLength], [TrustID_SerialLength])
 VALUES ('ZR001ZR', 'WT', 1, 4, 4)
-INSERT INTO [dbo].[T_CK_CheckItem] ([IsDel], [FC], [ZRCode], [CheckItemGuid], [CheckItemName], [CheckItemAlias], [CheckItemFlow], [OrderNumber], [Status])
-VALUES (0, 'ZR001ZR', 'JC0001', 'c1a0f7e2-5b3d-4c8e-9f61-2d7a4b0e1001', N'抗折强度', N'抗折强度', '28d', 1, 1)
-INSERT INTO [dbo].[T_CK_CheckItem] ([IsDel], [FC], [ZRCode], [CheckItemGuid], [CheckItemName], [CheckItemAlias], [CheckItemFlow], [OrderNumber], [Status])
-VALUES (0, 'ZR001ZR', 'JC0001', 'c1a0f7e2-5b3d-4c8e-9f61-2d7a4b0e1002', N'抗压强度', N'抗压强度', '28d', 2, 1)
+INSERT INTO [dbo].[T_CK_CheckItem] ([IsDel], [FC], [ZRCode], [CheckItemGuid], [CheckItem], [CheckItemName], [CheckItemAlias], [CheckItemFlow], [OrderNumber], [Status])
+VALUES (0, 'ZR001ZR', 'JC0001', 'c1a0f7e2-5b3d-4c8e-9f61-2d7a4b0e1001', N'抗折强度', N'抗折强度', N'抗折强度', '28d', 1, 1)
+INSERT INTO [dbo].[T_CK_CheckItem] ([IsDel], [FC], [ZRCode], [CheckItemGuid], [CheckItem], [CheckItemName], [CheckItemAlias], [CheckItemFlow], [OrderNumber], [Status])
+VALUES (0, 'ZR001ZR', 'JC0001', 'c1a0f7e2-5b3d-4c8e-9f61-2d7a4b0e1002', N'抗压强度', N'抗压强度', N'抗压强度', '28d', 2, 1)
 GO
 IF(object_id('T_RP_ReportModelXlsSheet','U') IS NULL) CREATE TABLE [dbo].[T_RP_ReportModelXlsSheet](
 	[RowID] [int] PRIMARY KEY IDENTITY(1,1) NOT NULL,

@@ -114,6 +114,9 @@ namespace Enterprise.Tests
             DataTable rows = Runtime.SQLObbeVik.QueryTable("SELECT AuthClassify,AuthNO,AuthTitle FROM T_SYS_Auth WHERE IsDel=0 AND FC='ZR001ZR' ORDER BY RowID");
             Assert.Equal(new[] { "CMA CMA-0159 资质认定", "CNAS L12345 认可", "CAL  计量认证" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
 
+            // The main window's tasks (074's DeleteFiles among them) work in the program's folder
+            // 20 s later: the stand-in's, not the tests' own.
+            ApplicationData.StartupPath = Runtime.StartUp;
             var again = new FormMain();
             again.Show();
             Pump();
@@ -129,6 +132,7 @@ namespace Enterprise.Tests
         {
             // T_SYS_Auth_Unify is made by the upgrade steps at sign-in.
             Assert.True(new TalriDex.Helper<TalriDex.IUp>().Up());
+            ApplicationData.StartupPath = Runtime.StartUp;
             using (var form = new FormMain())
             {
                 form.Show();

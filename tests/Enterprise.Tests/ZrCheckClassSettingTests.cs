@@ -209,7 +209,7 @@ namespace Enterprise.Tests
                 Assert.Equal("细度", chosen.name);
                 Assert.Equal(chosen.id + "|" + chosen.parentId, rows("SELECT HaiMaidetectionTestId,HaiMaidetectionTestParentId FROM T_CK_CheckClass WHERE ZRCode='040001'"));
             }
-            Assert.Equal("水泥胶砂强度();水泥(抗压强度,细度);砂()", tree);
+            Assert.Equal("水泥胶砂强度(抗折强度,抗压强度);水泥(抗压强度,细度);砂()", tree);
         }
 
         [Fact]
