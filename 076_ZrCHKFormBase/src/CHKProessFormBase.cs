@@ -288,6 +288,8 @@ namespace ZrCHKFormBase
         /// </summary>
         public override void DataInitialAddtionBefore()
         {
+            // Opened without a sample (the drag modes), every check item's page stays.
+            if (CurrentSampleIDData == null) return;
             // 初始化所需检测项目
             string checkItemsReal = CurrentSampleIDData.Rows[0]["CheckItemsReal"].ToString();
             string checkItemsUser = CurrentSampleIDData.Rows[0]["CheckItems"].ToString();

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BRARITOR;
 using Xunit;
@@ -15,7 +16,9 @@ namespace Enterprise.Tests
     {
         private const string Code = SelviLiaTests.Code;
 
-        public ZrCheckConclusionTests(StandInFixture standIn) => SelviLiaTests.Setup(standIn);
+        private readonly StandInFixture standIn;
+
+        public ZrCheckConclusionTests(StandInFixture standIn) => SelviLiaTests.Setup(this.standIn = standIn);
 
         private static T_CK_CheckConclusionFormatSet edit(FormConclusionFormatEdit form, params Action<Form>[] more)
         {
@@ -65,6 +68,21 @@ namespace Enterprise.Tests
                 var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
                 Assert.Equal("合格结论|[抗压强度]满足要求,不合格结论|不符合'GB 175'要求", string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ResultName"].Value + "|" + r.Cells["ResultFormat"].Value)));
                 ZrCheckFlowTests.Shot(form, "030_FormConclusionFormatSet");
+                // 增加 on a class with its plug-in opens the edit form beside the process form
+                // (018, without a sample, for dragging fields into the format).
+                new ZrProcessTests(standIn);
+                form.GetType().GetMethod("lorvoVel1_CKTreeClickEvent", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { new LorvoVel.ClassTreeOut { IsCheckClass = true, ZrCode = ZrCHKCommonFromTests.Zr, Name = "混凝土抗压" } });
+                ModalSteps.Click(form, "btnAdd");
+                var process = Application.OpenForms.OfType<ZrProcess.FormProcess>().Single();
+                var edit = Application.OpenForms.OfType<FormConclusionFormatEdit>().Single();
+                ZrCheckFlowTests.Shot(process, "018_FormProcess_ModelView");
+                ModalSteps.Set(edit, "txbResultName", "合格");
+                ModalSteps.Get<ComboBox>(edit, "cmbResultWhere").SelectedIndex = 0;
+                ModalSteps.Set(edit, "txbResultFormat", "[强度等级]符合要求");
+                ModalSteps.Click(edit, "btnSave");
+                Assert.True(process.IsDisposed);
+                Assert.Equal("低于,合格", string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ResultName"].Value)));
             }
         }
 
