@@ -637,6 +637,9 @@ namespace ZrProcess
             f.Dock = DockStyle.Fill;
             (f as IFormInput).Init(false);
             f.Show();
+            // Mono's ShowDialog disables every open form, this embedded one too (.NET only the
+            // other top-level windows): it is enabled again as the dialog loads.
+            Load += (s, e) => f.Enabled = true;
         }
         /// <summary>
         /// The project and audit forms are always created. The sample and process forms come from
