@@ -380,7 +380,9 @@ namespace ZrCHKFormBase
             }
             if (!string.IsNullOrEmpty(field))
             {
-                input.Text = getControlFormatValue(field, format, input.Text);
+                // Without sample data the value is null, which .NET's Text takes as "" (no change);
+                // Mono raises TextChanged, which for a read-only box formats it again, endlessly.
+                input.Text = getControlFormatValue(field, format, input.Text) ?? "";
             }
         }
 

@@ -77,6 +77,9 @@ namespace Enterprise.Tests
                 var process = Application.OpenForms.OfType<ZrProcess.FormProcess>().Single();
                 var edit = Application.OpenForms.OfType<FormConclusionFormatEdit>().Single();
                 ZrCheckFlowTests.Shot(process, "018_FormProcess_ModelView");
+                // A field pressed to drag it keeps the focus until the process form closes.
+                ModalSteps.Get<TabControl>(process, "tabControl1").SelectedTab = (TabPage)process.Controls.Find("tabPageCheckInfo", true).Single();
+                Assert.True(ModalSteps.Get<Control>(process, "txb代表值").Focus());
                 ModalSteps.Set(edit, "txbResultName", "合格");
                 ModalSteps.Get<ComboBox>(edit, "cmbResultWhere").SelectedIndex = 0;
                 ModalSteps.Set(edit, "txbResultFormat", "[强度等级]符合要求");
