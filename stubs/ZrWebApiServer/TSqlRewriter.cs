@@ -317,6 +317,7 @@ namespace ZrWebApiServer
 
             list = outerApply(list);
             list = selectAliases(list);
+            list = orderByNames(list);
             list = top(list);
             list = chains(list);
             list = forXmlPath(list);
@@ -417,6 +418,35 @@ namespace ZrWebApiServer
                 list.RemoveRange(start, end - start);
                 list.InsertRange(start, joined);
                 i = start + joined.Count - 1;
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// ORDER BY name where one column of the select list is t.name: SQL Server sorts by that
+        /// column; SQLite looks a bare name up in the joined tables first (ambiguous where two have
+        /// it), so the column is given "AS name", which SQLite's ORDER BY reads before the tables.
+        /// </summary>
+        private static List<Node> orderByNames(List<Node> list)
+        {
+            int sel = list.FindIndex(x => x.Is("SELECT"));
+            int from = list.FindIndex(x => x.Is("FROM"));
+            int order = list.FindIndex(x => x.Is("ORDER"));
+            if (sel < 0 || from < sel || order < from || list.Any(x => x.Is("UNION", "EXCEPT", "INTERSECT"))) return list;
+            int end = list.FindIndex(order, x => x.Is("LIMIT", "OFFSET", "FOR", "OPTION") || x.IsKind(TokKind.Semicolon));
+            if (end < 0) end = list.Count;
+            var items = TSql.SplitCommas(list.Skip(sel + 1).Take(from - sel - 1).ToList());
+            foreach (var term in TSql.SplitCommas(list.Skip(order + 2).Take(end - order - 2).ToList()))
+            {
+                if (term.Count == 0 || term[0].Name == null || term.Count > 2 || term.Count == 2 && !term[1].Is("ASC", "DESC")) continue;
+                var named = items.Where(c => c.Count > 0 && string.Equals(c[c.Count - 1].Name, term[0].Name, StringComparison.OrdinalIgnoreCase)).ToList();
+                if (named.Count != 1 || named[0].Count < 3 || !named[0][named[0].Count - 2].IsKind(TokKind.Dot)) continue;
+                var c0 = named[0][named[0].Count - 1];
+                named[0].AddRange(new[] { Node.W("AS"), new Node(new Tok(c0.Tok.Kind, c0.Tok.Text)) });
+                var joined = TSql.JoinCommas(items);
+                list.RemoveRange(sel + 1, from - sel - 1);
+                list.InsertRange(sel + 1, joined);
+                return orderByNames(list);
             }
             return list;
         }

@@ -186,6 +186,29 @@ namespace Enterprise.Tests
             Assert.Equal("YP-053-7", single("SELECT SampleIDs FROM T_CK_TrustCommonInfo WHERE TrustID='WT-053-7'"));
         }
 
+        [Fact]
+        public void ReportsOfSyncedTrustsAreCopiedToTheReportTable()
+        {
+            ApplicationData.SystemUsingAgeDay = new[] { "28d" };
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_CheckCommonInfo(ZRCode,SampleID,TrustID,TrustGuid,FC,IsDel) VALUES('ZR053','YP-053-8','WT-053-8','tg-053-8','ZR001ZR',0)");
+            // The report date as the report step's getdate() leaves it.
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_CheckFlowInfo(ZRCode,SampleID,FC,IsDel,ReportDate28d) VALUES('ZR053','YP-053-8','ZR001ZR',0,'2024-05-06 10:30:00.000')");
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_RP_TrustReportData(IsDel,FC,ReportType,ReportID,ZrCode,Days,TrustId) VALUES(0,'ZR001ZR',N'报告','BG-053-8','ZR053','28d','WT-053-8')");
+            using (var host = new Form())
+            using (var uc = new UcT_CK_TrustCommonInfo())
+            using (var d = new ModalSteps((Action<Form>)null))
+            {
+                host.Controls.Add(uc);
+                host.Show();
+                // The pass runs on a timer and reports on the form's thread.
+                click(uc, "btnSyncReport_Click");
+                for (var until = DateTime.Now.AddSeconds(20); d.Messages.Count == 0 && DateTime.Now < until; System.Threading.Thread.Sleep(50))
+                    Application.DoEvents();
+                Assert.Equal(new[] { "处理完成，新增记录数：1." }, d.Messages);
+            }
+            Assert.Equal("BG-053-8|2024-05-06", single("SELECT ReportID || '|' || substr(ReportDate, 1, 10) FROM T_CK_TrustReportInfo WHERE TrustID='WT-053-8' AND AgeDay='28d'"));
+        }
+
         private static void click(Control uc, string handler, object sender = null) =>
             uc.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { sender, EventArgs.Empty });
 
