@@ -362,9 +362,73 @@ namespace ZrWebApiServer
                     if (cross) list.InsertRange(i, Template("JOIN (SELECT 1) ON EXISTS __ARG0", new List<Node> { Node.Group(sub) }));
                     list = replaceApplied(list, alias, columns, from == 2 && sub[1].IsOp("*") ? sub.Skip(from).ToList() : null);
                     i--;
+                    continue;
                 }
+                var joined = decorrelate(sub, list[aliasAt]);
+                if (joined == null) continue;
+                if (list[i].Is("OUTER")) joined.Insert(0, Node.W("LEFT"));
+                list.RemoveRange(i, aliasAt - i + 1);
+                list.InsertRange(i, joined);
             }
             return list;
+        }
+
+        /// <summary>
+        /// An applied query that groups and is tied to the outer rows only by equalities of its
+        /// WHERE (... WHERE k = a.k AND x = 0 GROUP BY g) does not depend on the outer row otherwise:
+        /// the equalities go, their inner sides are selected as __apply0, __apply1 ... and grouped
+        /// by too, and the clause becomes JOIN (the query) t ON t.__apply0 = a.k ... (LEFT JOIN for
+        /// OUTER APPLY); null for any other form.
+        /// </summary>
+        private static List<Node> decorrelate(List<Node> sub, Node alias)
+        {
+            int from = sub.FindIndex(x => x.Is("FROM"));
+            int where = sub.FindIndex(x => x.Is("WHERE"));
+            int group = sub.FindIndex(x => x.Is("GROUP"));
+            if (sub.Count == 0 || !sub[0].Is("SELECT") || from < 1 || where < from || group < where ||
+                sub.Skip(where).Take(group - where).Any(x => x.Is("OR", "CASE", "BETWEEN"))) return null;
+            // Names of the query's own FROM; a qualifier not among them is the outer query's.
+            var own = new HashSet<string>(sub.Skip(from).Take(where - from).Where(x => x.Name != null).Select(x => x.Name), StringComparer.OrdinalIgnoreCase);
+            Func<List<Node>, bool> outer = null;
+            outer = ns => ns.Where((x, k) => x.IsGroup ? outer(x.Items) : x.Name != null && !own.Contains(x.Name) && k + 1 < ns.Count && ns[k + 1].IsKind(TokKind.Dot)).Any();
+            var keep = new List<List<Node>>();
+            var keys = new List<List<Node>>();
+            var on = new List<Node>();
+            var conj = new List<Node>();
+            foreach (var n in sub.Skip(where + 1).Take(group - where - 1).Concat(new[] { Node.W("AND") }))
+            {
+                if (!n.Is("AND")) { conj.Add(n); continue; }
+                int eq = conj.FindIndex(x => x.IsOp("="));
+                var left = conj.Take(Math.Max(eq, 0)).ToList();
+                var right = conj.Skip(eq + 1).ToList();
+                if (!outer(conj)) keep.Add(conj);
+                else if (eq > 0 && (outer(left) ? left.Count == 3 && !outer(right) : right.Count == 3))
+                {
+                    keys.Add(outer(left) ? right : left);
+                    if (on.Count > 0) on.Add(Node.W("AND"));
+                    on.AddRange(new[] { alias, new Node(new Tok(TokKind.Dot, ".")), Node.W("__apply" + (keys.Count - 1)), new Node(new Tok(TokKind.Op, "=")) });
+                    on.AddRange(outer(left) ? left : right);
+                }
+                else return null;
+                conj = new List<Node>();
+            }
+            if (keys.Count == 0) return null;
+            int groupEnd = sub.FindIndex(group, x => x.Is("HAVING", "ORDER", "LIMIT"));
+            if (groupEnd < 0) groupEnd = sub.Count;
+            var q = sub.Take(from).ToList();
+            for (int k = 0; k < keys.Count; k++)
+                q.AddRange(new[] { Node.Comma() }.Concat(keys[k]).Concat(new[] { Node.W("AS"), Node.W("__apply" + k) }));
+            q.AddRange(sub.Skip(from).Take(where - from));
+            if (keep.Count > 0) q.Add(Node.W("WHERE"));
+            for (int k = 0; k < keep.Count; k++)
+                q.AddRange(k == 0 ? keep[k] : new[] { Node.W("AND") }.Concat(keep[k]));
+            q.AddRange(sub.Skip(group).Take(groupEnd - group));
+            foreach (var key in keys) q.AddRange(new[] { Node.Comma() }.Concat(key));
+            q.AddRange(sub.Skip(groupEnd));
+            if (outer(q)) return null;
+            var r = new List<Node> { Node.W("JOIN"), Node.Group(q), alias, Node.W("ON") };
+            r.AddRange(on);
+            return r;
         }
 
         private static List<Node> replaceApplied(List<Node> nodes, string alias, Dictionary<string, List<Node>> columns, List<Node> starFrom)

@@ -56,6 +56,9 @@ namespace Enterprise.Tests
         [Fact]
         public void PrintingIsRefusedByTheLicenceAndThePrintBehindItIsLogged()
         {
+            // The column 结构部位字段名称 names by default; neither Database/ nor a step of 060 adds it.
+            if (!Runtime.SQLObbeVik.ColumnExists("T_CK_CheckCommonInfo", "ComponentPosition"))
+                Runtime.SQLObbeVik.ExecuteSql("ALTER TABLE T_CK_CheckCommonInfo ADD ComponentPosition nvarchar(500)");
             using (var form = new FormReportPrintList())
             using (var closer = new DialogCloser(DialogResult.OK))
             {
@@ -64,6 +67,11 @@ namespace Enterprise.Tests
                 Click(form, "toolStrip2", "btnViewRepor");
                 Assert.Contains(CodeVerification.UnregisteredMessage, closer.Texts);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is FormReportPrint);
+                // What 导出上报数据 (btnExportShangbao, no licence check) reads for the listed reports once it has its template.
+                object bllList = typeof(FormReportPrintList).GetField("bllQueryReport", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                var dt = (System.Data.DataTable)bllList.GetType().GetMethod("GetShangbaoDataTable").Invoke(bllList, new[] { ModalSteps.Get<DataGridView>(form, "dgvData").DataSource });
+                var row = dt.Rows.Cast<System.Data.DataRow>().Single(r => r["ReportID"].ToString() == Report);
+                Assert.Equal("1|一号楼|张三", string.Join("|", row["SampleCount"], row["ProjectName"], row["委托人"]));
             }
             // What the print dialog does after the check: the report's print is recorded.
             Type bllType = typeof(FormReportPrintList).Assembly.GetType("FenmeFen.Report.BllQueryReport");
