@@ -142,6 +142,11 @@ GO
 ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [SampleCode] [varchar](50) NULL
 GO
 
+-- The structure position (结构部位), under the column name setting's default: 046's 导出上报数据 groups
+-- by it and 064's BllTrustSave.CheckExistPositionCommon reads it.
+ALTER TABLE [dbo].[T_CK_CheckCommonInfo] ADD [ComponentPosition] [nvarchar](500) NULL
+GO
+
 -- The check class of the company tree (schema_063.sql, JC0001 水泥胶砂强度) as 检测类别设置 leaves it for
 -- 015's Excel template plug-in (程序集分类 Template = 2, ZrCHKCommonXls.dll, the common info table
 -- T_CK_CheckCurrencyCommonInfo), with two check items at 28d and the lab's trust numbering (the steps

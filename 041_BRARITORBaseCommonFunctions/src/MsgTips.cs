@@ -137,7 +137,10 @@ namespace BRARITOR.Base.CommonFunctions
             // the window straight away.
             for (int i = 0; i < (int)paras[1]; i++)
             {
-                Application.DoEvents();//ui实时加载事件
+                // The window is the UI thread's; this thread has no window to pump. Mono's
+                // DoEvents reads the one X queue of all threads, beside the UI thread's loop, and
+                // ended the program now and then (Hwnd.AddInvalidArea).
+                if (Type.GetType("Mono.Runtime") == null) Application.DoEvents();//ui实时加载事件
                 Thread.Sleep(1000);
             }
             f.Invoke(new Action(() =>

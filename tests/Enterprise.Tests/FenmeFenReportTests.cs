@@ -56,9 +56,6 @@ namespace Enterprise.Tests
         [Fact]
         public void PrintingIsRefusedByTheLicenceAndThePrintBehindItIsLogged()
         {
-            // The column 结构部位字段名称 names by default; neither Database/ nor a step of 060 adds it.
-            if (!Runtime.SQLObbeVik.ColumnExists("T_CK_CheckCommonInfo", "ComponentPosition"))
-                Runtime.SQLObbeVik.ExecuteSql("ALTER TABLE T_CK_CheckCommonInfo ADD ComponentPosition nvarchar(500)");
             using (var form = new FormReportPrintList())
             using (var closer = new DialogCloser(DialogResult.OK))
             {
