@@ -37,6 +37,8 @@ namespace Enterprise.Tests
             foreach (var step in new[] { "Items/V2017111102", "Items/V2017111103", "Items/V20171113", "_2019/V2019112005" })
                 foreach (Match m in Regex.Matches(File.ReadAllText(source("060_TalriDex/src/" + step + ".cs")), "@\"((?:[^\"]|\"\")*)\""))
                     db.ExecuteSql(m.Groups[1].Value.Replace("\"\"", "\""));
+            // The test's trust numbering in place of the shipped one.
+            db.ExecuteSql("DELETE FROM T_CK_TrustIDSetting");
             db.ExecuteSql("INSERT INTO T_CK_TrustIDSetting(FC,ZrCode,IsDel,TrustID_Prefix,TrustID_HaveYear,TrustID_YearLength,TrustID_Division1,TrustID_HaveMonth,TrustID_Division2,TrustID_HaveDay,TrustID_SerialLength,TrustID_SerialMode) " +
                 "VALUES ('ZR001ZR','All',0,'WT',1,4,'-',1,'-',0,4,'逐年流水')");
             db.ExecuteSql("INSERT INTO T_CK_CheckClass(FC,ZRCode,SampleID_Mode,SampleID_SerialMode,SampleID_Prefix,SampleID_HaveYear,SampleID_YearLength,SampleID_HaveMonth,SampleID_Division2,SampleID_SerialLength,ReportID_Mode,ReportID_SerialMode) " +

@@ -624,7 +624,8 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         TrustSave,
         TrialSave,
-        Default
+        // The trust entry's save (064 BllTrustSave) asks under this name.
+        Default = TrustSave
     }
     /// <summary>
     /// 报告编号生成时机-生成什么时刻
@@ -650,7 +651,8 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         TrustSave,
         TrialSave,
         CheckPass,
-        Default
+        // The trust entry's save (064 BllTrustSave) asks under this name.
+        Default = TrustSave
     }
     /// <summary>
     /// 报告编号生成时机-生成什么时刻
