@@ -22,7 +22,7 @@ namespace Enterprise.Tests
             ApplicationData.StartupPath = standIn.Folder;
             Runtime.Init();
             var db = Runtime.SQLObbeVik;
-            if (Convert.ToInt32(db.GetSingle("SELECT COUNT(*) FROM T_CK_CheckClass")) > 0) return;
+            if (Convert.ToInt32(db.GetSingle("SELECT COUNT(*) FROM T_CK_CheckClass WHERE ZRCode='ZR078A'")) > 0) return;
             db.ExecuteSql("INSERT INTO T_CK_CheckCommonInfo(FC,ZRCode,TrustID,TrustGuid,SampleID,SampleGuid,Amount,CheckClassify) VALUES " +
                 "('ZR001ZR','ZR078A','WT-1','G-WT1','YP-1','G-YP1','20.5',1),('ZR001ZR','ZR078A','WT-1','G-WT1','YP-2','G-YP2',NULL,1)," +
                 "('ZR001ZR','ZR078A','WT-2','G-WT2','YP-3','G-YP3','7',1),('ZR001ZR','ZR078A','WT-3','G-A','YP-4','G-YP4',NULL,1)," +
