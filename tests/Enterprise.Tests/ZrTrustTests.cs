@@ -128,6 +128,8 @@ namespace Enterprise.Tests
                     row("TrustID,CheckItems,CheckItemsReal,ChargeType,ProjectGuid,TrustDepartmentName,SaveTime,CheckPay,Amount,样品描述", id));
                 Assert.Equal("3d|3d、28d|" + Code, q($"SELECT f.CurrentFlow,f.AllFlow,c.ZRCode FROM T_CK_CheckFlowInfo f JOIN T_CK_CheckCurrencyCommonInfo c ON c.SampleID=f.SampleID WHERE f.SampleID='{id}'"));
                 Assert.Equal("2", q($"SELECT COUNT(*) FROM T_CHR_CheckItemDetail WHERE SampleID='{id}'"));
+                // The class numbers its reports at the trust save (WhenReportIDCreate 0, as shipped).
+                Assert.StartsWith("BG", row("ReportID", id)[0]);
             }
             var form = ledger();
             Assert.Equal("城南建设公司", ledgerRow(form, ids[1]).Cells["委托单位"].Value.ToString());

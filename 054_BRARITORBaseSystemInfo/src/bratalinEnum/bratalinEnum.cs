@@ -623,8 +623,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// Two members, 0 and 1, in the same order as WhenRecordIDCreate.
         /// </summary>
         TrustSave,
-        TrialSave,
-        Default
+        TrialSave
     }
     /// <summary>
     /// 报告编号生成时机-生成什么时刻
@@ -649,8 +648,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         TrustSave,
         TrialSave,
-        CheckPass,
-        Default
+        CheckPass
     }
     /// <summary>
     /// 报告编号生成时机-生成什么时刻

@@ -976,7 +976,7 @@ namespace ZrTrust.BLL
                 }
                 else
                 {
-                    var id = ids.IZrSerialNumber.GetNextRecordID(ids.SampleIDs[0], trustSaveParams.ReportID, bratalinEnum.WhenRecordIDCreateAction.Default);
+                    var id = ids.IZrSerialNumber.GetNextRecordID(ids.SampleIDs[0], trustSaveParams.ReportID, bratalinEnum.WhenRecordIDCreateAction.TrustSave);
                     ids.RecordID = id.Id;
                     ids.RecordIDSerialNum = id.SerialNum;
                 }
@@ -985,7 +985,7 @@ namespace ZrTrust.BLL
             {
                 File.WriteLine("新增委托收样");
                 var tid = ids.IZrSerialNumber.GetNextTrustID();
-                var rid = ids.IZrSerialNumber.GetNextReportID(ids.SampleIDs[0], bratalinEnum.WhenReportIDCreateAction.Default);//从页面传进来的报告编号与委托编号要一致
+                var rid = ids.IZrSerialNumber.GetNextReportID(ids.SampleIDs[0], bratalinEnum.WhenReportIDCreateAction.TrustSave);//从页面传进来的报告编号与委托编号要一致
 
                 ids.TrustID = tid.Id;
                 ids.TrustIDSerialNum = tid.SerialNum;
@@ -996,7 +996,7 @@ namespace ZrTrust.BLL
                 ids.ShareSerialConfigIdReportID = rid.ShareSerialConfigId;
                 trustSaveParams.OriginalReportID = ids.OriginalReportID;
 
-                var rid2 = ids.IZrSerialNumber.GetNextRecordID(ids.SampleIDs[0], trustSaveParams.ReportID, bratalinEnum.WhenRecordIDCreateAction.Default);//从页面传进来的报告编号与委托编号要一致
+                var rid2 = ids.IZrSerialNumber.GetNextRecordID(ids.SampleIDs[0], trustSaveParams.ReportID, bratalinEnum.WhenRecordIDCreateAction.TrustSave);//从页面传进来的报告编号与委托编号要一致
                 ids.RecordID = rid2.Id;
                 ids.RecordIDSerialNum = rid2.SerialNum;
             }
@@ -1163,7 +1163,7 @@ namespace ZrTrust.BLL
                     }
                     else
                     {
-                        var id = ids.IZrSerialNumber.GetNextRecordID(ids.SampleIDs[0], trustSaveParams.ReportID, bratalinEnum.WhenRecordIDCreateAction.Default);
+                        var id = ids.IZrSerialNumber.GetNextRecordID(ids.SampleIDs[0], trustSaveParams.ReportID, bratalinEnum.WhenRecordIDCreateAction.TrustSave);
                         ids.RecordID = id.Id;
                         ids.RecordIDSerialNum = id.SerialNum;
                     }
