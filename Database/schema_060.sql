@@ -608,6 +608,7 @@ ALTER TABLE [dbo].[T_RP_TrustReportData] ADD [NeedUpload] [int] NULL
 ALTER TABLE [dbo].[T_RP_TrustReportData] ADD [FjUploadTime] [datetime] NULL
 ALTER TABLE [dbo].[T_RP_TrustReportData] ADD [FjUploadStatus] [int] NULL
 ALTER TABLE [dbo].[T_RP_TrustReportData] ADD [SampleGuid] [varchar](50) NULL
+ALTER TABLE [dbo].[T_RP_TrustReportData] ADD [UpdateTime] [datetime] NULL
 ALTER TABLE [dbo].[T_Log_SampleBackDelete] ADD [Reason] [nvarchar](500) NULL
 ALTER TABLE [dbo].[T_Log_SampleBackDelete] ADD [IP] [varchar](50) NULL
 ALTER TABLE [dbo].[T_Log_SampleBackDelete] ADD [Classify] [varchar](10) NULL
