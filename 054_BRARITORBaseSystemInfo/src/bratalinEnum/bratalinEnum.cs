@@ -623,9 +623,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// Two members, 0 and 1, in the same order as WhenRecordIDCreate.
         /// </summary>
         TrustSave,
-        TrialSave,
-        // The trust entry's save (064 BllTrustSave) asks under this name.
-        Default = TrustSave
+        TrialSave
     }
     /// <summary>
     /// 报告编号生成时机-生成什么时刻
@@ -650,9 +648,7 @@ namespace BRARITOR.Base.SystemInfo.bratalinEnum
         /// </summary>
         TrustSave,
         TrialSave,
-        CheckPass,
-        // The trust entry's save (064 BllTrustSave) asks under this name.
-        Default = TrustSave
+        CheckPass
     }
     /// <summary>
     /// 报告编号生成时机-生成什么时刻
