@@ -31,7 +31,7 @@ namespace Enterprise.Tests
             ApplicationData.CurrentUserCode = "admin";
             ApplicationData.CurrentUserName = "管理员";
             // The columns that 060_TalriDex's steps add at sign-in.
-            if (Runtime.SQLObbeVik.GetSingle("SELECT 1 FROM syscolumns WHERE id=object_id('T_CK_CheckItem') AND name='CheckItemGuid'") == null)
+            if (Runtime.SQLObbeVik.GetSingle("SELECT 1 FROM syscolumns WHERE id=object_id('T_CK_CheckItem') AND name='MachineIdsAlways'") == null)
                 Assert.True(new Helper<IUp>().Up());
         }
 
