@@ -194,7 +194,7 @@ namespace BRARITOR.Report
         private static void appendTrustReportData(object data)
         {
             LogCreatSampleFile logSample = (LogCreatSampleFile)data;
-            if (logSample.ReportType != SampleFileEnum.TrustReport.ToString())
+            if (logSample.ReportType != SampleFileEnum.报告.ToString())
                 return;
             string sql = string.Format("IF NOT EXISTS(SELECT 1 FROM T_RP_TrustReportData WHERE TrustID='{0}' AND ZRCode='{1}' AND FC='{2}' AND ReportType='{3}' AND Days='{4}' AND IsDel=0) INSERT INTO T_RP_TrustReportData(TrustID,ZrCode,FC,ReportType,Days,ReportId,IpAddress,SampleID,MachineInfo,UpdateTime,UploadStatus,FjUploadStatus)VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}',GETDATE(),2,2)",
              sqlValue(logSample.TrustID), sqlValue(logSample.ZRCode), sqlValue(logSample.FC), sqlValue(logSample.ReportType), sqlValue(logSample.AgeDay), sqlValue(logSample.ReportID), sqlValue(ZrApplicationMap.ApplicationData.LocalIP), sqlValue(logSample.SampleID), sqlValue(logSample.MachineInfo));

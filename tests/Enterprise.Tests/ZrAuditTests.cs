@@ -32,6 +32,7 @@ namespace Enterprise.Tests
             ApplicationData.StartupPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
             Directory.CreateDirectory(Path.Combine(ApplicationData.StartupPath, "Temp"));
             ApplicationData.ReportTempFolder = Path.Combine(standIn.Folder, "Temp");
+            ApplicationData.PathConfigUser = standIn.Folder;
             ApplicationData.FC1 = "ZR001ZR";
             ApplicationData.CurrentUserCode = "admin";
             ApplicationData.CurrentUserName = "管理员";
@@ -111,7 +112,8 @@ namespace Enterprise.Tests
 
         /// <summary>
         /// 校核, 审核 and 批准 as their menu rows open FormAudit: a sample passed through all three
-        /// to 报告, another sent back from 批准 with its reason after the empty reason was refused.
+        /// to 报告 (its trust report listed in 报告打印列表), another sent back from 批准 with its reason after
+        /// the empty reason was refused.
         /// </summary>
         [Fact]
         public void TheAuditStepsPassASampleOnAndSendOneBackWithItsReason()
@@ -156,6 +158,13 @@ namespace Enterprise.Tests
             }
             Assert.Equal("RA-011,报告,0,;RA-012,审核,1,签字不全", rows("SELECT SampleID,CurrentStep,IsBack,BackReason FROM T_CK_CheckFlowInfo WHERE SampleID IN ('RA-011','RA-012') ORDER BY SampleID"));
             Assert.Equal("管理员,管理员,管理员", rows("SELECT ProvePerson28d,AuditPerson28d,ApprovePerson28d FROM T_CK_CheckFlowInfo WHERE SampleID='RA-011'"));
+            // 批准 has the trust report made (025 Create.ByTrustID), whose rows, written behind it, 报告打印 → 报告打印列表 lists.
+            for (int i = 0; i < 100 && rows("SELECT 1 FROM T_CK_TrustReportInfo WHERE TrustID='WT-RA-011'") == ""; i++) System.Threading.Thread.Sleep(100);
+            using (var list = new FenmeFen.Report.FormReportPrintList())
+            {
+                list.Show();
+                Assert.Contains(ModalSteps.Get<DataGridView>(list, "dgvData").Rows.Cast<DataGridViewRow>(), r => r.Cells["委托编号"].Value.ToString() == "WT-RA-011");
+            }
         }
 
         [Fact]
