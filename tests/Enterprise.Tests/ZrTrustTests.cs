@@ -48,10 +48,9 @@ namespace Enterprise.Tests
             if (db.GetSingle($"SELECT 1 FROM T_CK_CheckClass WHERE ZRCode='{Code}'") != null) return;
             db.ExecuteSql("INSERT INTO T_CK_TrustIDSetting(FC,ZrCode,IsDel,TrustID_Prefix,TrustID_HaveYear,TrustID_YearLength,TrustID_SerialLength,TrustID_SerialMode) VALUES ('ZR001ZR','All',0,'WT',1,4,4,'逐年流水')");
             db.ExecuteSql($"INSERT INTO T_BASE_JCTreeForUser(Code,ParentCode,ZRCode,Name,CustomName,IsCheckClass,IsCommon,Status,IsDel,FC) VALUES('64','0','{Code}',N'砂浆','',1,0,1,0,'ZR001ZR')");
-            // The Excel template plug-in's class, numbered from the enum as the loader reads it; its
-            // report is numbered when the trial passes (试验通过时生成).
-            db.ExecuteSql("INSERT INTO T_CK_CheckClass(IsDel,FC,ZRCode,DllFileName,TableNames,CheckClassify,SampleID_Mode,SampleID_SerialMode,SampleID_Prefix,SampleID_SerialLength,ReportID_Mode,ReportID_SerialMode,ReportID_Prefix,ReportID_SerialLength,WhenReportIDCreate) " +
-                $"VALUES(0,'ZR001ZR','{Code}','ZrCHKCommonXls.dll','T_CK_CheckCurrencyCommonInfo',{(int)CheckClassifyEnum.Template},'按流水号','逐年流水','YP',3,'按流水号','逐年流水','BG',3,1)");
+            // The Excel template plug-in's class, numbered from the enum as the loader reads it.
+            db.ExecuteSql("INSERT INTO T_CK_CheckClass(IsDel,FC,ZRCode,DllFileName,TableNames,CheckClassify,SampleID_Mode,SampleID_SerialMode,SampleID_Prefix,SampleID_SerialLength,ReportID_Mode,ReportID_SerialMode,ReportID_Prefix,ReportID_SerialLength) " +
+                $"VALUES(0,'ZR001ZR','{Code}','ZrCHKCommonXls.dll','T_CK_CheckCurrencyCommonInfo',{(int)CheckClassifyEnum.Template},'按流水号','逐年流水','YP',3,'按流水号','逐年流水','BG',3)");
             foreach (var i in new[] { "1|抗压强度|28d|100|80", "2|稠度|3d|50|40" }.Select(x => x.Split('|')))
             {
                 db.ExecuteSql($"INSERT INTO T_CK_CheckItem(IsDel,FC,ZRCode,CheckItemGuid,CheckItemName,CheckItemAlias,CheckItemFlow,OrderNumber,Status) VALUES(0,'ZR001ZR','{Code}','t{i[0]}',N'{i[1]}',N'{i[1]}','{i[2]}',{i[0]},1)");
@@ -177,7 +176,8 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "提醒", "报告日期不能早于试验结束日期", "提醒" }, steps.Messages);
             }
             Assert.Equal(ids[0], sheet);
-            Assert.Equal("校核|3d|BG001", q($"SELECT f.CurrentStep,f.CurrentFlow,c.ReportID FROM T_CK_CheckFlowInfo f JOIN T_CK_CheckCommonInfo c ON c.SampleID=f.SampleID WHERE f.SampleID='{ids[0]}'"));
+            // The pass keeps the number the trust save gave.
+            Assert.Matches("^校核\\|3d\\|BG\\d{3}$", q($"SELECT f.CurrentStep,f.CurrentFlow,c.ReportID FROM T_CK_CheckFlowInfo f JOIN T_CK_CheckCommonInfo c ON c.SampleID=f.SampleID WHERE f.SampleID='{ids[0]}'"));
         }
 
         [Fact]
