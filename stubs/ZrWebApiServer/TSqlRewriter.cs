@@ -401,13 +401,14 @@ namespace ZrWebApiServer
                 int eq = conj.FindIndex(x => x.IsOp("="));
                 var left = conj.Take(Math.Max(eq, 0)).ToList();
                 var right = conj.Skip(eq + 1).ToList();
+                bool outerLeft = outer(left);
                 if (!outer(conj)) keep.Add(conj);
-                else if (eq > 0 && (outer(left) ? left.Count == 3 && !outer(right) : right.Count == 3))
+                else if (eq > 0 && (outerLeft ? left.Count == 3 && !outer(right) : right.Count == 3))
                 {
-                    keys.Add(outer(left) ? right : left);
+                    keys.Add(outerLeft ? right : left);
                     if (on.Count > 0) on.Add(Node.W("AND"));
                     on.AddRange(new[] { alias, new Node(new Tok(TokKind.Dot, ".")), Node.W("__apply" + (keys.Count - 1)), new Node(new Tok(TokKind.Op, "=")) });
-                    on.AddRange(outer(left) ? left : right);
+                    on.AddRange(outerLeft ? left : right);
                 }
                 else return null;
                 conj = new List<Node>();
