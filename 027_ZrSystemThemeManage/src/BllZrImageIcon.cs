@@ -542,7 +542,7 @@ namespace ZrSystemThemeManage
         public string GetImageDir()
         {
             // The folder is created on first use so callers can write into it straight away.
-            string folder = string.Format("{0}\\Images\\", ApplicationData.StartupPath);
+            string folder = Path.Combine(ApplicationData.StartupPath, "Images") + Path.DirectorySeparatorChar;
             if (!Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);

@@ -157,6 +157,8 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "信息未完整.", "登录背景还未保存，请先保存.", "确认应用所选主题 夜间 么？" }, d.Messages);
             }
             Assert.Equal("主题管理，当前所使用主题：【夜间】", form.Text);
+            // The five pictures are where 067's FormMain looks for them at the next sign-in.
+            Assert.All(Backgrounds, b => Assert.True(File.Exists(string.Format("{0}\\Images\\{1}.png", ApplicationData.StartupPath, b)), b));
             form.Close();
             Assert.Equal("夜间", Query("SELECT Name FROM T_SYS_Theme WHERE IsUsing=1 AND IsDel=0 AND FC='ZR001ZR'").Rows.Cast<DataRow>().Single()[0]);
 
