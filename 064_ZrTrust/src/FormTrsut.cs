@@ -316,6 +316,7 @@ namespace ZrTrust
             }
             showIDs();
             if (weTrustRowID.IsNotBlank()) bll.SaveTrustAuditInfo(weTrustRowID, p.SampleIDs[0], p.TrustID, p.ReportID);
+            if (isInsert && !isTemp) foreach (var sampleID in p.SampleIDs) BRARITOR.Sample.TrustCommonInfo.Sync.ByInsert(zrCode, p.TrustID, sampleID, fc);
             if (isInsert && !isTemp) bll.AddTrustData(zrCode, zrCode.CKName(fc), p.SampleIDs.ToList(), new List<string> { p.TrustID }, dictAllCustomCtrlItem["txbProjectName"].Ctrl.Text);
             MsgShow.MsgInfo("保存成功", "系统消息");
             if (!isTemp)

@@ -131,6 +131,8 @@ namespace Enterprise.Tests
                 // The class numbers its reports at the trust save (WhenReportIDCreate 0, as shipped).
                 Assert.StartsWith("BG", row("ReportID", id)[0]);
             }
+            // The trust's common row is written at the save (078 Sync.ByInsert), before its trial.
+            Assert.Equal(string.Join(",", ids) + "|城南建设公司", q($"SELECT SampleIDs,TrustDepartmentName FROM T_CK_TrustCommonInfo WHERE TrustID='{trustID}' AND IsDel=0"));
             var form = ledger();
             Assert.Equal("城南建设公司", ledgerRow(form, ids[1]).Cells["委托单位"].Value.ToString());
             form.Close();
@@ -249,6 +251,8 @@ namespace Enterprise.Tests
             form.Close();
             string trustID = row("TrustID", ids[0])[0];
             Assert.Equal("3", q($"SELECT COUNT(*) FROM T_CK_CheckCommonInfo WHERE TrustID='{trustID}' AND IsDel=0"));
+            // The same row's sample list takes the new sample.
+            Assert.Equal("3", q($"SELECT SampleIDGroupCount FROM T_CK_TrustCommonInfo WHERE TrustID='{trustID}' AND IsDel=0"));
             Assert.Equal("抗压强度、稠度|城南建设公司|1", q($"SELECT CheckItems,TrustDepartmentName,SaveTime FROM T_CK_CheckCommonInfo WHERE TrustID='{trustID}' AND SampleID NOT IN ('{ids[0]}','{ids[1]}')"));
         }
 
