@@ -295,6 +295,30 @@ namespace ZrWebApiServer
             }
         }
 
+        private static readonly HashSet<string> dateTypes = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+        {
+            "datetime", "datetime2", "smalldatetime", "date"
+        };
+
+        /// <summary>
+        /// SQL Server holds a date in a date column whatever text was written to it ('2026-12-14
+        /// 00:00:00'): these triggers store such text in the stand-in's one date form
+        /// (SqlValues.DateFormat) after each INSERT and each UPDATE of the column, so that MAX(),
+        /// CASE ... over the column read back as dates and compare and sort as dates.
+        /// </summary>
+        private void dateTriggers(string table, string column)
+        {
+            string c = "NEW." + Tok.QuoteName(column);
+            foreach (var on in new[] { "INSERT", "UPDATE OF " + Tok.QuoteName(column) })
+            {
+                string name = Tok.QuoteName(table + "__date_" + on.Substring(0, 3).ToLowerInvariant() + "_" + column);
+                run("DROP TRIGGER IF EXISTS " + name);
+                run("CREATE TRIGGER " + name + " AFTER " + on + " ON " + Tok.QuoteName(table) + " FOR EACH ROW WHEN typeof(" + c + ") = 'text' AND " + c +
+                    " NOT GLOB '[0-9][0-9][0-9][0-9]-[0-9][0-9]-[0-9][0-9] [0-9][0-9]:[0-9][0-9]:[0-9][0-9].[0-9][0-9][0-9]' BEGIN UPDATE " +
+                    Tok.QuoteName(table) + " SET " + Tok.QuoteName(column) + " = __convert('datetime', " + c + ") WHERE _rowid_ = NEW._rowid_; END");
+            }
+        }
+
         /// <summary>
         /// Reads the object name that follows position i (dbo. and brackets dropped).
         /// </summary>
@@ -370,6 +394,7 @@ namespace ZrWebApiServer
             var defs = new List<string>();
             var identity = new List<string>();
             var bits = new List<string>();
+            var dates = new List<string>();
             var indexes = new List<string>();
             foreach (var item in TSql.SplitCommas(nodes[i].Items))
             {
@@ -383,6 +408,7 @@ namespace ZrWebApiServer
                 var col = parseColumn(item);
                 if (col.Identity) identity.Add(col.Name);
                 if (col.BaseType == "bit") bits.Add(col.Name);
+                if (dateTypes.Contains(col.BaseType)) dates.Add(col.Name);
                 defs.Add(col.Render());
             }
             if (realTable(table) != null)
@@ -390,6 +416,7 @@ namespace ZrWebApiServer
             run("CREATE " + (temp ? "TEMP " : "") + "TABLE " + Tok.QuoteName(table) + " (\n    " + string.Join(",\n    ", defs) + "\n)");
             foreach (var c in identity) run(identityTrigger(table, c));
             foreach (var c in bits) bitTriggers(table, c);
+            foreach (var c in dates) dateTriggers(table, c);
             foreach (var ix in indexes) run(ix);
         }
 
@@ -499,6 +526,7 @@ namespace ZrWebApiServer
             {
                 run("ALTER TABLE " + Tok.QuoteName(table) + " ADD COLUMN " + col.Render());
                 if (col.BaseType == "bit") bitTriggers(table, col.Name);
+                if (dateTypes.Contains(col.BaseType)) dateTriggers(table, col.Name);
                 return;
             }
             rebuild(table, elements =>
@@ -519,6 +547,7 @@ namespace ZrWebApiServer
                 run("UPDATE " + Tok.QuoteName(table) + " SET " + Tok.QuoteName(col.Name) + " = (" + TSqlRewriter.RewriteText(col.Default) + ")");
             }
             if (col.BaseType == "bit") bitTriggers(table, col.Name);
+            if (dateTypes.Contains(col.BaseType)) dateTriggers(table, col.Name);
         }
 
         private void addConstraint(string table, List<Node> item)
@@ -589,6 +618,7 @@ namespace ZrWebApiServer
                 return elements;
             });
             if (newCol.BaseType == "bit") bitTriggers(table, column);
+            if (dateTypes.Contains(newCol.BaseType)) dateTriggers(table, column);
         }
 
         private void alterDrop(string table, List<Node> rest)
