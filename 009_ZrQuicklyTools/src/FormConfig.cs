@@ -41,6 +41,9 @@ namespace ZrQuicklyTools
             dgvData.Columns.Add(tips);
             var btnSave = new Button { Name = "btnSave", Text = "保存", Dock = DockStyle.Bottom, Height = 30 };
             btnSave.Click += (s, e) => save();
+            // Mono's combo cell reads the grid's BindingContext as its edit begins; made only then, it
+            // rebound the grid, which ended that edit (数量提示 never opened). The form has one first.
+            BindingContext = new BindingContext();
             Controls.Add(dgvData);
             Controls.Add(btnSave);
             Load += (s, e) => bind();

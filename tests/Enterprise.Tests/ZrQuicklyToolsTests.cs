@@ -44,7 +44,12 @@ namespace Enterprise.Tests
                 DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["MenuName"].Value == "特殊符号设置");
                 row.Cells["IsSelected"].Value = true;
                 row.Cells["ShowTips"].Value = "符号";
-                row.Cells["DrawNumber"].Value = "试验";
+                // 数量提示 is chosen in its combo, opened for edit as a click on the cell does.
+                grid.CurrentCell = row.Cells["DrawNumber"];
+                Assert.True(grid.BeginEdit(true));
+                var combo = Assert.IsAssignableFrom<ComboBox>(grid.EditingControl);
+                Assert.Contains("试验", combo.Items.Cast<object>());
+                combo.SelectedItem = "试验";
                 btnSave.PerformClick();
                 Assert.Equal(new[] { "请勾选快捷按钮。", "保存成功。" }, steps.Messages);
             }
