@@ -19,7 +19,8 @@ namespace Enterprise.Tests
 {
     /// <summary>
     /// 015_ZrCHKCommonXls: the Excel-template plug-in, loaded by the name ZrCHKCommonXls.dll for the
-    /// Template class: the report template filled from the sample's bookmarks, saved and read back;
+    /// Template class: the report template filled from the sample's bookmarks, saved and read back
+    /// (JC0001's shipped template: a sheet for each sample of a trust, with its number and values);
     /// the check items split into pages for the attached sheets (and the split remembered); the
     /// sheets kept by 筛选报告页; the messages for a missing template or bookmarks.
     /// </summary>
@@ -36,7 +37,8 @@ namespace Enterprise.Tests
             var db = BRARITOR.Runtime.SQLObbeVik;
             if (db.GetSingle($"SELECT COUNT(*) FROM T_CK_CheckClass WHERE ZRCode='{Xls}'").ToString() != "0") return;
             int c = (int)CheckClassifyEnum.Template;
-            foreach (var (zr, trust, sample) in new[] { (Xls, "WT-X1", "YP-X1"), (Xls, "WT-X2", "YP-X2"), (NoModel, "WT-X3", "YP-X3") })
+            // WT-X4: a trust of two samples of the class Database/ ships (JC0001, its Excel template).
+            foreach (var (zr, trust, sample) in new[] { (Xls, "WT-X1", "YP-X1"), (Xls, "WT-X2", "YP-X2"), (NoModel, "WT-X3", "YP-X3"), ("JC0001", "WT-X4", "SN-X41"), ("JC0001", "WT-X4", "SN-X42") })
             {
                 if (db.GetSingle($"SELECT COUNT(*) FROM T_CK_CheckClass WHERE ZRCode='{zr}'").ToString() == "0")
                     db.ExecuteSql($"INSERT INTO T_CK_CheckClass(FC,ZRCode,DllFileName,TableNames,CheckClassify) VALUES('{FC}','{zr}','ZrCHKCommonXls.dll','T_CK_CheckCurrencyCommonInfo',{c})");
@@ -146,6 +148,22 @@ namespace Enterprise.Tests
             var again = Open(Xls, "YP-X1");
             sheet = Report(again).Sheets[0];
             Assert.Equal("YP-X1|5.6|[样品编号]", $"{sheet.Cells[2, 1].Value}|{sheet.Cells[4, 1].Value}|{sheet.Cells[2, 1].Note}");
+            Close(again);
+
+            // JC0001's trust of two samples: one sheet a sample, each showing its own sample's number.
+            var two = Open("JC0001", "SN-X41");
+            var spread = Report(two);
+            Assert.Equal("报告:SN-X41|报告(2):SN-X42", string.Join("|", spread.Sheets.Cast<SheetView>().Select(s => $"{s.SheetName}:{s.Cells[2, 1].Value}")));
+            // 抗压强度 typed on the second sheet (its tab clicked) is saved and comes back on the second sample.
+            spread.ActiveSheet = spread.Sheets[1];
+            Type(spread, 5, 1, "42.5");
+            Assert.Equal("", two.SaveSqlAddition(out sqls, out ps).Error ?? "");
+            Assert.Equal(1, Exec(sqls, ps));
+            Close(two);
+            BRARITOR.Runtime.SQLObbeVik.ExecuteSql("UPDATE T_CK_CheckCommonInfo SET SaveTime=SaveTime+1 WHERE TrustID='WT-X4'");
+            again = Open("JC0001", "SN-X42");
+            spread = Report(again);
+            Assert.Equal("报告:SN-X41:|报告(2):SN-X42:42.5", string.Join("|", spread.Sheets.Cast<SheetView>().Select(s => $"{s.SheetName}:{s.Cells[2, 1].Value}:{s.Cells[5, 1].Value}")));
             Close(again);
         }
 
