@@ -216,9 +216,13 @@ namespace ZrSystemManage
         #endregion
         private void dgvData_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.dgvData.SelectedRows.Count > 0)
+            // A click reads its own row: Mono raises CellClick before it moves the selection.
+            // Load passes no event and reads the selected row.
+            DataGridViewRow row = e != null && e.RowIndex >= 0 ? this.dgvData.Rows[e.RowIndex]
+                : this.dgvData.SelectedRows.Count > 0 ? this.dgvData.SelectedRows[0] : null;
+            if (row != null)
             {
-                string RoleGuid = Extend.ObjectToString(this.dgvData.SelectedRows[0].Cells["RoleGuid"].Value);
+                string RoleGuid = Extend.ObjectToString(row.Cells["RoleGuid"].Value);
                 roleMenus = BllMenu.GetMenuByRoleGuid(RoleGuid, ApplicationData.FC1);
                 SetRoleMenuCheck(null, this.TreeViewMode.Nodes);
             }

@@ -99,6 +99,18 @@ namespace Enterprise.Tests
             Get<ToolStrip>(form, "toolStripOperate").Items[button].PerformClick();
         }
 
+        /// <summary>
+        /// A mouse click on a row as Mono's grid takes it: the press raises CellClick, then moves
+        /// the selection.
+        /// </summary>
+        private static void ClickRow(DataGridView grid, DataGridViewRow row)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["RoleName"].Index, row.Index, false);
+            var press = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+            foreach (string raise in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(MouseEventArgs) }, null).Invoke(grid, new object[] { press });
+        }
+
         private static void Show(Form form)
         {
             form.Show();
@@ -249,11 +261,10 @@ namespace Enterprise.Tests
                 }
                 DataGridView grid = Get<DataGridView>(form, "dgvData");
                 DataGridViewRow tester = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RoleName"].Value.ToString() == "试验员");
+                DataGridViewRow auditor = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RoleName"].Value.ToString() == "审核员");
                 Assert.Equal(3, grid.Rows.Count);
-                grid.CurrentCell = tester.Cells["RoleName"];
-                // A click on the role shows its menus: none yet.
-                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, tester.Index) });
+                // A click on the role shows its menus: none yet (the administrator's row was selected).
+                ClickRow(grid, tester);
 
                 // Tick 用户管理 with only its 添加 button: its folder is ticked with it.
                 TreeView tree = Get<TreeView>(form, "TreeViewMode");
@@ -271,6 +282,22 @@ namespace Enterprise.Tests
                 string guid = tester.Cells["RoleGuid"].Value.ToString().Trim();
                 DataTable saved = Query("SELECT b.MenuName,a.MenuButton FROM T_SYS_Role_Menu a JOIN T_SYS_Menu b ON a.MenuID=b.MenuID WHERE a.RoleGuid='" + guid + "' ORDER BY b.MenuCode");
                 Assert.Equal(new[] { "系统管理:", "用户管理:添加" }, saved.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]));
+
+                // The other role shows its own menus (none), takes 系统管理 alone, and the first
+                // role shows its menus again; each keeps its own.
+                ClickRow(grid, auditor);
+                Assert.DoesNotContain(tree.Nodes.Cast<TreeNode>(), n => n.Checked);
+                folder.Checked = true;
+                using (new Dialogs((Action<Form>)null))
+                {
+                    Click(form, "btnSave");
+                }
+                ClickRow(grid, tester);
+                Assert.True(users.Checked);
+                string auditorGuid = auditor.Cells["RoleGuid"].Value.ToString().Trim();
+                DataTable other = Query("SELECT b.MenuName FROM T_SYS_Role_Menu a JOIN T_SYS_Menu b ON a.MenuID=b.MenuID WHERE a.RoleGuid='" + auditorGuid + "'");
+                Assert.Equal(new[] { "系统管理" }, other.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                Assert.Equal(2, Query("SELECT MenuID FROM T_SYS_Role_Menu WHERE RoleGuid='" + guid + "'").Rows.Count);
 
                 // A user of that role sees only those menus.
                 Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_SYS_UserInfo(UserCode,UserName,Status,IsDel,IsFilterZrCode,RoleGuid,FC) VALUES('tester','试验员甲',1,0,0,'" + guid + "','ZR001ZR')");
