@@ -789,12 +789,11 @@ namespace ZrUserFormBase
                 }
             }
 
-            // When nothing is ticked or selected, the first selected row is used, so the list is
-            // never empty for a grid with rows. A grid re-bound under Mono has no selected row
-            // where .NET selects the first, so the first row stands in for it.
-            if (idList.Count == 0)
+            // When nothing is ticked, the first selected row is used. A grid re-bound under Mono
+            // has no selected row (.NET selects the first): the list stays empty, nothing chosen.
+            if (idList.Count == 0 && dgvData.SelectedRows.Count > 0)
             {
-                idList.Add((dgvData.SelectedRows.Count > 0 ? dgvData.SelectedRows[0] : dgvData.Rows[0]).Cells["RowID"].Value.ObjectToInt());
+                idList.Add(dgvData.SelectedRows[0].Cells["RowID"].Value.ObjectToInt());
             }
             return idList;
         }

@@ -93,16 +93,16 @@ namespace Enterprise.Tests
                 }
                 var grid = ModalSteps.Get<DataGridView>(items, "dgvData");
                 Assert.Equal(new[] { "夜间加班", "外出取样" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["申请事项"].Value.ToString()));
-                // Nothing ticked in the list the add re-queried: the first row is deleted, as .NET
-                // selects it. Then the ticked one: the items' own ids, not the applications', are
-                // checked; the list left empty says so.
+                // Nothing ticked nor selected in the list the add re-queried: nothing is deleted.
+                // Then both ticked: the items' own ids, not the applications', are checked; the
+                // list left empty says so.
                 using (var d = new ModalSteps((Action<Form>)null))
                 {
                     ModalSteps.Click(items, "btnDel");
-                    Assert.Equal(new[] { "确认删除所选数据吗？" }, d.Messages);
+                    Assert.Equal(new[] { "没有选择数据" }, d.Messages);
                 }
-                Assert.Equal("外出取样", single("SELECT ItemName FROM T_Performance_WorkItems WHERE IsDel=0"));
-                grid.Rows[0].Cells["选择"].Value = true;
+                Assert.Equal("2", single("SELECT COUNT(*) FROM T_Performance_WorkItems WHERE IsDel=0"));
+                foreach (DataGridViewRow r in grid.Rows) r.Cells["选择"].Value = true;
                 using (var d = new ModalSteps(null, null))
                 {
                     ModalSteps.Click(items, "btnDel");
