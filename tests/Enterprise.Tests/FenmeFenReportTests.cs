@@ -69,6 +69,7 @@ namespace Enterprise.Tests
                 var dt = (System.Data.DataTable)bllList.GetType().GetMethod("GetShangbaoDataTable").Invoke(bllList, new[] { ModalSteps.Get<DataGridView>(form, "dgvData").DataSource });
                 var row = dt.Rows.Cast<System.Data.DataRow>().Single(r => r["ReportID"].ToString() == Report);
                 Assert.Equal("1|一号楼|张三", string.Join("|", row["SampleCount"], row["ProjectName"], row["委托人"]));
+                form.Close();
             }
             // What the print dialog does after the check: the report's print is recorded.
             Type bllType = typeof(FormReportPrintList).Assembly.GetType("FenmeFen.Report.BllQueryReport");

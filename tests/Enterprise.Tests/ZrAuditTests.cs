@@ -166,6 +166,8 @@ namespace Enterprise.Tests
                 var row = ModalSteps.Get<DataGridView>(list, "dgvData").Rows.Cast<DataGridViewRow>().First(r => r.Cells["委托编号"].Value.ToString() == "WT-RA-011");
                 // 批准日期 is MAX() of the ApproveDate 批准 wrote as text: a date, as the grid's 日期 formatting casts it.
                 Assert.IsType<DateTime>(row.Cells["批准日期"].Value);
+                // Closed as a user closes it: its cached query panel is taken off first (FormClosed).
+                list.Close();
             }
         }
 
