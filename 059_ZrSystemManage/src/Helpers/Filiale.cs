@@ -26,5 +26,18 @@ namespace ZrSystemManage.Helpers
             form.ShowDialog();
             return model;
         }
+
+        /// <summary>
+        /// 登录前的公司（FC）：T_SYS_Filiale 只有一个时直接取，没有或多个时选定（可能为 null）
+        /// </summary>
+        public string GetFC()
+        {
+            System.Data.DataTable dt = BRARITOR.Runtime.SQLObbeVik.QueryTable("SELECT fc FROM [dbo].[T_SYS_Filiale] WHERE IsDel=0");
+            if (dt != null && dt.Rows.Count == 1)
+            {
+                return dt.Rows[0]["fc"].ToString();
+            }
+            return GetFiliale()?.FC;
+        }
     }
 }
