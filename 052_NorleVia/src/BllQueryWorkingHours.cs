@@ -123,7 +123,7 @@ namespace NorleVia
 
             return sb.ToString();
         }
-        private string getCheckFiled(string field,string tableName)
+        public string getCheckFiled(string field,string tableName)
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("( Case "+tableName+".CurrentFlow ");

@@ -211,5 +211,26 @@ namespace Enterprise.Tests
                 Assert.Equal("李四|0|0;管理员|1|100", summary);
             }
         }
+
+        [Fact]
+        public void PerformanceOfADepartmentListsItsTestersReportsInTheDates()
+        {
+            // Two samples at 报告 tested by 检测部's 赵六: YP-3 within the last 30 days, YP-4 before.
+            ApplicationData.SystemUsingAgeDay = new[] { "28d" };
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_SYS_UserInfo(UserCode,UserName,Status,IsDel,IsFilterZrCode,RoleGuid,FC,Department) VALUES('zl',N'赵六',1,0,0,'0f5d3c8a-91b2-4e7f-a6c4-3d2b1e0f9a87','ZR001ZR',N'检测部')");
+            foreach (var (id, days) in new[] { ("YP-3", -2), ("YP-4", -40) })
+            {
+                Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(FC,ZRCode,TrustID,SampleID,IsDel,CheckItems,AmountOriginal,Discount,Amount) VALUES('ZR001ZR','ZR0522','WT','{id}',0,N'抗压强度','200','9','180')");
+                Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CK_CheckFlowInfo(FC,ZRCode,SampleID,IsDel,AllFlow,CurrentFlow,CurrentStep,CheckPersonID28d,CheckPersonName28d,CheckDateEnd28d) VALUES('ZR001ZR','ZR0522','{id}',0,'28d','28d',N'报告','zl',N'赵六','{DateTime.Today.AddDays(days):yyyy-MM-dd} 10:30:00')");
+            }
+            using (var form = new FormPerformanceStatistics())
+            {
+                form.Show();
+                Application.DoEvents();
+                TreeView tree = ModalSteps.Get<TreeView>(form, "tvDepartment");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "检测部");
+                Assert.Equal("YP-3|抗压强度|200|180;|合计|200|180", rows(ModalSteps.Get<DataGridView>(form, "dgvData"), "样品编号", "检测参数", "检测费用", "折后费用"));
+            }
+        }
     }
 }
