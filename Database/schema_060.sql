@@ -705,6 +705,15 @@ ALTER TABLE [dbo].[T_CK_ReportPrint] ADD [Days] [varchar](20) NULL
 ALTER TABLE [dbo].[T_CK_ReportPrint] ADD [ReportPrintCount] [int] NULL
 GO
 
+-- 044 / 029 / 046: the report alerts' columns as 044 BllAfterTrust writes them, 029 BllReportAlert
+-- lists them and 046's 试验台帐 删除 (BllQueryTrial.DeleteSample) marks a sample's rows deleted; no
+-- step adds them (V2017112003 only alters REPORTID). Typed as T_CK_TrialAlertList's.
+ALTER TABLE [dbo].[T_CK_ReportAlertList] ADD [ZRCode] [varchar](100) NULL
+ALTER TABLE [dbo].[T_CK_ReportAlertList] ADD [SampleID] [varchar](60) NULL
+ALTER TABLE [dbo].[T_CK_ReportAlertList] ADD [Day] [varchar](10) NULL
+ALTER TABLE [dbo].[T_CK_ReportAlertList] ADD [DueDate] [varchar](20) NULL
+GO
+
 -- 046 reports: the report ledger's sort setting (FenmeFenUserConfig.Helper.GetCustomQueryWhereOrderBy,
 -- classify 报告台账排序: the outer order by the list's column, then the grouped inner order). Without
 -- it the default orders the grouped report list by T_CK_CheckCommonInfo.SampleID, which the grouped

@@ -264,6 +264,34 @@ namespace Enterprise.Tests
             }
             Assert.Equal("28d|试验", q($"SELECT CurrentFlow,CurrentStep FROM T_CK_CheckFlowInfo WHERE SampleID='YP{id}'"));
         }
+
+        [Fact]
+        public void ATickedTrialSampleIsDeletedOnlyWithAReasonAndLogged()
+        {
+            string id = addSample();
+            using (var form = new FenmeFen.Trial.FormTrial())
+            {
+                shown(form);
+                ModalSteps.Get<Button>(form, "btnQuery").PerformClick();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                ModalSteps.ClickCell(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["样品编号"].Value.ToString() == "YP" + id).Index, "选择");
+                using (var steps = new ModalSteps(warn => ((Button)warn.AcceptButton).PerformClick(), reason =>
+                {
+                    var ok = reason.Controls.OfType<Button>().Single(b => b.Text == "确定");
+                    ok.PerformClick();
+                    reason.Controls.OfType<TextBox>().Single().Text = "删除重复样品";
+                    ok.PerformClick();
+                }, null, null))
+                {
+                    ModalSteps.Click(form, "btnDelete");
+                    Assert.Equal(new[] { "请输入原因", "删除样品数量：1条。" }, steps.Messages);
+                }
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["样品编号"].Value.ToString() == "YP" + id);
+                close(form);
+            }
+            Assert.Equal("True|True", q($"SELECT c.IsDel,f.IsDel FROM T_CK_CheckCommonInfo c JOIN T_CK_CheckFlowInfo f ON f.SampleID=c.SampleID WHERE c.SampleID='YP{id}'"));
+            Assert.Equal("删除重复样品|3d|试验|admin", q($"SELECT Reason,CurrentFlow,CurrentStep,UserID FROM T_Log_SampleBackDelete WHERE SampleID='YP{id}'"));
+        }
         [Fact]
         public void AMachineUseRecordIsListedAndDeletedWithAReason()
         {
