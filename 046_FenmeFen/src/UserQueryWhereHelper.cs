@@ -65,7 +65,9 @@ namespace FenmeFen
             // are not part of it. Example: callhnwd "A", zrCode "" and Trial give
             // "cachekey：ATrial".
             string cacheKey = "cachekey：" + callhnwd + zrCode + queryType;
-            if (ZrCache.Helper.Exists(ZrCache.Domain.WinForm, cacheKey))
+            // Under Mono a closed MDI child is disposed in its Closed event, before the FormClosed
+            // that takes the panel off, so the cached panel is disposed with it: it is built anew.
+            if (ZrCache.Helper.Exists(ZrCache.Domain.WinForm, cacheKey) && !(ZrCache.Helper.Get(ZrCache.Domain.WinForm, cacheKey) as UserQueryWhere).QueryPanel.IsDisposed)
             {
                 UserQueryWhere userQueryWhere = ZrCache.Helper.Get(ZrCache.Domain.WinForm, cacheKey) as UserQueryWhere;
                 // A cached result is reused with its existing QueryPanel, which is moved onto this

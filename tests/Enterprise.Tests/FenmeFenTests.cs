@@ -90,6 +90,27 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheTrustLedgerOpensAndQueriesAgainAfterItsCaptionClosedIt()
+        {
+            string id = addSample();
+            var menu = ZrSystemManage.ZrUserLoginFactory.CreateInstace().GetUserMenu("admin", "ZR001ZR").Single(m => m.MenuName == "委托台帐");
+            using (var main = new Form { IsMdiContainer = true })
+            {
+                main.Show();
+                for (int i = 0; i < 2; i++)
+                {
+                    // As the main window opens it from 查询统计 (an MDI child), and as the caption's × closes it (Form.Close).
+                    var form = (Form)new ZrSystemManage.BLL.BllMenu().loadForm(menu.DllName, menu.FrmNameSapce, menu.FrmName, menu.MenuParamter);
+                    form.MdiParent = main;
+                    shown(form);
+                    ModalSteps.Get<Button>(form, "btnQuery").PerformClick();
+                    Assert.Contains(ModalSteps.Get<DataGridView>(form, "dgvData").Rows.Cast<DataGridViewRow>(), r => r.Cells["样品编号"].Value.ToString() == "YP" + id);
+                    close(form);
+                }
+            }
+        }
+
+        [Fact]
         public void TheClientSignsOnThePadAndTheSignatureIsSavedWithTheConfirmation()
         {
             string id = addSample();
