@@ -54,7 +54,7 @@ namespace BRARITOR.Sample
         /// </summary>
         public static string GetReportDateFiledForSelectGroupBy(string tableName, string flowField)
         {
-            return GetReportDateFiledForWhere(tableName, flowField);
+            return string.Format(" CONVERT(VARCHAR(10),{0},23) ", GetReportDateFiledForWhere(tableName, flowField));
         }
 
         /// <summary>

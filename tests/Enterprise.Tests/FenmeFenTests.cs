@@ -295,7 +295,12 @@ namespace Enterprise.Tests
         public void AReportedTrustIsMarkedExportedForTheStatisticsReport()
         {
             string id = addSample("报告");
-            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CK_TrustCommonInfo(TrustGuid,FC,IsDel) VALUES('tg{id}','ZR001ZR',0)");
+            var db = Runtime.SQLObbeVik;
+            db.ExecuteSql($"INSERT INTO T_CK_TrustCommonInfo(TrustGuid,FC,IsDel) VALUES('tg{id}','ZR001ZR',0)");
+            // A second sample of the same trust and report, approved 11 seconds after the first: one row.
+            db.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(FC,ZRCode,TrustID,TrustGuid,SampleID,ReportID,ProjectName,TrustDate,TrustTag,IsDel) SELECT FC,ZRCode,TrustID,TrustGuid,'YQ{id}',ReportID,ProjectName,TrustDate,TrustTag,IsDel FROM T_CK_CheckCommonInfo WHERE SampleID='YP{id}'");
+            db.ExecuteSql($"INSERT INTO T_CK_CheckFlowInfo(FC,ZRCode,SampleID,CurrentFlow,CurrentStep,IsDel) VALUES('ZR001ZR','{Code}','YQ{id}','3d',N'报告',0)");
+            db.ExecuteSql($"UPDATE T_CK_CheckFlowInfo SET ReportDate3d=CASE SampleID WHEN 'YP{id}' THEN '2026-01-05 10:00:00' ELSE '2026-01-05 10:00:11' END WHERE SampleID IN('YP{id}','YQ{id}')");
             using (var form = new FenmeFen.FormTestReportModule.FormTestReportModule())
             {
                 shown(form);
@@ -303,6 +308,7 @@ namespace Enterprise.Tests
                 tools.Items[0].PerformClick();   // 查询
                 var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
                 var row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["委托编号"].Value.ToString() == "WT" + id);
+                Assert.Equal("2026-01-05", row.Cells["报告日期"].Value.ToString());
                 grid.ClearSelection();
                 row.Selected = true;
                 tools.Items[1].PerformClick();   // 标记已导出
