@@ -22,6 +22,8 @@ namespace ZrCheckFlow
             BRARITOR.Runtime.Init();
             // 公司（FC），同主程序登录前
             ZrApplicationMap.ApplicationData.FC1 = new ZrSystemManage.Helpers.Filiale().GetFC();
+            // 样品流转阶段按项目（按项目设置流程），同主程序登录后（InitSystemConfig）
+            ZrApplicationMap.ApplicationData.SampleStepByZRCode = ZrSystemSet.GetValue.GetBool(ZrSystemSet.ConfigKey.样品流转阶段按项目, ZrSystemSet.GetValue.GetAll(ZrApplicationMap.ApplicationData.FC1));
             Application.Run(new FormFlowSet());
         }
     }
