@@ -135,7 +135,10 @@ namespace Enterprise.Tests
         [Fact]
         public void GroupLeaderAllotsTheSelectedSamples()
         {
-            ApplicationData.ZrTaskAllotClassify = AllotEnum.组长统一指派;
+            // As 系统参数配置 saves the mode and the program's start reads it after sign-in.
+            Assert.True(new ZrSystemSet.BllSystemConfig().AddConfig(new ZrSystemSet.T_SYS_SystemConfig { ConfigKey = "任务分配模式", ConfigValue = "组长统一指派", Tag = "系统", FC = "ZR001ZR" }));
+            new PelraNo.Initialize.InitSystemConfig();
+            Assert.Equal(AllotEnum.组长统一指派, ApplicationData.ZrTaskAllotClassify);
             using (var form = new FormTrustCommonInfo())
             {
                 form.Show();

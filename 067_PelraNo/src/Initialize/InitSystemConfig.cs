@@ -251,8 +251,9 @@ namespace PelraNo.Initialize
                 ApplicationData.SeparatorArray = data.ToCharArray();
             }
             data = ZrSystemSet.GetValue.Get(ConfigKey.ZrTaskAllotClassify, null, configs);
-            // The comparison is exact and case-sensitive. Any other text, including null, selects
-            // Normal.
+            // The comparison is exact and case-sensitive. Any other text, including null, leaves
+            // the mode to 任务分配模式, which names one of the modes (逐个阶段指派、组长统一指派、
+            // 工程指定试验员) exactly; any other text there selects Normal.
             if(data == ZrTaskAllotClassifyEnum.WebApiJobBook.ToString())
             {
                 ApplicationData.ZrTaskAllotClassify = ZrTaskAllotClassifyEnum.WebApiJobBook;
@@ -263,7 +264,8 @@ namespace PelraNo.Initialize
             }
             else
             {
-                ApplicationData.ZrTaskAllotClassify = ZrTaskAllotClassifyEnum.Normal;
+                data = ZrSystemSet.GetValue.Get(ConfigKey.任务分配模式, "", configs);
+                ApplicationData.ZrTaskAllotClassify = Enum.IsDefined(typeof(ZrTaskAllotClassifyEnum), data) ? (ZrTaskAllotClassifyEnum)Enum.Parse(typeof(ZrTaskAllotClassifyEnum), data) : ZrTaskAllotClassifyEnum.Normal;
             }
             data = ZrSystemSet.GetValue.Get(ConfigKey.DataManagementSecurityOpeningLevel, "Normal", configs);
             // If parsing fails, TryParse writes the enum's zero value, not the "Normal" default
