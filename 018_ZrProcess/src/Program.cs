@@ -36,7 +36,8 @@ namespace ZrProcess
             var c = GetValue.GetAll(FC1);
             IsUsingAssignTrialTasks = GetValue.GetBool(ConfigKey.开启任务分配, c);
             var allot = GetValue.Get(ConfigKey.ZrTaskAllotClassify, null, c);
-            ZrTaskAllotClassify = allot == "WebApiJobBook" ? ZrTaskAllotClassifyEnum.WebApiJobBook : allot == "WebApiTrustID" ? ZrTaskAllotClassifyEnum.WebApiTrustID : ZrTaskAllotClassifyEnum.Normal;
+            if (allot != "WebApiJobBook" && allot != "WebApiTrustID") allot = GetValue.Get(ConfigKey.任务分配模式, "", c);
+            ZrTaskAllotClassify = Enum.IsDefined(typeof(ZrTaskAllotClassifyEnum), allot) ? (ZrTaskAllotClassifyEnum)Enum.Parse(typeof(ZrTaskAllotClassifyEnum), allot) : ZrTaskAllotClassifyEnum.Normal;
             SampleStepByZRCode = GetValue.GetBool(ConfigKey.样品流转阶段按项目, c);
             JCTreeItemHeaderText = GetValue.Get(ConfigKey.检测项目列自定义标题, "样品名称", c);
             SystemUsingAgeDay = GetValue.Get(ConfigKey.系统所涉及龄期, "1d,2d,3d,7d,28d,56d", c).Split(',');
