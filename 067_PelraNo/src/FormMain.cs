@@ -95,6 +95,9 @@ namespace PelraNo
             var bf = new BackgroundWorker();//启动闪屏窗体
             bf.DoWork += (send, e) =>
             {
+                // A worker that starts only after the window is shown shows no splash: its message
+                // loop on this other thread would take X events the window's thread waits for.
+                if (Visible) return;
                 fs = new FormSplash();
                 fs.ShowDialog();
             };
