@@ -38,7 +38,7 @@ namespace BRARITOR.Sample
         /// </summary>
         public static string GetReportDateFiledForSelectHeader(string tableName, string flowField)
         {
-            return string.Format(" CONVERT(VARCHAR(10),{0},23) ReportDate ", GetReportDateFiledForWhere(tableName, flowField));
+            return GetReportDateFiledForSelectGroupBy(tableName, flowField) + "ReportDate ";
         }
 
         /// <summary>
