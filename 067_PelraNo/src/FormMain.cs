@@ -92,14 +92,18 @@ namespace PelraNo
             initSystemTheme();//可能有颜色变化
 
             FormSplash fs = null;
+            bool splashOver = false;
             var bf = new BackgroundWorker();//启动闪屏窗体
             bf.DoWork += (send, e) =>
             {
-                // A worker that starts only after the window is shown shows no splash: its message
+                // A worker that starts only after the menus are built shows no splash: its message
                 // loop on this other thread would take X events the window's thread waits for.
-                if (Visible) return;
-                fs = new FormSplash();
-                fs.ShowDialog();
+                lock (bf)
+                {
+                    if (splashOver) return;
+                    fs = new FormSplash();
+                }
+                using (fs) fs.ShowDialog();
             };
             bf.RunWorkerAsync();
             // Gives the splash worker time to create and show its form before the menus are built
@@ -139,8 +143,13 @@ namespace PelraNo
             ZrLog4Net.File.WriteLine("this.initOtherEvent");
             initOtherEvent();//各种事件
 
+            lock (bf)
+                splashOver = true;
             if (fs != null)
                 fs.CloseSplash = true;
+            // The window goes on once the splash's loop has ended, for the same reason.
+            while (fs != null && !fs.IsDisposed)
+                Thread.Sleep(50);
 
             ZrLog4Net.File.WriteLine("this.Shown");
             Shown += FormMain_Shown;
