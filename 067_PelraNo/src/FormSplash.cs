@@ -40,9 +40,7 @@ namespace PelraNo
             timer.Interval = 200;
             timer.Tick += (s, e) =>
             {
-                // 主窗体显示后或已关闭时也关闭（主窗体在闪屏建好之前就已完成时，CloseSplash 不会被置上）
-                var main = ApplicationData.FormMain;
-                if (!CloseSplash && !(main != null && (main.Visible || main.IsDisposed))) return;
+                if (!CloseSplash) return;
                 timer.Stop();
                 Close();
             };
