@@ -102,6 +102,28 @@ namespace Enterprise.Tests
             }
         }
 
+        [Fact]
+        public void APassedTrialRecordsTheSignedInUserAsItsTester()
+        {
+            try
+            {
+                using (var form = new FormProcess())
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    // As the 试验 list opens it (FormProcessData), then 通过.
+                    Assert.True(form.Initial("YP-001", "28d", Zr, OperationTypeEnum.Process, "试验"));
+                    form.Show();
+                    Assert.Equal("管理员", ModalSteps.Get<Control>(form, "txbCheckPersonName").Text);
+                    ModalSteps.Click(form, "btnSave");
+                    // The one question: the result (no press data entered) is empty, pass anyway.
+                    Assert.Equal(new[] { "提醒" }, d.Messages);
+                }
+                Assert.Equal("admin|管理员", ZrCHKCommonFromTests.Q("SELECT CheckPersonID28d,CheckPersonName28d FROM T_CK_CheckFlowInfo WHERE SampleID='YP-001'"));
+            }
+            // The other tests open YP-001 at 试验 again.
+            finally { x("UPDATE T_CK_CheckFlowInfo SET CurrentStep=N'试验' WHERE SampleID='YP-001'"); }
+        }
+
         /// <summary>
         /// Answers the file dialog (Mono's) as a person does: the file's name typed, then Open.
         /// </summary>
