@@ -543,8 +543,11 @@ namespace ZrWebApiServer
                     while (end > 0 && list[end - 1].IsKind(TokKind.Semicolon)) end--;
                     var add = new List<Node> { Node.W("LIMIT") };
                     add.AddRange(limit);
-                    // SELECT TOP n ... UNION ALL SELECT ...: the TOP limits the first SELECT only.
+                    // SELECT TOP n ... UNION ALL SELECT TOP m ...: each TOP limits its own SELECT; the
+                    // last one ends at the ORDER BY, which sorts the whole.
                     int union = list.FindIndex(i, x => x.Is("UNION", "EXCEPT", "INTERSECT"));
+                    if (union < 0 && list.FindLastIndex(i, x => x.Is("UNION", "EXCEPT", "INTERSECT")) >= 0)
+                        union = list.FindIndex(i, x => x.Is("ORDER")) > i ? list.FindIndex(i, x => x.Is("ORDER")) : end;
                     if (union > i)
                     {
                         var first = list.GetRange(i, union - i);
@@ -554,7 +557,6 @@ namespace ZrWebApiServer
                     }
                     else list.InsertRange(end, add);
                 }
-                break;
             }
             return list;
         }

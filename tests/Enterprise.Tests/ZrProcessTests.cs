@@ -67,6 +67,43 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ATesterSeesTheSamplesAllottedToHimAndThoseOfClassesWithoutAnAssignee()
+        {
+            // As 系统参数配置 saves the settings and the program's start reads them after sign-in.
+            foreach (var s in new[] { "任务分配模式|组长统一指派", "开启任务分配|是" })
+                Assert.True(new ZrSystemSet.BllSystemConfig().AddConfig(new ZrSystemSet.T_SYS_SystemConfig { ConfigKey = s.Split('|')[0], ConfigValue = s.Split('|')[1], Tag = "系统", FC = FC }));
+            new PelraNo.Initialize.InitSystemConfig();
+            // YP-001's class with 流程跳转指定人, YP-001 allotted to t01 by the group leader; YP-003 of a class without it.
+            x($"UPDATE T_CK_CheckClass SET IsAssignAuditPerson=1 WHERE ZRCode='{Zr}'");
+            x($"INSERT INTO T_CK_CheckClass(FC,ZRCode,CheckClassify) VALUES('{FC}','ZP03',0)");
+            x($"INSERT INTO T_BASE_JCTreeForUser(Code,ParentCode,ZRCode,Name,CustomName,IsCheckClass,IsCommon,Status,IsDel,FC) VALUES('02','0','ZP03',N'砂','',1,0,1,0,'{FC}')");
+            x($"INSERT INTO T_CK_CheckCommonInfo(FC,ZRCode,TrustID,SampleID) VALUES('{FC}','ZP03','WT-003','YP-003')");
+            x($"INSERT INTO T_CK_CheckFlowInfo(FC,ZRCode,SampleID,CurrentStep,CurrentFlow,AllFlow) VALUES('{FC}','ZP03','YP-003',N'试验','7d','7d')");
+            var allot = new BRARITOR.Model.ZrTaskInfo { SampleID = "YP-001", ZRCode = Zr, TrialPrimary = new BRARITOR.Model.ZrTaskPerson("t01", "试验员") };
+            Assert.Null(new ZrTrialTaskManage.GroupLeaderAllot.BllTrustCommonInfo().SaveTaskInfo(new[] { allot }, true, false, false, false, FC));
+            ApplicationData.IsAdmin = false;
+            ApplicationData.CurrentUserCode = "t01";
+            try
+            {
+                using (var form = new FormProcessData { Size = new Size(1000, 600) })
+                using (new ModalSteps((Action<Form>)null))
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                    Assert.Equal("YP-001,YP-003", string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["样品编号"].Value.ToString()).OrderBy(v => v)));
+                }
+            }
+            finally
+            {
+                ApplicationData.IsAdmin = true;
+                ApplicationData.CurrentUserCode = "admin";
+                x($"UPDATE T_CK_CheckClass SET IsAssignAuditPerson=0 WHERE ZRCode='{Zr}'");
+                x("UPDATE T_CK_CheckFlowInfo SET IsDel=1 WHERE SampleID='YP-003'");
+            }
+        }
+
+        [Fact]
         public void TheProcessScreenListsTheReportAttachmentsAndTheAppendixDocument()
         {
             ApplicationData.IsUsingReportAttachmentUpload = true;
