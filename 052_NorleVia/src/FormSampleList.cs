@@ -52,6 +52,10 @@ namespace NorleVia
                 MsgShow.MsgWarm("起始日期不能大于结束日期。", "系统消息");
                 return;
             }
+            // Back to the first column: Mono's grid keeps the column it was scrolled to and paints an
+            // empty result (a table without columns) from there (ArgumentOutOfRangeException in OnPaint).
+            if (dgvData.RowCount > 0)
+                dgvData.CurrentCell = dgvData[0, 0];
             dgvData.DataSource = bllQueryWorkingHours.GetSampleList(txbUserName.Text.Trim(), (QueryType)cmbQueryType.SelectedItem,
                 dtpBegin.Value.Date, dtpEnd.Value.Date, ApplicationData.FC1);
         }
