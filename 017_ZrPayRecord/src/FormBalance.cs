@@ -75,6 +75,10 @@ namespace ZrPayRecord
             string trustOrg = txbTrustOrg.Text.Trim();
             string projectName = txbProjectName.Text.Trim();
             QueryType queryType = (QueryType)Enum.Parse(typeof(QueryType), cmbQueryType.Text);
+            // Back to the first column, as 052 FormSampleList: Mono's grid paints a result without
+            // rows (a table without columns) from the column it was scrolled to, and throws.
+            foreach (DataGridView dgv in new DataGridView[] { dgvCheck, dgvOther, dgvPackage })
+                if (dgv.RowCount > 0) dgv.CurrentCell = dgv[0, 0];
             dgvCheck.DataSource = bllBalance.GetCheckData(currentZrCode, trustOrg, projectName, queryType,
                 dtpBegin.Value, dtpEnd.Value, ApplicationData.FC1);
             dgvOther.DataSource = bllBalance.GetOtherData(trustOrg, projectName, dtpBegin.Value, dtpEnd.Value, ApplicationData.FC1);
