@@ -35,6 +35,9 @@ namespace ZrSuperAdminTool.Uc
             try
             {
                 DataTable dt = SQLObbeVik.QueryTable(sql);
+                // Back to the first column, as 052 FormSampleList: Mono's grid paints a result without
+                // rows (a table without columns) from the column it was scrolled to, and throws.
+                if (dgvData.RowCount > 0) dgvData.CurrentCell = dgvData[0, 0];
                 dgvData.DataSource = dt;
                 Text = string.Format("查询窗口 - {0} 行", dt == null ? 0 : dt.Rows.Count);
             }
