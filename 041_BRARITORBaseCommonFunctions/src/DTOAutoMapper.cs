@@ -126,7 +126,7 @@ namespace BRARITOR.Base.CommonFunctions
                 if (propertyInfo != null && !(dr[i]==DBNull.Value))
                 {
                     // This overload has no Boolean branch, so a bool property receives the cell
-                    // value unchanged.
+                    // value unchanged; a string property receives the cell's text.
                     if (propertyInfo.PropertyType.FullName.Contains("Int"))
                     {
                         propertyInfo.SetValue(model, Convert.ToInt32(dr[i]), null);
@@ -141,7 +141,7 @@ namespace BRARITOR.Base.CommonFunctions
                     }
                     else
                     {
-                       propertyInfo.SetValue(model, dr[i], null);
+                       propertyInfo.SetValue(model, propertyInfo.PropertyType == typeof(string) ? dr[i].ToString() : dr[i], null);
                     }
                 }
             }

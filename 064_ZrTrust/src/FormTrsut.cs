@@ -139,6 +139,7 @@ namespace ZrTrust
             var web = bll.GetWebTrustData(rowID);
             if (web == null) return;
             trustSaveParams.CUSCheckCommonInfoRowID = rowID;
+            ucTrustCommonInfo?.BindProjectInfo(web.ProjectGuid);
             fillFromJson(JObject.FromObject(web).ToString());
         }
 
@@ -239,7 +240,8 @@ namespace ZrTrust
                     continue;
                 }
                 var c = dictAllCustomCtrlItem.Values.FirstOrDefault(i => i.FieldName == p.Name);
-                if (c != null) c.Ctrl.Text = value;
+                if (c?.Ctrl is DateTimePicker dtp) dtp.Value = Convert.ToDateTime(value);
+                else if (c != null) c.Ctrl.Text = value;
             }
         }
 

@@ -38,7 +38,7 @@ namespace Enterprise.Tests
             ApplicationData.PathConfigUser = standIn.Folder;
             var db = Runtime.SQLObbeVik;
             if (db.GetSingle($"SELECT 1 FROM T_CK_CheckCommonInfo WHERE TrustID='{Trust}'") != null) return;
-            db.ExecuteSql($"INSERT INTO T_SYS_Project(IsDel,FC,ProjectGuid,ProjectName,EntrustOrg,IsReportIssuance) VALUES(0,'ZR001ZR','{Guid046}',N'一号楼',N'建设公司',1)");
+            db.ExecuteSql($"INSERT INTO T_SYS_Project(IsDel,FC,ProjectGuid,ProjectName,EntrustOrg,IsReportIssuance,DetectionType) VALUES(0,'ZR001ZR','{Guid046}',N'一号楼',N'建设公司',1,N'见证检测')");
             db.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(IsDel,FC,ZRCode,TrustID,SampleID,SampleGuid,ReportID,ProjectName,ProjectGuid,ConstructDepartmentName,委托人,TrustDate) VALUES(0,'ZR001ZR','{Code}','{Trust}','{Sample}','sg-046','{Report}',N'一号楼','{Guid046}',N'建设公司',N'张三',getdate())");
             db.ExecuteSql($"INSERT INTO T_CK_CheckFlowInfo(IsDel,FC,ZRCode,SampleID,SampleGuid,CurrentFlow,AllFlow,CurrentStep) VALUES(0,'ZR001ZR','{Code}','{Sample}','sg-046','28d','28d',N'批准')");
             db.ExecuteSql($"INSERT INTO T_CK_TrustReportInfo(IsDel,FC,ZRCode,TrustID,AgeDay,ReportID) VALUES(0,'ZR001ZR','{Code}','{Trust}','28d','{Report}')");
@@ -327,6 +327,38 @@ namespace Enterprise.Tests
                 Assert.Empty(steps.Messages);
             }
             Assert.Equal("未通过|资料不全", Q("SELECT AcceptState,AcceptStateReason FROM T_CUS_CheckCommonInfo WHERE TrustNum='LS046'"));
+        }
+
+        [Fact]
+        public void AWebTrustIsApprovedInTheTrustEntryFilledFromItAndSaved()
+        {
+            string date = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd");
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CUS_CheckCommonInfo(FC,ProjectGuid,ProjectName,ReportIssue,SampleProcess,ZrCode,SampleName,DetectionParamItemName,DetectionParam,TrustNum,CreateUser,TrustDate) VALUES('ZR001ZR','{Guid046}',N'一号楼',N'自取',N'退回','JC0001',N'水泥',N'抗压强度',N'抗压强度','LS046A','u046','{date}')");
+            using (var form = new FormWebTrust())
+            using (var steps = new ModalSteps(entry =>
+            {
+                // The web trust's project, with what 工程管理 holds for it, and its date.
+                Assert.Equal("一号楼|建设公司|见证检测|" + date, string.Join("|", new[] { "txbProjectName", "txbTrustDepartmentName", "txbCheckKind" }.Select(n => ModalSteps.Get<Control>(entry, n).Text))
+                    + "|" + ModalSteps.Get<DateTimePicker>(entry, "dtpTrustDate").Value.ToString("yyyy-MM-dd"));
+                ModalSteps.Set(entry, "cmb资质类型", "CMA");
+                ModalSteps.Get<Button>(entry, "btnCheckItems").PerformClick();
+                ModalSteps.Click(entry, "btnSave");
+            }, items =>
+            {
+                ModalSteps.Get<CheckBox>(items, "chkSelect").Checked = true;
+                ModalSteps.Click(items, "btnSelect");
+            }, null, null))
+            {
+                form.Show();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["委托流水号"].Value.ToString() == "LS046A").Selected = true;
+                Click(form, "toolStripOperate", "btnAudit");
+                Assert.Equal(new[] { "当前所选参数中：抗折强度、抗压强度，单价为0，是否继续保存？", "保存成功" }, steps.Messages);
+            }
+            string web = Q("SELECT AcceptState,SampleID,TrustID,ReportID FROM T_CUS_CheckCommonInfo WHERE TrustNum='LS046A'");
+            Assert.Matches(@"^已受理\|SN\d+\|WT\d+\|BG\d+$", web);
+            Assert.Equal(web.Substring(4) + "|" + Guid046, Q("SELECT c.SampleID,c.TrustID,c.ReportID,c.ProjectGuid FROM T_CK_CheckCommonInfo c JOIN T_CUS_CheckCommonInfo w ON c.CUSCheckCommonInfoRowID=w.RowID WHERE w.TrustNum='LS046A'"));
         }
 
         [Fact]
