@@ -53,9 +53,9 @@ namespace ZrCheckItemSet.BLL
             // removes the leading comma that FOR XML PATH leaves.
             string sql = string.Format(@"SELECT top 1 (select stuff((select ','+CheckItemName from T_CK_CheckItem where charindex(','+ltrim(RowID)+',' ,','+ (CheckItemRowIDs)+',')>0 for xml path('')),1,1,''))
                 as 'CheckItemNames' from T_CK_CheckItemFormula ");
-            // Unlike the other formula queries, this one does not filter IsDel, so a deleted
-            // formula with the same name can still be returned.
-            sql += string.Format(" where ZrCode='{0}' and CheckItemFormulaName='{1}' AND FC='{2}'", SqlText(ZrCode), SqlText(FormulaName), SqlText(fc));
+            // Like the other formula queries, this one filters IsDel, so a deleted formula with
+            // the same name is not returned.
+            sql += string.Format(" where ZrCode='{0}' and CheckItemFormulaName='{1}' AND FC='{2}' and isDel=0", SqlText(ZrCode), SqlText(FormulaName), SqlText(fc));
             object obj =BRARITOR.Runtime.SQLObbeVik.GetSingle(sql);
             // No matching formula gives an empty string, not null.
             return obj==null?"":obj.ToString();
@@ -64,8 +64,8 @@ namespace ZrCheckItemSet.BLL
         {
             string sql = string.Format(@"SELECT *,(select stuff((select ','+CheckItemName from T_CK_CheckItem where charindex(','+ltrim(RowID)+',' ,','+ (CheckItemRowIDs)+',')>0 for xml path('')),1,1,''))
                 as 'CheckItemNames' from T_CK_CheckItemFormula");
-            // Only formulas with Status=1 are listed; IsDel is not checked here.
-            sql += string.Format(" where Status=1 and ZrCode='{0}' AND FC='{1}'", SqlText(ZrCode), SqlText(fc));
+            // Only undeleted formulas with Status=1 are listed.
+            sql += string.Format(" where Status=1 and isDel=0 and ZrCode='{0}' AND FC='{1}'", SqlText(ZrCode), SqlText(fc));
             return BRARITOR.Runtime.SQLObbeVik.QueryTable(sql);
         }
         public bool ExistCheckItem(string zrCode, string checkItemName, string fc)
