@@ -65,9 +65,9 @@ namespace ZrCheckItemSet
         /// </summary>
         private void btnSelect_Click(object sender, EventArgs e)
         {
-            // selectCheckItem is not reset here, so alias names pile up if Select is pressed more
-            // than once while the dialog is open.
+            // Both name lists are reset here, so pressing Select again starts a fresh selection.
             selectCheckItemReal = "";//置为空
+            selectCheckItem = "";
             foreach (var control in flplCheckItems.Controls)
             {
                 CheckBox box = control as CheckBox;
