@@ -334,6 +334,9 @@ namespace ZrCheckItemSet
                     string zrCode = Regex.Match(Path.GetFileNameWithoutExtension(s), patternZRCode).Groups[1].Value;
                     // A file whose sheet is unreadable or has no rows is recorded as failed and
                     // skipped, and the database is never touched for it.
+                    List<T_CK_CheckItem> listCheckItem = new List<T_CK_CheckItem>();
+                    try
+                    {
                     DataTable dt = excel.ImportExcel(s);
                     if (dt == null || dt.Rows.Count == 0)
                     {
@@ -341,7 +344,6 @@ namespace ZrCheckItemSet
                         continue;
                     }
 
-                    List<T_CK_CheckItem> listCheckItem = new List<T_CK_CheckItem>();
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         T_CK_CheckItem checkItem = new T_CK_CheckItem();
@@ -361,6 +363,12 @@ namespace ZrCheckItemSet
                         checkItem.UpdateTime = serDT;
                         checkItem.FC = ApplicationData.FC1;
                         listCheckItem.Add(checkItem);
+                    }
+                    }
+                    catch (Exception)
+                    {
+                        unsuccessful += name + "、";
+                        continue;
                     }
                     // One call per file replaces that zrCode's items with the list built here.
                     // Each file counts as a single success or failure, whatever its row count.
