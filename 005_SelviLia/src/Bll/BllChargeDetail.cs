@@ -136,7 +136,7 @@ namespace SelviLia.Bll
         /// <returns></returns>
         public DataTable GetCheckItemChargeByZrCodeDetails(string zrCode, string projectType, string fc, string chargeSystem)
         {
-            var cacheKey = "cachekey：BllChargeDetail" + zrCode + projectType + chargeSystem;
+            var cacheKey = "cachekey：BllChargeDetail" + zrCode + projectType + chargeSystem + fc;
             if (ZrCache.Helper.Exists(ZrCache.Domain.OPTION, cacheKey + "Default"))
             {
                 return ZrCache.Helper.Get(ZrCache.Domain.OPTION, cacheKey + "Default") as DataTable;
@@ -159,7 +159,7 @@ namespace SelviLia.Bll
         /// <returns></returns>
         public DataTable GetCheckItemChargeByZrCodeDetailsSub(string zrCode, string projectType, string fc, string chargeSystem)
         {
-            var cacheKey = "cachekey：BllChargeDetail" + zrCode + projectType + chargeSystem + "Sub";
+            var cacheKey = "cachekey：BllChargeDetail" + zrCode + projectType + chargeSystem + fc + "Sub";
             if (ZrCache.Helper.Exists(ZrCache.Domain.OPTION, cacheKey))
             {
                 return ZrCache.Helper.Get(ZrCache.Domain.OPTION, cacheKey) as DataTable;
