@@ -159,10 +159,10 @@ namespace SelviLia
         {
             string strSql = string.Format(@"select case when (CheckItemAlias is null or CheckItemAlias='') then CheckItemName else CheckItemAlias end  CheckItemAlias
                 ,CheckItemMoney from T_CK_CheckItem where Status=1 and IsDel=0 and ZrCode='{0}' AND FC='{1}'", SqlQuote(ZrCode), SqlQuote(fc));
-            // This second query filters by FC only, not by type code or price scheme.
+            // This second query filters by FC and type code, not by price scheme.
             string strSql1 = string.Format(@"select t1.* from T_CHR_CheckItemSet t1,T_CK_CheckItem t2 
             where t1.isdel=0 and t2.isdel=0 and t1.FC=t2.FC and t2.FC='{0}' and t1.CheckItemGuid=t2.CheckItemGuid 
-            and t1.Status=1 and t2.Status=1 order by t1.OrderNumber", SqlQuote(fc));
+            and t1.Status=1 and t2.Status=1 and t2.ZrCode='{1}' order by t1.OrderNumber", SqlQuote(fc), SqlQuote(ZrCode));
             return new Tuple<DataTable, DataTable>(BRARITOR.Runtime.SQLObbeVik.QueryTable(strSql), BRARITOR.Runtime.SQLObbeVik.QueryTable(strSql1));
         }
 
@@ -174,6 +174,10 @@ namespace SelviLia
         /// <returns></returns>
         public bool CopyCheckItemChargeSystem(string chargeSystemFrom, string chargeSystemTo)
         {
+            if (chargeSystemFrom == chargeSystemTo)
+            {
+                return true;
+            }
             // One server timestamp is used for both CreateDateTime and UpdateDateTime on every
             // copied row.
             DateTime now = SQLObbeVik.GetServerDateTime();
