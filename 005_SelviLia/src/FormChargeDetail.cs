@@ -124,11 +124,13 @@ namespace SelviLia
         //单元格值修改结束事件
         private void dgvCheckItem_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-
+            if (!isCalcChargeAmount && e.RowIndex > -1 && e.ColumnIndex == this.dgvCheckItem.Columns["ChargeAmount"].Index)
+                dgvCheckItem.Rows[e.RowIndex].Cells["ActualAmount"].Value = dgvCheckItem.Rows[e.RowIndex].Cells["ChargeAmount"].Value;
         }
         private void dgvAddition_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-
+            if (!isCalcChargeAmount && e.RowIndex > -1 && e.ColumnIndex == this.dgvAddition.Columns["Ad_ChargeAmount"].Index)
+                dgvAddition.Rows[e.RowIndex].Cells["Ad_ActualAmount"].Value = dgvAddition.Rows[e.RowIndex].Cells["Ad_ChargeAmount"].Value;
         }
 
         private string getCalValue(int count, decimal per)

@@ -148,6 +148,30 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void HandInputAmountsAreTheChargeOfTheItems()
+        {
+            var db = Runtime.SQLObbeVik;
+            db.ExecuteSql("UPDATE T_CHR_CheckItemChargeSet SET IsDel=1 WHERE ZRCode='T005'");
+            db.ExecuteSql("INSERT INTO T_CHR_CheckItemChargeSet(ZRCode,FC,CheckItemGuid,CheckItemMoney,ChargeSystem,IsDel) VALUES('T005','ZR001ZR','g1',30,'优惠',0)");
+            db.ExecuteSql("INSERT INTO T_CHR_CheckItemChargeSet(ZRCode,FC,CheckItemGuid,CheckItemMoney,ChargeSystem,IsDel) VALUES('T005','ZR001ZR','g2',12.5,'优惠',0)");
+            db.ExecuteSql("UPDATE T_CHR_AdditonSet SET IsDel=1");
+            Tuple<TrustChargeDTO, List<SelviLia.Model.T_CHR_CheckItemDetail>, List<SelviLia.Model.T_CHR_AdditionDetail>> result;
+            using (var form = new FormChargeDetail(Code, "全部", "抗压强度、抗折强度", new Dictionary<string, ZrCHKFormBase.CtrlItem>(), "优惠"))
+            using (new ModalSteps(f =>
+            {
+                // The user types 35 over the 30 of 抗压强度 (the cell's edit ends) and confirms.
+                var grid = ModalSteps.Get<DataGridView>(f, "dgvCheckItem");
+                grid.Rows[0].Cells["ChargeAmount"].Value = "35";
+                typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["ChargeAmount"].Index, 0) });
+                ModalSteps.Click(f, "btnConfirm");
+            }))
+                result = form.MyShowDialog(null, null, AmountCalcClassifyEnum.HandInput);
+            Assert.Equal("47.5", result.Item1.CheckItemCharge);
+            Assert.Equal("抗压强度|35", result.Item2[0].CheckItemName + "|" + Convert.ToDecimal(result.Item2[0].ActualAmount).ToString("0.##"));
+        }
+
+        [Fact]
         public void AdditionalTypesReplaceTheListOfTheCompany()
         {
             using (var form = new FormAdditionalType())
