@@ -12,8 +12,8 @@ namespace ZrControl
     public class ZrPictureBox : UserControl
     {
         /// <summary>
-        /// Kept alongside pictureBox.Image by the Image setter. Importing or clearing through the
-        /// links changes pictureBox.Image but not this field.
+        /// Kept alongside pictureBox.Image by the Image setter. The Image getter reads
+        /// pictureBox.Image, which importing or clearing through the links also changes.
         /// </summary>
         private Image _image;
 
@@ -73,7 +73,7 @@ namespace ZrControl
         /// </summary>
         public Image Image
         {
-            get { return _image; }
+            get { return this.pictureBox.Image; }
             set
             {
                 _image = value;
