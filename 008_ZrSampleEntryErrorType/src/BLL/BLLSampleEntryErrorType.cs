@@ -29,7 +29,7 @@ namespace ZrSampleEntryErrorType.BLL
                 {
                     new SqlParameter("@ZrCode", (object)item.ZrCode ?? string.Empty),
                     new SqlParameter("@SampleID", (object)item.SampleID ?? string.Empty),
-                    new SqlParameter("@FC", (object)entryErrorTypeModel_List[0].FC ?? string.Empty)
+                    new SqlParameter("@FC", (object)item.FC ?? string.Empty)
                 });
 
                 if (!string.IsNullOrEmpty(item.EntryErrorType))
@@ -44,7 +44,7 @@ namespace ZrSampleEntryErrorType.BLL
                         new SqlParameter("@SampleID", (object)item.SampleID ?? string.Empty),
                         new SqlParameter("@EntryErrorType", (object)item.EntryErrorType ?? string.Empty),
                         new SqlParameter("@EntryErrorReason", (object)item.EntryErrorReason ?? string.Empty),
-                        new SqlParameter("@FC", (object)entryErrorTypeModel_List[0].FC ?? string.Empty)
+                        new SqlParameter("@FC", (object)item.FC ?? string.Empty)
                     });
                 }
             }
