@@ -444,13 +444,13 @@ namespace ZrScriptUpdateVersion
                     if (bllScriptUpdateVersion.UpdateIsConfirmed(single))
                         SuccessCount++;
                 }
-                if (SuccessCount >= selectCount)
+                if (SuccessCount >= listScriptUpdateVersion.Count)
                 {
                     Helper.ShowOperateResult(true);
                 }
                 else
                 {
-                    MsgShow.MsgError(string.Format("成功：{0}条，失败{1}条。", SuccessCount, selectCount - SuccessCount), "系统消息");
+                    MsgShow.MsgError(string.Format("成功：{0}条，失败{1}条。", SuccessCount, listScriptUpdateVersion.Count - SuccessCount), "系统消息");
                 }
 
                 // The pager reloads the current page so the new confirm state shows without
@@ -510,13 +510,13 @@ namespace ZrScriptUpdateVersion
                     if (bllScriptUpdateVersion.UpdateStopNotice(single))
                         SuccessCount++;
                 }
-                if (SuccessCount >= selectCount)
+                if (SuccessCount >= listScriptUpdateVersion.Count)
                 {
                     Helper.ShowOperateResult(true);
                 }
                 else
                 {
-                    MsgShow.MsgError(string.Format("成功：{0}条，失败{1}条。", SuccessCount, selectCount - SuccessCount), "系统消息");
+                    MsgShow.MsgError(string.Format("成功：{0}条，失败{1}条。", SuccessCount, listScriptUpdateVersion.Count - SuccessCount), "系统消息");
                 }
 
                 winFormPager1.RefreshData();
@@ -652,6 +652,7 @@ namespace ZrScriptUpdateVersion
             this.checkBox全选.TabIndex = 152;
             this.checkBox全选.Text = "全选";
             this.checkBox全选.UseVisualStyleBackColor = true;
+            this.checkBox全选.Click += new System.EventHandler(this.checkBox全选_Click);
             // 
             // label4
             // 

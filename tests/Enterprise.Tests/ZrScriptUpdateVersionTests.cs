@@ -65,6 +65,28 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SelectAllTicksEveryScriptToConfirm()
+        {
+            var form = new FormScriptUpdateVersionList();
+            try
+            {
+                form.Show();
+                // The user clicks 全选, then 确认更新.
+                typeof(CheckBox).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<CheckBox>(form, "checkBox全选"), new object[] { EventArgs.Empty });
+                using (new Dialogs((Action<Form>)null))
+                {
+                    Click(form, "btnConfirmUpdate");
+                }
+                DataTable rows = Runtime.SQLObbeVik.QueryTable("SELECT ScriptID FROM T_CM_ScriptUpdateVersion WHERE IsConfirmed=1 ORDER BY ScriptID");
+                Assert.Equal(new[] { "S0", "S1", "S2" }, rows.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void NoticesAreConfirmedOrSilencedUntilNoneIsLeft()
         {
             var bll = new BllScriptUpdateVersion();
