@@ -65,12 +65,12 @@ namespace ZrCHKCommonFrom
             else
             {
                 #region 价格计算
-                int charge = 0;
+                decimal charge = 0;
                 foreach (var item in MyDicCheckItemCharge.Keys)
                 {
                     if (("、" + txbCheckItems.Text + "、").Contains("、" + item + "、"))
                     {
-                        charge += MyDicCheckItemCharge[item].ToInt();
+                        charge += MyDicCheckItemCharge[item].ToDecimal();
                     }
                 }
                 txbAmountOriginal.Text = (nudGroupCount.Value * charge).ToString();
