@@ -34,7 +34,7 @@ namespace ZrCHKCommonFrom
             {
                 if (!string.IsNullOrEmpty(ListSqlFront[item].ToString()))
                 {
-                    listSql.Add(string.Format("update {0} set " + ListSqlFront[item].ToString() + " where IsDel=0 AND FC='" + fc + "' AND SampleID='" + SampleID + "'", item));
+                    listSql.Add(string.Format("update {0} set " + ListSqlFront[item].ToString() + " where IsDel=0 AND FC='" + fc + "' AND SampleID='" + SampleID?.Replace("'", "''") + "'", item));
                 }
                 else
                 {
@@ -217,7 +217,7 @@ namespace ZrCHKCommonFrom
                 str.Append(string.Format(" {0}.{2}={1}.{2} AND {0}.FC={1}.FC AND ", tables[0], tables[i], anyColumnName));
             }
 
-            sql = "select * from " + tableName + str.ToString() + tables[0] + "." + anyColumnName + " IN('" + string.Join("','", sampleIDs) + "')";
+            sql = "select * from " + tableName + str.ToString() + tables[0] + "." + anyColumnName + " IN('" + string.Join("','", sampleIDs.Select(s => s?.Replace("'", "''"))) + "')";
 
             foreach (string table in tables)
             {
@@ -231,11 +231,11 @@ namespace ZrCHKCommonFrom
         {
             if (isTrustID)
             {
-                return string.Format("EXEC p_bratalin_getCommonCKBasicDataByTrustIDV2 '{0}','{1}','{2}'", sampleIDOrTrustID, zrCode, fc);
+                return string.Format("EXEC p_bratalin_getCommonCKBasicDataByTrustIDV2 '{0}','{1}','{2}'", sampleIDOrTrustID?.Replace("'", "''"), zrCode, fc);
             }
             else
             {
-                return string.Format("EXEC p_bratalin_getCommonCKBasicData '{0}','{1}'", sampleIDOrTrustID, fc);
+                return string.Format("EXEC p_bratalin_getCommonCKBasicData '{0}','{1}'", sampleIDOrTrustID?.Replace("'", "''"), fc);
             }
         }
 
@@ -261,7 +261,7 @@ namespace ZrCHKCommonFrom
         /// <param name="items"></param>
         public List<string> GetMachineIDsForAlwaysCheckItem(string[] items, string zrCode, string fc)
         {
-            string sql = $"SELECT MachineIdsAlways FROM T_CK_CheckItem WHERE ZrCode='{zrCode}' AND FC='{fc}' AND IsDel=0 AND ISNULL(MachineIdsAlways, '')!='' AND CheckItemName IN ('{string.Join("','", items)}')";
+            string sql = $"SELECT MachineIdsAlways FROM T_CK_CheckItem WHERE ZrCode='{zrCode}' AND FC='{fc}' AND IsDel=0 AND ISNULL(MachineIdsAlways, '')!='' AND CheckItemName IN ('{string.Join("','", items.Select(s => s?.Replace("'", "''")))}')";
             var tb_ids = SQLObbeVik.QueryTable(sql);
             if (tb_ids.NotHasRows()) return null;
             List<string> listID = new List<string>();
