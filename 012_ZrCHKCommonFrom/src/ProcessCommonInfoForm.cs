@@ -357,7 +357,7 @@ namespace ZrCHKCommonFrom
                     sbsql.Clear().Append(
                     "select Distinct MachineID from T_TempData t1, T_TempSampleLog t2")
                     .Append(
-                    " where t1.SampleID=t2.SampleID and t1.FC=t1.FC ")
+                    " where t1.SampleID=t2.SampleID and t1.FC=t2.FC ")
                     .AppendFormat(
                     " and t2.RealSampleID='{0}' and t2.FC='{1}'", escapeQuote(SampleID), escapeQuote(ZrApplicationMap.ApplicationData.FC1));
 
