@@ -649,9 +649,9 @@ namespace ZrCHKCommonFrom
             if (appendCalcChargeEventCotrols.Count == 0) return;
             foreach (var c in appendCalcChargeEventCotrols)
             {
-                // Only TextBox and ComboBox entries are unsubscribed here, but the dictionary is
-                // cleared afterwards either way.
-                if (c.Value is TextBox || c.Value is ComboBox)
+                // Every subscribed control is unsubscribed here, whatever its type, before the
+                // dictionary is cleared.
+                if (c.Value != null)
                 {
                     c.Value.TextChanged -= item_TextChanged;
                 }
