@@ -227,6 +227,34 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheFirstTemplateWhoseConditionHoldsIsLoadedWithoutCellSettings()
+        {
+            const string zr = "ZX01003";
+            var db = BRARITOR.Runtime.SQLObbeVik;
+            if (db.GetSingle($"SELECT COUNT(*) FROM T_CK_CheckClass WHERE ZRCode='{zr}'").ToString() == "0")
+            {
+                db.ExecuteSql($"INSERT INTO T_CK_CheckClass(FC,ZRCode,DllFileName,TableNames,CheckClassify) VALUES('{FC}','{zr}','ZrCHKCommonXls.dll','T_CK_CheckCurrencyCommonInfo',{(int)CheckClassifyEnum.Template})");
+                db.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(FC,ZRCode,TrustID,SampleID,CheckItems,CheckItemsReal,Qty,SaveTime,CheckClassify) VALUES('{FC}','{zr}','WT-X5','YP-X5',N'外观',N'外观','1',1,{(int)CheckClassifyEnum.Template})");
+                db.ExecuteSql($"INSERT INTO T_CK_CheckCurrencyCommonInfo(FC,ZRCode,SampleID) VALUES('{FC}','{zr}','YP-X5')");
+                db.ExecuteSql($"INSERT INTO T_CK_CheckFlowInfo(FC,ZRCode,SampleID) VALUES('{FC}','{zr}','YP-X5')");
+                // Two report templates: the first one's condition does not hold for the sample; the
+                // second one's sheet has no cell settings.
+                db.ExecuteSql($"INSERT INTO T_RP_ReportModelXlsSheet(SheetName,Status,IsDel,FC,ModelGuid,SheetGuid,SampleCount,ControlSetting) VALUES(N'报告',1,0,'{FC}','m-x4','s-x4',1,'')");
+                Exec(new List<string> { $"INSERT INTO T_RP_ReportModelXls(ZrCode,ModelName,ModelType,ModelFile,Status,SampleCount,IsDel,FC,ModelGuid,OrderNumber,MaxRowCount,MaxColumnCount,UseWhere) VALUES('{zr}',N'条件模板',N'报告',@f,1,1,0,'{FC}','m-x3',1,0,0,'1=0')",
+                    $"INSERT INTO T_RP_ReportModelXls(ZrCode,ModelName,ModelType,ModelFile,Status,SampleCount,IsDel,FC,ModelGuid,OrderNumber,MaxRowCount,MaxColumnCount,UseWhere) VALUES('{zr}',N'报告模板',N'报告',@f,1,1,0,'{FC}','m-x4',2,0,0,'')" },
+                    new List<List<SqlParameter>> { new List<SqlParameter> { new SqlParameter("@f", Template()) }, new List<SqlParameter> { new SqlParameter("@f", Template()) } });
+            }
+            using (var steps = new ModalSteps((Action<Form>)null))
+            {
+                var pi = Open(zr, "YP-X5");
+                Assert.Empty(steps.Messages);
+                var sheet = Report(pi).Sheets[0];
+                Assert.Equal("报告|YP-X5|False", $"{sheet.SheetName}|{sheet.Cells[2, 1].Value}|{sheet.Protect}");
+                Close(pi);
+            }
+        }
+
+        [Fact]
         public void AMissingTemplateOrMissingBookmarksAreReported()
         {
             using (var steps = new ModalSteps((Action<Form>)null))

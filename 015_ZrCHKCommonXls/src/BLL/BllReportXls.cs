@@ -35,10 +35,9 @@ namespace ZrCHKCommonXls.BLL
         /// <returns></returns>
         public ReportXlsFileInfo GetReportXlsFile(string sampleId,string trustId,string ageDay,string zrCode,string reportType)
         {
-            // Only one row is read because of "top 1", so the loop below sees at most one
-            // template, the first by OrderNumber. If that row's condition fails, the result is
-            // null even when a later template would match.
-            string sqlFileInfo = string.Format(@"select top 1 SampleCount,ModelGuid,ModelFile,UseWhere,MaxRowCount,MaxColumnCount from T_RP_ReportModelXls where zrCode='{0}' AND FC='{1}' and isdel=0 and status=1 and ModelType='{2}' order by OrderNumber",toSqlText(zrCode),ApplicationData.FC1,toSqlText(reportType));
+            // All templates are read in OrderNumber order, and the loop below takes the first
+            // one whose condition holds for this sample.
+            string sqlFileInfo = string.Format(@"select SampleCount,ModelGuid,ModelFile,UseWhere,MaxRowCount,MaxColumnCount from T_RP_ReportModelXls where zrCode='{0}' AND FC='{1}' and isdel=0 and status=1 and ModelType='{2}' order by OrderNumber",toSqlText(zrCode),ApplicationData.FC1,toSqlText(reportType));
 
             ZrLog4Net.File.WriteLine("T_RP_ReportModelXls:"+sqlFileInfo);
 
