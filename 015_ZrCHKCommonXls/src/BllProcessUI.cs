@@ -501,7 +501,7 @@ namespace ZrCHKCommonXls
                         {
                             // Indexed tags are normalised for the current sample on both sides so
                             // record and report tags can be compared.
-                            if (note.Contains("@@"))
+                            if (note.Contains("@@") && datainfo != null)
                             {
                                 note = BllReportXls.covertIndexToNote(currentDataIndex, datainfo.SheetGuidIndex, datainfo.SampleCount, note);
                             }
@@ -528,7 +528,7 @@ namespace ZrCHKCommonXls
                         string note = Extend.NoteText(ucExcel.FpSpread1.Sheets[i].Cells[j, k]);
                         if (!string.IsNullOrEmpty(note) && !dicUIValue.ContainsKey(note))
                         {
-                            if (note.Contains("@@"))
+                            if (note.Contains("@@") && datainfo != null)
                             {
                                 note = BllReportXls.covertIndexToNote(currentDataIndex, datainfo.SheetGuidIndex, datainfo.SampleCount, note);
                             }
@@ -673,7 +673,7 @@ namespace ZrCHKCommonXls
                 string GetParamterSet = Regex.Match(str, strParttern).Groups[1].Value.TrimEnd('\r');
                 // Double spaces count as field separators, the same as commas.
                 string[] splitString = GetParamterSet.Replace("  ", @",").Split(',');
-                return splitString[pos - 1];
+                return pos >= 1 && pos <= splitString.Length ? splitString[pos - 1] : "";
             }
 
             return "";
