@@ -260,16 +260,16 @@ namespace ZrCHKCommonXls
                 bllProcessUI.getDataFromRecord(ucExcelRecord, ucExcelReport, dicUIValue, currentDataIndex);
             }
 
-            var result = false;
+            var result = true;
             SbSqlFront = new List<string>();
             ListSqlParam = new List<List<SqlParameter>>(); 
             if (isOpenRecord)
             {
-                // The record result is overwritten by the report call, so only the report's
-                // outcome decides Ok or Error.
+                // The record result is combined with the report call, so both outcomes decide
+                // Ok or Error.
                 result = bllProcessUI.getSaveSqlAddition(false, this.getUCExcel(false), ref SbSqlFront, ref ListSqlParam, currentRecordXlsFileInfo == null ? "" : currentRecordXlsFileInfo.ModelGuid, isNeedAddRecord);
             }
-            result = bllProcessUI.getSaveSqlAddition(true, this.getUCExcel(true), ref SbSqlFront, ref ListSqlParam, currentReportXlsFileInfo == null ? "" : currentReportXlsFileInfo.ModelGuid, isNeedAddReport);
+            result = bllProcessUI.getSaveSqlAddition(true, this.getUCExcel(true), ref SbSqlFront, ref ListSqlParam, currentReportXlsFileInfo == null ? "" : currentReportXlsFileInfo.ModelGuid, isNeedAddReport) && result;
             return result ? BaseResultInstance.Ok() : BaseResultInstance.Error("操作失败");
         }
 
@@ -462,9 +462,8 @@ namespace ZrCHKCommonXls
                     ucExcel.FpSpread1.Sheets[i].Protect = false;
                 }
 
-                // If ListCellItem is null this throws. The check above does not skip the loop when
-                // the list is null.
-                foreach (CellItem cellItem in reportSheetInfo.ListCellItem)
+                // If ListCellItem is null the loop runs over an empty list.
+                foreach (CellItem cellItem in reportSheetInfo.ListCellItem ?? new List<CellItem>())
                 {
                     if (!cellItem.IsReadOnly)
                     {
