@@ -100,7 +100,17 @@ namespace CHK_Currency
             else
                  filePath = sys32Path;
             if (!File.Exists(filePath))
-                File.Copy(dsoframerPath, filePath);
+            {
+                try
+                {
+                    File.Copy(dsoframerPath, filePath);
+                }
+                catch (UnauthorizedAccessException)
+                {
+                    MsgShow.MsgError("没有权限复制注册文件到" + filePath + "，请以管理员身份运行", "系统消息");
+                    return;
+                }
+            }
             Cmd("regsvr32.exe", filePath);
 
             return;
