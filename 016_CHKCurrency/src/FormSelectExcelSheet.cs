@@ -53,7 +53,13 @@ namespace CHK_Currency
                catch (Exception ex)
                {
                    ZrLog4Net.File.WriteLine(ex.ToString());
-                   throw ex;
+                   this.Invoke(new Action(() =>
+                   {
+                       MsgShow.MsgWarm(ex.Message, "系统消息");
+                       this.Tag = null;
+                       this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                   }));
+                   return;
                }
                this.Invoke(new Action(() =>
                {
