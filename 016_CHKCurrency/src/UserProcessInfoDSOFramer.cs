@@ -329,9 +329,8 @@ namespace CHK_Currency
                     var ms = r.Matches(note);
                     if (ms.Count > 0){
                        
-                        // Every bracketed label in the comment must resolve. The flag is
-                        // overwritten on each pass, so the last label's result decides whether the
-                        // comment is written.
+                        // Every bracketed label in the comment must resolve. The first label that
+                        // fails ends the loop, and the comment is then not written.
                         var canSet = true;//必须要所有都能替换，否则就不替换.
                         for (var z = 0; z < ms.Count; z++){
                             var reg = ms[z].Groups[0].Value;
@@ -345,6 +344,7 @@ namespace CHK_Currency
                                 note = note.Replace(reg, rv.Item2);
                             }
                             canSet = rv.Item1;
+                            if (!canSet) break;
                         }
                         if (canSet)
                         {
@@ -632,13 +632,14 @@ namespace CHK_Currency
                 return;
             }
             if (!MsgShow.MsgOK(string.Format("确定加载上一个龄期：{0} 的报告文件吗？",lastAge),"系统消息")) return;
-            // reportFile is replaced before the existence check. If the previous age's file is
-            // missing, the path stays pointed at it.
-            reportFile = bllReportAttachment.GetReportTemplateBySampleID(SampleID, ZrCode, lastAge, ZrApplicationMap.ApplicationData.FC1);
-            if (!File.Exists(reportFile)){
+            // reportFile is replaced only after the existence check. If the previous age's file is
+            // missing, the current path is kept.
+            var lastReportFile = bllReportAttachment.GetReportTemplateBySampleID(SampleID, ZrCode, lastAge, ZrApplicationMap.ApplicationData.FC1);
+            if (!File.Exists(lastReportFile)){
                 MsgShow.MsgWarm("未能正确获取文件.", "系统消息");
                 return;
             }
+            reportFile = lastReportFile;
             openOfficeFile(reportFile);
         }
 
