@@ -239,9 +239,9 @@ namespace ZrPayRecord.Bll
             if (endTime != null)
             {
                 // One day is added to the end date so that invoices dated later on that end day
-                // still match. For example, an end of the 5th becomes "<= the 6th", which also
-                // takes invoices stamped exactly at midnight of the 6th.
-                pageInfo.Where += string.Format("and InvoicDate <='{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
+                // still match. For example, an end of the 5th becomes "< the 6th", which leaves
+                // out invoices dated the 6th.
+                pageInfo.Where += string.Format("and InvoicDate <'{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
             }
 
             return pageInfo;
