@@ -54,8 +54,8 @@ namespace ZrPayRecord
                 {
                     // The end date is moved one day later so records on the chosen end day are
                     // kept even when their stored value carries a time of day; the bound is
-                    // inclusive, so a value at midnight of the following day also matches.
-                    sql += string.Format("and T_CK_CheckCommonInfo.TrustDate <='{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
+                    // exclusive, so a value at midnight of the following day does not match.
+                    sql += string.Format("and T_CK_CheckCommonInfo.TrustDate <'{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
                 }
             }
             else if (QueryType == QueryType.按报告日期)
@@ -80,7 +80,7 @@ namespace ZrPayRecord
                 }
                 if (endTime != null)
                 {
-                    whereSql += string.Format("and 报告日期 <='{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
+                    whereSql += string.Format("and 报告日期 <'{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
                 }
             }
             mainSql += whereSql + " order by 委托日期";
@@ -135,7 +135,7 @@ namespace ZrPayRecord
             }
             if (endTime != null)
             {
-                sql += string.Format("and t1.RegistDate <='{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
+                sql += string.Format("and t1.RegistDate <'{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
             }
 
             sql += " Order by t1.RowID";
@@ -167,7 +167,7 @@ namespace ZrPayRecord
             }
             if (endTime != null)
             {
-                sql += string.Format("and SignDate <='{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
+                sql += string.Format("and SignDate <'{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
             }
 
             sql += " Order by RowID";

@@ -53,7 +53,7 @@ namespace SelviLia.Bll
             if (beginTime != null)
                 pageInfo.Where += string.Format("and RegistDate >='{0}' ", Convert.ToDateTime(beginTime).ToShortDateString());
             if (endTime != null)
-                pageInfo.Where += string.Format("and RegistDate <='{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
+                pageInfo.Where += string.Format("and RegistDate <'{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
             return pageInfo;
         }
 

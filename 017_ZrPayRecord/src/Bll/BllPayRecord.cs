@@ -99,9 +99,9 @@ namespace ZrPayRecord.Bll
             if (trustEndTime != null)
             {
                 // One day is added to the end date, so times during the chosen last day still pass
-                // the <= test. For example, an end of the 5th compares against midnight of the
+                // the < test. For example, an end of the 5th must fall before midnight of the
                 // 6th.
-                search.Where += string.Format("and t1.TrustDate <='{0}' ",
+                search.Where += string.Format("and t1.TrustDate <'{0}' ",
                     Convert.ToDateTime(trustEndTime).AddDays(1).ToShortDateString());
             }
             return search;
@@ -159,7 +159,7 @@ namespace ZrPayRecord.Bll
             }
             if (endTime != null)
             {
-                search.Where += string.Format("and t1.RegistDate <='{0}' ",
+                search.Where += string.Format("and t1.RegistDate <'{0}' ",
                     Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
             }
             return search;
@@ -208,7 +208,7 @@ namespace ZrPayRecord.Bll
             }
             if (endTime != null)
             {
-                search.Where += string.Format("and SignDate <='{0}' ",
+                search.Where += string.Format("and SignDate <'{0}' ",
                     Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
             }
             return search;
@@ -577,7 +577,7 @@ namespace ZrPayRecord.Bll
             }
             if (endTime != null)
             {
-                search.Where += string.Format("and PayDate <='{0}' ",
+                search.Where += string.Format("and PayDate <'{0}' ",
                     Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
             }
             return search;
