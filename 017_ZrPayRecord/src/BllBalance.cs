@@ -128,6 +128,10 @@ namespace ZrPayRecord
             {
                 sql += string.Format(" and t1.ProjectName like '%{0}%' ", EscapeSql(ProjectName));
             }
+            if (!string.IsNullOrEmpty(TrustOrg))
+            {
+                sql += string.Format(" and t2.EntrustOrg like '%{0}%' ", EscapeSql(TrustOrg));
+            }
 
             if (beginTime != null)
             {
