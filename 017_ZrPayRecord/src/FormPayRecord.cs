@@ -304,10 +304,14 @@ namespace ZrPayRecord
                     dgvCheckItem.Rows[index].Cells["C_实际收费"].Value = data.Item2.Rows[i]["Amount"];
                 }
 
-                // The subtotal is taken from the first value returned by the dialog, not summed
-                // from the rows added above. Rows whose key is already in listCheckGuid are
-                // skipped, but the subtotal is still replaced.
-                selectCheckPay = data.Item1;
+                // The subtotal is summed from every row in the grid, so rows from earlier dialogs
+                // count and rows skipped because their key is already in listCheckGuid are not
+                // counted twice.
+                selectCheckPay = 0;
+                for (var i = 0; i < dgvCheckItem.Rows.Count; i++)
+                {
+                    selectCheckPay += Convert.ToDouble(dgvCheckItem.Rows[i].Cells["C_实际收费"].Value.ObjectToDecimal());
+                }
                 calculateCharge();
             }
 
@@ -340,9 +344,13 @@ namespace ZrPayRecord
                     dgvOther.Rows[index].Cells["O_登记日期"].Value = data.Item2.Rows[i]["RegistDate"];
                 }
 
-                // The other-fee subtotal comes from the dialog's first value, the same way as for
+                // The other-fee subtotal is summed from every row in the grid, the same way as for
                 // check items.
-                selectOtherPay = data.Item1;
+                selectOtherPay = 0;
+                for (var i = 0; i < dgvOther.Rows.Count; i++)
+                {
+                    selectOtherPay += Convert.ToDouble(dgvOther.Rows[i].Cells["O_收费金额"].Value.ObjectToDecimal());
+                }
                 calculateCharge();
             }
 
@@ -379,10 +387,13 @@ namespace ZrPayRecord
                     dgvProject.Rows[index].Cells["P_签订日期"].Value = data.Item2.Rows[i]["SignDate"];
                 }
 
-                // Replaces the project subtotal with the dialog's figure. Any amounts edited in
-                // the grid before this are dropped until the next cell edit adds up the rows
-                // again.
-                selectProjectPay = data.Item1;
+                // Adds up 本次收取 over every row in the grid, so amounts edited before this and
+                // projects from earlier dialogs are kept in the subtotal.
+                selectProjectPay = 0;
+                for (var i = 0; i < dgvProject.Rows.Count; i++)
+                {
+                    selectProjectPay += Convert.ToDouble(dgvProject.Rows[i].Cells["P_本次收取"].Value.ObjectToDecimal());
+                }
                 calculateCharge();
             }
 

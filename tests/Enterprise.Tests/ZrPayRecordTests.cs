@@ -156,6 +156,41 @@ namespace Enterprise.Tests
             Assert.Equal("2", Runtime.SQLObbeVik.GetSingle("SELECT COUNT(*) FROM T_CK_CheckCommonInfo WHERE IsPaid=1").ToString());
         }
 
+        [Fact]
+        public void ChecksPickedInTwoDialogsAreAddedUpForThePayment()
+        {
+            var db = Runtime.SQLObbeVik;
+            foreach (string sample in new[] { "YP0101,200", "YP0102,80" })
+            {
+                string[] v = sample.Split(',');
+                db.ExecuteSql("INSERT INTO T_CK_CheckCommonInfo (FC,ZRCode,TrustID,TrustDate,SampleID,ReportID,ProjectName,TrustDepartmentName,ChargeType,CheckPay,AdditionPay,Discount,Amount,IsPaid) " +
+                    $"VALUES ('ZR001ZR','HNT001','WT0101','2026-12-01','{v[0]}','BG{v[0]}',N'城东中学',N'城东建设公司',N'检测收费','{v[1]}','0','1','{v[1]}',0)");
+            }
+            Func<string, Action<Form>> pick = sample => f =>
+            {
+                DataGridView grid = Get<DataGridView>(f, "dgvData");
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["SampleID"].Value.ToString() == sample).Cells["选择"].Value = true;
+                Click(f, "btnSelected");
+            };
+            try
+            {
+                var form = (Form)new BllMenu().loadForm("ZrPayRecord.dll", "ZrPayRecord", "FormPayRecord", "");
+                form.Show();
+                using (new Dialogs(pick("YP0101"), pick("YP0102")))
+                {
+                    Click(form, "btnSelectCheck");
+                    Click(form, "btnSelectCheck");
+                }
+                // The total is that of both rows in the grid, not the last dialog's.
+                Assert.Equal("280元", Get<Label>(form, "lblAll").Text);
+                form.Close();
+            }
+            finally
+            {
+                db.ExecuteSql("DELETE FROM T_CK_CheckCommonInfo WHERE TrustID='WT0101'");
+            }
+        }
+
         /// <summary>Adds a payment of amount for org, as FormAddPay saves it, and returns its guid.</summary>
         private static string addPay(string org, string payer, decimal amount, string packageProject = null)
         {
