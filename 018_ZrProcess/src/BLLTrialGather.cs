@@ -32,7 +32,7 @@ namespace ZrProcess
         }
         private void setsheetPageSize()
         {
-            var sql = string.Format("SELECT SheetName,SampleCount FROM T_RP_ReportModelXlsSheet WHERE ModelGuid='{0}' AND FC='{1}' AND IsDel=0 ORDER BY OrderNumber", _modelGuid, _fc);
+            var sql = string.Format("SELECT SheetName,SampleCount FROM T_RP_ReportModelXlsSheet WHERE ModelGuid='{0}' AND FC='{1}' AND IsDel=0 ORDER BY OrderNumber", _modelGuid?.Replace("'", "''"), _fc?.Replace("'", "''"));
             var tb = SQLObbeVik.QueryTableWithArrayByte(sql);
             if (tb.NotHasRows()) return;
             _sheetPageSizes = tb.AsEnumerable().ToDictionary(i => i[0].ToString(), i => i[1].ObjectToInt());
@@ -41,7 +41,7 @@ namespace ZrProcess
         private DTOAutoMapper<T_CM_AutoGatherConfig> mapper = new DTOAutoMapper<T_CM_AutoGatherConfig>();
         public List<T_CM_AutoGatherConfig> GetConfig(string modelGuid, string fc)
         {
-            var sql = string.Format("SELECT * FROM T_CM_AutoGatherConfig WHERE ModelGuid='{0}' AND FC='{1}' AND IsDel=0 AND Status=1", modelGuid, fc);
+            var sql = string.Format("SELECT * FROM T_CM_AutoGatherConfig WHERE ModelGuid='{0}' AND FC='{1}' AND IsDel=0 AND Status=1", modelGuid?.Replace("'", "''"), fc?.Replace("'", "''"));
             var tb = SQLObbeVik.QueryTableWithArrayByte(sql);
             if (tb.NotHasRows()) return null;
             return mapper.FillModel(tb);
@@ -155,7 +155,7 @@ namespace ZrProcess
                         model.Error = "return";
                         break;
                     }
-                    sqlGatherSql[0] = sqlGatherSql[0].Replace(matches[i].ToString(), _sampleIDs[index]);
+                    sqlGatherSql[0] = sqlGatherSql[0].Replace(matches[i].ToString(), _sampleIDs[index]?.Replace("'", "''"));
                 }
                 else if (matches[i].ToString() == "[AgeDay]")
                 {
@@ -170,7 +170,7 @@ namespace ZrProcess
             if (model.Error.IsNotBlank()) return;
             //取数据
             //执行SQL
-            sqlGatherSql[0] += $" AND FC='{_fc}'";
+            sqlGatherSql[0] += $" AND FC='{_fc?.Replace("'", "''")}'";
             var tb = SQLObbeVik.QueryTableWithArrayByte(sqlGatherSql[0]);
             if (tb.NotHasRows()) {
                 model.Error = "没有取到数据";
