@@ -406,6 +406,11 @@ namespace ZrProcess
             if (reportIDInfo != null && reportIDInfo.SaveSQL.HasItem())
             {
                 var result = SQLObbeVik.ExecuteSqlTran(reportIDInfo.SaveSQL) > 0;
+                if (!result)
+                {
+                    MsgShow.MsgError("报告编号保存失败，请重试。", "系统消息");
+                    return;
+                }
 
                 //对临时报告直接使用这个编码
                 sampleInfo.ReportID = reportIDInfo.OriginalReportID;
