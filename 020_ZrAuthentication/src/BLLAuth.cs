@@ -123,7 +123,7 @@ namespace ZrAuthentication
 
             if (img == null)
             {
-                spm[0].Value = null;
+                spm[0].Value = DBNull.Value;
             }
             else
             {
