@@ -35,7 +35,7 @@ namespace ZrCurve
             if(dt == null || dt.Rows.Count == 0)
             {
                 //从检验主表取
-                sqlQuery = string.Format("select 抗拉试验_屈服荷载{2},非比例强度_荷载{2} from T_CHK_Steel where SampleID='{0}' and FC='{1}' and IsDel=0", SqlText(sampleID), SqlText(fc), serialNo);
+                sqlQuery = string.Format("select [抗拉试验_屈服荷载{2}],[非比例强度_荷载{2}] from T_CHK_Steel where SampleID='{0}' and FC='{1}' and IsDel=0", SqlText(sampleID), SqlText(fc), serialNo?.Replace("]", "]]"));
                 dt = SQLObbeVik.QueryTable(sqlQuery);
                 if (dt==null||dt.Rows.Count==0) return new Tuple<string, string>("","");
                 return new Tuple<string, string>(dt.Rows[0][$"抗拉试验_屈服荷载{serialNo}"].ToString(), dt.Rows[0][ $"非比例强度_荷载{serialNo}"].ToString());
