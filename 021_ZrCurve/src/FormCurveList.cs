@@ -257,6 +257,7 @@ namespace ZrCurve
                 MsgShow.MsgWarm("没有可操作的数据。", "系统消息");
                 return;
             }
+            if (dgvData.SelectedRows.Count == 0) dgvData.Rows[0].Selected = true;
             delete(false);
         }
 
