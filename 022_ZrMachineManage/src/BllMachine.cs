@@ -206,7 +206,7 @@ namespace ZrMachineManage
         public T_MachineParamsSelected[] GetModels(IList<int> ids, string fc)
         {
             string sql = string.Format("SELECT MachineID,MachineName,MachineType,MachineNumber,AvailabilityDate,MachinePrecision,RowID FROM T_MachineParams WHERE IsDel=0 AND fc='{0}' AND MachineID IN({1})",
-                ApplicationData.FC1, String.Join(",", ids));
+                EscapeSql(fc), String.Join(",", ids));
             DataTable dt = SQLObbeVik.QueryTableWithArrayByte(sql);
             if (dt.NotHasRows()) return null;
             T_MachineParamsSelected[] models = new T_MachineParamsSelected[dt.Rows.Count];
