@@ -306,8 +306,10 @@ namespace ZrMachineManage
                         T_Machine.MachinePrecision = tb.Rows[i]["设备精度"].ObjectToString();
                         T_Machine.MachineType = tb.Rows[i]["规格型号"].ObjectToString();
                         T_Machine.CertificationNum = tb.Rows[i]["检定证书编号"].ObjectToString();
-                        T_Machine.Manufacturer = tb.Rows[i]["厂家"].ObjectToString();
-                        T_Machine.Remark = tb.Rows[i]["备注"].ObjectToString();
+                        if (tb.Columns.Contains("厂家"))
+                            T_Machine.Manufacturer = tb.Rows[i]["厂家"].ObjectToString();
+                        if (tb.Columns.Contains("备注"))
+                            T_Machine.Remark = tb.Rows[i]["备注"].ObjectToString();
                         if (!String.IsNullOrEmpty(tb.Rows[i]["有效期"].ObjectToString()))
                             T_Machine.AvailabilityDate = Convert.ToDateTime(tb.Rows[i]["有效期"]);
                         if (!String.IsNullOrEmpty(tb.Rows[i]["检定日期"].ObjectToString()))
