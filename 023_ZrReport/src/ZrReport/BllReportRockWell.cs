@@ -56,8 +56,8 @@ namespace ZrReport
                 DataTable dataTableTemp = SQLObbeVik.Query(GetSqlBySampleId(tables[i], t, SampleId, fc)).Tables[0];
                 if (dataTableTemp == null || dataTableTemp.Rows.Count == 0)
                 {
-                    // Stops at the first table with no data, so the later tables are skipped too.
-                    break;
+                    // Skips a table with no data and moves on to the next one.
+                    continue;
                 }
                 for (int j = 0; j < dataTableTemp.Columns.Count; j++)
                 {
@@ -113,9 +113,9 @@ namespace ZrReport
         /// <returns></returns>
         public static string GetSampleId(string ReportID,string fc)
         {
-            // Selects Reportid, not SampleId. A missing row gives an empty string through
+            // Selects SampleId. A missing row gives an empty string through
             // GetNullValueForEmpty.
-            string sql = $"select top 1 Reportid from T_CK_CheckCommonInfo where ReportID='{sqlText(ReportID)}' and isdel=0 AND FC='{sqlText(fc)}'";
+            string sql = $"select top 1 SampleId from T_CK_CheckCommonInfo where ReportID='{sqlText(ReportID)}' and isdel=0 AND FC='{sqlText(fc)}'";
             return SQLObbeVik.GetSingle(sql).ObjectToString();
         }
 
