@@ -266,7 +266,10 @@ namespace ZrReport
                             string GetThisLineResult = Regex.Match(instrumentData, pattern).Groups[1].Value.TrimEnd('\r');
                             //4 获取该行第几个属性
                             string[] dx = GetThisLineResult.Replace("  ", ",").Split(',');
-                            value = dx[index - 1];
+                            if (index >= 1 && index <= dx.Length)
+                            {
+                                value = dx[index - 1];
+                            }
                         }
                     }
 
@@ -416,9 +419,9 @@ namespace ZrReport
                 {
                     double path = num * Math.Pow(10, n);
                     // Counts the characters after the decimal point so that f-formatting keeps
-                    // every digit. If there is no '.', IndexOf gives -1 and the count is the whole
-                    // length.
-                    var count = path.ToString().Length - (path.ToString().IndexOf('.') + 1);
+                    // every digit. If there is no '.', the count is zero.
+                    var text = path.ToString("G15");
+                    var count = text.IndexOf('.') < 0 ? 0 : text.Length - (text.IndexOf('.') + 1);
                     return string.Format("{0}×10⁻{1}", path.ToString(string.Format("f{0}", count)), ApplicationData.SuperScriptNumber[n]);
                 }
                 else
