@@ -109,6 +109,8 @@ namespace ZrReport
             }
 
             var processFile = setBookmarkValue(cp,reportFile, DtTags, commonBookmarks, ageDay, zrCode, fc, sampleID, allTableName, dataRow);
+            if (string.IsNullOrEmpty(processFile))
+                return BaseResultInstance.Error("没有生成报告文件。");
             return processPdfAndSaveForSampleReport(cp, zrCode, sampleID, ageDay, processFile, "报告", fc);
         }
 
@@ -182,7 +184,8 @@ namespace ZrReport
             }
             // The sampleID argument is replaced by the first commission row's SampleID, and that
             // value is used for every row and the saved record.
-            sampleID = trustData.Rows[0]["SampleID"].ObjectToString();
+            if (trustData.Rows.Count > 0)
+                sampleID = trustData.Rows[0]["SampleID"].ObjectToString();
 
             // Runs before the loop, so each row may already carry its adjusted report ID when the
             // template is filled.
@@ -498,8 +501,8 @@ namespace ZrReport
                             }
                         }
                         // The whole comment text, with tags replaced, is written in one call;
-                        // sheet index 0 is passed here, not sheetIndex.
-                        bookmarkSetValue.SetBookmarkValue(bookMarkComment.Note, name, 0);
+                        // the current sheetIndex is passed here.
+                        bookmarkSetValue.SetBookmarkValue(bookMarkComment.Note, name, sheetIndex);
                     }
                     else
                     {
