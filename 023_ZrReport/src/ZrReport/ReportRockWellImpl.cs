@@ -223,11 +223,10 @@ namespace ZrReport
 
             //#############保存文档###########################
             string path = System.IO.Path.GetExtension(modelFile);
-            // The working copy and PDF are named from the template path, so every page writes to
-            // the same two files. Each page's PDF must be consumed or copied before the next page
-            // overwrites it.
-            string temp_sample = modelFile.Replace(path, "-ProcessDone" + path);
-            string temp_destFile = modelFile.Replace(path, ".pdf");
+            // The working copy and PDF are named from the template path and the page index, so
+            // each page writes to its own two files.
+            string temp_sample = modelFile.Replace(path, "-ProcessDone" + pageIndex + path);
+            string temp_destFile = modelFile.Replace(path, "-" + pageIndex + ".pdf");
             doc.Save(temp_sample);//保存处理过的数据，方便进行的PDF转换
             //#############保存文档###########################
 
