@@ -170,10 +170,9 @@ namespace ZrReport
                             if (fmtDes == "样品数量")
                             {
                                 int tempSampleIndexNum = 0;
-                                // pageIndex and pageCount here are the 1-based part number and
-                                // part total passed in by the caller, not a zero-based page
-                                // number.
-                                if (pageIndex < pageCount)
+                                // samplePageIndex is the zero-based page number. A page that is
+                                // followed by more data rows is a full page.
+                                if ((samplePageIndex + 1) * pageSampleCount < allData.Rows.Count)
                                 {
                                     tempSampleIndexNum = pageSampleCount;
                                 }
@@ -448,6 +447,11 @@ namespace ZrReport
 
             //获取基本数据、添加报告基本信息
             DataTable sampleData = BllReportDataBase.GetSampleDataBySampleId(allTableName, sampleID, fc);
+            if (sampleData == null || sampleData.Rows.Count == 0)
+            {
+                File.WriteLine("CreateReportWordBySampleId 按样品编号查询没有取到数据，退出生成" + reportType);
+                return BaseResultInstance.Error("按样品编号查询没有取到数据，退出生成" + reportType);
+            }
 
             //每个Zrcode 都有两个标准的模板：标准库、非标准库
             DataTable dtReportModel = BllReportWord.GetReportTemplateWord(modelZRCode, reportType, fc);
@@ -586,6 +590,7 @@ namespace ZrReport
 
             lstFiles = createMutileFile(cp, reportType, reportId, listSampleId, pageSampleCount, listReportModelGuid, zrCode, allTableName, sampleData, fc);
             File.WriteLine("createTrustReportWordBySampleId 生成委托" + reportType + "：" + string.Join(Environment.NewLine, lstFiles));
+            if (lstFiles.NotHasItem()) return BaseResultInstance.Error("没有生成委托" + reportType);
             //开始合并文件
             string mergeFile = ReportTool.MergePdfFiles(lstFiles); //当前Pdf文件
             File.WriteLine("createTrustReportWordBySampleId 生成委托" + reportType + "，报告合并完成，进行报告附件合并");
