@@ -534,9 +534,10 @@ namespace ZrPrinter
             }
             try
             {
-                // Starting the print runs on a pool thread so the UI is not held while the shell
-                // launches the printing application.
-                new Task(new Action(() =>
+                // Starting the print runs on a pool thread and is waited for, so errors reach the
+                // catch below and the default printer stays set until the shell has launched the
+                // printing application.
+                Task printTask = new Task(new Action(() =>
                 {
                     ProcessStartInfo info = new ProcessStartInfo(printFile.Item2);
                     info.UseShellExecute = true;
@@ -548,7 +549,9 @@ namespace ZrPrinter
                     {
                         p.Start();
                     }
-                })).Start();
+                }));
+                printTask.Start();
+                printTask.Wait();
             }
             catch (Exception ex)
             {
