@@ -153,6 +153,11 @@ namespace ZrPrinter
                 MsgShow.MsgError("请选择打印方式", "系统消息");
                 return;
             }
+            if (this.chkDouble.Checked == true && (string.IsNullOrEmpty(this.cmbPageMode1.Text) || string.IsNullOrEmpty(this.cmbPageSelect1.Text)))
+            {
+                MsgShow.MsgError("请选择双面打印设置", "系统消息");
+                return;
+            }
             #endregion
 
             string fileName = Application.StartupPath + "\\Printer.ini";//文件路径

@@ -129,5 +129,28 @@ namespace Enterprise.Tests
             Assert.False(cover.DoubleMode.IsOpenDouble);
             File.Delete(ini);
         }
+
+        [Fact]
+        public void DuplexWithoutItsFirstPageRuleIsRefused()
+        {
+            string ini = Path.Combine(Application.StartupPath, "Printer.ini");
+            File.Delete(ini);
+            if (Runtime.SQLObbeVik.GetSingle("SELECT 1 FROM T_SYS_SystemConfig WHERE ConfigKey='打印类型' AND FC='ZR001ZR'") == null)
+                Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_SYS_SystemConfig (ConfigKey, ConfigValue, Tag, Classify, FC) VALUES ('打印类型', N'报告打印,封面打印', N'系统', 1, 'ZR001ZR')");
+            var form = new FormSet();
+            var printer = Field<ComboBox>(form, "cmbPrinter");
+            printer.Items.Add("HP-LaserJet");
+            using (var closer = new DialogCloser(DialogResult.OK))
+            {
+                form.Show();
+                printer.Text = "HP-LaserJet";
+                Field<ComboBox>(form, "cmbPrintType").Text = "按顺序打印";
+                Field<CheckBox>(form, "chkDouble").Checked = true;
+                Click(form, "btnSave_Click");
+                form.Close();
+                Assert.Single(closer.Texts);
+            }
+            Assert.False(File.Exists(ini));
+        }
     }
 }
