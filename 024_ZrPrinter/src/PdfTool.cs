@@ -34,6 +34,8 @@ namespace ZrPrinter
                     sb.AppendFormat("{0}.", i + 1);
                     var pdfPath = listPdf[i];
                     var imported = new PdfReader(pdfPath);
+                    try
+                    {
                     var pageCount = imported.NumberOfPages;//pdf总页数
                     for (int pageIndex = 1; pageIndex <= pageCount; pageIndex++)
                     {
@@ -63,6 +65,12 @@ namespace ZrPrinter
                             // A rotation of 0, or any other value, is copied as is.
                             cb.AddTemplate(tmpImportedPage, 1.0F, 0, 0, 1.0F, 0, 0);
                         }
+                    }
+                    pdfWriter.FreeReader(imported);
+                    }
+                    finally
+                    {
+                        imported.Close();
                     }
                 }
                 // The output is only complete after Close; when an exception is thrown, the file
