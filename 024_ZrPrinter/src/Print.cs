@@ -201,7 +201,7 @@ namespace ZrPrinter
 
                     if (pdfTool == null)
                         pdfTool = new PdfTool();
-                    string mergeFilePath = string.Format("{0}/{1}.pdf", Path.GetDirectoryName(listForMerge[0]), DateTime.Now.ToString("yyyyMMddHHmmss"));
+                    string mergeFilePath = string.Format("{0}/{1}_{2}.pdf", Path.GetDirectoryName(listForMerge[0]), DateTime.Now.ToString("yyyyMMddHHmmss"), Guid.NewGuid().ToString("N"));
                     string mergeError = pdfTool.MergePdf(listForMerge, mergeFilePath);
                     if (string.IsNullOrEmpty(mergeError))
                     {
@@ -222,6 +222,7 @@ namespace ZrPrinter
                 // Exceptions are only logged, so callers never see a failure from this overload.
                 sbLog.AppendLine("打印发生了异常：").Append(ex.ToString());
                 if (ex.InnerException != null) sbLog.AppendLine().Append(ex.InnerException.ToString());
+                recoverDefaultPrinterFromSystem();
             }
             finally
             {
@@ -411,14 +412,22 @@ namespace ZrPrinter
 #pragma warning restore IDE0067 // 丢失范围前释放对象
             if (string.IsNullOrEmpty(printerName))
                 printerName = PrinterParams.Name;
-            // Polls WMI up to 1000 times with no delay, returning once this printer has no job or
-            // the query result is null; it then returns anyway.
+            // Polls WMI up to 1000 times with no delay, returning once a job for this printer has
+            // appeared and the queue is empty again; it then returns anyway.
+            bool jobSeen = false;
             for (int i = 0; i < 1000; i++)
             {
                 //该方法为返回当前打印任务数，为0  说明以及加入打印队列
                 var ss = GetPrintJobsCollection(printerName);
                 if (ss == null || ss.Count == 0)
-                    return;
+                {
+                    if (jobSeen)
+                        return;
+                }
+                else
+                {
+                    jobSeen = true;
+                }
             }
         }
 
