@@ -208,7 +208,16 @@ namespace BRARITOR.Report
             }
 
             string sqlWT = string.Format("SELECT [ReportDate{0}],[ApproveDate{0}],[CheckResultValue{0}] FROM T_CK_CheckFlowInfo WHERE SampleID='{1}' AND ZRCode='{2}' AND FC='{3}' AND IsDel=0", sqlColumnPart(logSample.AgeDay), sqlValue(logSample.SampleID), sqlValue(logSample.ZRCode), sqlValue(logSample.FC));
-            DataTable dt = Runtime.SQLObbeVik.QueryTableWithArrayByte(sqlWT);
+            DataTable dt;
+            try
+            {
+                dt = Runtime.SQLObbeVik.QueryTableWithArrayByte(sqlWT);
+            }
+            catch (Exception ex)
+            {
+                ZrLog4Net.File.WriteLine("appendTrustReportData Exception:" + sqlWT + Environment.NewLine + ex.ToString());
+                return;
+            }
             DateTime reportDate;
             DateTime approveDate;
             string checkResult=null;
