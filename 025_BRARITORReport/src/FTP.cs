@@ -112,7 +112,7 @@ namespace BRARITOR.Report
                     }
                     else
                     {
-                        var s = conn.DownloadFile(fileExplain.UploadPath, fileExplain.AbsoultePath);
+                        var s = conn.DownloadFile(fileExplain.AbsoultePath, fileExplain.UploadPath);
                         return s == FtpStatus.Success ? null : "下载失败";
                     }
                 }
@@ -139,7 +139,7 @@ namespace BRARITOR.Report
                     }
                     else
                     {
-                        var s = conn.DownloadFile(fileExplain.UploadPath, fileExplain.AbsoultePath);
+                        var s = conn.DownloadFile(fileExplain.AbsoultePath, fileExplain.UploadPath);
                         callBack(s == FtpStatus.Success ? null : "下载失败", fileExplain);
                     }
                 }
