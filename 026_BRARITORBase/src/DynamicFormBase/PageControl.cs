@@ -151,8 +151,11 @@ namespace BRARITOR.Base.DynamicFormBase
         {
             _pi = pageInfo;
             showPageInfo();
-            // Only a refresh that leaves a single page disables all buttons; a refresh to a larger
-            // result does not re-enable them here.
+            // Button states are recomputed from the new page index and page count; a refresh that
+            // leaves a single page disables all buttons.
+            PageTurnButtonStatus(0);
+            if (pageInfo.PageIndex <= 1) PageTurnButtonStatus(1);
+            if (pageInfo.PageIndex >= pageInfo.PageCount) PageTurnButtonStatus(2);
             if (pageInfo.PageIndex == 1 && pageInfo.PageCount == 1)
             {
                 PageTurnButtonStatus(4);
