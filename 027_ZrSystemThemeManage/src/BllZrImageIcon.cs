@@ -86,17 +86,17 @@ namespace ZrSystemThemeManage
         public List<T_SYS_ThemeImage> GetUsingBackgroundImage(string fc)
         {
             StringBuilder sb = new StringBuilder();
-            // Unlike GetUsingBackgroundImage2, this inner SELECT does not filter on IsDel, so a
-            // deleted theme still marked IsUsing=1 can supply the tag.
-            sb.AppendFormat("SELECT ImageText,ImageArray FROM T_SYS_ThemeImage WHERE IsDel=0 AND Tag=(SELECT name FROM T_SYS_Theme WHERE IsUsing=1 AND FC='{0}') AND ImageText='BGStatusStrip' AND FC='{0}'", safeSql(fc));
+            // As in GetUsingBackgroundImage2, this inner SELECT filters on IsDel, so a
+            // deleted theme still marked IsUsing=1 cannot supply the tag.
+            sb.AppendFormat("SELECT ImageText,ImageArray FROM T_SYS_ThemeImage WHERE IsDel=0 AND Tag=(SELECT name FROM T_SYS_Theme WHERE IsUsing=1 AND IsDel=0 AND FC='{0}') AND ImageText='BGStatusStrip' AND FC='{0}'", safeSql(fc));
             sb.Append(" UNION ALL ");
-            sb.AppendFormat("SELECT ImageText,ImageArray FROM T_SYS_ThemeImage WHERE IsDel=0 AND Tag=(SELECT name FROM T_SYS_Theme WHERE IsUsing=1 AND FC='{0}') AND ImageText='BGTool' AND FC='{0}'", safeSql(fc));
+            sb.AppendFormat("SELECT ImageText,ImageArray FROM T_SYS_ThemeImage WHERE IsDel=0 AND Tag=(SELECT name FROM T_SYS_Theme WHERE IsUsing=1 AND IsDel=0 AND FC='{0}') AND ImageText='BGTool' AND FC='{0}'", safeSql(fc));
             sb.Append(" UNION ALL ");
-            sb.AppendFormat("SELECT ImageText,ImageArray FROM T_SYS_ThemeImage WHERE IsDel=0 AND Tag=(SELECT name FROM T_SYS_Theme WHERE IsUsing=1 AND FC='{0}') AND ImageText='BGMain' AND FC='{0}'", safeSql(fc));
+            sb.AppendFormat("SELECT ImageText,ImageArray FROM T_SYS_ThemeImage WHERE IsDel=0 AND Tag=(SELECT name FROM T_SYS_Theme WHERE IsUsing=1 AND IsDel=0 AND FC='{0}') AND ImageText='BGMain' AND FC='{0}'", safeSql(fc));
             sb.Append(" UNION ALL ");
-            sb.AppendFormat("SELECT ImageText,ImageArray FROM T_SYS_ThemeImage WHERE IsDel=0 AND Tag=(SELECT name FROM T_SYS_Theme WHERE IsUsing=1 AND FC='{0}') AND ImageText='BGSplash' AND FC='{0}'", safeSql(fc));
+            sb.AppendFormat("SELECT ImageText,ImageArray FROM T_SYS_ThemeImage WHERE IsDel=0 AND Tag=(SELECT name FROM T_SYS_Theme WHERE IsUsing=1 AND IsDel=0 AND FC='{0}') AND ImageText='BGSplash' AND FC='{0}'", safeSql(fc));
             sb.Append(" UNION ALL ");
-            sb.AppendFormat("SELECT ImageText,ImageArray FROM T_SYS_ThemeImage WHERE IsDel=0 AND Tag=(SELECT name FROM T_SYS_Theme WHERE IsUsing=1 AND FC='{0}') AND ImageText='BGLogin' AND FC='{0}'", safeSql(fc));
+            sb.AppendFormat("SELECT ImageText,ImageArray FROM T_SYS_ThemeImage WHERE IsDel=0 AND Tag=(SELECT name FROM T_SYS_Theme WHERE IsUsing=1 AND IsDel=0 AND FC='{0}') AND ImageText='BGLogin' AND FC='{0}'", safeSql(fc));
             // The five UNION ALL branches return every matching row for each key in branch order,
             // so one key may appear several times in the table.
             DataTable dt = SQLObbeVik.QueryTableWithArrayByte(sb.ToString());
