@@ -48,9 +48,8 @@ namespace ZrSystemThemeManage
                 // The first comma-separated item is the name and the rest are synonyms.
                 string[] imageStrs = model.ImageText.Split(',');
                 this.txbImageText.Text = imageStrs[0];
-                // Removes the name and its following comma from the joined text; this also removes
-                // any later occurrence of the same text followed by a comma.
-                if (imageStrs.Length > 1) this.txbSynonyms.Text = string.Join(",", imageStrs).Replace(this.txbImageText.Text + ",", "");
+                // Joins the items after the name as the synonyms.
+                if (imageStrs.Length > 1) this.txbSynonyms.Text = string.Join(",", imageStrs, 1, imageStrs.Length - 1);
             }
             this.txbSynonyms.SetPlaceholder("半角逗号分割");
         }

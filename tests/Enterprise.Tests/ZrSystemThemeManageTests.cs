@@ -169,5 +169,17 @@ namespace Enterprise.Tests
             Assert.NotNull(Get<PictureBox>(form, "pbMain").Tag);
             form.Close();
         }
+
+        [Fact]
+        public void SynonymsEndingLikeTheNameAreSavedAsLoaded()
+        {
+            var model = new T_SYS_ThemeImage { Tag = "同义", ImageText = "存,保存,另存", ImageArray = File.ReadAllBytes(picture), ImageFormat = "Png" };
+            using (var edit = new FormEdit(model, "同义"))
+            {
+                Assert.Equal("保存,另存", Get<TextBox>(edit, "txbSynonyms").Text);
+                Click(edit, "btnSave");
+            }
+            Assert.Equal("存,保存,另存", Query("SELECT ImageText FROM T_SYS_ThemeImage WHERE IsDel=0 AND Tag='同义'").Rows.Cast<DataRow>().Single()[0]);
+        }
     }
 }
