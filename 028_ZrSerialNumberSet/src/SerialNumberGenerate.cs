@@ -57,6 +57,7 @@ namespace ZrSerialNumberSet
             _zrcode = zrCode;
             this.operateID = operateID;
             _fc = fc;
+            _serialDateTime = SQLObbeVik.GetServerDateTime();
             getSettingInfo();
             getShareSerialItems();
         }
@@ -636,7 +637,7 @@ namespace ZrSerialNumberSet
         private void getShareSerialItems()
         {
             //系统启动模块
-            string strSqlOtherSampleID = $"SELECT ShareSerialItems,Classify,ConfigId FROM T_CK_ShareSerialConfig WHERE IsDel=0 AND FC='{escapeSqlText(_fc)}' AND (ShareSerialItems LIKE '%{escapeSqlText(_zrcode)},%' OR ShareSerialItems LIKE '%,{escapeSqlText(_zrcode)}%')";
+            string strSqlOtherSampleID = $"SELECT ShareSerialItems,Classify,ConfigId FROM T_CK_ShareSerialConfig WHERE IsDel=0 AND FC='{escapeSqlText(_fc)}' AND (','+ShareSerialItems+',' LIKE '%,{escapeSqlText(_zrcode)},%')";
             var tbSampleIDSerial = SQLObbeVik.QueryTable(strSqlOtherSampleID);
             // With no matching share rows the three lists stay null and the config ids stay 0,
             // which callers treat as "not shared".
@@ -742,7 +743,7 @@ namespace ZrSerialNumberSet
             if (st == IDClassifyEnum.SampleID || st == IDClassifyEnum.TrustID || st == IDClassifyEnum.ReportID)
             {
                 //避免复杂，这个简单算了，从prgDal版本复制过来，信任config赋值的逻辑
-                return SQLObbeVik.DataExists("T_CK_CheckCommonInfo", $"IsDel=0 AND FC='{escapeSqlText(_idParams.FC)}' AND ShareSerialConfigId{st}={configId}");
+                return SQLObbeVik.DataExists("T_CK_CheckCommonInfo", $"IsDel=0 AND FC='{escapeSqlText(_fc)}' AND ShareSerialConfigId{st}={configId}");
             }
             return false;
         }
@@ -858,7 +859,7 @@ namespace ZrSerialNumberSet
                 year = $" AND {timeField}>='{dt.ToZrDateTime0Hour()}' AND {timeField}<'{dt.ToZrDateTime23Hour()}'";
             }
             StringBuilder sbWhere = new StringBuilder();
-            sbWhere.Append(" IsManualCode=0 AND IsDel=0 AND BranchReportTrunkSampleID IS NULL AND TrustTag>0").Append(" AND DataSource IN(0,3)").AppendFormat(" AND FC='{0}'", escapeSqlText(_idParams.FC));
+            sbWhere.Append(" IsManualCode=0 AND IsDel=0 AND BranchReportTrunkSampleID IS NULL AND TrustTag>0").Append(" AND DataSource IN(0,3)").AppendFormat(" AND FC='{0}'", escapeSqlText(_fc));
             sbWhere.Append(year);
             return sbWhere.ToString();
         }

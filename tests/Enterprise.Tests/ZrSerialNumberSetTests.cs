@@ -34,7 +34,7 @@ namespace Enterprise.Tests
             if (Convert.ToInt32(db.GetSingle("SELECT COUNT(*) FROM T_CK_CheckClass WHERE ZRCode='ZR028'")) > 0) return;
             // The columns, table and lock procedure that 060_TalriDex's steps add at sign-in, run
             // from the steps' own T-SQL.
-            foreach (var step in new[] { "Items/V2017111102", "Items/V2017111103", "Items/V20171113", "_2019/V2019112005" })
+            foreach (var step in new[] { "Items/V20170906", "Items/V2017111102", "Items/V2017111103", "Items/V20171113", "_2019/V2019112005" })
                 foreach (Match m in Regex.Matches(File.ReadAllText(source("060_TalriDex/src/" + step + ".cs")), "@\"((?:[^\"]|\"\")*)\""))
                     db.ExecuteSql(m.Groups[1].Value.Replace("\"\"", "\""));
             // The test's trust numbering in place of the shipped one.
@@ -69,6 +69,19 @@ namespace Enterprise.Tests
             }
             // The trust number counts per year, the sample number per month.
             Assert.Equal(new[] { "WT2026-03-0001 YP2603-001", "WT2026-03-0002 YP2603-002", "WT2026-04-0003 YP2604-001", "WT2027-01-0001 YP2701-001" }, ids);
+        }
+
+        [Fact]
+        public void SampleNumbersAreNotSharedWithCodesThatOnlyContainTheCode()
+        {
+            // ZR0281 and ZR0282 share their sample numbers; ZR028 is not one of them.
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CK_ShareSerialConfig(IsDel,FC,ShareSerialItems,Classify,ConfigId) VALUES (0,'{FC}','ZR0281,ZR0282',N'样品编号',28)");
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(FC,ZRCode,TrustID,SampleID,SampleIDSerialNum,TrustTag,CreateDateTime) VALUES ('{FC}','ZR0281','WT-X','YP2805-050',50,1,'2028-05-10')");
+            var r = ZrSerialNumberFactory.CreateInstace(new IDParams("ZR028", FC) { SerialDateTime = DateTime.Parse("2028-05-12") });
+            Assert.Null(r.Item1);
+            string sample = r.Item2.GetNextSampleID(1)[0].Id;
+            Runtime.SQLObbeVik.ExecuteSqlTran(r.Item2.GetDoneSqls());
+            Assert.Equal("YP2805-001", sample);
         }
 
         [Fact]
