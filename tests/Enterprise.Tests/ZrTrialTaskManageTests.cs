@@ -218,5 +218,27 @@ namespace Enterprise.Tests
             }
             Assert.Equal("admin,u01", col("SELECT ToUserCode FROM T_CK_TaskList WHERE SampleID='S001' AND Tag='审核' AND IsEnd=0 ORDER BY ToUserCode"));
         }
+
+        [Fact]
+        public void ATickedAssigneeStaysChosenWhenTheNamesAreFiltered()
+        {
+            using (var form = new FormAssignPerson("SZ01", "S002", "审核", "7"))
+            {
+                form.SelectedEvent += sqls => sqls.ForEach(s => x(s));
+                using (var d = new ModalSteps(f =>
+                {
+                    var grid = ModalSteps.Get<DataGridView>(f, "dgvData");
+                    ModalSteps.ClickCell(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["账号"].Value.ToString() == "u01").Index, "选择");
+                    ModalSteps.Set(f, "txbKey", "张");
+                    ModalSteps.Click(f, "btnSave");
+                    Assert.Equal(DialogResult.OK, f.DialogResult);
+                }))
+                {
+                    Assert.Null(form.ShowForm());
+                    Assert.Empty(d.Messages);
+                }
+            }
+            Assert.Equal("u01", col("SELECT ToUserCode FROM T_CK_TaskList WHERE SampleID='S002' AND Tag='审核' AND IsEnd=0"));
+        }
     }
 }

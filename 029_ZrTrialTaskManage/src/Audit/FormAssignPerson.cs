@@ -110,9 +110,9 @@ namespace ZrTrialTaskManage.Audit
             // The first two branches match the sample's ZRCode as a comma-delimited entry of
             // PermissionList, either followed by a comma or at the end of the list; users with
             // IsFilterZrCode=0 skip this match entirely.
-            sbSql.Append(string.Format(" WHERE a.FC='{2}' AND a.IsDel=0 AND b.IsDel=0 AND b.IsFilterZrCode=1 AND a.PermissionName='{0}' AND a.PermissionList LIKE '%{1},%' ", SqlText(_tag), SqlText(_model.SampleKeyInfo.ZRCode), SqlText(ApplicationData.FC1)));
+            sbSql.Append(string.Format(" WHERE a.FC='{2}' AND a.IsDel=0 AND b.IsDel=0 AND b.IsFilterZrCode=1 AND a.PermissionName='{0}' AND (a.PermissionList LIKE '{1},%' OR a.PermissionList LIKE '%,{1},%') ", SqlText(_tag), SqlText(_model.SampleKeyInfo.ZRCode), SqlText(ApplicationData.FC1)));
             sbSql.Append("UNION ALL SELECT a.PermissionName,a.PermissionList,b.UserCode 账号,b.UserName 姓名 FROM T_CK_ZrCodePermissionConfig a LEFT JOIN T_SYS_UserInfo b ON a.UserCode=b.UserCode AND a.FC=b.FC");
-            sbSql.Append(string.Format(" WHERE a.FC='{2}' AND a.IsDel=0 AND b.IsDel=0 AND b.IsFilterZrCode=1 AND a.PermissionName='{0}' AND a.PermissionList LIKE '%,{1}' ", SqlText(_tag), SqlText(_model.SampleKeyInfo.ZRCode), SqlText(ApplicationData.FC1)));
+            sbSql.Append(string.Format(" WHERE a.FC='{2}' AND a.IsDel=0 AND b.IsDel=0 AND b.IsFilterZrCode=1 AND a.PermissionName='{0}' AND (a.PermissionList LIKE '%,{1}' OR a.PermissionList='{1}') ", SqlText(_tag), SqlText(_model.SampleKeyInfo.ZRCode), SqlText(ApplicationData.FC1)));
             sbSql.Append(string.Format(" UNION ALL SELECT '{0}','',UserCode 账号,UserName 姓名 FROM T_SYS_UserInfo WHERE FC='{1}' AND IsDel=0 AND IsFilterZrCode=0)", SqlText(_tag), SqlText(ApplicationData.FC1)));
             // The union is then narrowed to users whose role grants the FormAudit menu entry whose
             // MenuParamter equals this step tag.
@@ -222,9 +222,8 @@ namespace ZrTrialTaskManage.Audit
             // reassignment replaces them instead of adding to them.
             if (!isAdd)
             {
-                // This statement filters on SampleFlowInfo.Step while the insert uses _tag; the
-                // two differ when the string-based constructor was used.
-                cmds.Add(string.Format("UPDATE T_CK_TaskList SET IsEnd=1,IsCancelled=1,CancelledReason='被转派' WHERE IsDel=0 AND ZRCode='{0}' AND SampleID='{1}' AND AgeDay='{2}' AND FC='{3}' AND Tag='{4}'", SqlText(_model.SampleKeyInfo.ZRCode), SqlText(_model.SampleKeyInfo.SampleID), SqlText(_model.SampleFlowInfo.NowAgeDay), SqlText(ApplicationData.FC1), SqlText(_model.SampleFlowInfo.Step)));
+                // This statement filters on _tag, the same tag the insert uses.
+                cmds.Add(string.Format("UPDATE T_CK_TaskList SET IsEnd=1,IsCancelled=1,CancelledReason='被转派' WHERE IsDel=0 AND ZRCode='{0}' AND SampleID='{1}' AND AgeDay='{2}' AND FC='{3}' AND Tag='{4}'", SqlText(_model.SampleKeyInfo.ZRCode), SqlText(_model.SampleKeyInfo.SampleID), SqlText(_model.SampleFlowInfo.NowAgeDay), SqlText(ApplicationData.FC1), SqlText(_tag)));
             }
             foreach (KeyValuePair<string, string> kv in userInfo)
             {
@@ -255,6 +254,15 @@ namespace ZrTrialTaskManage.Audit
                     infos.Add(dgvData.Rows[i].Cells["账号"].Value.ToString(), dgvData.Rows[i].Cells["姓名"].Value.ToString());
                 }
             }
+            foreach (DataRow dr in dtUser.Rows)
+            {
+                string code = dr["账号"].ToString();
+                string name = dr["姓名"].ToString();
+                if (!infos.ContainsKey(code) && lblAlreadyUser.Text.Contains(string.Format("{0}:{1};", code, name)))
+                {
+                    infos.Add(code, name);
+                }
+            }
             if (infos.Count == 0)
             {
                 MsgShow.MsgWarm("没有选择任务分配的人员。", "系统消息");
@@ -281,9 +289,13 @@ namespace ZrTrialTaskManage.Audit
             // literally by the DataView LIKE filter.
             string key = Regex.Replace(txbKey.Text.Trim().Replace("'", "''"), @"[\[\]\*%]", "[$0]");
             dv.RowFilter = string.Format("姓名 LIKE '%{0}%'", key);
-            // Rebinding to a new table clears checkbox state in the grid, while the
-            // selected-people label keeps its entries.
+            // Rebinding to a new table clears checkbox state in the grid, so ticks are
+            // restored from the selected-people label, which keeps its entries.
             dgvData.DataSource = dv.ToTable();
+            foreach (DataGridViewRow row in dgvData.Rows)
+            {
+                row.Cells["选择"].Value = lblAlreadyUser.Text.Contains(string.Format("{0}:{1};", row.Cells["账号"].Value, row.Cells["姓名"].Value));
+            }
         }
 
         private void FormAssignPerson_FormClosing(object sender, FormClosingEventArgs e)

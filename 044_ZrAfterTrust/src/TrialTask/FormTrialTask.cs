@@ -133,9 +133,9 @@ namespace ZrAfterTrust.TrialTask
             temp.Append("WITH temp AS(");
 
             temp.Append("SELECT a.PermissionName,a.PermissionList,b.UserCode 账号,b.UserName 姓名 FROM T_CK_ZrCodePermissionConfig a LEFT JOIN T_SYS_UserInfo b ON a.UserCode=b.UserCode AND a.FC=b.FC");
-            // Matches the commission code followed by a comma, so the code is listed before the
-            // last item of PermissionList.
-            temp.Append(string.Format(" WHERE a.FC='{2}' AND a.IsDel=0 AND b.IsDel=0 AND b.IsFilterZrCode=1 AND a.PermissionName='{0}' AND a.PermissionList LIKE '%{1},%' ", "试验", zrCode, fc));
+            // Matches the commission code as a whole entry before the last item of PermissionList,
+            // at its start or after a comma.
+            temp.Append(string.Format(" WHERE a.FC='{2}' AND a.IsDel=0 AND b.IsDel=0 AND b.IsFilterZrCode=1 AND a.PermissionName='{0}' AND (a.PermissionList LIKE '{1},%' OR a.PermissionList LIKE '%,{1},%') ", "试验", zrCode, fc));
 
             temp.Append("UNION ALL SELECT a.PermissionName,a.PermissionList,b.UserCode 账号,b.UserName 姓名 FROM T_CK_ZrCodePermissionConfig a LEFT JOIN T_SYS_UserInfo b ON a.UserCode=b.UserCode AND a.FC=b.FC");
             // Matches the commission code at the end of PermissionList after a comma. A list
