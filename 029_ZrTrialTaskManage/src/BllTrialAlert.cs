@@ -94,7 +94,7 @@ namespace ZrTrialTaskManage
 
             page.SelectFields = $@"a.ZRCode,a.SampleID,b.CurrentFlow,b.CurrentStep,b.AllFlow,a.TrustDate,a.TrustID,a.ReportID,CASE WHEN LEN(tree.CustomName)=0 THEN tree.Name ELSE tree.CustomName end sampleName";
             page.SelectFieldsForHeadText = $@"ZRCode,sampleName 样品名称,TrustID 委托编号,SampleID 样品编号,ReportID 报告编号,CurrentFlow 当前天数,CurrentStep 当前阶段,AllFlow 经历天数,TrustDate 委托日期";
-            page.TableName = $@" T_CK_CheckCommonInfo a LEFT JOIN T_CK_CheckFlowInfo b ON a.ZrCode=b.ZRCode AND a.SampleID=b.SampleID LEFT JOIN T_BASE_JCTreeForUser tree ON a.ZrCode=tree.ZRCode";
+            page.TableName = $@" T_CK_CheckCommonInfo a LEFT JOIN T_CK_CheckFlowInfo b ON a.ZrCode=b.ZRCode AND a.SampleID=b.SampleID LEFT JOIN T_BASE_JCTreeForUser tree ON tree.FC=a.FC AND a.ZrCode=tree.ZRCode";
 
             var strWhere = new StringBuilder();
             strWhere.AppendFormat(" WHERE a.FC='{0}' AND b.FC='{0}' AND a.IsDel=0 AND b.IsDel=0 AND tree.IsDel=0", Esc(fc));
