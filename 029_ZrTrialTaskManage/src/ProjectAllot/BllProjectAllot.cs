@@ -66,7 +66,7 @@ namespace ZrTrialTaskManage.ProjectAllot
             if (item == null || item.Item1.IsBlank())
             {
                 File.WriteLine($"{GetType().FullName} 工程 {projectGuid} 没有绑定试验员");
-                return null;
+                return "工程没有绑定试验员";
             }
 
             string sqlStr = @"INSERT INTO T_CK_TaskList(SampleID,SampleGuid,FC,ZRCode,FromUserCode,FromUserName,ToUserCode,ToUserName,Tag,TaskAllotClassify)" +
