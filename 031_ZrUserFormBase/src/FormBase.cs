@@ -50,9 +50,9 @@ namespace ZrUserFormBase
             t.Tick += (s, e) =>
             {
                 Console.WriteLine("this.Visible:{0}",this.Visible);
-                // Reads ActiveControl.Name on every tick, so this throws while the form has no
-                // active control.
-                Console.WriteLine("this.ActiveControl.Name:{0}",this.ActiveControl.Name);
+                // Reads ActiveControl.Name on every tick; an empty name is written while the form
+                // has no active control.
+                Console.WriteLine("this.ActiveControl.Name:{0}",this.ActiveControl != null ? this.ActiveControl.Name : string.Empty);
                 if (this.Visible)
                 {
                     t.Enabled = false;
@@ -68,7 +68,7 @@ namespace ZrUserFormBase
         protected virtual void ActivateDelay()
         {
             this.Activate();
-            Point main = this.PointToScreen(this.Location);
+            Point main = this.Location;
             MouseEvent.MouseLefClickEventWithRecover(main.X+10, main.Y + 10, 0);
         }
 
