@@ -53,11 +53,13 @@ namespace prireRen
         {
             try
             {
-                // The previous document is disposed before the new one is loaded; if Load then
-                // throws, the viewer still refers to the disposed document.
-                if (pdfViewer1.Document != null)
-                    pdfViewer1.Document.Dispose();
-                pdfViewer1.Document = PdfDocument.Load(fileName);
+                // The new document is loaded first and the previous one is disposed only after it
+                // has been replaced; if Load throws, the viewer keeps the previous document.
+                var document = PdfDocument.Load(fileName);
+                var previous = pdfViewer1.Document;
+                pdfViewer1.Document = document;
+                if (previous != null)
+                    previous.Dispose();
                 return null;
             }
             catch (Exception err)
