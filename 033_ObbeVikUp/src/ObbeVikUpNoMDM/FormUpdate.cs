@@ -112,7 +112,7 @@ namespace ObbeVikUpNoMDM
             else
             {
                 errorMessage = string.Empty;
-                newSoftVersionList = webapi.GetLastIssusVersion(token, mainVersion.ToString(), "检测软件3.0", ref errorMessage);
+                newSoftVersionList = webapi.GetLastIssusVersion(token, mainVersion.ToString(), "检测软件3.0", ref errorMessage) ?? new List<ZrVersion>();
                 if (!string.IsNullOrEmpty(errorMessage))
                 {
                     File.WriteLine("获取软件版本信息时发生错误:" + errorMessage, GetType());
