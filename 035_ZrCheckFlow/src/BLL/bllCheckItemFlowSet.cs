@@ -153,9 +153,9 @@ namespace ZrCheckFlow.BLL
         {
             var Config = Extend.GetAllStepConfig(zrCode, fc);
             var indexOf = Array.IndexOf(Config.AllStep, nowStep);
-            // The Copy extension is given index + 1 and 0. A step not found gives index -1, so the
-            // count passed is 0.
-            return Config.AllStep.Copy(indexOf + 1, 0).ToList();
+            // The Copy extension is given the index as the count and 0. A step not found gives
+            // index -1, so the count passed is 0.
+            return Config.AllStep.Copy(Math.Max(indexOf, 0), 0).ToList();
         }
 
         /// <summary>
