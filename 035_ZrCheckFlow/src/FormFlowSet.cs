@@ -152,11 +152,10 @@ namespace ZrCheckFlow
             List<string> resAllStep = new List<string>();
             for (int i = 0; i < dgvData.Rows.Count; i++)
             {
-                // Rows are read only up to the first blank name, which also skips the grid's empty
-                // new-row at the end.
-                if (string.IsNullOrEmpty(dgvData.Rows[i].Cells["名称"].Value.ObjectToString()))
+                // The grid's empty new-row at the end is skipped; every other row is read.
+                if (dgvData.Rows[i].IsNewRow)
                 {
-                    break;
+                    continue;
                 }
 
                 FlowStepDTO dto = new FlowStepDTO();

@@ -79,5 +79,27 @@ namespace Enterprise.Tests
             Assert.Equal("试验", q("SELECT StepType FROM T_CM_CheckFlowNextStep WHERE IsDel=0 AND ZRCode='All' AND FC='ZR001ZR'"));
             Assert.Equal("试验", new bllCheckItemFlowSet().GetBackStep("All", "审核", "ZR001ZR"));
         }
+
+        [Fact]
+        public void AStepWithoutItsNameIsRefusedNotCutOff()
+        {
+            using (var form = new FormFlowSet())
+            {
+                form.Show();
+                Application.DoEvents();
+                var table = (DataTable)ModalSteps.Get<DataGridView>(form, "dgvData").DataSource;
+                table.Rows.Clear();
+                table.Rows.Add(1, "试验", "", 1);
+                table.Rows.Add(2, "", "试验", 1);
+                table.Rows.Add(3, "审核", "试验", 1);
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    ModalSteps.Set(form, "txbNextStep", "试验");
+                    ModalSteps.Click(form, "btnSave");
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "请输入正确的流程名称" }, d.Messages);
+                }
+            }
+        }
     }
 }
