@@ -125,7 +125,10 @@ namespace ZrSocket
 					{
 						break;
 					}
-					method.Invoke(form, null);
+					form.Invoke((Action)delegate
+					{
+						method.Invoke(form, null);
+					});
 					// The tip is shown only when the message is addressed to the logged-in user;
 					// other users' messages still flash and redraw.
 					if (string.IsNullOrEmpty(tag) || string.IsNullOrEmpty(sampleID) || toUserCode != ApplicationData.CurrentUserCode)
