@@ -38,12 +38,12 @@ namespace FenmeFenUserConfig
                 modelSaveInfo = msi
             };
             var v = m.SaveForSQL();
-            // When SaveForSQL reports failure, only the soft-delete runs. The method can still
-            // return true, leaving no live rows.
-            if (v.Item1)
+            // When SaveForSQL reports failure, nothing is executed and the method returns false.
+            if (!v.Item1)
             {
-                SQLStringList.AddRange(v.Item3);
+                return false;
             }
+            SQLStringList.AddRange(v.Item3);
             var i = BRARITOR.Runtime.SQLObbeVik.ExecuteSqlTran(SQLStringList);
 
             return i > 0;
