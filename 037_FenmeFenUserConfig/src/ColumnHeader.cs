@@ -68,11 +68,7 @@ namespace FenmeFenUserConfig
         {
             if (other == null)
                 return -1;
-            if (this.Index < other.Index)
-            {
-                return -1;
-            }
-            return 1;
+            return this.Index.CompareTo(other.Index);
         }
     }
     /// <summary>
