@@ -179,7 +179,7 @@ namespace FenmeFenUserConfig
                 dgv.CellContentClick += (s, e) =>
                 {
                     var dgv1 = s as DataGridView;
-                    if (dgv1.Columns[e.ColumnIndex].Name == "查询条件")
+                    if (e.RowIndex >= 0 && dgv1.Columns[e.ColumnIndex].Name == "查询条件")
                     {
                         if (dgv.Rows[e.RowIndex].Cells["查询条件"].Value.ObjectToBool())
                         {
