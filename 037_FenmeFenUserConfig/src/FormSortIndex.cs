@@ -121,6 +121,7 @@ namespace FenmeFenUserConfig
             // Commits a pending cell edit so a title typed without leaving the cell is included in
             // the save.
             dgvShowColumn.EndEdit();
+            dgvShowWhere.EndEdit();
             Dictionary<string, string> dict = new Dictionary<string, string>();
             
             // Duplicate field names abort the save, because both model builders key dictionaries
