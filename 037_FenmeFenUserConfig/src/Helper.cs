@@ -23,9 +23,8 @@ namespace FenmeFenUserConfig
         /// <returns></returns>
         public static ColumnHeaders GetCustomQueryWhere(string zrCode, string classify, string fc)
         {
-            // The cache key is zrCode + classify, so fc is not part of it; the first fc loaded for
-            // a pair is reused for the others.
-            ColumnHeaders columnHeaders = ZrCache.Helper.Get<ColumnHeaders>(ZrCache.Domain.CommonDataModel, zrCode + classify, () => BllFenmeFenUserConfig.GetColumnHeader(zrCode, classify, fc));
+            // The cache key is zrCode + classify + fc, so each fc is cached separately.
+            ColumnHeaders columnHeaders = ZrCache.Helper.Get<ColumnHeaders>(ZrCache.Domain.CommonDataModel, zrCode + classify + fc, () => BllFenmeFenUserConfig.GetColumnHeader(zrCode, classify, fc));
             return columnHeaders;
         }
 
@@ -38,9 +37,9 @@ namespace FenmeFenUserConfig
         /// <returns></returns>
         public static List<ColumnHeader_Multi> GetCustomQueryWhere_Multi(string zrCode, string classify, string fc)
         {
-            // Uses the same key scheme as GetCustomQueryWhere in the same cache domain, so single-
-            // and multi-table results for one key share an entry.
-            List<ColumnHeader_Multi> columnHeaders = ZrCache.Helper.Get<List<ColumnHeader_Multi>>(ZrCache.Domain.CommonDataModel, zrCode + classify, () => BllFenmeFenUserConfig.GetColumnHeader_Multi(zrCode, classify, fc));
+            // The key holds fc and a suffix distinct from GetCustomQueryWhere in the same cache
+            // domain, so each fc and the single- and multi-table results are kept in separate entries.
+            List<ColumnHeader_Multi> columnHeaders = ZrCache.Helper.Get<List<ColumnHeader_Multi>>(ZrCache.Domain.CommonDataModel, zrCode + classify + fc + "_Multi", () => BllFenmeFenUserConfig.GetColumnHeader_Multi(zrCode, classify, fc));
             return columnHeaders;
         }
 
