@@ -46,6 +46,7 @@ namespace ZrCheckParameterTable
         private ZrControl.DataGridViewDefault dgvData;
         private string currentZrCode = "";
         private bool isSelect = false;
+        private readonly HashSet<ComboBox> hookedCombos = new HashSet<ComboBox>();
         private string selectSampleCode = "";
         private IContainer components = null;
 
@@ -82,6 +83,8 @@ namespace ZrCheckParameterTable
             {
                 if (cmb1.Items.Count > index)
                 {
+                    bool hook = hookedCombos.Add(cmb1);
+                    if (hook)
                     cmb1.SelectedIndexChanged += delegate
                     {
                         string[] items = dtParameters.AsEnumerable().Select(d => d.Field<string>(cmb1.Text)).Distinct()
@@ -94,14 +97,15 @@ namespace ZrCheckParameterTable
                                     cmb2.Items.Add(i);
                     };
                     cmb1.SelectedIndex = index;
-                    cmb2.SelectedIndexChanged += (s, e) => btnSearch_Click(s, e);
+                    if (hook)
+                        cmb2.SelectedIndexChanged += (s, e) => btnSearch_Click(s, e);
                 }
             };
             init(cmbWhere1, cmbValue1, 0);
             init(cmbWhere2, cmbValue2, 1);
             init(cmbWhere3, cmbValue3, 2);
             //通过前2个查询条件进行联动选择
-            if (cmbWhere2.Items.Count > 0)
+            if (cmbWhere2.Items.Count > 0 && hookedCombos.Add(cmbValue1))
                 cmbValue1.SelectedIndexChanged += delegate
                 {
                     if (string.IsNullOrEmpty(cmbWhere1.Text) || string.IsNullOrEmpty(cmbWhere2.Text)) return;
@@ -110,7 +114,7 @@ namespace ZrCheckParameterTable
                     cmbValue2.Items.Clear();
                     cmbValue2.Items.AddRange(items);
                 };
-            if (cmbWhere3.Items.Count > 0)
+            if (cmbWhere3.Items.Count > 0 && hookedCombos.Add(cmbValue2))
                 cmbValue2.SelectedIndexChanged += delegate
                 {
                     if (string.IsNullOrEmpty(cmbWhere1.Text) || string.IsNullOrEmpty(cmbWhere2.Text) ||
@@ -406,7 +410,8 @@ namespace ZrCheckParameterTable
         /// <param name="dt"></param>
         private void exportData(DataTable dt)
         {
-            DataTable dtCurrentParameters = dgvData.DataSource as DataTable;
+            // Every stored sample code of the item, not only the rows the search filter shows.
+            DataTable dtCurrentParameters = bllCheckParameter.GetCheckParameterData(currentZrCode, "", "", ApplicationData.FC1);
             int updateNum = 0;
             int addNum = 0;
             for (int i = 0; i < dt.Rows.Count; i++)

@@ -131,5 +131,46 @@ namespace Enterprise.Tests
                 edit.ShowFormForModal();
             Assert.Equal("C50|1:1", rows($"SELECT column1,column2 FROM T_CM_CheckParameterValue WHERE RowID={added} AND ZrCode='038002'"));
         }
+
+        [Fact]
+        public void ImportUpdatesARowTheSearchHides()
+        {
+            var bll = new BllCheckParameter();
+            setUp("038004");
+            Func<string, string, List<CheckParameterDTO>> values = (grade, mix) => new List<CheckParameterDTO> {
+                new CheckParameterDTO { ParameterValueColumn = "column1", InputValue = grade }, new CheckParameterDTO { ParameterValueColumn = "column2", InputValue = mix } };
+            bll.AddCheckParameterData("038004", "1", values("C30", "1:3"));
+            bll.AddCheckParameterData("038004", "2", values("C40", "1:2"));
+            var sheet = new DataTable();
+            foreach (string c in new[] { "SampleCode", "强度等级", "配合比" }) sheet.Columns.Add(c);
+            sheet.Rows.Add("2", "C40", "1:5");
+            string file = Path.Combine(Path.GetTempPath(), "import-" + Guid.NewGuid().ToString("N") + ".xls");
+            Assert.True(new BRARITOR.Base.CommonFunctions.ExcelImportExport().ExportDataTable(sheet, file));
+            using (var f = new FormParameterData())
+            {
+                f.Show();
+                f.GetType().GetMethod("lorvoVel1_CKTreeClickEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { new ClassTreeOut { ZrCode = "038004", Name = "砂", IsCheckClass = true } });
+                // The list searched for C30 shows sample 1 only; the sheet holds sample 2.
+                ((ComboBox)f.GetType().GetField("cmbValue1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text = "C30";
+                ((Button)f.GetType().GetField("btnSearch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).PerformClick();
+                Assert.Equal(1, ModalSteps.Get<DataGridView>(f, "dgvData").Rows.Count);
+                using (var d = new ModalSteps(pick(file), null))
+                {
+                    ModalSteps.Click(f, "btnImport");
+                    Assert.Equal(new[] { "成功增加0条数据、更新1条数据" }, d.Messages);
+                }
+            }
+            Assert.Equal("1|C30|1:3;2|C40|1:5", rows("SELECT SampleCode,column1,column2 FROM T_CM_CheckParameterValue WHERE IsDel=0 AND ZrCode='038004' ORDER BY RowID"));
+        }
+
+        /// <summary>
+        /// Answers the file dialog (Mono's) as a person does: the file's name typed, then Open.
+        /// </summary>
+        private static Action<Form> pick(string file) => d =>
+        {
+            var controls = all(d).ToList();
+            controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+        };
     }
 }
