@@ -651,6 +651,9 @@ namespace ZrCheckParameterTable
                 }
                 string tempString = Regex.Match(Path.GetFileNameWithoutExtension(fileName), reg).Groups[1].Value;//分析项名称
 
+                List<CheckParameterDTO> checkList = new List<CheckParameterDTO>();
+                try
+                {
                 var dt = excel.ImportExcel(fileName);
                 if (dt == null || dt.Rows.Count == 0)
                 {
@@ -658,7 +661,6 @@ namespace ZrCheckParameterTable
 
                     continue;
                 }
-                List<CheckParameterDTO> checkList = new List<CheckParameterDTO>();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     CheckParameterDTO checkPara = new CheckParameterDTO();
@@ -674,6 +676,12 @@ namespace ZrCheckParameterTable
                     checkPara.OrderNO = dt.Rows[i]["排序"].ObjectToInt();
                     checkPara.FC = ApplicationData.FC1;
                     checkList.Add(checkPara);
+                }
+                }
+                catch (Exception)
+                {
+                    errorFileName += fileNameShort + "、";
+                    continue;
                 }
 
                 if (bllCheckParameter.Save(checkList, tempString.ToString(), true, ApplicationData.FC1))
