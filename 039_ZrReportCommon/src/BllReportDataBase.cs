@@ -313,7 +313,7 @@ namespace ZrReportCommon
                     else
                         sb.Append($"{tables[0]}.SampleId={tables[i]}.SampleId AND {tables[i]}.isdel=0 AND {tables[0]}.FC={tables[i]}.FC AND ");
                 }
-                sql = $"select top 1 1 from {tableNames} {sb.ToString()} {tables[0]}.SampleId='{SqlValue(sampleId)}' AND {tables[0]}.IsDel=0 AND {tables[0]}.FC='{SqlValue(fc)}' AND {sqlWhere}";
+                sql = $"select top 1 1 from {tableNames} {sb.ToString()} {tables[0]}.SampleId='{SqlValue(sampleId)}' AND {tables[0]}.IsDel=0 AND {tables[0]}.FC='{SqlValue(fc)}' AND ({sqlWhere})";
                 if (sql.Contains(",T_CK_TrustConfirm"))
                 {
                     sql = sql.Replace(",T_CK_TrustConfirm", @" left join T_CK_TrustConfirm on T_CK_TrustConfirm.zrcode=T_CK_CheckFlowInfo.zrcode and T_CK_TrustConfirm.fc=T_CK_CheckFlowInfo.fc and T_CK_TrustConfirm.SampleID=T_CK_CheckFlowInfo.SampleID");
@@ -322,7 +322,7 @@ namespace ZrReportCommon
 
             else
             {
-                sql = $"select top 1 1  from {tableNames} WHERE {sqlWhere} and SampleId='{SqlValue(sampleId)}' and IsDel=0 AND FC='{SqlValue(fc)}'";
+                sql = $"select top 1 1  from {tableNames} WHERE ({sqlWhere}) and SampleId='{SqlValue(sampleId)}' and IsDel=0 AND FC='{SqlValue(fc)}'";
             }
 
             try
