@@ -84,7 +84,7 @@ namespace ZrReportCommon
                                      new SqlParameter("zrCode",fileExplain.ZRCode),
                                      new SqlParameter("FC",fileExplain.FC)
                                     };
-            parameters[3].SqlValue = all;
+            parameters[3].Value = (object)all ?? DBNull.Value;
             string ageDaySuffix = ColumnSuffix(Convert.ToString(fileExplain.AgeDay));
             // One row per SampleID, ZrCode and FC holds every age day, so an existing row only has
             // that day's columns updated.
