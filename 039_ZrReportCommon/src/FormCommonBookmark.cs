@@ -121,7 +121,7 @@ namespace ZrReportCommon
             }
             // Only the first selected row is toggled.
             int reportModelId = Convert.ToInt32(this.dgvData.SelectedRows[0].Cells["RowID"].Value);
-            string Status = this.dgvData.SelectedRows[0].Cells["Status"].Value.ToString();
+            string Status = Extend.ObjectToString(this.dgvData.SelectedRows[0].Cells["Status"].Value);
             // The new status is the opposite of the shown one. "可用" becomes 0 (disable), and
             // anything else becomes 1 (enable).
             int intStatus = Status == "可用" ? 0 : 1;
@@ -130,8 +130,12 @@ namespace ZrReportCommon
             if (isok == true)
             {
                 MsgShow.MsgInfo(statusStr, "系统消息");
+                this.dgvData.SelectedRows[0].Cells["Status"].Value = intStatus == 0 ? "禁用" : "可用";
             }
-            this.dgvData.SelectedRows[0].Cells["Status"].Value = intStatus == 0 ? "禁用" : "可用";
+            else
+            {
+                MsgShow.MsgError("操作失败", "系统消息");
+            }
         }
 
         /// <summary>
@@ -201,7 +205,8 @@ namespace ZrReportCommon
             // database is not called.
             if (reportModelId == 0)
             {
-                this.dgvData.Rows.Remove(this.dgvData.SelectedRows[0]);
+                if (!this.dgvData.SelectedRows[0].IsNewRow)
+                    this.dgvData.Rows.Remove(this.dgvData.SelectedRows[0]);
                 return;
             }
             // The row stays in the grid unless the database delete reports success.
