@@ -243,7 +243,7 @@ namespace ZrReportCommon
                     {
                         return "ftp 未能连接成功，请检查配置。";
                     }
-                    var status = client.DownloadFile(fileExplain.UploadPath, fileExplain.AbsoultePath, FtpLocalExists.Append);
+                    var status = client.DownloadFile(fileExplain.AbsoultePath, fileExplain.UploadPath, FtpLocalExists.Append);
                     return (status == FtpStatus.Success) ? null : "下载失败";
                 }
             }
@@ -276,7 +276,7 @@ namespace ZrReportCommon
                         callBack.Invoke("ftp 未能连接成功，请检查配置。", fileExplain);
                         return;
                     }
-                    var status = client.DownloadFile(fileExplain.UploadPath, fileExplain.AbsoultePath, FtpLocalExists.Append);
+                    var status = client.DownloadFile(fileExplain.AbsoultePath, fileExplain.UploadPath, FtpLocalExists.Append);
                     callBack.Invoke((status == FtpStatus.Success) ? null : "下载失败", fileExplain);
                 }
             }
