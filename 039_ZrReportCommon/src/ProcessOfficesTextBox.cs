@@ -49,7 +49,7 @@ namespace ZrReportCommon
                     // The count is read once before the loop, so shapes added to the sheet during
                     // filling are not visited.
                     int count = sh.TextBoxes.Count;
-                    for (int i = 0; i < count; i++)
+                    for (int i = count - 1; i > -1; i--)
                     {
                         TextBox textBox = sh.TextBoxes[i];
                         if (textBox == null || textBox.Text == null) { continue; }
@@ -217,7 +217,7 @@ namespace ZrReportCommon
         {
             if (dicCommonBookmark.HasItem())
             {
-                foreach (Aspose.Words.Drawing.Shape shape in doc.GetChildNodes(Aspose.Words.NodeType.Shape, true))
+                foreach (Aspose.Words.Drawing.Shape shape in doc.GetChildNodes(Aspose.Words.NodeType.Shape, true).ToArray())
                 {
                     string tagName = "";
                     Aspose.Words.Run runCur = null;
@@ -468,7 +468,7 @@ namespace ZrReportCommon
             else
             {
                 // 样品信息的书签
-                var val = values == null ? null : values[0];
+                var val = values == null || values.Length == 0 ? null : values[0];
                 if (val != null)
                 {
                     // DateTime values go through the date formatter. Everything else goes through

@@ -270,6 +270,11 @@ namespace Aspose.Words
             get { return nodes[index]; }
         }
 
+        public Node[] ToArray()
+        {
+            return nodes.ToArray();
+        }
+
         public IEnumerator GetEnumerator()
         {
             return nodes.GetEnumerator();
