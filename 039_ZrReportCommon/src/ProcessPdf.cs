@@ -180,6 +180,7 @@ namespace ZrReportCommon
                             var y = model.IsHorizontal ? 595 - millimeterToPx(locationInfo.L.Y) - h : 842 - millimeterToPx(locationInfo.L.Y) - h;
 
                             //图片添加(必须要）
+                            fsImage.Seek(0, SeekOrigin.Begin);
                             page.Resources.Images.Add(fsImage);
                             //图片大小
                             page.Contents.Add(new Operator.GSave());
@@ -210,8 +211,9 @@ namespace ZrReportCommon
             {
 
                 LogFile.WriteLine(ex.Message + ex.StackTrace);
+                return fileName;
             }
-            // The new path is returned even when an exception was only logged.
+            // The new path is returned only when no exception occurred.
             return newFile;
         }
         bool getPageIndexs(string text, int totalNumber, ref int fromPageNum, ref int toPageNum)
@@ -321,6 +323,7 @@ namespace ZrReportCommon
             {
 
                 LogFile.WriteLine(ex.ToString());
+                return fileName;
             }
             return newFile;
         }
