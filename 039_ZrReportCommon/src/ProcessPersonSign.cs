@@ -65,7 +65,7 @@ namespace ZrReportCommon
 
             var vv = value.Split(seperator);
             //如果被分割的数量小于要取的位置，则返回空
-            if (vv.Length < model.FormatDes.ToInt())
+            if (vv.Length < model.FormatDes.ToInt() || model.FormatDes.ToInt() < 1)
             {
                 return null;
             }
