@@ -64,10 +64,11 @@ namespace ZrReportCommon
                 for (int j = 1; j <= wordInputs.Count; j++)
                 {
                     Aspose.Words.Document srcDoc = new Aspose.Words.Document(wordInputs[j - 1]);
+                    int firstNewSection = doc.Sections.Count;
                     doc.AppendDocument(srcDoc, ImportFormatMode.UseDestinationStyles);
                     // From the second document on, headers and footers are unlinked, so each
                     // appended file keeps its own.
-                    if (j > 1) doc.Sections[j - 1].HeadersFooters.LinkToPrevious(false);
+                    if (j > 1) doc.Sections[firstNewSection].HeadersFooters.LinkToPrevious(false);
                 }
                 doc.Save(outFile);
                 return outFile;
