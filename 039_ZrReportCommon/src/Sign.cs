@@ -182,11 +182,12 @@ namespace ZrReportCommon
             byte[] bytes = (byte[])dt.Rows[0]["SignImage"];
             var ms = new MemoryStream(bytes);
             var img = Image.FromStream(ms);
-            ms.Close();
 
             // The user code is the cache key here, so this entry is shared with the local lookup
             // keyed by user alone.
-            return formatSignImageSzie(img, userCode);
+            string signFile = formatSignImageSzie(img, userCode);
+            ms.Close();
+            return signFile;
         }
 
         /// <summary>
@@ -261,12 +262,12 @@ namespace ZrReportCommon
         private static string saveImage(byte[] bytes, string cacheKey)
         {
             var ms = new MemoryStream(bytes);
-            // The stream is closed right after decoding, while the returned Image is still used by
-            // the next call.
+            // The stream stays open until the image has been written by the next call.
             var img = Image.FromStream(ms);
-            ms.Close();
 
-            return formatSignImageSzie(img, cacheKey);
+            string signFile = formatSignImageSzie(img, cacheKey);
+            ms.Close();
+            return signFile;
         }
 
         /// <summary>
