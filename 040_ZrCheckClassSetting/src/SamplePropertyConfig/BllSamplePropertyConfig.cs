@@ -339,14 +339,14 @@ namespace SamplePropertyConfig
             string singleSql = "";
             #region  sql语句
            
-            // Every config row of this ZrCode and SecondCode is soft-deleted first, so any field
+            // Every config row of this ZrCode, SecondCode and FC is soft-deleted first, so any field
             // or item left out of the two lists stays deleted after the save. The statements below
             // reset isdel to 0 for the ones kept, which is why this must run before them.
-            string delsql =string.Format( "update T_IFC_SamplePropertyConfig set isdel=1 where ZrCode='{0}' and SecondCode='{1}'", SqlValue(ZrCode), SqlValue(SecondCode));
+            string delsql =string.Format( "update T_IFC_SamplePropertyConfig set isdel=1 where ZrCode='{0}' and SecondCode='{1}' and FC='{2}'", SqlValue(ZrCode), SqlValue(SecondCode), SqlValue(fc));
             sqls.Add(delsql);
 
             // Each sample field takes the next ConfigId in list order. A field that already exists
-            // is matched on ZrCode, UseFieldName, UseFieldType and SecondCode, and only its text
+            // is matched on ZrCode, UseFieldName, UseFieldType, SecondCode and FC, and only its text
             // and IsDel are updated. Its ConfigId, table name and SelectCode keep their old
             // values.
             foreach (SampleInfo model in listSampleInfo)
@@ -363,11 +363,11 @@ namespace SamplePropertyConfig
                 }
 
                 singleSql = string.Format(
-                                @"if not exists (select 1 from T_IFC_SamplePropertyConfig where ZrCode='{0}'and UseFieldName=N'{1}' and UseFieldType='{2}'and SecondCode='{3}' )
+                                @"if not exists (select 1 from T_IFC_SamplePropertyConfig where ZrCode='{0}'and UseFieldName=N'{1}' and UseFieldType='{2}'and SecondCode='{3}' and FC='{4}' )
                                 insert into T_IFC_SamplePropertyConfig(ZrCode,CheckClassName,UseFieldName,UseFieldText,UseFieldType,UseTableName,FirstCode,SecondCode,ShowOrder,CurveOrder,ControlType,FC,IsDel,ConfigId,SelectCode) 
                                 values('{0}','{8}',N'{1}',N'{7}','{2}','{6}','{5}','{3}','0','0','0','{4}','0','{9}','{10}')
                               else
-                                update T_IFC_SamplePropertyConfig set UseFieldText =N'{7}',isdel='0'  where ZrCode='{0}'and UseFieldName=N'{1}'and UseFieldType='{2}'and SecondCode='{3}'",
+                                update T_IFC_SamplePropertyConfig set UseFieldText =N'{7}',isdel='0'  where ZrCode='{0}'and UseFieldName=N'{1}'and UseFieldType='{2}'and SecondCode='{3}' and FC='{4}'",
                                                         SqlValue(ZrCode), SqlValue(UseFieldName), "样品信息",
                                                         SqlValue(SecondCode), SqlValue(fc), SqlValue(FirstCode), UseTableName, SqlValue(model.UseFieldText),SqlValue(currentUserName),ConfigId++, SqlValue(selectCode));
                                 sqls.Add(singleSql);
@@ -384,7 +384,7 @@ namespace SamplePropertyConfig
                             insert into T_IFC_SamplePropertyConfig(ZrCode,CheckClassName,UseFieldName,UseFieldText,UseFieldType,UseTableName,FirstCode,SecondCode,ShowOrder,CurveOrder,ControlType,FC,IsDel,ConfigId,UseDays,UseWhere,ThirdCode,UseFieldResultName,SelectCode) 
                             values('{0}','{8}',N'{1}',N'{1}','{2}','{6}','{5}','{3}','0','0','{7}','{4}','0','{9}','{12}','{10}','{11}',N'{13}','{14}')
                             else
-                            update T_IFC_SamplePropertyConfig set UseFieldText =N'{1}',UseFieldName =N'{1}',UseFieldResultName=N'{13}',UseDays='{12}',isdel='0',ControlType='{7}',UseWhere='{10}'   where  RowID = '{15}'",
+                            update T_IFC_SamplePropertyConfig set UseFieldText =N'{1}',UseFieldName =N'{1}',UseFieldResultName=N'{13}',UseDays='{12}',isdel='0',ControlType='{7}',UseWhere='{10}',ThirdCode='{11}',SelectCode='{14}'   where  RowID = '{15}'",
                                                         SqlValue(ZrCode), SqlValue(model.UseFieldName), "试验信息",
                                                         SqlValue(SecondCode), SqlValue(fc), SqlValue(FirstCode), UseTableName, 1, SqlValue(currentUserName), ConfigId++, SqlValue(model.CheckItemAlias), SqlValue(model.ThirdCode), SqlValue(model.UseDays),SqlValue(model.UseFieldResultName),SqlValue(selectCode), SqlValue(model.RowID));
                 sqls.Add(singleSql);
