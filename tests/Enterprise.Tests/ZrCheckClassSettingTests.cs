@@ -113,6 +113,25 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void PaidReportIsSavedApartFromTheReportAlert()
+        {
+            using (var list = new FormCheckClassSetting())
+            {
+                list.Show();
+                typeof(FormCheckClassSetting).GetMethod("lorvoVel1_CKTreeClickEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { sand });
+                // 缴费出报告 on, 报告提醒 off; a question about the plug-in file is answered OK.
+                using (var d = new ModalSteps(f =>
+                {
+                    ModalSteps.Get<ComboBox>(f, "cmbisPaidReport").SelectedIndex = 1;
+                    ModalSteps.Get<ComboBox>(f, "cmbIsReportAlert").SelectedIndex = 0;
+                    click(f, "btnSave");
+                }, null))
+                    click(list, "btnEdit");
+                Assert.Equal("True|False", rows("SELECT IsPaidReport,IsReportAlert FROM T_CK_CheckClass WHERE ZRCode='040002'"));
+            }
+        }
+
+        [Fact]
         public void SampleSerialNumbersAreSavedForTwoClasses()
         {
             using (var f = new FormSerialNumberSetting())

@@ -240,11 +240,10 @@ namespace ZrCheckClassSetting
             // again. If that insert never produces a matching row, the recursion does not end.
             if (ApplicationData.IsTrustIDByZrCode)
             {
-                // The INNER JOIN means the row is found only while a matching T_BASE_JCTreeForUser
-                // row exists. If that row is missing, each pass inserts another setting row and
-                // recurses again.
+                // The LEFT JOIN returns the setting row even when no matching T_BASE_JCTreeForUser
+                // row exists, in which case Name is null.
                 string strSql = string.Format(@"select top 1 CASE WHEN ISNULL(b.CustomName,'')='' THEN b.Name ELSE b.CustomName END Name,* from T_CK_TrustIDSetting a " +
-                        "INNER JOIN T_Base_JCTreeForUser b on a.ZRCode=b.ZRCode AND a.FC=b.FC AND a.IsDel=b.IsDel " +
+                        "LEFT JOIN T_Base_JCTreeForUser b on a.ZRCode=b.ZRCode AND a.FC=b.FC AND a.IsDel=b.IsDel " +
                         "WHERE a.IsDel=0 AND a.ZrCode='{0}' AND a.FC='{1}'", escapeSql(zrcode), escapeSql(fc));
                 DataTable dt = SQLObbeVik.QueryTable(strSql);
                 if (dt == null || dt.Rows.Count == 0)
@@ -379,7 +378,7 @@ namespace ZrCheckClassSetting
             sb.AppendFormat("UPDATE T_CK_CheckClass SET CheckClassType='{0}',IsAutoResult='{1}',", escapeSql(model.CheckClassType), escapeSql(model.IsAutoResult))
                 .AppendFormat("ChargeMode='{0}',IsGather='{1}',TestPersonCount='{2}'", escapeSql(model.ChargeMode), escapeSql(model.IsGather), escapeSql(model.TestPersonCount))
                 .AppendFormat(",IsReportAlert='{0}',IsTrialAlert='{1}'", escapeSql(model.IsReportAlert), escapeSql(model.IsTrialAlert))
-                .AppendFormat(",IsShowSeal='{0}',IsPaidReport='{1}',IsRecheck='{2}'", escapeSql(model.IsShowSeal), escapeSql(model.IsReportAlert), escapeSql(model.IsRecheck))
+                .AppendFormat(",IsShowSeal='{0}',IsPaidReport='{1}',IsRecheck='{2}'", escapeSql(model.IsShowSeal), escapeSql(model.IsPaidReport), escapeSql(model.IsRecheck))
                 .AppendFormat(",Authentication='{0}',IsShowQRCode='{1}'", escapeSql(model.Authentication), escapeSql(model.IsShowQRCode))
                 .AppendFormat(",IsAddReportIdByTrust='{0}',IsAddReportIdByDay='{1}'", escapeSql(model.IsAddReportIdByTrust), escapeSql(model.IsAddReportIdByDay))
                 .AppendFormat(",WhenReportIDCreate='{0}', WhenRecordIDCreate='{1}'", escapeSql(model.WhenReportIDCreate), escapeSql(model.WhenRecordIDCreate))
@@ -726,10 +725,10 @@ namespace ZrCheckClassSetting
         /// <returns></returns>
         public bool IsExistsShareSerialConfig(string zrCode, int rowID, string classify, string fc)
         {
-            // LIKE '%code%' is a plain substring test, so a code such as 01 also matches 0101.
+            // The list is wrapped in commas so the code is matched only as a whole list item.
             // Passing rowID 0 checks every row, while any other value leaves that row out, which
             // lets an edit of a config skip its own entry.
-            object ret = SQLObbeVik.GetSingle(string.Format("SELECT ShareSerialItems FROM [dbo].[T_CK_ShareSerialConfig] WHERE IsDel=0 AND Classify='{0}' AND FC='{1}' AND ShareSerialItems LIKE '%{2}%'{3}", escapeSql(classify), escapeSql(fc), escapeSql(zrCode), rowID == 0 ? "" : string.Format(" AND RowID<>{0}", rowID)));
+            object ret = SQLObbeVik.GetSingle(string.Format("SELECT ShareSerialItems FROM [dbo].[T_CK_ShareSerialConfig] WHERE IsDel=0 AND Classify='{0}' AND FC='{1}' AND ','+ShareSerialItems+',' LIKE '%,{2},%'{3}", escapeSql(classify), escapeSql(fc), escapeSql(zrCode), rowID == 0 ? "" : string.Format(" AND RowID<>{0}", rowID)));
             return ret != null && ret.ToString() != "";
         }
         /// <summary>
@@ -741,10 +740,9 @@ namespace ZrCheckClassSetting
         /// <returns></returns>
         public bool IsShareSerialConfig(string zrCode, string classify, string fc)
         {
-            // The pattern matches only when the code sits next to a comma. A config holding a
-            // single code with no comma never matches, and a code that is a substring of another
-            // code can match it.
-            string sql = string.Format("SELECT ShareSerialItems FROM [dbo].[T_CK_ShareSerialConfig] WHERE IsDel=0 AND Classify='{0}' AND FC='{1}' AND (ShareSerialItems LIKE '%{2},%' OR ShareSerialItems LIKE '%,{2}%')", escapeSql(classify), escapeSql(fc), escapeSql(zrCode));
+            // The list is wrapped in commas so the code is matched only as a whole list item,
+            // including a config that holds a single code.
+            string sql = string.Format("SELECT ShareSerialItems FROM [dbo].[T_CK_ShareSerialConfig] WHERE IsDel=0 AND Classify='{0}' AND FC='{1}' AND ','+ShareSerialItems+',' LIKE '%,{2},%'", escapeSql(classify), escapeSql(fc), escapeSql(zrCode));
             string exis = SQLObbeVik.GetSingle(sql).ObjectToString();
             return !string.IsNullOrEmpty(exis);
         }
