@@ -746,7 +746,7 @@ namespace ZrCheckClassSetting
                 model.RecordID_SerialLength = dgvr.Cells["cmbRecordID_SerialLength"].Value.ToString().ToInt();
             }
             model.RecordID_Suffix = dgvr.Cells["txbRecordID_Suffix"].Value.ToString();
-            if (string.IsNullOrEmpty(dgvr.Cells["cmbRecordID_SerialLength"].Value.ToString()))
+            if (string.IsNullOrEmpty(dgvr.Cells["cmbRecordID_YearLength"].Value.ToString()))
             {
                 model.RecordID_YearLength = 0;
             }
@@ -814,7 +814,7 @@ namespace ZrCheckClassSetting
                     MsgShow.MsgError(string.Join(Environment.NewLine, import.ListErrorLog), "系统消息");
                 }
             }
-            catch (System.Data.EvaluateException ex)
+            catch (Exception ex)
             {
                 loading.HideLoading();
                 MsgShow.MsgError("异常：" + ex.Message, "系统消息");
