@@ -165,7 +165,7 @@ namespace ZrCheckClassSetting
             }
             // The selection handler below tells rows apart by Name, so each row needs its own
             // name.
-            uc.Name = $"uc{DateTime.Now.ToZryyyyMMddHHmmssfff()}";
+            uc.Name = $"uc{Guid.NewGuid():N}";
             uc.Parent = panel1;
             uc.Dock = DockStyle.None;
             uc.Width = panel1.Width;
