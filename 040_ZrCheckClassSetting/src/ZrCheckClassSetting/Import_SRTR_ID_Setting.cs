@@ -64,6 +64,9 @@ namespace ZrCheckClassSetting
             };
             switch (tableName)
             {
+                case bratalinEnum.IDClassifyCNEnum.样品编号类:
+                    columns.Add("样品编号生成方式");
+                    break;
                 case bratalinEnum.IDClassifyCNEnum.报告编号类:
                     columns.Add("报告编号生成方式");
                     break;
