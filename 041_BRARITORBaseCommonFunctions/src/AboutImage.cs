@@ -77,9 +77,9 @@ namespace BRARITOR.Base.CommonFunctions
             if (data == null || data.Length == 0)
                 return null;
 
-            using (MemoryStream ms = new MemoryStream(data))
+            MemoryStream ms = new MemoryStream(data);
             {
-                // The stream is closed on return, while GDI+ needs the stream of a stream-built
+                // The stream is left open, as GDI+ needs the stream of a stream-built
                 // image to stay open for later use.
                 return System.Drawing.Image.FromStream(ms);
             }
@@ -225,16 +225,16 @@ namespace BRARITOR.Base.CommonFunctions
                 BitmapData bData1 = img.LockBits(new Rectangle(0, 0, img.Width, img.Height), ImageLockMode.ReadOnly,
                     PixelFormat.Format24bppRgb);
                 IntPtr scan0 = bData1.Scan0;
-                // Width times height times 3 ignores row padding in Stride, so only part of the
-                // locked buffer is compared when the row length in bytes is not a multiple of 4.
-                Int32 iLen = bData1.Width * bData1.Height * 3;
+                // The whole locked buffer is copied using Stride, and the row padding bytes are
+                // skipped when the pixels are compared.
+                Int32 iLen = bData1.Stride * bData1.Height;
                 byte[] data1 = new byte[iLen];
                 Marshal.Copy(scan0, data1, 0, iLen);
                 img.UnlockBits(bData1);
 
                 BitmapData bData2 = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
                 IntPtr scan02 = bData2.Scan0;
-                Int32 iLen2 = bData2.Width * bData2.Height * 3;
+                Int32 iLen2 = bData2.Stride * bData2.Height;
                 byte[] data2 = new byte[iLen2];
                 Marshal.Copy(scan02, data2, 0, iLen2);
                 bmp.UnlockBits(bData2);
@@ -247,7 +247,7 @@ namespace BRARITOR.Base.CommonFunctions
                 {
                     for (int i = 0; i < iLen; i++)
                     {
-                        if (data1[i] != data2[i])
+                        if (i % bData1.Stride < bData1.Width * 3 && data1[i] != data2[i])
                         {
                             return false;
                         }

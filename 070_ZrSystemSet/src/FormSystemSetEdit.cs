@@ -61,11 +61,9 @@ namespace ZrSystemSet
                 var pic = bllSystemConfig.GetConfigPic(config.ConfigKey, ApplicationData.FC1);
                 if (pic != null && pic.Length > 0)
                 {
-                    // The stream is closed right after FromStream, while the Image still refers to
-                    // it.
+                    // The stream is left open, as the Image still refers to it.
                     MemoryStream rams = new MemoryStream(pic, 0, pic.Length);
                     pictureBox1.Image = System.Drawing.Image.FromStream(rams);
-                    rams.Close();
                 }
             }
             btnSelectKey.Visible = false;

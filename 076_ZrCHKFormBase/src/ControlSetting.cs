@@ -669,7 +669,6 @@ namespace ZrCHKFormBase
                     img.Tag = (byte[])dr[ci.FieldName];
                     var ms = new MemoryStream(img.Tag as byte[], 0, (img.Tag as byte[]).Length);
                     img.Image = Image.FromStream(ms);
-                    ms.Close();
                     return true;
                 }
                 catch (Exception)

@@ -122,7 +122,6 @@ namespace ZrControl
                             // from the file path.
                             MemoryStream ms = new MemoryStream(pictureBox.Tag as Byte[], 0, (pictureBox.Tag as Byte[]).Length);
                             pictureBox.Image = Image.FromStream(ms);
-                            ms.Close();
                         }
                         catch (Exception exp)
                         {

@@ -440,7 +440,6 @@ namespace PelraNo.Initialize
                 byte[] picByte = (byte[])tempObj;
                 var ms = new MemoryStream(picByte, 0, picByte.Length);
                 QRCodeLogo = Image.FromStream(ms);
-                ms.Close();
             }
             else
             {
