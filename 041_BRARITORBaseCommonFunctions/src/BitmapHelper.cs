@@ -52,9 +52,10 @@ namespace BRARITOR.Base.CommonFunctions
             try
             {
                 stream = new MemoryStream();
-                // Saving with the bitmap's own raw format fails for bitmaps created in memory that
-                // have no encoder for that format.
-                Bitmap.Save(stream, Bitmap.RawFormat);
+                // Bitmaps created in memory have no encoder for their raw format, so they are saved
+                // as BMP instead.
+                ImageFormat format = Bitmap.RawFormat.Guid == ImageFormat.MemoryBmp.Guid ? ImageFormat.Bmp : Bitmap.RawFormat;
+                Bitmap.Save(stream, format);
                 byte[] byteArray = new byte[stream.Length];
                 byteArray = stream.ToArray();
                 return byteArray;
