@@ -106,8 +106,14 @@ namespace BRARITOR.Base.CommonFunctions
         ///<returns>编译产生的新的程序集</returns>  
         public Tuple<string, Assembly> CompileAssembly(string code, bool isFile, IList<string> dlls)
         {
-            // The full source text goes into the event log entry.
-            EventLog.WriteEntry("ObbeVik", "准备编译代码：" + code, EventLogEntryType.Information);
+            // The full source text goes into the event log entry when it fits the entry size limit.
+            try
+            {
+                EventLog.WriteEntry("ObbeVik", "准备编译代码：" + code, EventLogEntryType.Information);
+            }
+            catch (ArgumentException)
+            {
+            }
             CSharpCodeProvider cs = new CSharpCodeProvider();
             CompilerParameters cp = new CompilerParameters();
             cp.GenerateExecutable = false;//是否生成可执行文件  
