@@ -89,7 +89,7 @@ namespace BRARITOR.Base.CommonFunctions
                 else
                 {
                     //1.将公式里的X替换成第一步得到的数值字符串
-                    string formulaString = model.Formula.Replace("X", model.Round1Result.ToString());//得到新的公式字符串
+                    string formulaString = model.Formula.Replace("X", model.Round1Result.ToString(System.Globalization.CultureInfo.InvariantCulture));//得到新的公式字符串
                     //2.将公式转化成式子并计算
                     model.FormulaResult = Calc(formulaString, 0.0m, 4);
                     model.FormulaResultString = model.FormulaResult.ToString();
