@@ -235,6 +235,8 @@ namespace BRARITOR.Base.CommonFunctions
             else if (standardValue.Contains("＞") || standardValue.Contains(">"))
             {
                 string str = SplitStringToOne(standardValue);
+                if (standardValue.Contains(">="))
+                    return ToDouble(testValue) >= ToDouble(str);
                 return ToDouble(testValue) > ToDouble(str);
             }
             else if (standardValue.Contains("≥"))
@@ -250,6 +252,8 @@ namespace BRARITOR.Base.CommonFunctions
             else if (standardValue.Contains("＜") || standardValue.Contains("<"))
             {
                 string str = SplitStringToOne(standardValue);
+                if (standardValue.Contains("<="))
+                    return ToDouble(testValue) <= ToDouble(str);
                 return ToDouble(testValue) < ToDouble(str);
             }
             else if (standardValue.Contains("±"))
