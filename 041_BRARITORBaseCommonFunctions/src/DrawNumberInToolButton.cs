@@ -7,8 +7,8 @@ using System.Windows.Forms;
 namespace BRARITOR.Base.CommonFunctions
 {
     /// <summary>
-    /// Paints count badges straight into a toolbar button's Image, so each call draws over whatever
-    /// earlier calls left on the same bitmap.
+    /// Paints count badges into a fresh copy of a toolbar button's original Image, so each call
+    /// starts from the image first seen for that button.
     /// </summary>
     public class DrawNumberInToolButton
     {
@@ -36,6 +36,10 @@ namespace BRARITOR.Base.CommonFunctions
 
 
             Bitmap btm = new Bitmap((cache[hash]).Width, (cache[hash]).Height);
+            // The copy keeps the original's resolution (where it has one), so the image draws at its
+            // pixel size and the badge font is chosen as for the original.
+            if ((cache[hash]).HorizontalResolution > 0)
+                btm.SetResolution((cache[hash]).HorizontalResolution, (cache[hash]).VerticalResolution);
 
             Graphics g = Graphics.FromImage(btm);
 
@@ -89,6 +93,8 @@ namespace BRARITOR.Base.CommonFunctions
                 fontSize = 12;
 
             Font cashFont = new Font(font.Name, fontSize);
+
+            setButtonImage(tsButton);
 
             if (iCount > 0) //绑定外键未处理数量
             {
