@@ -67,9 +67,9 @@ namespace BRARITOR.Base.CommonFunctions
                     if (d.Key == -1) continue;
                     string c = columnIndexToChar(d.Key);
                     // Writes one total row under the data, e.g. key 2, value "SUM", lastRow 11
-                    // puts "SUM(C2,C11)" into C12. The comma makes this a two-cell reference, not
-                    // a range.
-                    workbook.Worksheets[0].Cells[string.Format("{0}{1}", c, lastRow + 1)].Formula = string.Format("{0}({1}{2},{1}{3})", d.Value, c, 2, lastRow);
+                    // puts "SUM(C2:C11)" into C12. The colon makes this a range covering every data
+                    // cell.
+                    workbook.Worksheets[0].Cells[string.Format("{0}{1}", c, lastRow + 1)].Formula = string.Format("{0}({1}{2}:{1}{3})", d.Value, c, 2, lastRow);
                 }
             }
             workbook.Save(fileName);
@@ -174,7 +174,7 @@ namespace BRARITOR.Base.CommonFunctions
                         {
                             Style style = sheet.Cells[i, currCol].GetStyle();
                             style.Pattern = BackgroundType.Solid;
-                            style.ForegroundColor = System.Drawing.ColorTranslator.FromHtml(row.DefaultCellStyle.BackColor.Name);
+                            style.ForegroundColor = row.DefaultCellStyle.BackColor;
                             sheet.Cells[i, currCol].SetStyle(style);
                         }
                     }
@@ -183,7 +183,7 @@ namespace BRARITOR.Base.CommonFunctions
                         if (row.Cells[j].Style.ForeColor.Name != "0")
                         {
                             Style style = sheet.Cells[i, currCol].GetStyle();
-                            style.Font.Color = System.Drawing.ColorTranslator.FromHtml(row.Cells[j].Style.ForeColor.Name);
+                            style.Font.Color = row.Cells[j].Style.ForeColor;
                             sheet.Cells[i, currCol].SetStyle(style);
                         }
                     }
@@ -228,7 +228,7 @@ namespace BRARITOR.Base.CommonFunctions
                         {
                             Style style = sheet.Cells[rowIndex, currCol].GetStyle();
                             style.Pattern = BackgroundType.Solid;
-                            style.ForegroundColor = System.Drawing.ColorTranslator.FromHtml(row.DefaultCellStyle.BackColor.Name);
+                            style.ForegroundColor = row.DefaultCellStyle.BackColor;
                             sheet.Cells[rowIndex, currCol].SetStyle(style);
                         }
                     }
