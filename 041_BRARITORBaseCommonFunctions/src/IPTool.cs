@@ -32,7 +32,9 @@ namespace BRARITOR.Base.CommonFunctions
             try
             {
                 string[] domain = webApiUrl.Split(':');
-                return string.Format("{0}://{1}:{2}", domain[0], GetDynaminDomainIP(domain[1].Replace("//", "")), domain[2]);
+                string ip = GetDynaminDomainIP(domain[1].Replace("//", ""));
+                if (ip.Contains(":")) ip = "[" + ip + "]";
+                return string.Format("{0}://{1}:{2}", domain[0], ip, domain[2]);
             }
             catch (System.Exception ex)
             {
