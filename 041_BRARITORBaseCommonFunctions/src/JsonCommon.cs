@@ -53,7 +53,8 @@ namespace BRARITOR.Base.CommonFunctions
             string Reader = "";
             string strValue = "";
 
-            StreamReader strd = new StreamReader(s, Encoding.UTF8);
+            using (response)
+            using (StreamReader strd = new StreamReader(s, Encoding.UTF8))
             // Reading line by line rewrites every line ending to "\r\n" and adds one after the
             // last line too. An empty body returns "".
             while ((Reader = strd.ReadLine()) != null)
@@ -88,7 +89,8 @@ namespace BRARITOR.Base.CommonFunctions
             string Reader = "";
             string strValue = "";
 
-            StreamReader strd = new StreamReader(s, Encoding.UTF8);
+            using (response)
+            using (StreamReader strd = new StreamReader(s, Encoding.UTF8))
             while ((Reader = strd.ReadLine()) != null)
             {
                 strValue = strValue + Reader + "\r\n";
