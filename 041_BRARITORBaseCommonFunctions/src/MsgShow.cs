@@ -361,7 +361,7 @@ namespace BRARITOR.Base.CommonFunctions
 
         private static string[] _TipsText;
         /// <summary>
-        /// Built lazily on first use: 10000 slots, with only 0–4 holding text and the rest null.
+        /// Built lazily on first use: 100000 slots, with only 0–4 holding text and the rest null.
         /// </summary>
         public static string[] TipsText
         {
@@ -369,7 +369,7 @@ namespace BRARITOR.Base.CommonFunctions
             {
                 if (_TipsText == null)
                 {
-                    _TipsText = new string[10000];
+                    _TipsText = new string[100000];
                     _TipsText[0] = "操作成功.";
                     _TipsText[1] = "操作失败.";
                     _TipsText[2] = "操作受限.";
@@ -414,7 +414,7 @@ namespace BRARITOR.Base.CommonFunctions
             string txt = lineNo < 100000 ? TipsText[lineNo] : new InitHelper(iniFileName).ReadKey("SYSTEM", lineNo.ToString());
             // "[NewLine]" markers become blank-line breaks and empty pieces are dropped.
             // "A[NewLine]B" becomes "A\r\n\r\nB\r\n\r\n".
-            if (txt.Contains("[NewLine]"))
+            if (txt != null && txt.Contains("[NewLine]"))
             {
                 string[] t = txt.Split(new string[] { "[NewLine]" }, StringSplitOptions.None);
                 txt = "";
