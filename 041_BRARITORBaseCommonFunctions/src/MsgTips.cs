@@ -117,11 +117,12 @@ namespace BRARITOR.Base.CommonFunctions
                 if (paras[0].ToString().Length > 11)
                 {
                     // Each character beyond 11 adds 18 pixels. For example, 15 characters gives
-                    // len 72 and a width of 372. Left moves back by len/2 (36) so the window stays
-                    // centred on p. Width is still clamped by the MaximumSize of 1000.
+                    // len 72 and a width of 372. Width is still clamped by the MaximumSize of 1000,
+                    // so Left moves back by half the width actually added (36 here) and the window
+                    // stays centred on p.
                     int len = (paras[0].ToString().Length - 11) * 18;
                     f.Width = 300 + len;
-                    f.Left = p.X - len / 2;
+                    f.Left = p.X - (f.Width - 300) / 2;
                 }
                 else
                 {
