@@ -214,7 +214,7 @@ namespace BRARITOR.Base.CommonFunctions
             double v = value.toDouble();
             double f = format.toDouble();
             // A magnitude below half the interval becomes "0": 40 with format "100" gives "0".
-            if (v * 2 < f) return "0";
+            if (System.Math.Abs(v) * 2 < f) return "0";
             RoundingPart rp = splitValueByformat(value, format);
             bool isRoundingUp = RoundingOff.isRoundingUp(rp);
             string valueInt = rp.PartInt;
