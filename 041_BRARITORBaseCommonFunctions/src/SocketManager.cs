@@ -23,6 +23,8 @@ namespace BRARITOR.Base.CommonFunctions
 
         public bool IsConnected;
 
+        private int receivePending;
+
         public event OnConnectedHandler OnConnected;
 
         public event OnConnectedHandler OnFaildConnect;
@@ -54,11 +56,12 @@ namespace BRARITOR.Base.CommonFunctions
             {
                 if (MessageSocket.Connected)
                 {
+                    if (System.Threading.Interlocked.CompareExchange(ref receivePending, 1, 0) != 0) return;
                     var si = new SocketInfo();
                     try
                     {
-                        // A new receive is posted each second while connected, even if the last
-                        // one has not completed, so several reads can be pending at once.
+                        // A new receive is posted each second while connected, but only once the
+                        // last one has completed, so at most one read is pending at a time.
                         MessageSocket.BeginReceive(si.Buffer, 0, si.Buffer.Length, SocketFlags.None,
                             receiveCallback, si);
 
@@ -72,6 +75,7 @@ namespace BRARITOR.Base.CommonFunctions
                         // rights to create it.
                         EventLog.WriteEntry("ObbeVik", ex.Message, EventLogEntryType.Error);
                         IsConnected = false;
+                        System.Threading.Interlocked.Exchange(ref receivePending, 0);
                     }
                 }
                 else
@@ -83,10 +87,31 @@ namespace BRARITOR.Base.CommonFunctions
 
         private void receiveCallback(IAsyncResult ar)
         {
-            // Only the buffer is exposed; the byte count is never ended or read, so handlers
-            // cannot tell how much arrived.
-            SocketInfo = ar.AsyncState as SocketInfo;
-            if (OnReceiveMessage != null) OnReceiveMessage();
+            // Only the buffer is exposed; it is trimmed to the byte count so handlers see
+            // exactly what arrived.
+            var si = ar.AsyncState as SocketInfo;
+            try
+            {
+                int read;
+                try
+                {
+                    read = MessageSocket.EndReceive(ar);
+                }
+                catch (SocketException ex)
+                {
+                    EventLog.WriteEntry("ObbeVik", ex.Message, EventLogEntryType.Error);
+                    IsConnected = false;
+                    return;
+                }
+                if (read <= 0) return;
+                Array.Resize(ref si.Buffer, read);
+                SocketInfo = si;
+                if (OnReceiveMessage != null) OnReceiveMessage();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref receivePending, 0);
+            }
         }
 
         private void connectedCallback(IAsyncResult ar)
