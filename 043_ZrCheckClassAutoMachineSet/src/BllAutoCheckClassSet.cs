@@ -93,7 +93,7 @@ IsSendToTask as 是否下发,TaskFieldName as 任务下发表字段 from T_CM_Au
             ListSql.Add(StrSql);
             // IsAuto is always written as 1, so saving these settings switches the automation on.
             StrSql = string.Format(@"insert into T_CM_AutoCheckClassSet(ZrCode,IsAuto,TaskCodeField,TaskCodeFormat,TaskCodeWhere,FC)
-                values('{0}','{1}','{2}','{3}','{4}','{5}')", SqlText(ZrCode), 1, SqlText(AutoCheckClassSet.TaskCodeField), SqlText(AutoCheckClassSet.TaskCodeFormat), AutoCheckClassSet.TaskCodeWhere.Replace("'", "''"), SqlText(AutoCheckClassSet.FC));
+                values('{0}','{1}','{2}','{3}','{4}','{5}')", SqlText(ZrCode), 1, SqlText(AutoCheckClassSet.TaskCodeField), SqlText(AutoCheckClassSet.TaskCodeFormat), SqlText(AutoCheckClassSet.TaskCodeWhere), SqlText(AutoCheckClassSet.FC));
             ListSql.Add(StrSql);
             // Returns true only when the transaction reports at least one affected row.
             return SQLObbeVik.ExecuteSqlTran(ListSql) > 0 ? true : false;
