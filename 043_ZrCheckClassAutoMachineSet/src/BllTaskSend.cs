@@ -231,7 +231,7 @@ namespace ZrCheckClassAutoMachineSet
         string GetTableNameByZrCode(string zrCode,string fc)
         {
             string sql = string.Format("select top 1 TableNames from T_CK_CheckClass where ZrCode='{0}' and isdel=0 AND FC='{1}'",SqlText(zrCode),SqlText(fc));
-            string TableNames = SQLObbeVik.GetSingle(sql).ToString();
+            string TableNames = Convert.ToString(SQLObbeVik.GetSingle(sql));
             return TableNames.Split(',')[0];
         }
 
@@ -328,7 +328,7 @@ namespace ZrCheckClassAutoMachineSet
                             }
                             ND["样品编号"] = AutoSet.TaskCodeFormat.Replace("样品编号", NeedSendSampleData.Rows[i]["样品编号"].ToString()).Replace(key, day);
                         }
-                        else
+                        else if (key != "@Day")
                         {
                             DataRow ND = NeedSendTask.Rows.Add();
                             for (int j = 0; j < NeedSendTask.Columns.Count; j++)
@@ -625,7 +625,7 @@ namespace ZrCheckClassAutoMachineSet
                 CaseWhenWhere = CaseWhenWhere + " WHEN EXISTS";
 
             }
-            CaseWhenWhere = CaseWhenWhere.TrimEnd(" WHEN EXIST".ToArray());
+            CaseWhenWhere = CaseWhenWhere.Substring(0, CaseWhenWhere.Length - " WHEN EXISTS".Length);
             CaseWhenWhere = CaseWhenWhere + " end ";
 
             return CaseWhenWhere;
