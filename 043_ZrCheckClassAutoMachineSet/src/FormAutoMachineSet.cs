@@ -284,9 +284,15 @@ namespace ZrCheckClassAutoMachineSet
                     set.TaskCodeWhere = Extend.ObjectToString(tabOne.Rows[0]["固定过滤条件"]);
                     set.FC = ZrApplicationMap.ApplicationData.FC1;
                     // The sheet headers are the Chinese display names, while the model is filled
-                    // by property name, so each header is renamed first. A missing header makes
-                    // the Columns lookup return null and this line throws, which ends the whole
-                    // import loop.
+                    // by property name, so each header is renamed first. A file missing any of
+                    // these headers is counted as failed and skipped.
+                    if (!tabTwo.Columns.Contains("展示字段") || !tabTwo.Columns.Contains("取值来源") ||
+                        !tabTwo.Columns.Contains("取值条件") || !tabTwo.Columns.Contains("是否下发") ||
+                        !tabTwo.Columns.Contains("任务下发表字段"))
+                    {
+                        strFailFile = strFailFile + strName + "、";
+                        continue;
+                    }
                     tabTwo.Columns["展示字段"].ColumnName = "ShowName";
                     tabTwo.Columns["取值来源"].ColumnName = "ValueFrom";
                     tabTwo.Columns["取值条件"].ColumnName = "ValueWhere";

@@ -113,6 +113,38 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AnImportedFileLackingAFieldHeaderIsReportedAsNotImported()
+        {
+            var fixedSet = new DataTable();
+            foreach (var c in new[] { "下发表字段名", "编号格式", "固定过滤条件" }) fixedSet.Columns.Add(c);
+            fixedSet.Rows.Add("SampleID", "样品编号", "");
+            var fields = new DataTable();
+            foreach (var c in new[] { "展示字段", "取值来源", "取值条件", "是否下发" }) fields.Columns.Add(c);
+            fields.Rows.Add("机器号", "'1'", "", "True");
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ent-" + System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(dir);
+            string file = System.IO.Path.Combine(dir, "混凝土抗压@AM09试验设置.xls");
+            new BRARITOR.Base.CommonFunctions.ExcelImportExport().ExportMulDataTable(
+                new System.Collections.Generic.Dictionary<string, DataTable> { { "基础配置", fixedSet }, { "信息配置", fields } }, file);
+            using (var form = open())
+            using (var d = new ModalSteps(f =>
+            {
+                // Mono's file dialog, answered as a person does: the file's name typed, then Open.
+                var controls = descendants(f).ToList();
+                controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+            }, null))
+            {
+                ModalSteps.Click(form, "btnImport");
+                Assert.Equal(new[] { "操作失败！" }, d.Messages);
+            }
+            Assert.Equal("", rows("SELECT ZrCode FROM T_CM_AutoCheckClassSet WHERE ZrCode='AM09'"));
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> descendants(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(descendants(x)));
+
+        [Fact]
         public void GatherConfigsAreAddedChangedWithALogAndDeletedInTheirScreen()
         {
             const string guid = "0b6f3a52-7d4e-4c1a-9e2f-5a8d3c7b1e90";
