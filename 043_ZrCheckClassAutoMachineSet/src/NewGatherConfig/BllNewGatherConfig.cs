@@ -102,7 +102,7 @@ namespace ZrCheckClassAutoMachineSet.NewGatherConfig
                 sqllist.Add(string.Format(
                 @"INSERT INTO T_CM_AutoGatherConfig(FC,ModelGuid,Cell,AgeDay,GatherWhere,Round1,Formula,Round2,Remark,SheetName,Status)
                 VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}')",
-                Escape(config.FC), Escape(config.ModelGuid), Escape(config.Cell), Escape(config.AgeDay), config.GatherWhere.Replace("'", "''"), Escape(config.Round1),
+                Escape(config.FC), Escape(config.ModelGuid), Escape(config.Cell), Escape(config.AgeDay), Escape(config.GatherWhere), Escape(config.Round1),
                  Escape(config.Formula), Escape(config.Round2), Escape(config.Remark), Escape(config.SheetName), config.Status.ToInt()));
             }
             else
@@ -112,7 +112,7 @@ namespace ZrCheckClassAutoMachineSet.NewGatherConfig
         Round1='{3}',Formula='{4}',Round2='{5}',Remark='{6}',LastModifyDateTime=getdate(),LastModifyUser='{7}',
         LastModifyMachineInfo='{8}',Status='{9}',SheetName='{10}' WHERE RowID='{11}'",
                 Escape(config.Cell),
-                Escape(config.AgeDay), config.GatherWhere.Replace("'", "''"), Escape(config.Round1), Escape(config.Formula), Escape(config.Round2), Escape(config.Remark),
+                Escape(config.AgeDay), Escape(config.GatherWhere), Escape(config.Round1), Escape(config.Formula), Escape(config.Round2), Escape(config.Remark),
                 Escape(ApplicationData.CurrentUserName), Escape(ApplicationData.MachineInfo), config.Status.ToInt(), Escape(config.SheetName), config.RowID));
                 // The JSON is embedded in a quoted SQL literal, so its quotes are doubled as well.
                 string jsonString = JsonConvert.SerializeObject(config).Replace("'", "''");
