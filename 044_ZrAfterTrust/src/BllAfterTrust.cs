@@ -134,16 +134,22 @@ namespace ZrAfterTrust
 
             if (!parameters.IsAdd)
             {
-                sql.Add(string.Format("UPDATE T_CK_ReportAlertList SET IsDel=1 WHERE ZrCode='{0}' AND SampleID='{1}' AND ReportID='{2}' AND FC='{3}'",
-                    SafeSql(parameters.ZrCode), parameters.SampleID, parameters.ReportID, SafeSql(fc)));
+                for (int j = 0; j < parameters.TrustID.Count; j++)
+                {
+                    sql.Add(string.Format("UPDATE T_CK_ReportAlertList SET IsDel=1 WHERE ZrCode='{0}' AND SampleID='{1}' AND ReportID='{2}' AND FC='{3}'",
+                        SafeSql(parameters.ZrCode), SafeSql(parameters.SampleID[j]), SafeSql(parameters.ReportID[j]), SafeSql(fc)));
+                }
             }
 
             // dueDate[i] is paired with AllAgeDay[i], so AllAgeDay must have at least as many
             // entries as dueDate.
             for (int i = 0; i < dueDate.Count; i++)
             {
-                sql.Add(string.Format("INSERT INTO T_CK_ReportAlertList(ZrCode,SampleID,Day,DueDate,ReportID,FC) VALUES('{0}','{1}','{2}','{3}','{4}','{5}')",
-                    SafeSql(parameters.ZrCode), parameters.SampleID, SafeSql(parameters.AllAgeDay[i]), SafeSql(dueDate[i]), parameters.ReportID, SafeSql(fc)));
+                for (int j = 0; j < parameters.TrustID.Count; j++)
+                {
+                    sql.Add(string.Format("INSERT INTO T_CK_ReportAlertList(ZrCode,SampleID,Day,DueDate,ReportID,FC) VALUES('{0}','{1}','{2}','{3}','{4}','{5}')",
+                        SafeSql(parameters.ZrCode), SafeSql(parameters.SampleID[j]), SafeSql(parameters.AllAgeDay[i]), SafeSql(dueDate[i]), SafeSql(parameters.ReportID[j]), SafeSql(fc)));
+                }
             }
 
             return sql;
