@@ -95,11 +95,11 @@ namespace ZrAfterTrust.Task
         {
             StringBuilder sbSql = new StringBuilder();
             sbSql.Append("SELECT a.PermissionName,a.PermissionList,b.UserCode 账号,b.UserName 姓名 FROM T_CK_ZrCodePermissionConfig a LEFT JOIN T_SYS_UserInfo b ON a.UserCode=b.UserCode AND a.FC=b.FC");
-            // The two LIKE patterns match the code followed by a comma, or after a comma at the
-            // end of the list, so users whose permission list names this code are included.
-            sbSql.Append(string.Format(" WHERE a.FC='{2}' AND a.IsDel=0 AND b.IsDel=0 AND b.IsFilterZrCode=1 AND a.PermissionName='{0}' AND a.PermissionList LIKE '%{1},%' ", "试验", escapeSql(parameters.ZrCode), ZrApplicationMap.ApplicationData.FC1));
+            // The LIKE patterns match the code as a whole entry at the start or middle of the list,
+            // at the end of the list, or as the only entry, so users whose permission list names this code are included.
+            sbSql.Append(string.Format(" WHERE a.FC='{2}' AND a.IsDel=0 AND b.IsDel=0 AND b.IsFilterZrCode=1 AND a.PermissionName='{0}' AND (a.PermissionList LIKE '{1},%' OR a.PermissionList LIKE '%,{1},%') ", "试验", escapeSql(parameters.ZrCode), ZrApplicationMap.ApplicationData.FC1));
             sbSql.Append("UNION ALL SELECT a.PermissionName,a.PermissionList,b.UserCode 账号,b.UserName 姓名 FROM T_CK_ZrCodePermissionConfig a LEFT JOIN T_SYS_UserInfo b ON a.UserCode=b.UserCode AND a.FC=b.FC");
-            sbSql.Append(string.Format(" WHERE a.FC='{2}' AND a.IsDel=0 AND b.IsDel=0 AND b.IsFilterZrCode=1 AND a.PermissionName='{0}' AND a.PermissionList LIKE '%,{1}' ", "试验", escapeSql(parameters.ZrCode), ZrApplicationMap.ApplicationData.FC1));
+            sbSql.Append(string.Format(" WHERE a.FC='{2}' AND a.IsDel=0 AND b.IsDel=0 AND b.IsFilterZrCode=1 AND a.PermissionName='{0}' AND (a.PermissionList LIKE '%,{1}' OR a.PermissionList='{1}') ", "试验", escapeSql(parameters.ZrCode), ZrApplicationMap.ApplicationData.FC1));
 
             // Users with IsFilterZrCode=0 are listed regardless of the code.
             sbSql.Append(string.Format(" UNION ALL SELECT '{0}','',UserCode 账号,UserName 姓名 FROM T_SYS_UserInfo WHERE FC='{1}' AND IsDel=0 AND IsFilterZrCode=0", "试验", ZrApplicationMap.ApplicationData.FC1));
@@ -165,7 +165,7 @@ namespace ZrAfterTrust.Task
                 dateTimePicker1.Value = tuple.Item2;
                 for (int i = 0; i < dataGridView1.Rows.Count; i++)
                 {
-                    if(tuple.Item1.Contains(dataGridView1.Rows[i].Cells["编号"].Value.ToString()) )
+                    if(tuple.Item1.Contains(dataGridView1.Rows[i].Cells[dataGridView1.Columns.Contains("编号") ? "编号" : "账号"].Value.ToString()) )
                     {
                         dataGridView1.Rows[i].Cells["选择"].Value = true;
                     }
@@ -179,10 +179,12 @@ namespace ZrAfterTrust.Task
             if (dataGridView1.Rows.Count == 0)
                 return "没有任务分配的人员。";
 
-            // dictUsers lives on the form; a second call after a successful check would add the
-            // same user codes again, and Dictionary.Add throws on a duplicate key.
+            // dictUsers lives on the form; it is cleared first so a second call after a successful
+            // check does not add the same user codes again, as Dictionary.Add throws on a duplicate key.
             if (dictUsers == null)
                 dictUsers = new Dictionary<string, string>();
+            dictUsers.Clear();
+            string codeColumn = dataGridView1.Columns.Contains("编号") ? "编号" : "账号";
 
 
             for (int i = 0; i < dataGridView1.Rows.Count; i++)
@@ -191,7 +193,7 @@ namespace ZrAfterTrust.Task
                 // counted.
                 if ((bool)dataGridView1.Rows[i].Cells["选择"].EditedFormattedValue)
                 {
-                    dictUsers.Add(dataGridView1.Rows[i].Cells["编号"].Value.ToString(), dataGridView1.Rows[i].Cells["姓名"].Value.ToString());
+                    dictUsers.Add(dataGridView1.Rows[i].Cells[codeColumn].Value.ToString(), dataGridView1.Rows[i].Cells["姓名"].Value.ToString());
                 }
             }
 
