@@ -65,6 +65,37 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheTestersListedAreThoseWhosePermissionListNamesTheCodeAsAWholeEntry()
+        {
+            var db = Runtime.SQLObbeVik;
+            string role = db.GetSingle("SELECT RoleGuid FROM T_SYS_UserInfo WHERE UserCode='admin'").ToString();
+            if (db.GetSingle("SELECT 1 FROM T_SYS_Menu WHERE MenuCode='018001'") == null)
+            {
+                db.ExecuteSql("INSERT INTO T_SYS_Menu (MenuCode,MenuName,FrmName,FrmNameSapce,DllName,ParentMenuCode,Status,IsDel,FC) VALUES ('018001',N'试验','FormProcessData','ZrProcess','ZrProcess.dll','',1,0,'ZR001ZR')");
+                db.ExecuteSql($"INSERT INTO T_SYS_Role_Menu (RoleGuid,MenuID,FC) SELECT '{role}',MenuID,FC FROM T_SYS_Menu WHERE MenuCode='018001'");
+            }
+            // ls may test HNT002 only; ww may test XHNT002 (which ends with HNT002) and another code.
+            foreach (var (user, list) in new[] { ("ls", "HNT002"), ("ww", "XHNT002,SJ001") })
+            {
+                db.ExecuteSql($"INSERT INTO T_SYS_UserInfo (UserCode,UserName,RoleGuid,IsFilterZrCode,IsDel,FC) VALUES ('{user}','{user}','{role}',1,0,'ZR001ZR')");
+                db.ExecuteSql($"INSERT INTO T_CK_ZrCodePermissionConfig (UserCode,PermissionName,PermissionList,IsDel,FC) VALUES ('{user}',N'试验','{list}',0,'ZR001ZR')");
+            }
+            db.ExecuteSql("INSERT INTO T_CK_CheckClass (ZRCode,IsAssignAuditPerson,FC) VALUES ('HNT002',1,'ZR001ZR')");
+            var form = new FormAfterTrust(new AfterTrustParameters
+            {
+                IsAdd = true, ZrCode = "HNT002", TrustID = new List<string> { "WT002" }, SampleID = new List<string> { "YP003" },
+                NowAgeDay = "7", AllAgeDay = new[] { "7d" }, ReportID = new List<string> { "BG003" }, TrustDate = new DateTime(2026, 12, 1)
+            });
+            form.Show();
+            var tabs = (TabControl)form.Controls.Find("tcMain", true).Single();
+            var grid = (DataGridView)tabs.TabPages.Cast<TabPage>().Single(t => t.Text == "任务分配").Controls.Find("dgvData", true).Single();
+            var listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["账号"].Value.ToString()).ToList();
+            Assert.Contains("ls", listed);
+            Assert.DoesNotContain("ww", listed);
+            form.Dispose();
+        }
+
+        [Fact]
         public void TrialAlertTabGivesOneDueDatePerAgeForEachTrust()
         {
             IAfterTrust alert = new ZrAfterTrust.TrialAlert.FormTrialAlert();

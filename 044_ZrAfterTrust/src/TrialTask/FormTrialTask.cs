@@ -138,9 +138,9 @@ namespace ZrAfterTrust.TrialTask
             temp.Append(string.Format(" WHERE a.FC='{2}' AND a.IsDel=0 AND b.IsDel=0 AND b.IsFilterZrCode=1 AND a.PermissionName='{0}' AND (a.PermissionList LIKE '{1},%' OR a.PermissionList LIKE '%,{1},%') ", "试验", zrCode, fc));
 
             temp.Append("UNION ALL SELECT a.PermissionName,a.PermissionList,b.UserCode 账号,b.UserName 姓名 FROM T_CK_ZrCodePermissionConfig a LEFT JOIN T_SYS_UserInfo b ON a.UserCode=b.UserCode AND a.FC=b.FC");
-            // Matches the commission code at the end of PermissionList after a comma. A list
-            // holding only the code, with no comma, matches neither pattern.
-            temp.Append(string.Format(" WHERE a.FC='{2}' AND a.IsDel=0 AND b.IsDel=0 AND b.IsFilterZrCode=1 AND a.PermissionName='{0}' AND a.PermissionList LIKE '%,{1}' ", "试验", zrCode, fc));
+            // Matches the commission code at the end of PermissionList after a comma, or a list
+            // holding only the code, with no comma.
+            temp.Append(string.Format(" WHERE a.FC='{2}' AND a.IsDel=0 AND b.IsDel=0 AND b.IsFilterZrCode=1 AND a.PermissionName='{0}' AND (a.PermissionList LIKE '%,{1}' OR a.PermissionList='{1}') ", "试验", zrCode, fc));
 
             // Users not filtered by commission (IsFilterZrCode=0) are always included.
             temp.Append(string.Format(" UNION ALL SELECT '{0}','',UserCode 账号,UserName 姓名 FROM T_SYS_UserInfo WHERE FC='{1}' AND IsDel=0 AND IsFilterZrCode=0)"
