@@ -56,9 +56,9 @@ namespace BRARITOR.Model
                 sb.AppendFormat("缴费状态 前:{0},后:{1}；", oldChargeInfo.IsPaid ? "是" : "否", this.IsPaid ? "是" : "否");
             // The date entry is added only on a switch from unpaid to paid, not on the reverse.
             if (this.IsPaid && !oldChargeInfo.IsPaid)
-                sb.AppendFormat("缴费日期:{0}；", oldChargeInfo.PayDate.ToString("yyyy-MM-dd"));
+                sb.AppendFormat("缴费日期:{0}；", this.PayDate.ToString("yyyy-MM-dd"));
             if (this.IsStatistic && !oldChargeInfo.IsStatistic)
-                sb.AppendFormat("统计日期:{0}；", oldChargeInfo.StatisticDateTime.ToString("yyyy-MM-dd"));
+                sb.AppendFormat("统计日期:{0}；", this.StatisticDateTime.ToString("yyyy-MM-dd"));
             // Only the fact that the remark changed is logged. The remark text itself never
             // appears in the log.
             if (this.AmountRemark != oldChargeInfo.AmountRemark)

@@ -224,6 +224,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AChargeMarkedPaidLogsTheDateItWasPaid()
+        {
+            string id = addSample();
+            using (var form = new FormChargeEdit(("YP" + id).GetChargeInfo(Code, "ZR001ZR")))
+            {
+                shown(form);
+                form.Controls.OfType<CheckBox>().Single(c => c.Text == "已缴费").Checked = true;
+                form.Controls.OfType<DateTimePicker>().First().Value = new DateTime(2024, 3, 5);
+                form.Controls.OfType<Button>().Single(b => b.Text == "保存").PerformClick();
+            }
+            Assert.Contains("缴费日期:2024-03-05；", q($"SELECT Text FROM T_Log_SamplePrice WHERE SampleID='YP{id}'"));
+        }
+
+        [Fact]
         public void TheChargeAndTrialLedgersListTheSample()
         {
             string id = addSample();
