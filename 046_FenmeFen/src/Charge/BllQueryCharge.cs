@@ -169,7 +169,7 @@ namespace FenmeFen.Charge
             StringBuilder sql = new StringBuilder();
             if (isGroupByTrustID)
             {
-                sql.Append("WITH temp AS(SELECT MIN(a.RowID) RowID,b.keyid,a.Qty");
+                sql.Append("WITH temp AS(SELECT MIN(a.RowID) RowID,b.keyid,MAX(a.Qty) Qty");
             }
             else
             {
@@ -184,7 +184,7 @@ namespace FenmeFen.Charge
             sql.Append(") keyids) b ")
                 .AppendFormat("ON a.{0}=b.keyid AND a.FC='{1}' AND a.IsDel=0 AND a.Qty>1", isGroupByTrustID ? "TrustID" : "SampleID", ToSqlText(fc));
             if (isGroupByTrustID)
-                sql.Append(" GROUP BY keyid,Qty) SELECT * FROM TEMP");
+                sql.Append(" GROUP BY keyid) SELECT * FROM TEMP");
 
             DataTable dataTable = SQLObbeVik.QueryTableWithArrayByte(sql.ToString());
 
