@@ -252,6 +252,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheChargeLedgerListsTheSampleAsItOpens()
+        {
+            string id = addSample();
+            using (var form = new FormCharge())
+            {
+                shown(form);
+                Assert.Contains(ModalSteps.Get<DataGridView>(form, "dgvData").Rows.Cast<DataGridViewRow>(), r => r.Cells["样品编号"].Value.ToString() == "YP" + id);
+                close(form);
+            }
+        }
+
+        [Fact]
         public void TheChargeLedgerSumsTheTickedRows()
         {
             string[] ids = { addSample(), addSample() };

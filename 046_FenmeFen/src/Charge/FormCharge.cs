@@ -164,10 +164,8 @@ namespace FenmeFen.Charge
 
             DataGridViewOrderColumnInfo = new BRARITOR.Model.DataGridViewOrderColumn();
             Helper.DGV_BindingColumnHeaderMouseClick(dgvData, DataGridViewOrderColumnInfo);
-            // This handler is added inside Init, which is itself run from Shown. Whether it fires
-            // on the current show depends on how the event dispatches handlers added during the
-            // raise.
-            Shown += (s, e) => bindingData();
+            // Init itself runs from Shown, so the first data load is done here directly.
+            bindingData();
 
             // The price audit menu is hidden when the application version is below this value.
             if (new Version(Application.ProductVersion) < new Version("3.19.23.702"))
@@ -1157,10 +1155,11 @@ namespace FenmeFen.Charge
             // Skipped for more than 1000 rows or when config disables it, so that one page never
             // triggers a large check-item lookup.
             if (dt.NotHasRows() || dt.Rows.Count > 1000 || !dt.Columns.Contains("检测参数") || !isProcessCheckItemsShowConfig) return;
-            // The grid is always keyed by sample, but isGroupByTrust is still passed below. After
-            // a trust export the lookup keeps that mode while the keys are sample numbers.
+            // The grid is always keyed by sample, so the trust mode left by an earlier export is
+            // reset here; each export menu click sets it again before exporting.
+            isGroupByTrust = false;
             string[] arrSampleId = dt.AsEnumerable().Select(x => x.Field<string>("样品编号").ToString()).ToArray();
-            DataTable dtCheckItems = bllQueryCharge.GetDataTableCheckItems(arrSampleId, isGroupByTrust, FC1);
+            DataTable dtCheckItems = bllQueryCharge.GetDataTableCheckItems(arrSampleId, false, FC1);
             if (dtCheckItems.NotHasRows()) return;
             Dictionary<string, decimal> keyCountGreater1 = bllQueryCharge.GetSampleAmountQtyGreaterThan1(arrSampleId, false, FC1);
             processCheckItemsOneLine(dt, dtCheckItems, keyCountGreater1);
