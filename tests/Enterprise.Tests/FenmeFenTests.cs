@@ -367,6 +367,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheMachineUseStatisticsListEachInstrumentLineOfTheSample()
+        {
+            string id = addSample();
+            // The second line was typed with an ASCII colon.
+            Runtime.SQLObbeVik.ExecuteSql($"UPDATE T_CK_CheckFlowInfo SET EquipmentInfo3d=N'试验仪器1：压力机  2000kN  YL-01'+CHAR(10)+N'试验仪器2:游标卡尺' WHERE SampleID='YP{id}'");
+            using (var form = new FenmeFen.Equipment.FormHistory())
+            {
+                shown(form);
+                ModalSteps.Set(form, "txbSampleID", "YP" + id);
+                ModalSteps.Get<Button>(form, "btnQuery").PerformClick();
+                Assert.Equal(new[] { "压力机", "试验仪器2:游标卡尺" }, ModalSteps.Get<DataGridView>(form, "dgvData").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["使用仪器"].Value.ToString()));
+                close(form);
+            }
+        }
+
+        [Fact]
         public void AReportedTrustIsMarkedExportedForTheStatisticsReport()
         {
             string id = addSample("报告");

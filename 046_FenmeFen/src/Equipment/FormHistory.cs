@@ -66,8 +66,9 @@ namespace FenmeFen.Equipment
                         // Only the text before the first ASCII or full-width space is kept.
                         var arr1 = item.Split(new char[] { ' ', '　' });
                         // The value after the full-width colon is taken; a line without that colon
-                        // throws IndexOutOfRangeException.
-                        var v = arr1[0].Split('：')[1];
+                        // keeps its first piece as it is.
+                        var parts = arr1[0].Split('：');
+                        var v = parts.Length > 1 ? parts[1] : arr1[0];
                         dr1["使用仪器"] = v;
                         dt1.Rows.Add(dr1);
                     }
