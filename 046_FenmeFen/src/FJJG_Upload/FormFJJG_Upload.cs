@@ -443,6 +443,7 @@ namespace FenmeFen.FJJG_Upload
                 MsgShow.MsgWarm("请选择要处理的行", "系统消息");
                 return;
             }
+            if (backgroundWorker1.IsBusy) { MsgShow.MsgWarm("数据上传中，请稍后再试", "系统消息"); return; }
             this.fjjgUploadInfoList = new List<FJJG_UploadInfo>();
             foreach (DataGridViewRow row in selectedLine)
             {
@@ -499,6 +500,7 @@ namespace FenmeFen.FJJG_Upload
                 MsgShow.MsgWarm("请选择要处理的行", "系统消息");
                 return;
             }
+            if (backgroundWorker1.IsBusy) { MsgShow.MsgWarm("数据上传中，请稍后再试", "系统消息"); return; }
             this.fjjgUploadInfoList = new List<FJJG_UploadInfo>();
             foreach (DataGridViewRow row in selectedLine)
             {
