@@ -155,7 +155,8 @@ namespace FenmeFen
             // direct comparison used in Bw_DoWork.
             if (printDataType.ToString() == PrintDataTypeEnum.ByReportID.ToString())
             {
-                throw new Exception("暂不支持 ByReportID");
+                MsgShow.MsgWarm("暂不支持 ByReportID", "系统消息");
+                return;
             }
             else if (printDataType.ToString() == PrintDataTypeEnum.BySampleID.ToString())
             {
@@ -247,8 +248,8 @@ namespace FenmeFen
                 };
             }
             // The tree is disabled so that selecting a node cannot start preview generation while
-            // the batch reads listReportItem. It is never re-enabled, because the form closes when
-            // printing completes.
+            // the batch reads listReportItem. It is re-enabled only if generation fails, because the
+            // form closes when printing completes.
             tv.Enabled = false;
             // A fresh list per run keeps files from an earlier run from being printed again.
             listReportFile = new List<string>();
@@ -267,7 +268,8 @@ namespace FenmeFen
         }
 
         /// <summary>
-        /// This runs after DoWork finishes, whether or not it threw. Print is sent first, then the
+        /// This runs after DoWork finishes. If DoWork threw, the error is shown and nothing is
+        /// printed or logged. Otherwise print is sent first, then the
         /// operation log and print log are written for every item in listReportItem, including
         /// items whose PDF was not generated. All log statements go into one ExecuteSqlTran call.
         /// </summary>
@@ -275,6 +277,14 @@ namespace FenmeFen
         {
 
             formWaiting.Close();
+
+            if (e.Error != null)
+            {
+                ZrLog4Net.File.WriteLine("FenmeFen.FormOtherPrint " + this.Handle + ": " + e.Error.ToString());
+                MsgShow.MsgError(e.Error.Message, "系统消息");
+                tv.Enabled = true;
+                return;
+            }
 
             ZrLog4Net.File.WriteLine("FenmeFen.FormOtherPrint " + this.Handle + ": Print command send start.");
             printer.StartPrint(listReportFile);
