@@ -100,7 +100,7 @@ namespace FenmeFen
             }
             else
             {
-                listZrCode.Clear();
+                listZrCode = new List<string>();
                 listZrCode.Add(currentZrCode);
             }
             getWhere();

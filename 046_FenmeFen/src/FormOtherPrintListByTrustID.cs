@@ -145,12 +145,13 @@ namespace FenmeFen
             // 计算页码		
             if (string.IsNullOrEmpty(currentZrCode))
             {
-                // This assigns the tree's own list instead of a copy. Any later Clear below then
-                // empties that same list.
+                // This assigns the tree's own list instead of a copy, so the branch below starts
+                // a new list before it clears and fills it.
                 listZrCode = lorvoVel1.ListZrCode;
             }
             else
             {
+                listZrCode = new List<string>();
                 listZrCode.Clear();
                 listZrCode.Add(currentZrCode);
             }

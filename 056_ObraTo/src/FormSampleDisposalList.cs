@@ -149,7 +149,7 @@ namespace ObraTo
             // tree. A picked code replaces that list with just itself.
             if (String.IsNullOrEmpty(currentZrCode))
             {
-                listZrCode.Clear();
+                listZrCode = new List<string>();
                 if (lorvoVel1.ListZrCode != null)
                 {
                     listZrCode = lorvoVel1.ListZrCode;
@@ -157,7 +157,7 @@ namespace ObraTo
             }
             else
             {
-                listZrCode.Clear();
+                listZrCode = new List<string>();
                 listZrCode.Add(currentZrCode);
             }
 

@@ -158,6 +158,32 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheRawMaterialPrintListSearchesEveryClassAgainOnceAPickedClassIsLeft()
+        {
+            var db = Runtime.SQLObbeVik;
+            foreach (var (t, code) in new[] { ("WQ046A", Code), ("WQ046B", "JC0001") })
+            {
+                db.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(IsDel,FC,ZRCode,TrustID,SampleID,TrustTag) VALUES(0,'ZR001ZR','{code}','{t}','S{t}',2)");
+                db.ExecuteSql($"INSERT INTO T_CK_TrustCommonInfo(IsDel,FC,ZRCode,TrustID,ProjectName,TrustDate,TrustTag) VALUES(0,'ZR001ZR','{code}','{t}',N'三号楼',getdate(),2)");
+            }
+            ApplicationData.DictSampleFileConfig["原材料"] = new BRARITOR.Model.SampleFileConfig();
+            using (var form = new FormOtherPrintListByTrustID("原材料"))
+            {
+                form.Show();
+                ModalSteps.Set(form, "txbTrustID", "WQ046");
+                ModalSteps.Click(form, "btnSearch");
+                Assert.Equal(new[] { "WQ046A", "WQ046B" }, listed(form, "委托编号"));
+                SelviLiaTests.PickClass(form, "lorvoVel1_CKTreeClickEvent");
+                Assert.Equal(new[] { "WQ046A" }, listed(form, "委托编号"));
+                // A node that is no check class leaves the pick: the search covers every class again.
+                form.GetType().GetMethod("lorvoVel1_CKTreeClickEvent", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { new LorvoVel.ClassTreeOut { IsCheckClass = false } });
+                ModalSteps.Click(form, "btnSearch");
+                Assert.Equal(new[] { "WQ046A", "WQ046B" }, listed(form, "委托编号"));
+            }
+        }
+
+        [Fact]
         public void TheReportLedgerListsTwoTrustsByTrustAndClassAndClearsItsFilter()
         {
             var db = Runtime.SQLObbeVik;

@@ -174,9 +174,9 @@ namespace ObraTo.SmpStorage.InStorage
             // With no tree node chosen, the query covers every code the tree exposes. With a node
             // chosen, it covers only that one code.
             if (string.IsNullOrEmpty(currentZrCode))
-            { listZrCode.Clear(); if (lorvoVel1.ListZrCode != null) { listZrCode = lorvoVel1.ListZrCode; } }
+            { listZrCode = new List<string>(); if (lorvoVel1.ListZrCode != null) { listZrCode = lorvoVel1.ListZrCode; } }
             else
-            { listZrCode.Clear(); listZrCode.Add(currentZrCode); }
+            { listZrCode = new List<string>(); listZrCode.Add(currentZrCode); }
             // The pager takes the whole result and hands out one page at a time. GetPageData
             // returns the current page only.
             var pagedata = bllInStorage.GetPage(listZrCode, getWhere(), ApplicationData.FC1);
