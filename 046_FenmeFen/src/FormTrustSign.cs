@@ -166,7 +166,7 @@ namespace FenmeFen
                     }
                 }
             }
-            else
+            if (this.iPreviewPdf == null)
             {
                 this.createDefaultPreviewPdf();
             }
