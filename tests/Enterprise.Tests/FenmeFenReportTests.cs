@@ -388,6 +388,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AnAutomaticDataRowIsDeletedFromTheTalmeTorList()
+        {
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_IFC_TalmeTorAutoData(IsDel,FC,ZrCode,trialDays,TrustID,ReportID,SampleID,TalmeTorStatus) VALUES(0,'ZR001ZR','{Code}','28d','{Trust}','{Report}','{Sample}',2)");
+            using (var form = new FenmeFen.IfcDataUpload.TalmeTor.FormTalmeTorAutoData_Upload())
+            {
+                form.Show();
+                ModalSteps.Set(form, "txbSampleID", Sample);
+                ModalSteps.Get<Button>(form, "btnQuery").PerformClick();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single().Cells["样品编号"];
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    ModalSteps.Get<ToolStrip>(form, "ts").Items["btnDelete"].PerformClick();
+                    Assert.Equal(new[] { "是否确定操作？" }, d.Messages);
+                }
+            }
+            Assert.Equal("True", Q($"SELECT IsDel FROM T_IFC_TalmeTorAutoData WHERE SampleID='{Sample}'"));
+        }
+
+        [Fact]
         public void AnotherSitesReportsAreListedThroughItsService()
         {
             Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_RP_TrustReportData_OtherDB_Config(IsDel,FC,Name,WebApiURL,UserCode,UserPassword,UrlClassify,Status) VALUES(0,'ZR001ZR',N'分站','{standIn.BaseAddress}','admin','{BRARITOR.Base.CommonFunctions.DES.Encrypt("123456")}',0,1)");

@@ -76,8 +76,8 @@ namespace FenmeFen.IfcDataUpload.TalmeTor
             pageInfo.OrderByFields = " ORDER BY TrustID desc";
             pageInfo.JoinSelectOrderByFields = " ORDER BY T1.TrustID desc";
             pageInfo.TableName = "T_CK_CheckCommonInfo T1 INNER JOIN T_BASE_JCTreeForUser T2 ON T1.ZRCode=T2.ZRCode AND T1.FC=T2.FC AND T1.IsDel=T2.IsDel INNER JOIN T_IFC_TalmeTorAutoData T3 ON T1.SampleID=T3.SampleID AND T1.FC=T3.FC AND T1.IsDel=T3.IsDel";
-            pageInfo.SelectFields = $"CASE WHEN ISNULL(T2.CustomName,'')='' THEN T2.Name ELSE T2.CustomName END ZrCodeName,T1.ProjectName,T1.TrustDepartmentName,T1.TrustID,T1.ReportID,T1.SampleID,T3.trialDays,T3.TalmeTorStatus,T3.TalmeTorUploadDateTime,T3.CheckDate,T3.CreateDateTime";
-            pageInfo.SelectFieldsForHeadText = $"ZrCodeName as 检测项目, ProjectName as 工程名称,TrustDepartmentName as 委托单位,TrustID as 委托编号,ReportID as 报告编号,SampleID AS 样品编号,trialDays as 报告龄期,TalmeTorStatus as 上传状态,TalmeTorUploadDateTime as 上传时间,CreateDateTime as 创建时间";
+            pageInfo.SelectFields = $"CASE WHEN ISNULL(T2.CustomName,'')='' THEN T2.Name ELSE T2.CustomName END ZrCodeName,T1.ProjectName,T1.TrustDepartmentName,T1.TrustID,T1.ReportID,T1.SampleID,T3.RowID,T3.trialDays,T3.TalmeTorStatus,T3.TalmeTorUploadDateTime,T3.CheckDate,T3.CreateDateTime";
+            pageInfo.SelectFieldsForHeadText = $"ZrCodeName as 检测项目, ProjectName as 工程名称,TrustDepartmentName as 委托单位,TrustID as 委托编号,ReportID as 报告编号,SampleID AS 样品编号,RowID,trialDays as 报告龄期,TalmeTorStatus as 上传状态,TalmeTorUploadDateTime as 上传时间,CreateDateTime as 创建时间";
             if (nodeCodes.HasItem())
             {
                 if (nodeCodes.Count == 1)
@@ -111,7 +111,7 @@ namespace FenmeFen.IfcDataUpload.TalmeTor
             string editStr = isResset ? $"TalmeTorStatus=0" : $"IsDel=1";
             foreach (var rowId in rowIds)
             {
-                sqlList.Add($"UPDATE T_IFC_ReportDataStatus SET {editStr} WHERE RowID='{rowId}'");
+                sqlList.Add($"UPDATE T_IFC_TalmeTorAutoData SET {editStr} WHERE RowID='{rowId}'");
             }
 
             int r = SQLObbeVik.ExecuteSqlTran(sqlList);
