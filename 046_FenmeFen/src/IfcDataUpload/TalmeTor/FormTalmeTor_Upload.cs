@@ -635,7 +635,7 @@ namespace FenmeFen.IfcDataUpload.TalmeTor
 
             if (!string.IsNullOrEmpty(cmbStatus_NoAuto.Text.Trim()))
             {
-                AutoDataTalmeTorStatusEnum st = cmbStatus_NoAuto.Text.Trim().CastTo<AutoDataTalmeTorStatusEnum>();
+                FillingDataTalmeTorStatusEnum st = cmbStatus_NoAuto.Text.Trim().CastTo<FillingDataTalmeTorStatusEnum>();
                 where_FillingData.AppendFormat(" AND T1.TalmeTorStatus={0}", (int)st);
             }
             if (!string.IsNullOrEmpty(txbreportId_NoAuto.Text.Trim()))
