@@ -621,9 +621,9 @@ namespace FenmeFen.Report
                     rows++;
                 }
             }
-            // Only an empty grid stops the action. Otherwise a single or zero tick falls through
-            // to the highlighted row.
-            if (this.dgvData.SelectedRows.Count == 0 && this.dgvData.Rows.Count == 0 && rows == 0)
+            // With no highlighted row, the action needs more than one tick. Otherwise a single or
+            // zero tick falls through to the highlighted row.
+            if (this.dgvData.SelectedRows.Count == 0 && rows <= 1)
             {
                 MsgShow.ShowSelectRowToUpdate();
                 return;
@@ -1108,9 +1108,9 @@ namespace FenmeFen.Report
 
 
             var dtView = this.dgvData.DataSource as DataTable;
-            // A page that is not full already holds every matching row. Only a full page triggers
-            // a second query without the page limit, capped at 65536 rows per page.
-            if (dtView.Rows.Count == winFormPager1.PageSize)
+            // Any page with rows triggers a second query without the page limit, capped at 65536
+            // rows per page, so rows on other pages are included.
+            if (dtView.Rows.Count > 0)
             {
                 var pf = GetPageInfo();
                 // 65536 is the largest row count the export will read in one query.
