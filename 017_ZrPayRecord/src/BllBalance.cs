@@ -14,10 +14,10 @@ namespace ZrPayRecord
         /// <param name="ProjectName">工程名称</param>
         public DataTable GetCheckData(string ZrCode, string TrustOrg, string ProjectName, QueryType QueryType, object beginTime, object endTime, string fc)
         {
-            // Uses the custom item name unless it has zero length, then the standard name. Every
+            // Uses the custom item name unless it is empty or NULL, then the standard name. Every
             // joined table is restricted to the same FC and to rows not marked deleted, and only
             // test-charge records are included.
-            string sql = string.Format(@"select CASE WHEN LEN(T_BASE_JCTreeForUser.CustomName)=0 THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END  样品名称,
+            string sql = string.Format(@"select CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END  样品名称,
             T_CK_CheckCommonInfo.CheckDepartment as 检测部门,
             T_CK_CheckCommonInfo.SampleID as 样品编号,T_CK_CheckCommonInfo.TrustID as 委托编号,T_CK_CheckCommonInfo.ReportID as 报告编号,
             T_CK_CheckCommonInfo.ProjectName as 工程名称,T_CK_CheckCommonInfo.ProjectCode as 工程代码,T_CK_CheckCommonInfo.TrustDepartmentName as 委托单位,

@@ -62,7 +62,7 @@ namespace ZrTrialTaskManage
             page.OrderByFields = $@" ORDER BY SampleID";
             page.JoinSelectOrderByFields = $@" ORDER BY a.SampleID";
 
-            page.SelectFields = $@"a.ZRCode,a.SampleID,a.IsEnd,a.DueDate,a.Day,b.CurrentStep,b.AllFlow,c.TrustDate,c.TrustID,CASE WHEN LEN(tree.CustomName)=0 THEN tree.Name ELSE tree.CustomName end sampleName";
+            page.SelectFields = $@"a.ZRCode,a.SampleID,a.IsEnd,a.DueDate,a.Day,b.CurrentStep,b.AllFlow,c.TrustDate,c.TrustID,CASE WHEN ISNULL(tree.CustomName,'')='' THEN tree.Name ELSE tree.CustomName end sampleName";
             page.SelectFieldsForHeadText = $@"ZRCode,sampleName 样品名称,TrustID 委托编号,SampleID 样品编号,day 当前天数,CurrentStep 当前阶段,AllFlow 经历天数,IsEnd 已结束,TrustDate 委托日期,DueDate 预计试验日期";
             page.TableName = $@" T_CK_TrialAlertList a {
                 $@" LEFT JOIN T_CK_CheckFlowInfo b ON b.FC=a.FC AND a.ZrCode=b.ZRCode AND a.SampleID=b.SampleID AND a.Day=b.CurrentFlow "}{
@@ -92,7 +92,7 @@ namespace ZrTrialTaskManage
             page.JoinSelectOrderByFields = $@" ORDER BY a.SampleID";
             page.OrderByFields = $@" ORDER BY SampleID";
 
-            page.SelectFields = $@"a.ZRCode,a.SampleID,b.CurrentFlow,b.CurrentStep,b.AllFlow,a.TrustDate,a.TrustID,a.ReportID,CASE WHEN LEN(tree.CustomName)=0 THEN tree.Name ELSE tree.CustomName end sampleName";
+            page.SelectFields = $@"a.ZRCode,a.SampleID,b.CurrentFlow,b.CurrentStep,b.AllFlow,a.TrustDate,a.TrustID,a.ReportID,CASE WHEN ISNULL(tree.CustomName,'')='' THEN tree.Name ELSE tree.CustomName end sampleName";
             page.SelectFieldsForHeadText = $@"ZRCode,sampleName 样品名称,TrustID 委托编号,SampleID 样品编号,ReportID 报告编号,CurrentFlow 当前天数,CurrentStep 当前阶段,AllFlow 经历天数,TrustDate 委托日期";
             page.TableName = $@" T_CK_CheckCommonInfo a LEFT JOIN T_CK_CheckFlowInfo b ON a.ZrCode=b.ZRCode AND a.SampleID=b.SampleID LEFT JOIN T_BASE_JCTreeForUser tree ON tree.FC=a.FC AND a.ZrCode=tree.ZRCode";
 

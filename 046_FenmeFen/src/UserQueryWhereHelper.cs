@@ -853,7 +853,7 @@ namespace FenmeFen
 
             }
             result.Tables += ",T_BASE_JCTreeForUser";
-            SelectFields.Add("CASE WHEN LEN(T_BASE_JCTreeForUser.CustomName)=0 THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName");
+            SelectFields.Add("CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName");
 
             columnheaderText.Insert(0, "treeSampleName " + ZrApplicationMap.ApplicationData.JCTreeItemHeaderText);
 

@@ -95,7 +95,7 @@ namespace FenmeFen
 
 			//更改查询方式: 不再联合查询，主表T_CK_CheckCommonInfo ，left join 其他表联合查询
 			tables.Add("LEFT JOIN T_BASE_JCTreeForUser ON T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.FC=T_CK_CheckCommonInfo.FC AND T_BASE_JCTreeForUser.IsDel=0");
-			selectFields.Add("CASE WHEN LEN(T_BASE_JCTreeForUser.CustomName)=0 THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName");
+			selectFields.Add("CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName");
 
 			// The caption for treeSampleName goes first while its column is appended last, so
 			// caption order never follows select-field order.
@@ -150,7 +150,7 @@ namespace FenmeFen
             }
 
             uqw.Tables += ",T_BASE_JCTreeForUser";
-            selectFields.Add("CASE WHEN LEN(T_BASE_JCTreeForUser.CustomName)=0 THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName");
+            selectFields.Add("CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName");
             selectFieldsForHeadText.Insert(0, "treeSampleName 样品名称");
             wheres.Add("T_BASE_JCTreeForUser.ZrCode=T_CK_CheckCommonInfo.ZrCode");
             wheres.Add("T_BASE_JCTreeForUser.IsDel=0");

@@ -116,7 +116,7 @@ namespace NorleVia
             // that are at step 报告 are counted, e.g. allflow "A、B、C" matches only CurrentFlow "C".
             // Appending '、' lets a single-entry allflow match itself. The outer select lets the
             // where clause filter on the aliased 检验日期 and CheckPersonid.
-            string strSql = $@"select * from (select {bllQueryWorkingHours.getCheckPersonName()},{bllQueryWorkingHours.getCheckFiled("CheckPersonid", "a")} CheckPersonid,a.sampleid 样品编号,case CustomName when '' then c.name else CustomName end 检测项目,b.CheckItems 检测参数,AmountOriginal 检测费用,Discount 折扣,Amount  折后费用,{bllQueryWorkingHours.getCheckDateEnd()} 
+            string strSql = $@"select * from (select {bllQueryWorkingHours.getCheckPersonName()},{bllQueryWorkingHours.getCheckFiled("CheckPersonid", "a")} CheckPersonid,a.sampleid 样品编号,case when ISNULL(CustomName,'')='' then c.name else CustomName end 检测项目,b.CheckItems 检测参数,AmountOriginal 检测费用,Discount 折扣,Amount  折后费用,{bllQueryWorkingHours.getCheckDateEnd()} 
                                   from T_CK_CheckFlowInfo a left join T_CK_CheckCommonInfo b on a.sampleid=b.sampleid  left join T_BASE_JCTree c on a.zrcode=c.zrcode
                                   where a.isdel='0' and a.CurrentFlow=reverse(substring(reverse(a.allflow),1,charindex('、',reverse(a.allflow)+'、') - 1)) and CurrentStep='报告' AND a.FC='{ApplicationData.FC1}' AND b.FC='{ApplicationData.FC1}' ) temp  where 1=1 ";
             TreeNode treeNode = tvDepartment.SelectedNode;

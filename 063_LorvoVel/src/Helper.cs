@@ -65,7 +65,7 @@ namespace LorvoVel
             // returned for another FC with the same code for up to 1800 seconds.
             if (!ZrCache.Helper.Exists(Domain.CK_Name_,zrCode))
             {
-                string name = BRARITOR.SystemExtendFunction.Extend.ObjectToString(SQLObbeVik.GetSingle(string.Format("select CASE WHEN LEN(CustomName)=0 THEN Name ELSE CustomName END Name from T_BASE_JCTreeForUser where ZRCode='{0}' AND IsDel=0 AND FC='{1}'", EscapeSql(zrCode),EscapeSql(fc))));
+                string name = BRARITOR.SystemExtendFunction.Extend.ObjectToString(SQLObbeVik.GetSingle(string.Format("select CASE WHEN ISNULL(CustomName,'')='' THEN Name ELSE CustomName END Name from T_BASE_JCTreeForUser where ZRCode='{0}' AND IsDel=0 AND FC='{1}'", EscapeSql(zrCode),EscapeSql(fc))));
                 // A missing row is cached too, so a lookup that finds nothing is not retried until
                 // the entry expires.
                 ZrCache.Helper.Set(Domain.CK_Name_, zrCode, name,1800);

@@ -71,9 +71,8 @@ namespace ZrSampleManage
         {
             StringBuilder sb = new StringBuilder();
             sb.Append("WITH atemp AS ( ");
-            // An empty CustomName falls back to Name; a NULL CustomName gives a NULL len, so the
-            // ELSE branch returns NULL rather than Name.
-            sb.Append("SELECT a.ZRCode,CASE WHEN len(c.CustomName)=0 THEN c.Name ELSE c.CustomName END 样品名称,");
+            // An empty or NULL CustomName falls back to Name.
+            sb.Append("SELECT a.ZRCode,CASE WHEN ISNULL(c.CustomName,'')='' THEN c.Name ELSE c.CustomName END 样品名称,");
             sb.Append(" a.TrustID 委托编号,a.SampleID 样品编号,a.ProjectName 工程名称,a.TrustDate 委托日期");
             sb.Append(" FROM T_CK_CheckCommonInfo a, T_CK_CheckFlowInfo b, T_BASE_JCTreeForUser c");
             sb.AppendFormat(" WHERE a.IsDel=0 AND b.IsDel=0 AND c.IsDel=0 AND a.ZRCode = c.ZRCode AND a.SampleID = b.SampleID AND ( b.CurrentStep='试验') AND a.FC='{0}' AND b.FC='{0}' AND c.FC='{0}'", SqlText(fc));
@@ -117,7 +116,7 @@ namespace ZrSampleManage
         private string getCanInDataSQL(string zrCode, string sampleID, string fc)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("SELECT CASE WHEN len(c.CustomName)=0 THEN c.Name ELSE c.CustomName END 样品名称,");
+            sb.Append("SELECT CASE WHEN ISNULL(c.CustomName,'')='' THEN c.Name ELSE c.CustomName END 样品名称,");
             sb.Append(" a.ZRCode,a.TrustID 委托编号,a.SampleID 样品编号,a.ProjectName 工程名称,a.TrustDate 委托日期");
             sb.Append(" FROM T_CK_CheckCommonInfo a, T_CK_CheckFlowInfo b, T_BASE_JCTreeForUser c");
             // Unlike the CTE overload above, this query has no NOT IN step, so rows are not
@@ -396,7 +395,7 @@ namespace ZrSampleManage
         /// <returns></returns>
         public DataTable GetDataBySampleID(string ZrCode, string SampleID, string fc)
         {
-            string sql = string.Format(@"select CASE WHEN len(t3.CustomName)=0 THEN t3.Name ELSE t3.CustomName END 样品名称,
+            string sql = string.Format(@"select CASE WHEN ISNULL(t3.CustomName,'')='' THEN t3.Name ELSE t3.CustomName END 样品名称,
             t1.SampleID,t1.TrustID,t1.TrustDepartmentName,t1.TrustDate, t4.Status
             from T_CK_CheckFlowInfo t2,T_BASE_JCTreeForUser t3,T_CK_CheckCommonInfo t1
             left join T_CK_SampleStorage t4 on t1.ZrCode=t4.ZrCode and t1.SampleID=t4.SampleID

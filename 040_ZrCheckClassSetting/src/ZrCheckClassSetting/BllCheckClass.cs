@@ -646,7 +646,7 @@ namespace ZrCheckClassSetting
             List<string> list = new List<string>();
             foreach (string singleCode in codes)
             {
-                list.Add(string.Format("SELECT zrcode,CASE WHEN LEN(CustomName)=0 THEN Name ELSE CustomName END nn FROM [dbo].[T_BASE_JCTreeForUser] WHERE IsDel=0 AND ZRCode='{0}' AND FC='{1}'", escapeSql(singleCode), escapeSql(fc)));
+                list.Add(string.Format("SELECT zrcode,CASE WHEN ISNULL(CustomName,'')='' THEN Name ELSE CustomName END nn FROM [dbo].[T_BASE_JCTreeForUser] WHERE IsDel=0 AND ZRCode='{0}' AND FC='{1}'", escapeSql(singleCode), escapeSql(fc)));
             }
             DataTable dt = SQLObbeVik.QueryTable(string.Join(" UNION ALL ", list));
             if (dt == null || dt.Rows.Count == 0) return null;
@@ -666,7 +666,7 @@ namespace ZrCheckClassSetting
         /// <returns></returns>
         public Dictionary<string, string> GetCheckClassInfo(string fc)
         {
-            DataTable dt = SQLObbeVik.QueryTable("SELECT ZRCode, CASE WHEN LEN(CustomName)=0 THEN Name ELSE CustomName END Name FROM [dbo].[T_BASE_JCTreeForUser] WHERE IsDel=0 AND ZRCode<>'' AND FC='" + escapeSql(fc) + "'");
+            DataTable dt = SQLObbeVik.QueryTable("SELECT ZRCode, CASE WHEN ISNULL(CustomName,'')='' THEN Name ELSE CustomName END Name FROM [dbo].[T_BASE_JCTreeForUser] WHERE IsDel=0 AND ZRCode<>'' AND FC='" + escapeSql(fc) + "'");
             // ToDictionary throws on duplicate ZRCode values within one FC.
             return dt.Rows.Cast<DataRow>().ToDictionary(x => x[0].ToString(), x => x[1].ToString());
         }

@@ -13,7 +13,7 @@ namespace FenmeFen.Equipment
         {
             StringBuilder sbSql = new StringBuilder();
             sbSql.Append("WITH TEMP AS(");
-            sbSql.Append("SELECT CASE WHEN LEN(c.CustomName)=0 THEN c.Name ELSE c.CustomName END 样品名称");
+            sbSql.Append("SELECT CASE WHEN ISNULL(c.CustomName,'')='' THEN c.Name ELSE c.CustomName END 样品名称");
             sbSql.Append(",a.SampleID 样品编号,a.CheckItems 检测项目,b.CheckDateStart 检测日期");
             // Each instrument field ends with char(10), so the form can split the combined text
             // into one line per instrument.

@@ -154,7 +154,7 @@ namespace FenmeFen.ReportModify
         public DataTable GetDataTable(string reportID, int status, string fc, string reasonClassify)
         {
             StringBuilder sb = new StringBuilder();
-            sb.Append("SELECT CASE WHEN len(b.CustomName)=0 THEN b.Name ELSE b.CustomName END 样品名称, ApplyGuid,a.ZRCode,TrustID 委托编号,ReportID 原报告编号");
+            sb.Append("SELECT CASE WHEN ISNULL(b.CustomName,'')='' THEN b.Name ELSE b.CustomName END 样品名称, ApplyGuid,a.ZRCode,TrustID 委托编号,ReportID 原报告编号");
             sb.Append(",ApplyUserName 申请人, a.CreateDateTime 申请日期,ReasonAndContent 修改原因及内容,AuthUserName 授权驳回人");
             sb.Append(",AuthDateTime 授权驳回日期,a.Status 状态,ReasonClassify 原因类别, ModifyMode 修改模式, a.DisagreeReason 驳回原因");
             sb.Append(" FROM T_RP_ReportModify_Apply a LEFT JOIN T_BASE_JCTreeForUser b");

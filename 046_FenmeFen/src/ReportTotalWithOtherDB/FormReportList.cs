@@ -171,7 +171,7 @@ namespace FenmeFen.ReportTotalWithOtherDB
                 return new Tuple<string, DataTable>(resultTuple.Item1, null);
 
             StringBuilder sb = new StringBuilder();
-            sb.Append("SELECT TOP 100 a.RowID,CASE WHEN LEN(b.CustomName)=0 THEN b.Name ELSE b.CustomName END 样品名称");
+            sb.Append("SELECT TOP 100 a.RowID,CASE WHEN ISNULL(b.CustomName,'')='' THEN b.Name ELSE b.CustomName END 样品名称");
             sb.Append(",a.ReportId 报告编号,c.TrustDate 委托日期,c.ProjectName 工程名称,c.TrustDepartmentName 委托单位");
             sb.Append(" FROM T_RP_TrustReportData a ");
             sb.Append(" LEFT JOIN T_BASE_JCTreeForUser b ON a.ZrCode=b.ZRCode AND a.FC=b.FC");

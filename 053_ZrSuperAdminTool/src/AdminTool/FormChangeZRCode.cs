@@ -73,7 +73,7 @@ namespace ZrSuperAdminTool.AdminTool
         private void btnQuery_Click(object sender, EventArgs e)
         {
             sql.Clear().Append("SELECT TOP 20")
-                .Append(" a.ZRCode 项目编码,CASE WHEN LEN(tree.CustomName)=0 THEN tree.Name ELSE tree.CustomName END 项目名称")
+                .Append(" a.ZRCode 项目编码,CASE WHEN ISNULL(tree.CustomName,'')='' THEN tree.Name ELSE tree.CustomName END 项目名称")
                 .Append(",a.TrustID 委托编号,a.SampleID 样品编号,a.ReportID 报告编号,a.OriginalReportID 原始报告编号,a.RecordID 记录编号,a.InspectID 送检编号,a.TaskID 任务编号,a.TrustDate 委托日期,a.ProjectName 工程名称")
                 .Append(",b.AllFlow 经历龄期,b.CurrentFlow 当前龄期,b.CurrentStep 当前阶段,a.CreateDateTime 创建时间")
                 .Append(" FROM T_CK_CheckCommonInfo a INNER JOIN T_CK_CheckFlowInfo b ON a.ZRCode=b.ZRCode AND a.SampleID=b.SampleID AND a.FC=b.FC AND a.IsDel=b.IsDel")
