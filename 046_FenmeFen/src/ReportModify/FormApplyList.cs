@@ -93,12 +93,14 @@ namespace FenmeFen.ReportModify
 
         private void initFormPager()
         {
-            // Page changes only rebind the data, so hidden columns and the select column are not
-            // re-applied here.
+            // Page changes rebind the data, so hidden columns and the select column are re-applied
+            // here.
             winFormPager1.PageIndexChanged += (s, e) =>
             {
                 DataTable dt = winFormPager1.GetPageData();
                 dgvData.DataSource = dt;
+                Helper.DGV_HideColumns(dgvData, new string[] { "ZRCode", "ApplyGuid" });
+                Helper.DGV_AddColumnSelect(dgvData);
             };
         }
 
