@@ -114,7 +114,11 @@ namespace FenmeFen.ReportReceive
                 {
                     var stream = new MemoryStream(b, true);
                     stream.Write(b, 0, b.Length);
-                    Bitmap bitmap = new Bitmap(stream);
+                    Bitmap bitmap;
+                    using (Bitmap source = new Bitmap(stream))
+                    {
+                        bitmap = new Bitmap(source);
+                    }
                     stream.Close();
                     return bitmap;
                 }
@@ -405,7 +409,10 @@ namespace FenmeFen.ReportReceive
                     parameters[17].Value = item.邮寄地址;
                 }
                 var result = SQLObbeVik.ExecuteSql(strSql.ToString(), parameters.ToArray());
-                listLog.Add(string.Format("领取：{0},耗时：{1}ms,", item.ReportID, stopWatch.ElapsedMilliseconds));
+                lock (listLog)
+                {
+                    listLog.Add(string.Format("领取：{0},耗时：{1}ms,", item.ReportID, stopWatch.ElapsedMilliseconds));
+                }
                 stopWatch.Restart();
             };
             System.Timers.Timer timer = new System.Timers.Timer(30);

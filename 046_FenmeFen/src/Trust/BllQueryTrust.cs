@@ -215,7 +215,11 @@ namespace FenmeFen.Trust
             {
                 System.IO.MemoryStream mstream = new System.IO.MemoryStream(b, true);
                 mstream.Write(b, 0, b.Length);
-                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(mstream);
+                System.Drawing.Bitmap bmp;
+                using (System.Drawing.Bitmap source = new System.Drawing.Bitmap(mstream))
+                {
+                    bmp = new System.Drawing.Bitmap(source);
+                }
                 mstream.Close();
                 return bmp;
             }
