@@ -110,6 +110,7 @@ namespace FenmeFen.ReportReceive
         private void winFormPager1_PageIndexChanged(object sender, EventArgs e)
         {
             DataTable dt = winFormPager1.GetPageData();
+            processColumnReportIssuanceStatus(dt);
             dgvData.DataSource = dt;
         }
 
@@ -439,7 +440,7 @@ namespace FenmeFen.ReportReceive
             }
 
             //没有选择行行的情况下,测选中行添加到集合
-            if (itemReportReceive.Count == 0)
+            if (itemReportReceive.Count == 0 && dgvData.SelectedRows.Count > 0)
             {
                 //检测选中行是否某个委托报告已领取，
                 var item = dgvrToItemReportReceive(dgvData.SelectedRows[0]);
@@ -590,7 +591,7 @@ namespace FenmeFen.ReportReceive
         /// <param name="e"></param>
         private void btnViewReceive_Click(object sender, EventArgs e)
         {
-            if (dgvData == null || dgvData.Rows.Count <= 0) return;
+            if (dgvData == null || dgvData.Rows.Count <= 0 || dgvData.SelectedRows.Count == 0) return;
             var reportReceiveStatus = dgvData.SelectedRows[0].Cells["报告领取状态"].Value.ToString();
             if (reportReceiveStatus.IsBlank() || reportReceiveStatus == "待领取" || reportReceiveStatus == "False")
             {
