@@ -340,6 +340,28 @@ namespace Enterprise.Tests
             Assert.Equal("删除重复样品|3d|试验|admin", q($"SELECT Reason,CurrentFlow,CurrentStep,UserID FROM T_Log_SampleBackDelete WHERE SampleID='YP{id}'"));
         }
         [Fact]
+        public void ARestoreOfSelectedSamplesIsRefusedWhileOneIsNotCancelled()
+        {
+            string running = addSample(), cancelled = addSample("取消");
+            using (var form = new FenmeFen.Trial.FormTrial())
+            {
+                shown(form);
+                ModalSteps.Get<Button>(form, "btnQuery").PerformClick();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                Func<string, DataGridViewRow> row = id => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["样品编号"].Value.ToString() == "YP" + id);
+                grid.ClearSelection();
+                row(running).Selected = row(cancelled).Selected = true;
+                using (var steps = new ModalSteps(new Action<Form>[] { null }))
+                {
+                    var other = (ToolStripDropDownButton)ModalSteps.Get<ToolStrip>(form, "toolStripOperate").Items["toolStripDropDownButton1"];
+                    other.DropDownItems["toolStripCecoveryTrust"].PerformClick();
+                    Assert.Equal(new[] { "请选择阶段属于【取消】阶段的数据,再进行恢复委托！" }, steps.Messages);
+                }
+                close(form);
+            }
+            Assert.Equal("试验", q($"SELECT CurrentStep FROM T_CK_CheckFlowInfo WHERE SampleID='YP{running}'"));
+        }
+        [Fact]
         public void AMachineUseRecordIsListedAndDeletedWithAReason()
         {
             string id = addSample();

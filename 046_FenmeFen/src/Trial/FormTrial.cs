@@ -924,16 +924,17 @@ namespace FenmeFen.Trial
 			}
 			bool flag = false;
 			// For a restore, every affected row must already be in the 取消 step. With no checks,
-			// the result comes from the last selected row scanned.
+			// every selected row is tested.
 			if (step == 0)
 			{
 				for (int j = 0; j < dgvData.Rows.Count; j++)
 				{
 					if (num == 0)
 					{
-						if (dgvData.Rows[j].Selected)
+						if (dgvData.Rows[j].Selected && dgvData.Rows[j].Cells["当前阶段"].Value.ToString() != "取消")
 						{
-							flag = dgvData.Rows[j].Cells["当前阶段"].Value.ToString() != "取消";
+							flag = true;
+							break;
 						}
 					}
 					else if ((bool)dgvData.Rows[j].Cells["选择"].EditedFormattedValue && dgvData.Rows[j].Cells["当前阶段"].Value.ToString() != "取消")
