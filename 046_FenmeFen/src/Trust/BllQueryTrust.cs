@@ -485,8 +485,8 @@ namespace FenmeFen.Trust
             else
             {
                 // With no trust to join, a new Guid is returned only when more than one live row
-                // shares oldTrustGuid as its TrustID. Otherwise null is returned.
-                sql = $"SELECT count(*) FROM T_CK_CheckCommonInfo WHERE TrustID='{EscapeSql(oldTrustGuid)}' AND ZRCode='{EscapeSql(zrCode)}' AND FC='{EscapeSql(fc)}' AND IsDel=0";
+                // shares oldTrustGuid as its TrustGuid. Otherwise null is returned.
+                sql = $"SELECT count(*) FROM T_CK_CheckCommonInfo WHERE TrustGuid='{EscapeSql(oldTrustGuid)}' AND ZRCode='{EscapeSql(zrCode)}' AND FC='{EscapeSql(fc)}' AND IsDel=0";
                 dt = BRARITOR.Runtime.SQLObbeVik.QueryTableWithArrayByte(sql);
                 if (dt.HasRows() && dt.Rows[0][0].ObjectToInt() > 1)
                     return Guid.NewGuid().ToString(); /*重新给该样品分配委托GUID*/
