@@ -750,6 +750,11 @@ namespace FenmeFen.Trust
 
             // The inspection number comes from CurrentRow, while getSampleKeyInfo and taskID read
             // SelectedRows[0].
+            if (dgvData.CurrentRow == null)
+            {
+                MsgShow.MsgWarm("请选择要查看的行", "系统消息");
+                return;
+            }
             var inspectID = dgvData.CurrentRow.Cells["送检编号"].Value.ToString();
             if (inspectID.IsBlank())
             {
