@@ -60,6 +60,7 @@ namespace FenmeFen.Trust
                 if (count > 1)//当显示器个数大于1 == 多屏幕
                 {
                     int ic = Screen.PrimaryScreen.Bounds.Width;
+                    this.StartPosition = FormStartPosition.Manual;
                     this.Left = ic;//设置左边框坐标为主显示器的宽度,即第二个屏幕最左端。
                     this.Top = 0;
                 }
