@@ -689,17 +689,25 @@ namespace FenmeFen
                     string cname = match.Groups[1].Value;
 
 
-                    // Only plain columns are wrapped in max here; there is no CASE-alias handling
-                    // as in the report builder.
-                    result.SelectFields += string.Format("max({0}) as {1},", s, cname);
+                    // A CASE field's trailing alias is cut off before wrapping it in max, as in the
+                    // report builder.
+                    if (cname.ToLower().Contains("end") && s.ToLower().Contains("when") && s.ToLower().Contains("case"))
+                    {
+                        var shortName = cname.Split(new string[] { "end" }, StringSplitOptions.RemoveEmptyEntries)[0].Trim();
+                        result.SelectFields += string.Format("max({0}) as {1},", s.Replace(string.Format("end {0}", shortName), "end"), shortName);
+                    }
+                    else
+                    {
+                        result.SelectFields += string.Format("max({0}) as {1},", s, cname);
+                    }
                 }
                 result.SelectFields = result.SelectFields.TrimEnd(new char[] { ',' });
                 //group by
-                result.GroupBy = "T_CK_CheckCommonInfo.TrustID,T_CK_TrustReportInfo.Days,T_CK_TrustReportInfo.ReportID,T_BASE_JCTreeForUser.Name,T_BASE_JCTreeForUser.CustomName,T_RP_TrustReportData.CreateDateTime ";
+                result.GroupBy = "T_CK_CheckCommonInfo.TrustID,T_CK_TrustReportInfo.Days,T_CK_TrustReportInfo.ReportID,T_BASE_JCTreeForUser.Name,T_BASE_JCTreeForUser.CustomName,T_CK_TrustReportInfo.CreateDateTime ";
 
                 SelectFields.Add("LEFT JOIN T_BASE_JCTreeForUser ON T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.FC=T_CK_CheckCommonInfo.FC AND T_BASE_JCTreeForUser.IsDel=0");
 
-                result.SelectFields += ",T_CK_TrustReportInfo.Days,CASE WHEN LEN(T_BASE_JCTreeForUser.CustomName)=0 THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName";
+                result.SelectFields += ",T_CK_TrustReportInfo.Days,CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName";
 
                 columnheaderText.Insert(0, "treeSampleName " + ZrApplicationMap.ApplicationData.JCTreeItemHeaderText + ",Days 报告天数");
 
@@ -726,7 +734,7 @@ namespace FenmeFen
                 // The tree table is joined after the configured tables, and treeSampleName goes
                 // first in both the fields and the headers.
                 SelectFields.Add("LEFT JOIN T_BASE_JCTreeForUser ON T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.FC=T_CK_CheckCommonInfo.FC AND T_BASE_JCTreeForUser.IsDel=0");
-                DataGridViewFields.Add("CASE WHEN LEN(T_BASE_JCTreeForUser.CustomName)=0 THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName");
+                DataGridViewFields.Add("CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName");
                 columnheaderText.Insert(0, "treeSampleName " + ZrApplicationMap.ApplicationData.JCTreeItemHeaderText);
                 if (queryType == QueryTypeEnum.委托台账)
                 {
