@@ -231,7 +231,7 @@ namespace FenmeFen
             result.Tables = "T_CK_CheckCommonInfo LEFT JOIN T_CK_CheckFlowInfo " +
             "ON T_CK_CheckFlowInfo.SampleID=T_CK_CheckCommonInfo.SampleID AND T_CK_CheckFlowInfo.ZrCode=T_CK_CheckCommonInfo.ZrCode AND T_CK_CheckFlowInfo.FC=T_CK_CheckCommonInfo.FC " +
             "LEFT JOIN T_BASE_JCTreeForUser on T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_CK_CheckCommonInfo.FC=T_BASE_JCTreeForUser.FC";
-            result.SelectFields = "T_CK_CheckCommonInfo.ZrCode,T_CK_CheckCommonInfo.SampleGuid,T_CK_CheckCommonInfo.CheckDepartment,T_CK_CheckCommonInfo.SampleID,T_CK_CheckCommonInfo.TrustID,T_CK_CheckCommonInfo.ReportID,T_CK_CheckCommonInfo.ProjectName,T_CK_CheckCommonInfo.ProjectCode,T_CK_CheckCommonInfo.ConstructDepartmentName,T_CK_CheckCommonInfo.TrustDate,T_CK_CheckFlowInfo.CurrentFlow,T_CK_CheckFlowInfo.CurrentStep,T_CK_CheckFlowInfo.AllFlow,CASE WHEN LEN(T_BASE_JCTreeForUser.CustomName)=0 THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.Name END Name ";
+            result.SelectFields = "T_CK_CheckCommonInfo.ZrCode,T_CK_CheckCommonInfo.SampleGuid,T_CK_CheckCommonInfo.CheckDepartment,T_CK_CheckCommonInfo.SampleID,T_CK_CheckCommonInfo.TrustID,T_CK_CheckCommonInfo.ReportID,T_CK_CheckCommonInfo.ProjectName,T_CK_CheckCommonInfo.ProjectCode,T_CK_CheckCommonInfo.ConstructDepartmentName,T_CK_CheckCommonInfo.TrustDate,T_CK_CheckFlowInfo.CurrentFlow,T_CK_CheckFlowInfo.CurrentStep,T_CK_CheckFlowInfo.AllFlow,CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END Name ";
 
             result.SelectFieldsForHeadText = "Name " +ApplicationData.JCTreeItemHeaderText+",CheckDepartment 检测部门,SampleID 样品编号,TrustID 委托编号,ReportID 报告编号,ProjectName 工程名称,ProjectCode 工程代码,ConstructDepartmentName 委托单位,TrustDate 委托日期,CurrentFlow 当前天数,CurrentStep 当前阶段,AllFlow 经历天数,ZrCode,SampleGuid";
 
@@ -263,7 +263,7 @@ namespace FenmeFen
                     "T_CK_CheckCommonInfo.TrustDepartmentName, T_CK_CheckCommonInfo.TrustDate,T_CK_CheckFlowInfo.CurrentFlow,\r\n" +
                     "T_CK_CheckFlowInfo.CurrentStep,T_CK_CheckFlowInfo.AllFlow,\r\n" +
                     " case T_CK_TrustConfirm.isConfirm when '1' then '已确认' else '待确认' end isConfirm,\r\n" +
-                    "CASE WHEN LEN(T_BASE_JCTreeForUser.CustomName)=0 THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.Name END Name ";
+                    "CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END Name ";
 
             result.SelectFieldsForHeadText = "Name " + ApplicationData.JCTreeItemHeaderText + ",CheckDepartment 检测部门,SampleID 样品编号,TrustID 委托编号,ReportID 报告编号,ProjectName 工程名称,ProjectCode 工程代码,TrustDepartmentName 委托单位,TrustDate 委托日期,CurrentFlow 当前天数,CurrentStep 当前阶段,AllFlow 经历天数,ZrCode,SampleGuid,isConfirm 委托确认";
 
@@ -284,7 +284,7 @@ namespace FenmeFen
 
             result.Tables = "T_CK_CheckCommonInfo LEFT JOIN T_CK_CheckFlowInfo ON T_CK_CheckCommonInfo.ZRCode=T_CK_CheckFlowInfo.ZRCode AND T_CK_CheckCommonInfo.SampleID=T_CK_CheckFlowInfo.SampleID AND T_CK_CheckCommonInfo.FC=T_CK_CheckFlowInfo.FC LEFT JOIN T_BASE_JCTreeForUser ON T_CK_CheckCommonInfo.ZRCode=T_BASE_JCTreeForUser.ZRCode AND T_CK_CheckCommonInfo.FC=T_BASE_JCTreeForUser.FC";
             result.SelectFields = "T_CK_CheckCommonInfo.ZrCode,T_CK_CheckCommonInfo.CheckDepartment,T_CK_CheckCommonInfo.SampleID,T_CK_CheckCommonInfo.TrustID,T_CK_CheckCommonInfo.ReportID,T_CK_CheckCommonInfo.ProjectName,T_CK_CheckCommonInfo.ProjectCode,T_CK_CheckCommonInfo.ConstructDepartmentName,\r\n" +
-                "T_CK_CheckCommonInfo.TrustDate,T_CK_CheckCommonInfo.IsStatistic,T_CK_CheckFlowInfo.CurrentFlow,T_CK_CheckFlowInfo.CurrentStep,CASE WHEN LEN(T_BASE_JCTreeForUser.CustomName)=0 THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.Name END Name,\r\n" +
+                "T_CK_CheckCommonInfo.TrustDate,T_CK_CheckCommonInfo.IsStatistic,T_CK_CheckFlowInfo.CurrentFlow,T_CK_CheckFlowInfo.CurrentStep,CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END Name,\r\n" +
                 "T_CK_CheckCommonInfo.ChargeType,T_CK_CheckCommonInfo.CheckPay,T_CK_CheckCommonInfo.AdditionPay,T_CK_CheckCommonInfo.AmountOriginal,\r\n" +
                 "T_CK_CheckCommonInfo.Discount,T_CK_CheckCommonInfo.Amount,T_CK_CheckCommonInfo.IsPaid,T_CK_CheckCommonInfo.PayDate,T_CK_CheckCommonInfo.AmountCalcClassify";
 

@@ -34,7 +34,7 @@ namespace FenmeFen
 		{//为空时的默认值
 			UserQueryWhere uqw = new UserQueryWhere();
 			uqw.Tables = "T_CK_CheckCommonInfo, T_CK_CheckFlowInfo,T_BASE_JCTreeForUser";
-			uqw.SelectFields= "T_CK_CheckCommonInfo.ZrCode,T_CK_CheckCommonInfo.SampleID,T_CK_CheckCommonInfo.TrustID,T_CK_CheckCommonInfo.ReportID,T_CK_CheckCommonInfo.ProjectName,T_CK_CheckCommonInfo.ProjectCode,T_CK_CheckCommonInfo.ConstructDepartmentName,\r\n            T_CK_CheckCommonInfo.TrustDate,T_CK_CheckFlowInfo.CurrentFlow,T_CK_CheckFlowInfo.CurrentStep,T_CK_CheckFlowInfo.AllFlow,CASE WHEN LEN(T_BASE_JCTreeForUser.CustomName)=0 THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.Name END Name ";
+			uqw.SelectFields= "T_CK_CheckCommonInfo.ZrCode,T_CK_CheckCommonInfo.SampleID,T_CK_CheckCommonInfo.TrustID,T_CK_CheckCommonInfo.ReportID,T_CK_CheckCommonInfo.ProjectName,T_CK_CheckCommonInfo.ProjectCode,T_CK_CheckCommonInfo.ConstructDepartmentName,\r\n            T_CK_CheckCommonInfo.TrustDate,T_CK_CheckFlowInfo.CurrentFlow,T_CK_CheckFlowInfo.CurrentStep,T_CK_CheckFlowInfo.AllFlow,CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END Name ";
 			uqw.SelectFieldsForHeadText= "Name 样品名称,SampleID 样品编号,TrustID 委托编号,ReportID 报告编号,ProjectName 工程名称,ProjectCode 工程代码,ConstructDepartmentName 委托单位,\r\n            TrustDate 委托日期,CurrentFlow 当前天数,CurrentStep 当前阶段,AllFlow 经历天数,ZrCode";
 			// The join conditions between the three tables sit here, because the tables are listed
 			// comma-separated.
@@ -61,7 +61,7 @@ namespace FenmeFen
 			{
 				// The main table is already first in the FROM list, so it gets no join. Its
 				// configured columns are still selected below.
-				if(item!="T_CK_CheckCommonInfo")//主表不要
+				if(item!="T_CK_CheckCommonInfo" && item != "T_CK_TrustConfirm")//主表不要
 				{
 					// Every joined table is matched on SampleID and FC and must have IsDel=0.
 					// CheckFlowInfo must also match ZrCode, and TaskList rows with IsCancelled set

@@ -25,7 +25,7 @@ namespace ObraTo.SmpStorage.InStorage.Query.BLL
             pageInfo.JoinSelectOrderByFields = " ORDER BY a.SampleID desc";
 
             pageInfo.SelectFields = @"a.ZrCode,a.TrustID, a.SampleID, a.ReportID, a.ProjectName, a.ProjectCode, a.TrustDate,case d.isConfirm when '1' then '已确认' else '待确认' end isConfirm,
-                c.CurrentFlow ,c.CurrentStep ,c.AllFlow,CASE WHEN LEN(b.CustomName)=0 THEN b.Name ELSE b.Name END Name,case c.IsInStorage when '1' then '已入库' else '未入库' end IsInStorage ";
+                c.CurrentFlow ,c.CurrentStep ,c.AllFlow,CASE WHEN ISNULL(b.CustomName,'')='' THEN b.Name ELSE b.CustomName END Name,case c.IsInStorage when '1' then '已入库' else '未入库' end IsInStorage ";
 
             pageInfo.SelectFieldsForHeadText = @"Name 样品名称,TrustID 委托编号,SampleID 样品编号,ReportID 报告编号,ProjectName 工程名称,
                 ProjectCode 工程代码,TrustDate 委托日期,CurrentFlow 当前天数,CurrentStep 当前阶段,AllFlow 经历天数,isConfirm 委托确认,IsInStorage 是否入库,ZrCode ";
