@@ -389,7 +389,7 @@ namespace FenmeFen.WebTrust
         {
             #region 检查工程
 
-            if (this.dgvData.SelectedRows.Count == 0)
+            if (currentRowID.IsBlank() && this.dgvData.SelectedRows.Count == 0)
             {
                 MsgShow.MsgInfo("请选择要查看的行", "系统消息");
                 return;
@@ -618,7 +618,7 @@ namespace FenmeFen.WebTrust
 
             string[] attachments = null;
 
-                string strAttachment = this.dgvData.SelectedRows[0].Cells["附件"].Value.ToString();
+                string strAttachment = currentRowID.IsBlank() ? this.dgvData.SelectedRows[0].Cells["附件"].Value.ToString() : null;
             if (strAttachment.IsBlank() || strAttachment == "[]")
             {
                 attachments = bllWebTrust.GetFiles(trustNum);
@@ -886,6 +886,7 @@ namespace FenmeFen.WebTrust
             string trustNum = frm.CUSRowInfo.Rows[0]["TrustNum"].ToString();
             string projectGuid = frm.CUSRowInfo.Rows[0]["ProjectGuid"].ToString();
             showTrustInfoOneByOne(false, currentRowID, zrCode, trustDate, trustNum, projectGuid);
+            currentRowID = null;
 
         }
 
