@@ -15,15 +15,10 @@ namespace BRARITOR.DB
 
         public static HttpClient GetHttpClient(string url)
         {
-            // This first lookup runs without the lock. It can overlap an Add on another thread,
-            // which Dictionary does not support.
-            if (dictHttpClient.ContainsKey(url))
-                return dictHttpClient[url];
-
             lock (@lock)
             {
-                // Checked again under the lock, so two threads racing on a new url do not both Add
-                // it; a second Add would throw.
+                // Checked under the lock, so a lookup never overlaps an Add on another thread and two
+                // threads racing on a new url do not both Add it; a second Add would throw.
                 if (dictHttpClient.ContainsKey(url))
                     return dictHttpClient[url];
                 // new Uri throws UriFormatException for a malformed url, and in that case nothing
