@@ -64,6 +64,15 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AStreamedTableLeavesNoTempFile()
+        {
+            string temp = System.IO.Path.Combine(ApplicationData.StartupPath, "Temp");
+            int before = System.IO.Directory.GetFiles(temp, "*.bin").Length;
+            Assert.Equal("admin", db.QueryTableAsStream("SELECT UserCode FROM T_SYS_UserInfo WHERE UserCode='admin'").Rows[0][0].ToString());
+            Assert.Equal(before, System.IO.Directory.GetFiles(temp, "*.bin").Length);
+        }
+
+        [Fact]
         public void TransactionsAreAllOrNothing()
         {
             db.ExecuteSql("CREATE TABLE T_Test_Tran (RowID int IDENTITY(1,1) PRIMARY KEY, Name nvarchar(50))");

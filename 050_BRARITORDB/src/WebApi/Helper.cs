@@ -48,7 +48,7 @@ namespace BRARITOR.DB.WebApi
                     Debug.WriteLine("fileinfo,length:" + fi.Length);
                     Object obj = null;
                     
-                    FileStream fstream = new FileStream(filepath, FileMode.Open);
+                    FileStream fstream = new FileStream(filepath, FileMode.Open, FileAccess.Read, FileShare.None, 4096, FileOptions.DeleteOnClose);
                     try
                     {
                         BinaryFormatter bformatter = new BinaryFormatter();

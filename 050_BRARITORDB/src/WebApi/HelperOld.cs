@@ -56,7 +56,7 @@ namespace BRARITOR.DB.WebApi
                         object obj = null;
 
 
-                        using (var fs = new FileStream(filePath, FileMode.Open))
+                        using (var fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.None, 4096, FileOptions.DeleteOnClose))
                         {
                             try
                             {
