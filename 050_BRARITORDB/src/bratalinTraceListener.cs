@@ -8,12 +8,22 @@ namespace BRARITOR.DB
     {
         public override void Write(string message)
         {
-            File.AppendAllText("G:\\devlog\\1.txt",message);
+            try
+            {
+                File.AppendAllText("G:\\devlog\\1.txt",message);
+            }
+            catch (IOException) { }
+            catch (UnauthorizedAccessException) { }
         }
 
         public override void WriteLine(string message)
         {
-            File.AppendAllText("G:\\devlog\\1.txt", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss    ")+ message + Environment.NewLine);
+            try
+            {
+                File.AppendAllText("G:\\devlog\\1.txt", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss    ")+ message + Environment.NewLine);
+            }
+            catch (IOException) { }
+            catch (UnauthorizedAccessException) { }
         }
     }
 }
