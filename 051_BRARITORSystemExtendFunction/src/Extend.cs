@@ -1695,8 +1695,8 @@ namespace BRARITOR.SystemExtendFunction
             // The result has as many rows as the longest table.
             for (int i = 0; i < max_rows; i++)
             {
-                // m is reset only once per row, so after one shorter table sets it to 0, later
-                // columns in the same row also read row 0 even from longer tables.
+                // m is the source row for each column: row i, or row 0 when that column's table
+                // is shorter.
                 int m = i;
                 var row = dt.NewRow();
                 for (int j = 0; j < dt.Columns.Count; j++)
@@ -1707,6 +1707,8 @@ namespace BRARITOR.SystemExtendFunction
                         continue;
                     if (!(ds.Tables[_id].Rows.Count > i))
                         m = 0;
+                    else
+                        m = i;
                     row[dt.Columns[j].ColumnName] = ds.Tables[_id].Rows[m][dt.Columns[j].ColumnName];
                 }
                 dt.Rows.Add(row);

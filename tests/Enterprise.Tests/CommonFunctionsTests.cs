@@ -103,6 +103,24 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void MergedTablesTakeEachRowFromTheirOwnTable()
+        {
+            var ds = new DataSet();
+            ds.Tables.Add(new DataTable());
+            ds.Tables[0].Columns.Add("委托编号");
+            ds.Tables[0].Rows.Add("WT-1");
+            ds.Tables.Add(new DataTable());
+            ds.Tables[1].Columns.Add("强度");
+            ds.Tables[1].Rows.Add("35.5");
+            ds.Tables[1].Rows.Add("36.1");
+
+            DataTable merged = ds.Merge();
+            Assert.Equal(2, merged.Rows.Count);
+            Assert.Equal("WT-1", merged.Rows[1]["委托编号"]);
+            Assert.Equal("36.1", merged.Rows[1]["强度"]);
+        }
+
+        [Fact]
         public void MessagesAreShownAndAnswered()
         {
             using (var closer = new DialogCloser(DialogResult.OK))
