@@ -194,11 +194,11 @@ namespace FenmeFen
                             {
                                 if (queryWhereItem.IsHaveDay)
                                 {
-                                    whereStr.Append(string.Format(" AND {0} <='{1}'", getCheckFiled(queryWhereItem.ColumnName, queryWhereItem.TableName), dt2.Value.AddDays(1).ToZrDateTime0Hour()));
+                                    whereStr.Append(string.Format(" AND {0} <'{1}'", getCheckFiled(queryWhereItem.ColumnName, queryWhereItem.TableName), dt2.Value.AddDays(1).ToZrDateTime0Hour()));
                                 }
                                 else
                                 {
-                                    whereStr.Append(string.Format(" AND {0} <='{1}'", queryWhereItem.TableName + "." + queryWhereItem.ColumnName, dt2.Value.AddDays(1).ToZrDateTime0Hour()));
+                                    whereStr.Append(string.Format(" AND {0} <'{1}'", queryWhereItem.TableName + "." + queryWhereItem.ColumnName, dt2.Value.AddDays(1).ToZrDateTime0Hour()));
                                 }
                             }
                         }

@@ -216,9 +216,9 @@ namespace FenmeFen
             {
                 result += string.Format(" AND b.TrustDate >='{0}'", dtp委托From.Value.ToShortDateString());
                 // The end bound is one day past the picked To date, so records from any time on
-                // that day still fall inside the range, e.g. To = 2024-03-05 gives TrustDate <=
+                // that day still fall inside the range, e.g. To = 2024-03-05 gives TrustDate <
                 // 2024-03-06.
-                result += string.Format(" AND b.TrustDate <='{0}'", dtp委托Tooo.Value.AddDays(1).ToShortDateString());
+                result += string.Format(" AND b.TrustDate <'{0}'", dtp委托Tooo.Value.AddDays(1).ToShortDateString());
             }
             // The data source filter compares against the combo's selected index. This holds only
             // while the items keep the order Enum.GetNames returns and that order matches the

@@ -36,7 +36,7 @@ namespace NorleVia
             {
 
                 strSql += string.Format(" and T_CK_CheckCommonInfo.TrustDate >='{0}'", dtBegin.ToShortDateString());
-                strSql += string.Format(" and T_CK_CheckCommonInfo.TrustDate <='{0}'", dtEnd.AddDays(1).ToShortDateString());
+                strSql += string.Format(" and T_CK_CheckCommonInfo.TrustDate <'{0}'", dtEnd.AddDays(1).ToShortDateString());
             }
             if (QueryType == QueryType.按报告日期)//按报告日期查询,用作导出明细报表
             {
@@ -50,7 +50,7 @@ namespace NorleVia
             if (QueryType == QueryType.按报告日期)//按报告日期查询,用作导出明细报表
             {
                 strWhere += string.Format(" and ReportDate >='{0}'", dtBegin.ToShortDateString());
-                strWhere += string.Format(" and ReportDate <='{0}'", dtEnd.AddDays(1).ToShortDateString());
+                strWhere += string.Format(" and ReportDate <'{0}'", dtEnd.AddDays(1).ToShortDateString());
             }
             if (!String.IsNullOrEmpty(UserName))//按用户查询
             {

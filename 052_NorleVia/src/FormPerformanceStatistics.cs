@@ -136,7 +136,7 @@ namespace NorleVia
             // The end bound is pushed one day forward so that items on the chosen end date are
             // included. Both bounds use the current culture's short date format.
             strSql += $" and 检验日期 >='{dtp试验From.Value.ToShortDateString()}' and" +
-                $" 检验日期 <='{dtp试验Tooo.Value.AddDays(1).ToShortDateString()}'";
+                $" 检验日期 <'{dtp试验Tooo.Value.AddDays(1).ToShortDateString()}'";
 
             var data = SQLObbeVik.QueryTable(strSql);
 

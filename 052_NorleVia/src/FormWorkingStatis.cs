@@ -522,7 +522,7 @@ namespace NorleVia
                 if (dtpFrom != null && dtpTo != null)
                 {
                     where += string.Format(" and T_CK_CheckCommonInfo.TrustDate >= '{0}'", dtpFrom.Value.ToString("yyyy-MM-dd"));
-                    where += string.Format(" and T_CK_CheckCommonInfo.TrustDate <= '{0}'", dtpTo.Value.AddDays(1).ToString("yyyy-MM-dd"));
+                    where += string.Format(" and T_CK_CheckCommonInfo.TrustDate < '{0}'", dtpTo.Value.AddDays(1).ToString("yyyy-MM-dd"));
                 }
             }
             if (chb试验.Checked)
@@ -530,7 +530,7 @@ namespace NorleVia
                 if (dtpFrom试验 != null && dtpTo试验 != null)
                 {
                     where += string.Format(" and " + getCheckFiled("CheckDateEnd") + " >= '{0}'", dtpFrom试验.Value.ToString("yyyy-MM-dd"));
-                    where += string.Format(" and " + getCheckFiled("CheckDateEnd") + " <= '{0}'", dtpTo试验.Value.AddDays(1).ToString("yyyy-MM-dd"));
+                    where += string.Format(" and " + getCheckFiled("CheckDateEnd") + " < '{0}'", dtpTo试验.Value.AddDays(1).ToString("yyyy-MM-dd"));
                 }
             }
             if (chb校核.Checked)
@@ -538,7 +538,7 @@ namespace NorleVia
                 if (dtpFrom校核 != null && dtpTo校核 != null)
                 {
                     where += string.Format(" and " + getCheckFiled("ProveDate") + " >= '{0}'", dtpFrom校核.Value.ToString("yyyy-MM-dd"));
-                    where += string.Format(" and " + getCheckFiled("ProveDate") + " <= '{0}'", dtpTo校核.Value.AddDays(1).ToString("yyyy-MM-dd"));
+                    where += string.Format(" and " + getCheckFiled("ProveDate") + " < '{0}'", dtpTo校核.Value.AddDays(1).ToString("yyyy-MM-dd"));
                 }
             }
             if (chb审核.Checked)
@@ -546,7 +546,7 @@ namespace NorleVia
                 if (dtpFrom审核 != null && dtpTo审核 != null)
                 {
                     where += string.Format(" and " + getCheckFiled("AuditDate") + " >= '{0}'", dtpFrom审核.Value.ToString("yyyy-MM-dd"));
-                    where += string.Format(" and " + getCheckFiled("AuditDate") + " <= '{0}'", dtpTo审核.Value.AddDays(1).ToString("yyyy-MM-dd"));
+                    where += string.Format(" and " + getCheckFiled("AuditDate") + " < '{0}'", dtpTo审核.Value.AddDays(1).ToString("yyyy-MM-dd"));
                 }
             }
             if (chb批准.Checked)
@@ -554,7 +554,7 @@ namespace NorleVia
                 if (dtpFrom批准 != null && dtpTo批准 != null)
                 {
                     where += string.Format(" and " + getCheckFiled("ApproveDate") + " >= '{0}'", dtpFrom批准.Value.ToString("yyyy-MM-dd"));
-                    where += string.Format(" and " + getCheckFiled("ApproveDate") + " <= '{0}'", dtpTo批准.Value.AddDays(1).ToString("yyyy-MM-dd"));
+                    where += string.Format(" and " + getCheckFiled("ApproveDate") + " < '{0}'", dtpTo批准.Value.AddDays(1).ToString("yyyy-MM-dd"));
                 }
             }
             if (chb报告.Checked)
@@ -562,7 +562,7 @@ namespace NorleVia
                 if (dtpFrom报告 != null && dtpTo报告 != null)
                 {
                     where += string.Format(" and " + getCheckFiled("ReportDate") + " >= '{0}'", dtpFrom报告.Value.ToString("yyyy-MM-dd"));
-                    where += string.Format(" and " + getCheckFiled("ReportDate") + " <= '{0}'", dtpTo报告.Value.AddDays(1).ToString("yyyy-MM-dd"));
+                    where += string.Format(" and " + getCheckFiled("ReportDate") + " < '{0}'", dtpTo报告.Value.AddDays(1).ToString("yyyy-MM-dd"));
                 }
             }
             if (chb打印.Checked)
@@ -572,7 +572,7 @@ namespace NorleVia
                     // 「用报告打印记录」查询打印时间
                     where += string.Format(" and T_CK_CheckCommonInfo.TrustID in " +
                         "(select TrustID from  T_CK_ReportPrint  where PrintDate is not null " +
-                        " and PrintDate >='{0}' and PrintDate <='{1}' group by TrustID ) " +
+                        " and PrintDate >='{0}' and PrintDate <'{1}' group by TrustID ) " +
                         "", dtpFrom打印.Value.ToString("yyyy-MM-dd"), dtpTo打印.Value.AddDays(1).ToString("yyyy-MM-dd"));
 
 

@@ -224,8 +224,8 @@ namespace FenmeFenSample
                 {
                     queryWheres += string.Format(" TrustDate >='{0}' and", dtp委托From.Value.ToShortDateString());
                     // One day is added so that samples commissioned on the end day still match.
-                    // For example, a To date of 2020-03-05 gives TrimEnd <= '2020-03-06'.
-                    queryWheres += string.Format(" TrustDate <='{0}' and", dtp委托Tooo.Value.AddDays(1).ToShortDateString());
+                    // For example, a To date of 2020-03-05 gives TrustDate < '2020-03-06'.
+                    queryWheres += string.Format(" TrustDate <'{0}' and", dtp委托Tooo.Value.AddDays(1).ToShortDateString());
                 }
                 // TrimEnd takes a set of characters, not a word, so it strips any trailing run of
                 // 'a', 'n', 'd' and spaces left by the last appended " and ".

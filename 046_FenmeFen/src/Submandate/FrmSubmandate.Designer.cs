@@ -164,17 +164,17 @@ namespace FenmeFen.Submandate
 
             if (chb委托.Checked)
             {
-                strWhere += string.Format(" AND TrustDate>='{0}' AND TrustDate<='{1}'", dtp委托From.Value.ToZrDate(), dtp委托Tooo.Value.AddDays(1).ToZrDate());
+                strWhere += string.Format(" AND TrustDate>='{0}' AND TrustDate<'{1}'", dtp委托From.Value.ToZrDate(), dtp委托Tooo.Value.AddDays(1).ToZrDate());
             }
 
             if (chb流转日期.Checked)
             {
-                strWhere += string.Format(" AND SubmandateDate>='{0}' AND SubmandateDate<='{1}' ", dtp领取From.Value.ToZrDate(), dtp领取Tooo.Value.AddDays(1).ToZrDate());
+                strWhere += string.Format(" AND SubmandateDate>='{0}' AND SubmandateDate<'{1}' ", dtp领取From.Value.ToZrDate(), dtp领取Tooo.Value.AddDays(1).ToZrDate());
             }
 
             if (chb报告.Checked)
             {
-                strWhere += string.Format(" AND ReportDate>='{0}' AND ReportDate<='{1}'", dtp报告From.Value.ToZrDate(), dtp报告Tooo.Value.AddDays(1).ToZrDate());
+                strWhere += string.Format(" AND ReportDate>='{0}' AND ReportDate<'{1}'", dtp报告From.Value.ToZrDate(), dtp报告Tooo.Value.AddDays(1).ToZrDate());
             }
 
             return strWhere;

@@ -237,7 +237,7 @@ namespace FenmeFen.WETrust
             if (dtp委托From.Checked)
                 strwhere += String.Format(" AND a.CreateDateTime >='{0}'", dtp委托From.Value.ToShortDateString());
             if (dtp委托To.Checked)
-                strwhere += String.Format(" AND a.CreateDateTime <='{0}'", dtp委托To.Value.AddDays(1).ToShortDateString());
+                strwhere += String.Format(" AND a.CreateDateTime <'{0}'", dtp委托To.Value.AddDays(1).ToShortDateString());
             return strwhere;
         }
 
