@@ -412,8 +412,6 @@ namespace NorleVia
                     catch (Exception)
                     {
                         dgvData.Rows[i].DefaultCellStyle.BackColor = Color.Red;
-
-                        throw;
                     }
                 }
             }
@@ -742,7 +740,7 @@ namespace NorleVia
                     checkedRows += 1;
                 }
             }
-            if (dgvData.SelectedRows.Count == 0 && dgvData.Rows.Count == 0 && checkedRows == 0)
+            if (dgvData.SelectedRows.Count == 0 && checkedRows == 0)
             {
                 MsgShow.ShowSelectRowToUpdate();
             }
@@ -755,7 +753,7 @@ namespace NorleVia
                     EntryErrorTypeModel model;
                     List<EntryErrorTypeModel> modelList = new List<EntryErrorTypeModel>();
                     //批量修改
-                    if (checkedRows > 1)
+                    if (checkedRows > 0)
                     {
                         for (int i = 0; i < dgvData.Rows.Count; i++)
                         {
@@ -792,7 +790,7 @@ namespace NorleVia
                     {
                         // The grid is reloaded after saving so the new error marks show.
                         isSuccess = bLLSampleEntryErrorType.UpdateSampleState(modelList);
-                        Helper.ShowOperateResult(true);
+                        Helper.ShowOperateResult(isSuccess);
                         bindingData();
                     }
                 }
@@ -851,7 +849,7 @@ namespace NorleVia
                     checkedRows += 1;
                 }
             }
-            if (dgvData.SelectedRows.Count == 0 && dgvData.Rows.Count == 0 && checkedRows == 0)
+            if (dgvData.SelectedRows.Count == 0 && checkedRows == 0)
             {
                 MsgShow.ShowSelectRowToUpdate();
             }
@@ -859,9 +857,9 @@ namespace NorleVia
             {
                 List<string> listSampleID = new List<string>();
                 List<string> listZrCode = new List<string>();
-                if (checkedRows > 1)
+                if (checkedRows > 0)
                 {
-                    if (!MsgShow.MsgOK("是否进行批量操作", "系统消息")) return;
+                    if (checkedRows > 1 && !MsgShow.MsgOK("是否进行批量操作", "系统消息")) return;
 
                     //批量修改
                     for (int i = 0; i < dgvData.Rows.Count; i++)

@@ -841,7 +841,7 @@ namespace FenmeFen.Trial
 					num++;
 				}
 			}
-			if (dgvData.SelectedRows.Count == 0 && dgvData.Rows.Count == 0 && num == 0)
+			if (dgvData.SelectedRows.Count == 0 && num == 0)
 			{
 				MsgShow.ShowSelectRowToUpdate();
 				return;
@@ -851,10 +851,9 @@ namespace FenmeFen.Trial
 			{
 				bool flag = false;
 				List<EntryErrorTypeModel> list = new List<EntryErrorTypeModel>();
-				// The checkbox list is used only when more than one box is checked. With exactly
-				// one box checked, the selected row is used instead, even if it is a different
-				// row.
-				if (num > 1)
+				// The checkbox list is used whenever a box is checked. With none checked, the
+				// selected row is used instead.
+				if (num > 0)
 				{
 					for (int j = 0; j < dgvData.Rows.Count; j++)
 					{
@@ -887,7 +886,7 @@ namespace FenmeFen.Trial
 				if (list.Count > 0)
 				{
 					flag = bLLSampleEntryErrorType.UpdateSampleState(list);
-					ZrUserFormBase.Helper.ShowOperateResult(operateResult: true);
+					ZrUserFormBase.Helper.ShowOperateResult(operateResult: flag);
 					bindingData();
 				}
 			}
@@ -989,16 +988,16 @@ namespace FenmeFen.Trial
 					num++;
 				}
 			}
-			if (dgvData.SelectedRows.Count == 0 && dgvData.Rows.Count == 0 && num == 0)
+			if (dgvData.SelectedRows.Count == 0 && num == 0)
 			{
 				MsgShow.ShowSelectRowToUpdate();
 				return;
 			}
 			List<string> sampleIdList = new List<string>();
 			List<string> list = new List<string>();
-			if (num > 1)
+			if (num > 0)
 			{
-				if (!MsgShow.MsgOK("是否进行批量操作"))
+				if (num > 1 && !MsgShow.MsgOK("是否进行批量操作"))
 				{
 					return;
 				}
@@ -1024,8 +1023,7 @@ namespace FenmeFen.Trial
 			}
 			else
 			{
-				// This path uses the selected row. It throws when nothing is selected, since the
-				// guard above passes whenever the grid has any rows.
+				// This path uses the selected row.
 				sampleIdList.Add(dgvData.SelectedRows[0].Cells["样品编号"].Value.ToString());
 				list.Add(dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString());
 				if (sampleIdList.Count() > 0)
