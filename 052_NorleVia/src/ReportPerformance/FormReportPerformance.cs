@@ -23,6 +23,8 @@ namespace NorleVia.ReportPerformance
     public partial class FormReportPerformance : FormListBase
     {
         List<string> queryUserCodes = new List<string>();
+        // 所选部门下没有人员时为true，此时查询不返回任何数据
+        bool deptHasNoUsers;
 
         /// <summary>
         /// 一份报告的单价
@@ -223,8 +225,11 @@ namespace NorleVia.ReportPerformance
             var loading = new Loading(this.Handle);
             try
             {
-                bindingDataReport();
-                bindingDataWorkOut();
+                if (!deptHasNoUsers)
+                {
+                    bindingDataReport();
+                    bindingDataWorkOut();
+                }
 
                 dtMain.DefaultView.Sort = "人员";
                 dtDetails.DefaultView.Sort = "人员, 日期";
@@ -395,6 +400,7 @@ namespace NorleVia.ReportPerformance
             {
                 queryUserCodes.Clear();
                 queryUserCodes.AddRange(users.Keys.ToList());
+                deptHasNoUsers = false;
                 txbCheckOtherPersonID.Text = string.Join("、", users.Keys.ToList());
                 txbCheckOtherPerson.Text = string.Join("、", users.Values.ToList());
             }
@@ -442,6 +448,7 @@ namespace NorleVia.ReportPerformance
                         queryUserCodes.Add(item.Key);
                     }
                 }
+                deptHasNoUsers = queryUserCodes.Count == 0;
                 // Shows only a head count, because the department may include many people.
                 txbCheckOtherPerson.Text = $"共{queryUserCodes.Count}人";
             }
@@ -454,6 +461,7 @@ namespace NorleVia.ReportPerformance
             txbDept.Text = "";
             // An empty code list means no person filter.
             queryUserCodes.Clear();
+            deptHasNoUsers = false;
         }
     }
 }
