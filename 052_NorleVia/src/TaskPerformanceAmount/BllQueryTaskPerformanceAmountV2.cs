@@ -119,8 +119,8 @@ T_CK_CheckCommonInfo.TrustID as 委托编号, T_CK_TaskList.SampleID as 样品�
 
             for (int i = 0; i < dt.Rows.Count; i++) {
                
-                dt.Rows[i]["占比金额(折前)"] = dt.Rows[i]["总价(折前)"].ObjectToDecimal();
-                dt.Rows[i]["占比金额(折后)"] = dt.Rows[i]["总价(折后)"].ObjectToDecimal();
+                dt.Rows[i]["占比金额(折前)"] = dt.Rows[i]["总价(折前)"].ObjectToDecimal() * dt.Rows[i]["工作占比(%)"].ObjectToDecimal() / 100m;
+                dt.Rows[i]["占比金额(折后)"] = dt.Rows[i]["总价(折后)"].ObjectToDecimal() * dt.Rows[i]["工作占比(%)"].ObjectToDecimal() / 100m;
                 var total = totalPerformanceAmountDTOList.Where(w=>w.CheckPersonNameID==dt.Rows[i]["人员ID"].ToString()
                 && w.CheckPersonName==dt.Rows[i]["人员"].ToString()).FirstOrDefault();
                 if (total != null) {
