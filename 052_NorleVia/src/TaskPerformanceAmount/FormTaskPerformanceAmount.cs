@@ -508,6 +508,7 @@ namespace NorleVia.TaskPerformanceAmount
         private void btnStatistics_Click(object sender, EventArgs e)
         {
             MsgShow.MsgError("暂未实现", "系统消息");
+            return;
             IList<string> GuiDs = getSelectTrustGuiD();
             if (GuiDs.NotHasItem()) return;
             string errorMsg = bllQueryWorkingHours.MarkExportedStatus(GuiDs,false);

@@ -473,6 +473,7 @@ namespace NorleVia.TaskPerformanceAmount
         private void btnStatistics_Click(object sender, EventArgs e)
         {
             MsgShow.MsgError("暂未实现", "系统消息");
+            return;
             IList<string> selectedRows = getSelectTrustGuiD();
             {
                 // 有一个为空，直接返回
