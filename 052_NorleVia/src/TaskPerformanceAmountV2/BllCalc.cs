@@ -37,7 +37,7 @@ namespace NorleVia.TaskPerformanceAmountV2
             else
             {
                 //只删除指定月份，已经运行过绩效后，调小时间，会遗留历史数据问题。
-                deleteHistory(calcMonth);
+                deleteHistory(calcMonth, fc);
             }
             sampleCopyTableName = "T_Performance_SampleInfoCopy" + calcMonth.ToString("yyyyMM");
 
@@ -94,10 +94,10 @@ namespace NorleVia.TaskPerformanceAmountV2
         /// </summary>
         /// <param name="month"></param>
         /// <returns></returns>
-        private void deleteHistory(DateTime month)
+        private void deleteHistory(DateTime month, string fc)
         {
             List<string> sqlList = new List<string>();
-            sqlList.Add(string.Format("DELETE FROM T_Performance_Details WHERE PerformanceMonth='{0}'", month.ToString("yyyy-MM")));
+            sqlList.Add(string.Format("DELETE FROM T_Performance_Details WHERE PerformanceMonth='{0}' AND FC='{1}'", month.ToString("yyyy-MM"), fc));
             SQLObbeVik.ExecuteSqlTran(sqlList);
         }
 
