@@ -111,7 +111,8 @@ namespace NorleVia.WorkOut
             int index = 0;
             if (dgvData.CurrentRow != null)
             {
-                index = dgvData.CurrentRow.Index;
+                var rowId = dgvData.CurrentRow.Cells["RowID"].Value.ObjectToInt();
+                index = Array.FindIndex(workOutItems, w => w.RowID == rowId);
             }
             SelectedEvent(workOutItems[index]);
 
@@ -154,6 +155,7 @@ namespace NorleVia.WorkOut
 
             if (applyId > 0)
             {
+                workOutItem = workOutItems.FirstOrDefault(w => w.RowID == applyId);
                 var addModifyForm = new FormWorkOutItemsAdd(applyId, workOutItem);
                 if (addModifyForm.ShowDialog() == DialogResult.OK)
                 {
