@@ -62,7 +62,7 @@ namespace ZrSuperAdminTool
         /// <returns></returns>
         public static List<string> GetAllTablesForLog()
         {
-            string sql = string.Format("SELECT name FROM sys.objects WHERE name LIKE 'T_Log_%' AND type='U'");
+            string sql = string.Format("SELECT name FROM sys.objects WHERE name LIKE 'T[_]Log[_]%' AND type='U'");
             var dt = SQLObbeVik.QueryTable(sql);
             return dt.AsEnumerable().Select(d => d.Field<string>("name")).ToList();
         }
@@ -208,10 +208,10 @@ namespace ZrSuperAdminTool
             }
 
             // Runs last. It removes rows whose ZrCode has no active entry in T_BASE_JCTreeForUser
-            // for FC1. These three statements put no FC filter on the table being cleared.
-            list.Add("DELETE FROM T_CK_CheckCommonInfo WHERE NOT EXISTS (SELECT 1 FROM T_BASE_JCTreeForUser WHERE T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.IsDel=0 AND T_BASE_JCTreeForUser.FC='" + ZrApplicationMap.ApplicationData.FC1 + "');");
-            list.Add("DELETE FROM T_CK_CheckFlowInfo WHERE NOT EXISTS (SELECT 1 FROM T_BASE_JCTreeForUser WHERE T_CK_CheckFlowInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.IsDel=0 AND T_BASE_JCTreeForUser.FC='" + ZrApplicationMap.ApplicationData.FC1 + "');");
-            list.Add("DELETE FROM T_CK_CheckCurrencyCommonInfo WHERE NOT EXISTS (SELECT 1 FROM T_BASE_JCTreeForUser WHERE T_CK_CheckCurrencyCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.IsDel=0 AND T_BASE_JCTreeForUser.FC='" + ZrApplicationMap.ApplicationData.FC1 + "');");
+            // for FC1. These three statements only touch FC1 rows of the table being cleared.
+            list.Add("DELETE FROM T_CK_CheckCommonInfo WHERE T_CK_CheckCommonInfo.FC='" + ZrApplicationMap.ApplicationData.FC1 + "' AND NOT EXISTS (SELECT 1 FROM T_BASE_JCTreeForUser WHERE T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.IsDel=0 AND T_BASE_JCTreeForUser.FC='" + ZrApplicationMap.ApplicationData.FC1 + "');");
+            list.Add("DELETE FROM T_CK_CheckFlowInfo WHERE T_CK_CheckFlowInfo.FC='" + ZrApplicationMap.ApplicationData.FC1 + "' AND NOT EXISTS (SELECT 1 FROM T_BASE_JCTreeForUser WHERE T_CK_CheckFlowInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.IsDel=0 AND T_BASE_JCTreeForUser.FC='" + ZrApplicationMap.ApplicationData.FC1 + "');");
+            list.Add("DELETE FROM T_CK_CheckCurrencyCommonInfo WHERE T_CK_CheckCurrencyCommonInfo.FC='" + ZrApplicationMap.ApplicationData.FC1 + "' AND NOT EXISTS (SELECT 1 FROM T_BASE_JCTreeForUser WHERE T_CK_CheckCurrencyCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.IsDel=0 AND T_BASE_JCTreeForUser.FC='" + ZrApplicationMap.ApplicationData.FC1 + "');");
 
             return new Tuple<string,List<string>>(null,list);
         

@@ -107,6 +107,17 @@ namespace ZrWebApiServer
                     r.Add(Node.S(shortDate.ToString(shortDate.TimeOfDay == TimeSpan.Zero ? "yyyy-MM-dd" : "yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture)));
                     continue;
                 }
+                // LIKE 'T[_]Log[_]%': SQLite's LIKE has no bracket classes, so a class of one
+                // character ([_], [%], [[]) becomes that character, escaped with ESCAPE '!'.
+                if (t.Kind == TokKind.String && t.Text.Contains("[") && r.Count > 0 && r[r.Count - 1].Is("LIKE") &&
+                    (next == null || !(next.Is("ESCAPE") || next.IsKind(TokKind.Op))))
+                {
+                    r.Add(Node.S(System.Text.RegularExpressions.Regex.Replace(t.Text, @"\[(.)\]|!",
+                        m => m.Value == "!" ? "!!" : ("%_!".Contains(m.Groups[1].Value) ? "!" : "") + m.Groups[1].Value)));
+                    r.Add(Node.W("ESCAPE"));
+                    r.Add(Node.S("!"));
+                    continue;
+                }
                 if (t.Kind == TokKind.Dot && next != null && next.IsKind(TokKind.Dot) && r.Count > 0)
                 {
                     // DB..X

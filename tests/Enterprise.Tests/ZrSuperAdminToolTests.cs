@@ -171,6 +171,17 @@ namespace Enterprise.Tests
     
 
         [Fact]
+        public void TrustDataClearingTakesTheLogTablesOnly()
+        {
+            // A log table outside the fixed list, and a table whose name only looks like one.
+            Runtime.SQLObbeVik.ExecuteSql("CREATE TABLE T_Log_Extra053(FC nvarchar(50))");
+            Runtime.SQLObbeVik.ExecuteSql("CREATE TABLE TxLogx053(FC nvarchar(50))");
+            var sql = ZrSuperAdminTool.Tables.GetClearTrustDataSQL(null, true, false, false).Item2;
+            Assert.Contains(sql, s => s.Contains("DELETE FROM T_Log_Extra053 "));
+            Assert.DoesNotContain(sql, s => s.Contains("TxLogx053"));
+        }
+
+        [Fact]
         public void TrustsWithoutTheirSharedRowAreSynced()
         {
             Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_CheckCommonInfo(ZRCode,SampleID,TrustID,TrustGuid,FC,IsDel) VALUES('ZR053','YP-053-7','WT-053-7','tg-053-7','ZR001ZR',0)");
