@@ -83,6 +83,7 @@ namespace ZrSuperAdminTool.Uc
             }
             Loading loadding = new Loading(Handle);
             List<string> listSql = new List<string>();
+            pendingDllFiles.Clear();
             //清除收样数据
             if (ckbTrustData.Checked && listZrCode.Count > 0)
             {
@@ -172,6 +173,10 @@ namespace ZrSuperAdminTool.Uc
                 // rows is logged. done() is reached only if that call returns without throwing, so
                 // a failed run leaves the setting switched on.
                 var i = SQLObbeVik.ExecuteSqlTran(listSql);
+                foreach (string dllFile in pendingDllFiles)
+                {
+                    new Thread(delete_file).Start(dllFile);
+                }
                 string st = string.Format("执行系统初始化，操作影响数据：{0}", i);
                 ZrLog.ZrLogFactory.SaveOperationLog(LogTypeEnum.维护日志, st, ApplicationData.FC1);
                 done();
@@ -188,6 +193,8 @@ namespace ZrSuperAdminTool.Uc
                 return;
             }
         }
+
+        private readonly List<string> pendingDllFiles = new List<string>();
 
         private List<string> get_delete_trust_data_sql()
         {
@@ -247,10 +254,9 @@ namespace ZrSuperAdminTool.Uc
                     if (System.IO.File.Exists(filePath))
                     {
                         File.WriteLine(string.Format("删除中润编码：{0},对应的文件：{1}", zrcode, filePath), GetType(), Level.Info);
-                        // The file is deleted on its own thread while the SQL list is still being
-                        // built. This happens before the transaction runs and does not depend on
-                        // whether it succeeds.
-                        new Thread(delete_file).Start(filePath);
+                        // The file is queued here and deleted on its own thread only after the
+                        // transaction has run successfully.
+                        pendingDllFiles.Add(filePath);
                     }
                 }
             }
@@ -259,7 +265,14 @@ namespace ZrSuperAdminTool.Uc
 
         private void delete_file(object file)
         {
-            System.IO.File.Delete(file.ToString());
+            try
+            {
+                System.IO.File.Delete(file.ToString());
+            }
+            catch (Exception ex)
+            {
+                File.WriteLine(string.Format("{0} {1}", ex.Message, file));
+            }
         }
 
         private List<string> get_delete_ZrCodeReportModel_sql(List<string> listZrCode)
