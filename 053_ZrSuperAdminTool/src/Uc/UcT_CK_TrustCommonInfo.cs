@@ -174,9 +174,9 @@ namespace ZrSuperAdminTool.Uc
         {
             StringBuilder sbWhere = new StringBuilder();
             sbWhere.AppendFormat(" WHERE FC='{0}' AND IsDel=0", ApplicationData.FC1);
-            // Both bounds are strict comparisons. The start date is taken at 0 hour and the end
-            // date at 23 hour.
-            if (chb委托.Checked) sbWhere.AppendFormat(" AND TrustDate>'{0}' AND TrustDate<'{1}'", dtpTrustDateStart.Value.ToZrDateTime0Hour(), dtpTrustDateEnd.Value.ToZrDateTime23Hour());
+            // The start bound is inclusive and the end bound strict. The start date is taken at 0
+            // hour and the end date at 23 hour.
+            if (chb委托.Checked) sbWhere.AppendFormat(" AND TrustDate>='{0}' AND TrustDate<'{1}'", dtpTrustDateStart.Value.ToZrDateTime0Hour(), dtpTrustDateEnd.Value.ToZrDateTime23Hour());
             // The category filter is exact. The text filters below are substring LIKE matches on
             // trimmed input.
             if (currentZRCode.IsNotBlank()) sbWhere.AppendFormat(" AND ZRCode='{0}'", toSqlText(currentZRCode));
@@ -349,8 +349,8 @@ namespace ZrSuperAdminTool.Uc
 
             int sum = 0;
             // The query returns at most 1000 rows. Each inserted batch drops out of its NOT EXISTS
-            // filter, so the loop runs until the query comes back empty or a query or insert
-            // throws.
+            // filter, so the loop runs until the query comes back empty or with no new rows, or a
+            // query or insert throws.
             while (true)
             {
                 DataTable syncReportTable = null;
@@ -388,12 +388,13 @@ namespace ZrSuperAdminTool.Uc
                         }
 
                         string days = syncReportTable.Rows[i]["Days"].ToString();
+                        string dateColumnSuffix = syncReportTable.Columns.Contains("ReportDate" + days) ? days : "";
                         // Each row reads the MAX column for its own age. For Days = 28, that is
                         // ReportDate28 and ApproveDate28. A missing value falls back to the
-                        // current time. The column exists only if that age was in
-                        // SystemUsingAgeDay when the query was built.
-                        DateTime reportDate = syncReportTable.Rows[i]["ReportDate" + days].IsDBNull() ? DateTime.Now : (DateTime)syncReportTable.Rows[i]["ReportDate" + days];
-                        DateTime approveDate = syncReportTable.Rows[i]["ApproveDate" + days].IsDBNull() ? DateTime.Now : (DateTime)syncReportTable.Rows[i]["ApproveDate" + days];
+                        // current time. An age not in SystemUsingAgeDay when the query was built
+                        // reads the plain ReportDate and ApproveDate columns.
+                        DateTime reportDate = syncReportTable.Rows[i]["ReportDate" + dateColumnSuffix].IsDBNull() ? DateTime.Now : (DateTime)syncReportTable.Rows[i]["ReportDate" + dateColumnSuffix];
+                        DateTime approveDate = syncReportTable.Rows[i]["ApproveDate" + dateColumnSuffix].IsDBNull() ? DateTime.Now : (DateTime)syncReportTable.Rows[i]["ApproveDate" + dateColumnSuffix];
                         // Every value is quote-escaped and then formatted into the {0}..{6} slots
                         // of syncReportExsql. The dates are normalised with ToZrDateTime0Hour.
                         syncReportExSqls.Add(string.Format(syncReportExsql, toSqlText(syncReportTable.Rows[i]["FC"].ToString()), toSqlText(syncReportTable.Rows[i]["ZRCode"].ToString()), toSqlText(syncReportTable.Rows[i]["TrustID"].ToString()), toSqlText(days), toSqlText(syncReportTable.Rows[i]["ReportID"].ToString()), reportDate.ToZrDateTime0Hour(), approveDate.ToZrDateTime0Hour()));
@@ -401,6 +402,10 @@ namespace ZrSuperAdminTool.Uc
                         alreadyProcessData.Add(key, true);
                     }
 
+                    if (syncReportExSqls.Count == 0)
+                    {
+                        break;
+                    }
                     File.WriteLines(syncReportExSqls);
                     // Each batch commits as its own transaction. Batches committed earlier in the
                     // pass stay if a later one fails, and sum counts only the committed ones.
