@@ -271,7 +271,7 @@ namespace ZrSuperAdminTool.Uc
         /// </summary>
         bool isDo(Control c)
         {
-            bool isDo = c is TextBox || c is ComboBox || c is CheckBox || c is DateTimePicker || c is NumericUpDown;
+            bool isDo = c is TextBoxBase || c is ComboBox || c is CheckBox || c is DateTimePicker || c is NumericUpDown;
             if (!isDo) return false;
             else
             {
