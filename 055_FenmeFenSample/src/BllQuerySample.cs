@@ -271,10 +271,10 @@ namespace FenmeFenSample
 
             string tableGuid = Guid.NewGuid().ToString();
             List<string> listS = new List<string>();
-            listS.Add(string.Format("INSERT INTO T_CM_QuerySampleList (ZrCode,QueryNO,QueryName,SelectZrCodes,Status,FC,QueryGuid) "
- + " SELECT ZrCode,QueryNO,QueryName,SelectZrCodes,Status,FC,'{0}' FROM T_CM_QuerySampleList WHERE QueryGuid='{1}' AND FC='{2}'", tableGuid, SqlText(queryGuid), SqlText(fc)));
+            listS.Add(string.Format("INSERT INTO T_CM_QuerySampleList (ZrCode,QueryNO,QueryName,SelectZrCodes,QueryWhere,Status,FC,QueryGuid) "
+ + " SELECT ZrCode,QueryNO,QueryName,SelectZrCodes,QueryWhere,Status,FC,'{0}' FROM T_CM_QuerySampleList WHERE QueryGuid='{1}' AND FC='{2}'", tableGuid, SqlText(queryGuid), SqlText(fc)));
             listS.Add(string.Format("INSERT INTO T_CM_QuerySampleSet (QueryGuid,ColumnName,GetField,ControlName,SetType,OrderNo,IsVisible,FC) "
- + " SELECT '{0}',ColumnName,GetField,ControlName,SetType,OrderNo,IsVisible,FC FROM T_CM_QuerySampleSet WHERE QueryGuid='{1}' AND FC='{2}';", tableGuid, SqlText(queryGuid), SqlText(fc)));
+ + " SELECT '{0}',ColumnName,GetField,ControlName,SetType,OrderNo,IsVisible,FC FROM T_CM_QuerySampleSet WHERE IsDel=0 AND QueryGuid='{1}' AND FC='{2}';", tableGuid, SqlText(queryGuid), SqlText(fc)));
             bool b = SQLObbeVik.ExecuteSqlTran(listS) > 0;
             return new Tuple<bool, string>(b, b ? "" : "配置复制失败。");
         }

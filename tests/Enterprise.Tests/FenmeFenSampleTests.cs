@@ -66,5 +66,27 @@ namespace Enterprise.Tests
             }
             list.Close();
         }
+
+        [Fact]
+        public void CopiedDefinitionKeepsItsConditionAndOnlyItsCurrentColumns()
+        {
+            ZrCHKFormBaseTests.X("INSERT INTO T_CM_QuerySampleList(IsDel,FC,ZrCode,QueryNO,QueryName,SelectZrCodes,QueryWhere,Status,QueryGuid) VALUES(0,'ZR001ZR','ZB002',1,N'按等级查样品','ZB002',N'强度等级=''42.5''',1,'qg-055-c')");
+            // The column saved again later: its first row was soft-deleted.
+            ZrCHKFormBaseTests.X("INSERT INTO T_CM_QuerySampleSet(IsDel,FC,QueryGuid,ColumnName,GetField,SetType,OrderNo,IsVisible) VALUES(1,'ZR001ZR','qg-055-c',N'旧编号','SampleID',1,1,1),(0,'ZR001ZR','qg-055-c',N'样品编号','SampleID',1,1,1)");
+            var list = new FormQuerySampleList();
+            list.Show();
+            typeof(FormQuerySampleList).GetField("currentZrCode", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(list, "ZB002");
+            call(list, "btnQuery_Click");
+            var grid = ModalSteps.Get<DataGridView>(list, "dgvData");
+            grid.ClearSelection(); grid.Rows[0].Selected = true;
+            using (new ModalSteps((Action<Form>)null))
+                call(list, "btnAddCopy_Click");
+            list.Close();
+            string copy = ZrCHKFormBaseTests.Q("SELECT l.QueryWhere || '|' || GROUP_CONCAT(s.ColumnName) FROM T_CM_QuerySampleList l JOIN T_CM_QuerySampleSet s ON s.QueryGuid=l.QueryGuid WHERE l.ZrCode='ZB002' AND l.QueryGuid<>'qg-055-c' AND s.IsDel=0 GROUP BY l.QueryGuid").Rows[0][0].ToString();
+            // The other test counts every column row.
+            ZrCHKFormBaseTests.X("DELETE FROM T_CM_QuerySampleSet WHERE QueryGuid IN (SELECT QueryGuid FROM T_CM_QuerySampleList WHERE ZrCode='ZB002')");
+            ZrCHKFormBaseTests.X("DELETE FROM T_CM_QuerySampleList WHERE ZrCode='ZB002'");
+            Assert.Equal("强度等级='42.5'|样品编号", copy);
+        }
     }
 }
