@@ -207,7 +207,7 @@ namespace ObraTo
                 stbsql.Append("and CONVERT(nvarchar(10), t1.DisposalTime, 121)<=" + filterDate);
             // For restricted users, a CASE expression picks the checker column for the record's
             // current flow, or the first non-empty checker column when no flow is set. It then
-            // compares that name with the current user.
+            // compares that code with the current user's code.
             if (!isCanView)
             {
                 stbsql.Append(" and Case ");
@@ -215,13 +215,13 @@ namespace ObraTo
                 // literal, so it must be a plain column-name suffix.
                 foreach (string systemAge in ApplicationData.SystemUsingAgeDay)
                 {
-                    stbsql.Append($@" when isnull(t1.CurrentFlow,'')='{systemAge}' then t3.CheckPersonName{systemAge}");
+                    stbsql.Append($@" when isnull(t1.CurrentFlow,'')='{systemAge}' then t3.CheckPersonID{systemAge}");
                 }
                 foreach (string systemAge in ApplicationData.SystemUsingAgeDay)
                 {
-                    stbsql.Append($@" when isnull(t1.CurrentFlow,'')='' and len(isnull(t3.CheckPersonName{systemAge},''))>0  then t3.CheckPersonName{systemAge}");
+                    stbsql.Append($@" when isnull(t1.CurrentFlow,'')='' and len(isnull(t3.CheckPersonID{systemAge},''))>0  then t3.CheckPersonID{systemAge}");
                 }
-                stbsql.Append(" else  t3.CheckPersonName end = '" + SqlText(ApplicationData.CurrentUserCode) + "'");
+                stbsql.Append(" else  t3.CheckPersonID end = '" + SqlText(ApplicationData.CurrentUserCode) + "'");
             }
 
             object count = SQLObbeVik.GetSingle(stbsql.ToString());

@@ -222,5 +222,34 @@ namespace Enterprise.Tests
             finally { f.Close(); f.Dispose(); }
             Assert.Equal("S003|退还委托单位", string.Join(",", q("SELECT SampleID,DisposalMode FROM T_CK_SampleDisposal WHERE OperateStatus=1").Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray))));
         }
+
+        [Fact]
+        public void InspectorIsRemindedOfTheirOwnDueSamples()
+        {
+            disposals("S001|抗压强度|0", "S002|抗压强度|0");
+            // S001 tested by the inspector jy056 (the flow keeps the code and the name), S002 by another.
+            x("INSERT INTO T_SYS_UserInfo(UserCode,UserName,Status,IsDel,IsFilterZrCode,FC) VALUES('jy056',N'检验员',1,0,0,'ZR001ZR')");
+            x("UPDATE T_CK_CheckFlowInfo SET CheckPersonID28d='jy056',CheckPersonName28d=N'检验员' WHERE SampleID='S001'");
+            ApplicationData.IsSuperAdmin = false;
+            ApplicationData.CurrentUserCode = "jy056";
+            FormSmpDisposalRemind f = null;
+            try
+            {
+                Assert.Equal(1, new ObraTo.Helper().GetSampleDisposalCount("ZR001ZR"));
+                f = new FormSmpDisposalRemind();
+                f.Show();
+                var g = ModalSteps.Get<DataGridView>(f, "dgv");
+                for (int i = 0; i < 100 && g.Rows.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                click(f, "btnRefresher");
+                Assert.Equal(new[] { "S001" }, col(g, "样品编号"));
+            }
+            finally
+            {
+                f?.Close(); f?.Dispose();
+                ApplicationData.IsSuperAdmin = true;
+                ApplicationData.CurrentUserCode = "admin";
+                x("UPDATE T_CK_CheckFlowInfo SET CheckPersonID28d=NULL,CheckPersonName28d='admin' WHERE SampleID='S001'");
+            }
+        }
     }
 }

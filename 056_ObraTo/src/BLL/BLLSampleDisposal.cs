@@ -178,11 +178,13 @@ namespace ObraTo.BLL
                 {
 
                     if (r["CheckItemsRealName"] == DBNull.Value) continue;
+                    bool added = false;
                     foreach (string str in needAddCheckItemSets)
                     {
                         //之前已加入过
-                        if (r["CheckItemsRealName"].ToString() == str) continue;
+                        if (r["CheckItemsRealName"].ToString() == str) added = true;
                     }
+                    if (added) continue;
 
                     DateTime checkDate;
                     int remindDays = 0; //提醒天数
@@ -250,11 +252,13 @@ namespace ObraTo.BLL
                 {
 
                     if (r["CheckItemsRealName"] == DBNull.Value) continue;
+                    bool added = false;
                     foreach (string str in needAddCheckItemSets)
                     {
                         //之前已加入过
-                        if (r["CheckItemsRealName"].ToString() == str) continue;
+                        if (r["CheckItemsRealName"].ToString() == str) added = true;
                     }
+                    if (added) continue;
 
                     DateTime checkDate = checkDateEnd;
                     int remindDays = 0; //提醒天数
@@ -513,13 +517,13 @@ namespace ObraTo.BLL
                 sqlStr.Append(" and Case ");
                 foreach (string day in ApplicationData.SystemUsingAgeDay)
                 {
-                    sqlStr.Append(string.Format(" when isnull(t1.CurrentFlow,'')='{0}' then t3.CheckPersonName{0}", day));
+                    sqlStr.Append(string.Format(" when isnull(t1.CurrentFlow,'')='{0}' then t3.CheckPersonID{0}", day));
                 }
                 foreach (string day in ApplicationData.SystemUsingAgeDay)
                 {
-                    sqlStr.Append(string.Format(" when isnull(t1.CurrentFlow,'')='' and len(isnull(t3.CheckPersonName{0},''))>0  then t3.CheckPersonName{0}", day));
+                    sqlStr.Append(string.Format(" when isnull(t1.CurrentFlow,'')='' and len(isnull(t3.CheckPersonID{0},''))>0  then t3.CheckPersonID{0}", day));
                 }
-                sqlStr.Append(" else  t3.CheckPersonName end = '" + SqlText(ApplicationData.CurrentUserCode) + "'");
+                sqlStr.Append(" else  t3.CheckPersonID end = '" + SqlText(ApplicationData.CurrentUserCode) + "'");
             }
             DataTable dt = SQLObbeVik.QueryTable(sqlStr.ToString());
             return dt;
