@@ -286,9 +286,9 @@ namespace ObraTo
             {
                 if (dtp试验From != null && dtp试验Tooo != null)
                 {
-                    // The CASE expression from getCheckDateEndForWhere is the left side of
-                    // BETWEEN. The end is pushed one day forward like the other ranges.
-                    strWhere += getCheckDateEndForWhere() + $"between '{dtp试验From.Value.ToString("yyyy-MM-dd")}' and '{dtp试验Tooo.Value.AddDays(1).ToString("yyyy-MM-dd")}' and";
+                    // The CASE expression from getCheckDateEndForWhere is compared against both
+                    // bounds. The end is pushed one day forward with a strict less-than like the other ranges.
+                    strWhere += $" '{dtp试验From.Value.ToString("yyyy-MM-dd")}'<=" + getCheckDateEndForWhere() + " and" + getCheckDateEndForWhere() + $"<'{dtp试验Tooo.Value.AddDays(1).ToString("yyyy-MM-dd")}' and";
                 }
             }
             if (chb处置.Checked)  //处置日期
@@ -480,6 +480,7 @@ namespace ObraTo
                 }
             }
             Tuple<bool, string> tp = new Tuple<bool, string>(false, "");
+            bool useSelected = first == 0;
             if (first > 0)
             {
 
@@ -507,10 +508,11 @@ namespace ObraTo
             else if (first == 0)
             {
                 // With nothing ticked, the prompt uses the highlighted row. The update loop below
-                // still acts only on ticked rows.
+                // then acts on the highlighted row.
                 if (dgvData.SelectedRows.Count > 0)
                 {
                     tp = new FormSampleDisPromptInfo().ShowMessage(dgvData.SelectedRows[0].Cells["样品处置"].Value.ToString());
+                    first = dgvData.SelectedRows.Count;
                 }
             }
             if (tp.Item1)
@@ -518,7 +520,7 @@ namespace ObraTo
                 int checkCont = 0;
                 for (int i = 0; i < dgvData.Rows.Count; i++)
                 {
-                    if ((bool)dgvData.Rows[i].Cells["选择"].EditedFormattedValue)
+                    if (useSelected ? dgvData.Rows[i].Selected : (bool)dgvData.Rows[i].Cells["选择"].EditedFormattedValue)
                     {
                         // Each ticked row is updated on its own. A failed row does not stop the
                         // rest, and it is counted in the summary.
@@ -567,9 +569,8 @@ namespace ObraTo
                 var tucSamp = new T_CK_SampleDisposal();
                 tucSamp.SampleID = dgvData.SelectedRows[0].Cells["样品编号"].Value.ToString();
 
-                // The chained assignment also overwrites currentZrCode. The next bindingData then
-                // filters on this row's class code alone.
-                tucSamp.ZrCode=currentZrCode = dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString();
+                // The row's class code is taken from the hidden ZrCode cell.
+                tucSamp.ZrCode = dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString();
                 tucSamp.DisposalTime = Extend.ObjectToDate(dgvData.SelectedRows[0].Cells["处置日期"].Value);
                 tucSamp.RowID = Convert.ToInt32(dgvData.SelectedRows[0].Cells["RowID"].Value.ToString());
                 tucSamp.CheckItemName = dgvData.SelectedRows[0].Cells["检测参数"].Value.ToString();
@@ -591,7 +592,7 @@ namespace ObraTo
                 }
                
                 var edit = new FormSampleDisposalListEdit();
-                Tuple<bool, T_CK_SampleDisposal> ret = edit.MyShowDialog(false, currentZrCode,tucSamp,currentName);
+                Tuple<bool, T_CK_SampleDisposal> ret = edit.MyShowDialog(false, tucSamp.ZrCode,tucSamp,currentName);
                 if (ret.Item1)
                 {
                     // On save the grid cells are patched in place, without a requery, so the row
