@@ -14,10 +14,10 @@ namespace ZrPayRecord
         /// <param name="ProjectName">工程名称</param>
         public DataTable GetCheckData(string ZrCode, string TrustOrg, string ProjectName, QueryType QueryType, object beginTime, object endTime, string fc)
         {
-            // Uses the custom item name unless it has zero length, then the standard name. Every
+            // Uses the custom item name unless it is empty or NULL, then the standard name. Every
             // joined table is restricted to the same FC and to rows not marked deleted, and only
             // test-charge records are included.
-            string sql = string.Format(@"select CASE WHEN LEN(T_BASE_JCTreeForUser.CustomName)=0 THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END  样品名称,
+            string sql = string.Format(@"select CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END  样品名称,
             T_CK_CheckCommonInfo.CheckDepartment as 检测部门,
             T_CK_CheckCommonInfo.SampleID as 样品编号,T_CK_CheckCommonInfo.TrustID as 委托编号,T_CK_CheckCommonInfo.ReportID as 报告编号,
             T_CK_CheckCommonInfo.ProjectName as 工程名称,T_CK_CheckCommonInfo.ProjectCode as 工程代码,T_CK_CheckCommonInfo.TrustDepartmentName as 委托单位,
@@ -54,8 +54,8 @@ namespace ZrPayRecord
                 {
                     // The end date is moved one day later so records on the chosen end day are
                     // kept even when their stored value carries a time of day; the bound is
-                    // inclusive, so a value at midnight of the following day also matches.
-                    sql += string.Format("and T_CK_CheckCommonInfo.TrustDate <='{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
+                    // exclusive, so a value at midnight of the following day does not match.
+                    sql += string.Format("and T_CK_CheckCommonInfo.TrustDate <'{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
                 }
             }
             else if (QueryType == QueryType.按报告日期)
@@ -80,7 +80,7 @@ namespace ZrPayRecord
                 }
                 if (endTime != null)
                 {
-                    whereSql += string.Format("and 报告日期 <='{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
+                    whereSql += string.Format("and 报告日期 <'{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
                 }
             }
             mainSql += whereSql + " order by 委托日期";
@@ -128,6 +128,10 @@ namespace ZrPayRecord
             {
                 sql += string.Format(" and t1.ProjectName like '%{0}%' ", EscapeSql(ProjectName));
             }
+            if (!string.IsNullOrEmpty(TrustOrg))
+            {
+                sql += string.Format(" and t2.EntrustOrg like '%{0}%' ", EscapeSql(TrustOrg));
+            }
 
             if (beginTime != null)
             {
@@ -135,7 +139,7 @@ namespace ZrPayRecord
             }
             if (endTime != null)
             {
-                sql += string.Format("and t1.RegistDate <='{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
+                sql += string.Format("and t1.RegistDate <'{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
             }
 
             sql += " Order by t1.RowID";
@@ -167,7 +171,7 @@ namespace ZrPayRecord
             }
             if (endTime != null)
             {
-                sql += string.Format("and SignDate <='{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
+                sql += string.Format("and SignDate <'{0}' ", Convert.ToDateTime(endTime).AddDays(1).ToShortDateString());
             }
 
             sql += " Order by RowID";

@@ -158,6 +158,32 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheRawMaterialPrintListSearchesEveryClassAgainOnceAPickedClassIsLeft()
+        {
+            var db = Runtime.SQLObbeVik;
+            foreach (var (t, code) in new[] { ("WQ046A", Code), ("WQ046B", "JC0001") })
+            {
+                db.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(IsDel,FC,ZRCode,TrustID,SampleID,TrustTag) VALUES(0,'ZR001ZR','{code}','{t}','S{t}',2)");
+                db.ExecuteSql($"INSERT INTO T_CK_TrustCommonInfo(IsDel,FC,ZRCode,TrustID,ProjectName,TrustDate,TrustTag) VALUES(0,'ZR001ZR','{code}','{t}',N'三号楼',getdate(),2)");
+            }
+            ApplicationData.DictSampleFileConfig["原材料"] = new BRARITOR.Model.SampleFileConfig();
+            using (var form = new FormOtherPrintListByTrustID("原材料"))
+            {
+                form.Show();
+                ModalSteps.Set(form, "txbTrustID", "WQ046");
+                ModalSteps.Click(form, "btnSearch");
+                Assert.Equal(new[] { "WQ046A", "WQ046B" }, listed(form, "委托编号"));
+                SelviLiaTests.PickClass(form, "lorvoVel1_CKTreeClickEvent");
+                Assert.Equal(new[] { "WQ046A" }, listed(form, "委托编号"));
+                // A node that is no check class leaves the pick: the search covers every class again.
+                form.GetType().GetMethod("lorvoVel1_CKTreeClickEvent", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { new LorvoVel.ClassTreeOut { IsCheckClass = false } });
+                ModalSteps.Click(form, "btnSearch");
+                Assert.Equal(new[] { "WQ046A", "WQ046B" }, listed(form, "委托编号"));
+            }
+        }
+
+        [Fact]
         public void TheReportLedgerListsTwoTrustsByTrustAndClassAndClearsItsFilter()
         {
             var db = Runtime.SQLObbeVik;
@@ -359,6 +385,26 @@ namespace Enterprise.Tests
             string web = Q("SELECT AcceptState,SampleID,TrustID,ReportID FROM T_CUS_CheckCommonInfo WHERE TrustNum='LS046A'");
             Assert.Matches(@"^已受理\|SN\d+\|WT\d+\|BG\d+$", web);
             Assert.Equal(web.Substring(4) + "|" + Guid046, Q("SELECT c.SampleID,c.TrustID,c.ReportID,c.ProjectGuid FROM T_CK_CheckCommonInfo c JOIN T_CUS_CheckCommonInfo w ON c.CUSCheckCommonInfoRowID=w.RowID WHERE w.TrustNum='LS046A'"));
+        }
+
+        [Fact]
+        public void AnAutomaticDataRowIsDeletedFromTheTalmeTorList()
+        {
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_IFC_TalmeTorAutoData(IsDel,FC,ZrCode,trialDays,TrustID,ReportID,SampleID,TalmeTorStatus) VALUES(0,'ZR001ZR','{Code}','28d','{Trust}','{Report}','{Sample}',2)");
+            using (var form = new FenmeFen.IfcDataUpload.TalmeTor.FormTalmeTorAutoData_Upload())
+            {
+                form.Show();
+                ModalSteps.Set(form, "txbSampleID", Sample);
+                ModalSteps.Get<Button>(form, "btnQuery").PerformClick();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single().Cells["样品编号"];
+                using (var d = new ModalSteps((Action<Form>)null))
+                {
+                    ModalSteps.Get<ToolStrip>(form, "ts").Items["btnDelete"].PerformClick();
+                    Assert.Equal(new[] { "是否确定操作？" }, d.Messages);
+                }
+            }
+            Assert.Equal("True", Q($"SELECT IsDel FROM T_IFC_TalmeTorAutoData WHERE SampleID='{Sample}'"));
         }
 
         [Fact]

@@ -224,6 +224,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AChargeMarkedPaidLogsTheDateItWasPaid()
+        {
+            string id = addSample();
+            using (var form = new FormChargeEdit(("YP" + id).GetChargeInfo(Code, "ZR001ZR")))
+            {
+                shown(form);
+                form.Controls.OfType<CheckBox>().Single(c => c.Text == "已缴费").Checked = true;
+                form.Controls.OfType<DateTimePicker>().First().Value = new DateTime(2024, 3, 5);
+                form.Controls.OfType<Button>().Single(b => b.Text == "保存").PerformClick();
+            }
+            Assert.Contains("缴费日期:2024-03-05；", q($"SELECT Text FROM T_Log_SamplePrice WHERE SampleID='YP{id}'"));
+        }
+
+        [Fact]
         public void TheChargeAndTrialLedgersListTheSample()
         {
             string id = addSample();
@@ -235,6 +249,18 @@ namespace Enterprise.Tests
                     Assert.Contains(ModalSteps.Get<DataGridView>(form, "dgvData").Rows.Cast<DataGridViewRow>(), r => r.Cells["样品编号"].Value.ToString() == "YP" + id);
                     close(form);
                 }
+        }
+
+        [Fact]
+        public void TheChargeLedgerListsTheSampleAsItOpens()
+        {
+            string id = addSample();
+            using (var form = new FormCharge())
+            {
+                shown(form);
+                Assert.Contains(ModalSteps.Get<DataGridView>(form, "dgvData").Rows.Cast<DataGridViewRow>(), r => r.Cells["样品编号"].Value.ToString() == "YP" + id);
+                close(form);
+            }
         }
 
         [Fact]
@@ -314,6 +340,28 @@ namespace Enterprise.Tests
             Assert.Equal("删除重复样品|3d|试验|admin", q($"SELECT Reason,CurrentFlow,CurrentStep,UserID FROM T_Log_SampleBackDelete WHERE SampleID='YP{id}'"));
         }
         [Fact]
+        public void ARestoreOfSelectedSamplesIsRefusedWhileOneIsNotCancelled()
+        {
+            string running = addSample(), cancelled = addSample("取消");
+            using (var form = new FenmeFen.Trial.FormTrial())
+            {
+                shown(form);
+                ModalSteps.Get<Button>(form, "btnQuery").PerformClick();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                Func<string, DataGridViewRow> row = id => grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["样品编号"].Value.ToString() == "YP" + id);
+                grid.ClearSelection();
+                row(running).Selected = row(cancelled).Selected = true;
+                using (var steps = new ModalSteps(new Action<Form>[] { null }))
+                {
+                    var other = (ToolStripDropDownButton)ModalSteps.Get<ToolStrip>(form, "toolStripOperate").Items["toolStripDropDownButton1"];
+                    other.DropDownItems["toolStripCecoveryTrust"].PerformClick();
+                    Assert.Equal(new[] { "请选择阶段属于【取消】阶段的数据,再进行恢复委托！" }, steps.Messages);
+                }
+                close(form);
+            }
+            Assert.Equal("试验", q($"SELECT CurrentStep FROM T_CK_CheckFlowInfo WHERE SampleID='YP{running}'"));
+        }
+        [Fact]
         public void AMachineUseRecordIsListedAndDeletedWithAReason()
         {
             string id = addSample();
@@ -338,6 +386,22 @@ namespace Enterprise.Tests
                 Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["样品编号"].Value.ToString() == "YP" + id);
             }
             Assert.Equal("True|录错|admin", q($"SELECT IsDel,DeleteReason,DeleteUser FROM T_RD_Machine WHERE SampleID='YP{id}'"));
+        }
+
+        [Fact]
+        public void TheMachineUseStatisticsListEachInstrumentLineOfTheSample()
+        {
+            string id = addSample();
+            // The second line was typed with an ASCII colon.
+            Runtime.SQLObbeVik.ExecuteSql($"UPDATE T_CK_CheckFlowInfo SET EquipmentInfo3d=N'试验仪器1：压力机  2000kN  YL-01'+CHAR(10)+N'试验仪器2:游标卡尺' WHERE SampleID='YP{id}'");
+            using (var form = new FenmeFen.Equipment.FormHistory())
+            {
+                shown(form);
+                ModalSteps.Set(form, "txbSampleID", "YP" + id);
+                ModalSteps.Get<Button>(form, "btnQuery").PerformClick();
+                Assert.Equal(new[] { "压力机", "试验仪器2:游标卡尺" }, ModalSteps.Get<DataGridView>(form, "dgvData").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["使用仪器"].Value.ToString()));
+                close(form);
+            }
         }
 
         [Fact]

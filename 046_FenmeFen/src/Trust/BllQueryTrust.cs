@@ -215,7 +215,11 @@ namespace FenmeFen.Trust
             {
                 System.IO.MemoryStream mstream = new System.IO.MemoryStream(b, true);
                 mstream.Write(b, 0, b.Length);
-                System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(mstream);
+                System.Drawing.Bitmap bmp;
+                using (System.Drawing.Bitmap source = new System.Drawing.Bitmap(mstream))
+                {
+                    bmp = new System.Drawing.Bitmap(source);
+                }
                 mstream.Close();
                 return bmp;
             }
@@ -481,8 +485,8 @@ namespace FenmeFen.Trust
             else
             {
                 // With no trust to join, a new Guid is returned only when more than one live row
-                // shares oldTrustGuid as its TrustID. Otherwise null is returned.
-                sql = $"SELECT count(*) FROM T_CK_CheckCommonInfo WHERE TrustID='{EscapeSql(oldTrustGuid)}' AND ZRCode='{EscapeSql(zrCode)}' AND FC='{EscapeSql(fc)}' AND IsDel=0";
+                // shares oldTrustGuid as its TrustGuid. Otherwise null is returned.
+                sql = $"SELECT count(*) FROM T_CK_CheckCommonInfo WHERE TrustGuid='{EscapeSql(oldTrustGuid)}' AND ZRCode='{EscapeSql(zrCode)}' AND FC='{EscapeSql(fc)}' AND IsDel=0";
                 dt = BRARITOR.Runtime.SQLObbeVik.QueryTableWithArrayByte(sql);
                 if (dt.HasRows() && dt.Rows[0][0].ObjectToInt() > 1)
                     return Guid.NewGuid().ToString(); /*重新给该样品分配委托GUID*/
