@@ -120,7 +120,7 @@ namespace FenmeFen.ReportReceive
             pi.JoinSelectOrderByFields = "ORDER BY max(a.printdate) desc";
             pi.SelectFieldsForHeadText = "ZRCode, TrustID 委托编号,TrustDate 委托日期,TrustDepartmentName 委托单位,委托人,ProjectName 工程名称,ConstructDepartmentName 施工单位,SampleID 样品编号, ReportID 报告编号,JZDep 见证单位,dd 龄期,CheckItems 检测项目,CheckDateStart 试验日期,ReportPrintCount 打印份数,IsReceived 报告领取状态,Amount 折后费用,AmountOriginal 费用,IsPaid 是否支付,报告发放,领取人,领取时间,经办人,CreateTime,备注,ReportDate 报告日期";
 
-            pi.SelectFields = "  max(b.TrustID)as TrustID, max(b.ZRCode) as ZRCode,a.days dd, max(TrustDate) as TrustDate,max(委托人) as 委托人, max(b.TrustDepartmentName) as TrustDepartmentName, max(b.ConstructDepartmentName) as ConstructDepartmentName, max(ProjectName) as ProjectName,max(b.SampleID) as SampleID, max(b.ReportID) as ReportID,  max(b.JZDep) as JZDep,max(CheckItems) as CheckItems,max(c.CheckDateStart) as CheckDateStart, max(ReportPrintCount) as ReportPrintCount,CASE WHEN  IsReceived = 1 THEN '已领取' ELSE '待领取' end  IsReceived, max(Amount) as Amount, max(AmountOriginal) as AmountOriginal, CASE WHEN  IsPaid = 0 THEN '未支付' ELSE '已支付' end  IsPaid, max(报告发放) as 报告发放, max(领取人) as 领取人, max(领取时间) as 领取时间,  max(经办人) as 经办人, max(printdate) as CreateTime,max(备注) as 备注 " + getCheckFiledMax("ReportDate");
+            pi.SelectFields = "  max(b.TrustID)as TrustID, max(b.ZRCode) as ZRCode,a.days dd, max(TrustDate) as TrustDate,max(委托人) as 委托人, max(b.TrustDepartmentName) as TrustDepartmentName, max(b.ConstructDepartmentName) as ConstructDepartmentName, max(ProjectName) as ProjectName,max(b.SampleID) as SampleID, max(b.ReportID) as ReportID,  max(b.JZDep) as JZDep,max(CheckItems) as CheckItems,max(c.CheckDateStart) as CheckDateStart, max(ReportPrintCount) as ReportPrintCount,CASE WHEN  IsReceived = 1 THEN '已领取' ELSE '待领取' end  IsReceived, max(Amount) as Amount, max(AmountOriginal) as AmountOriginal, CASE WHEN  IsPaid = 0 THEN '未支付' ELSE '已支付' end  IsPaid, max(报告发放) as 报告发放, max(领取人) as 领取人, max(领取时间) as 领取时间,  max(经办人) as 经办人, max(printdate) as CreateTime,max(备注) as 备注 " + getCheckFiled("ReportDate", true);
 
             pi.TableName = "  T_CK_CheckCommonInfo b ,T_CK_ReportPrint a left join  T_CK_CheckFlowInfo c on a.zrcode=c.zrcode   left outer join ( select ZrCode,ReportID,TrustID,SampleID,IsReceived,IsDel,领取人,领取时间,FC,days,经办人,备注 from T_CK_ReportReceived " + receivedTime + ") d on c.ZRCode=d.ZRCode  and a.trustid=d.trustid   and a.days=d.days and d.fc=a.fc";
 
@@ -137,27 +137,17 @@ namespace FenmeFen.ReportReceive
             return pi;
         }
 
-        private string getCheckFiledMax(string field)
+        private string getCheckFiled(string field, bool max = false)
         {
+            // In a grouped query every column is taken as max(b.column).
+            string column = max ? "max(b.{0})" : "b.{0}";
             StringBuilder sb = new StringBuilder();
             sb.Append(" ,Case a.Days ");
             foreach (string str in ApplicationData.SystemUsingAgeDay)
             {
-                sb.Append(string.Format(" when '{0}' then max(b.{1}{0})", str, field));
+                sb.Append(string.Format(" when '{0}' then ", str) + string.Format(column, field + str));
             }
-            sb.Append(string.Format("  else  max(b.{0}) end {0} ", field));
-            return sb.ToString();
-        }
-
-        private string getCheckFiled(string field)
-        {
-            StringBuilder sb = new StringBuilder();
-            sb.Append(" ,Case a.Days ");
-            foreach (string str in ApplicationData.SystemUsingAgeDay)
-            {
-                sb.Append(string.Format(" when '{0}' then b.{1}{0}", str, field));
-            }
-            sb.Append(string.Format("  else  b.{0} end {0} ", field));
+            sb.Append("  else  " + string.Format(column, field) + string.Format(" end {0} ", field));
             return sb.ToString();
         }
 
