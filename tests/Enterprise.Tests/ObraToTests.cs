@@ -224,6 +224,33 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ReminderDisposesTheChosenSampleThoughTheListIsRefreshedMeanwhile()
+        {
+            disposals("S001|抗压强度|0", "S002|抗压强度|10", "S003|含泥量|1");
+            string every = ApplicationData.ObraToRemindRefreshTime;
+            ApplicationData.ObraToRemindRefreshTime = "1";  // 样品处置提醒刷新频率: every second
+            var f = new FormSmpDisposalRemind();
+            try
+            {
+                f.Show();
+                var g = ModalSteps.Get<DataGridView>(f, "dgv");
+                for (int i = 0; i < 100 && g.Rows.Count == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                g.CurrentCell = g.Rows[1].Cells["样品编号"];  // S003 chosen, nothing ticked
+                // While the prompt is open, S002 falls due and the timed refresh lists it.
+                using (new ModalSteps(p =>
+                {
+                    x($"UPDATE T_CK_SampleDisposal SET DisposalTime='{DateTime.Today:yyyy-MM-dd}' WHERE SampleID='S002'");
+                    for (int i = 0; i < 50 && g.Rows.Count < 3; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                    ModalSteps.Set(p, "txbDisposalMode", "退还委托单位");
+                    click(p, "btnOK");
+                }))
+                    click(f, "btnComplete_Click");
+            }
+            finally { f.Close(); f.Dispose(); ApplicationData.ObraToRemindRefreshTime = every; }
+            Assert.Equal("S003", string.Join(",", q("SELECT SampleID FROM T_CK_SampleDisposal WHERE OperateStatus=1").Rows.Cast<DataRow>().Select(r => r[0])));
+        }
+
+        [Fact]
         public void InspectorIsRemindedOfTheirOwnDueSamples()
         {
             disposals("S001|抗压强度|0", "S002|抗压强度|0");

@@ -210,6 +210,7 @@ namespace ObraTo.SmpDisposal.Remind
             }
 
             //将选择行的信息传递过去
+            DataGridViewRow editedRow = dgv.SelectedRows[0];
             T_CK_SampleDisposal smpDisposal = new T_CK_SampleDisposal();
             // These cell names must match the columns returned by GetSmpDisposalRemindData, or the
             // lookup throws.
@@ -235,11 +236,16 @@ namespace ObraTo.SmpDisposal.Remind
             /*2020-03-02 取样品处置方案名字给处置界面显示*/
             Tuple<bool, T_CK_SampleDisposal> ret = frm.MyShowDialog(false, currentZrCode, smpDisposal, currentName);
 
-            // On confirm, only the edited row is patched in place; the list is not reloaded.
+            // On confirm, the edited row is patched in place; if the list was rebound meanwhile, it is reloaded instead.
             if (ret.Item1)
             {
-                this.dgv.SelectedRows[0].Cells["处置状态"].Value = ret.Item2.OperateStatus;
-                this.dgv.SelectedRows[0].Cells["处置日期"].Value = ret.Item2.DisposalTime;
+                if (editedRow.DataGridView == this.dgv)
+                {
+                    editedRow.Cells["处置状态"].Value = ret.Item2.OperateStatus;
+                    editedRow.Cells["处置日期"].Value = ret.Item2.DisposalTime;
+                }
+                else
+                    RefreshData(this.dgv, GetRemindData());
             }
         }
 
@@ -255,6 +261,7 @@ namespace ObraTo.SmpDisposal.Remind
             int check=0;
             //2020-12 增加 确认要更改吗弹框 and 页面接受值
             Tuple<bool, String> t;//接受值
+            string[] selKey = null;
             for (int i=0;i<this.dgv.Rows.Count;i++)
             {
                 // The check column's edited value must be a bool; this cast throws otherwise.
@@ -281,6 +288,8 @@ namespace ObraTo.SmpDisposal.Remind
             {
                 if (this.dgv.SelectedRows.Count > 0)
                 {
+                    selKey = new string[] { dgv.SelectedRows[0].Cells["ZrCode"].Value.ToString(),
+                        dgv.SelectedRows[0].Cells["样品编号"].Value.ToString(), dgv.SelectedRows[0].Cells["检测参数"].Value.ToString() };
                     t = new FormSampleDisPromptInfo().ShowMessage(dgv.SelectedRows[0].Cells["样品处置"].Value.ToString());//状态
                 }
             }
@@ -292,10 +301,10 @@ namespace ObraTo.SmpDisposal.Remind
                 int retcount = 0;
                 if (check == 0)
                 {
-                    foreach (DataGridViewRow dgvr in dgv.SelectedRows)//可实现多选checkerbox实现修改，保留以前代码
+                    if (selKey != null)//可实现多选checkerbox实现修改，保留以前代码
                     {
-                        var retfalg =  bllSampleDisposal.UpdateSampleState(t.Item2, dgvr.Cells["ZrCode"].Value.ToString(),
-                               dgvr.Cells["样品编号"].Value.ToString(), dgvr.Cells["检测参数"].Value.ToString(), ApplicationData.FC1);
+                        var retfalg =  bllSampleDisposal.UpdateSampleState(t.Item2, selKey[0],
+                               selKey[1], selKey[2], ApplicationData.FC1);
                         if (retfalg)
                             retcount++;
                     }
