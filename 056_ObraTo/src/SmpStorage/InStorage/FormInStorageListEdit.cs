@@ -365,8 +365,8 @@ namespace ObraTo.SmpStorage.InStorage
                 this.dgv.CurrentCell = dgv.Rows[0].Cells["SampleID"];
             }
             save();
-            // isSave holds the result of the last store call in save(), which for a new or edited
-            // slip is the main-table write.
+            // isSave is true only if every store call in save() succeeded, including the
+            // main-table write.
             if (isSave)
             {
                 MsgShow.ShowOperationSuccess();
@@ -380,13 +380,16 @@ namespace ObraTo.SmpStorage.InStorage
 
         private void save() {
             CtrlToModel();
+            isSave = true;
             if (OperationType == StorageOperationType.新增)
                 inOrderID = t_ck_SampleInOrder.InOrderID = Get_New_InOrderID();
             else if (OperationType == StorageOperationType.修改) {
                 //删除明细
-                isSave = bllInStorage.DelSampleInOrderDetail(inOrderID, ApplicationData.FC1);
+                isSave &= bllInStorage.DelSampleInOrderDetail(inOrderID, ApplicationData.FC1) || string.IsNullOrEmpty(t_ck_SampleInOrder.SampleidItems);
                 //清除明细Falg
-                isSave = bllInStorage.UpdateIsInStorageFlag(false, t_ck_SampleInOrderDetailList_add);
+                isSave &= bllInStorage.UpdateIsInStorageFlag(false, t_ck_SampleInOrderDetailList_add);
+                if (t_ck_SampleInOrderDetailList_delete != null && t_ck_SampleInOrderDetailList_delete.Count > 0)
+                    isSave &= bllInStorage.UpdateIsInStorageFlag(false, t_ck_SampleInOrderDetailList_delete);
                 // In edit mode these lists are cleared here because the loop below appends to them
                 // with +=. Without the reset, the old values would be saved twice.
                 t_ck_SampleInOrder.ZrCodeItems = "";
@@ -418,11 +421,11 @@ namespace ObraTo.SmpStorage.InStorage
                     // In edit mode the flags of removed samples are cleared before the remaining
                     // samples are flagged as in stock again.
                     if (t_ck_SampleInOrderDetailList_delete != null && t_ck_SampleInOrderDetailList_delete.Count > 0 && OperationType == StorageOperationType.修改)
-                    isSave = bllInStorage.UpdateIsInStorageFlag(false, t_ck_SampleInOrderDetailList_delete);
+                    isSave &= bllInStorage.UpdateIsInStorageFlag(false, t_ck_SampleInOrderDetailList_delete);
                     //增加明细
-                    isSave = bllInStorage.AddSampleInOrderDetail(fr);
+                    isSave &= bllInStorage.AddSampleInOrderDetail(fr);
                     //标记明细FLAG
-                    isSave = bllInStorage.UpdateIsInStorageFlag(true, t_ck_SampleInOrderDetailList_add);
+                    isSave &= bllInStorage.UpdateIsInStorageFlag(true, t_ck_SampleInOrderDetailList_add);
                     // Appends this detail to the summary lists. Duplicates and the trailing comma
                     // are cleaned up after the loop.
                     t_ck_SampleInOrder.ZrCodeItems += fr.ZrCode + ",";
@@ -438,9 +441,9 @@ namespace ObraTo.SmpStorage.InStorage
             t_ck_SampleInOrder.SampleidItems = String.Join(",", t_ck_SampleInOrder.SampleidItems.TrimEnd(new char[] { ',' }).Split(new char[] { ',' }).Distinct());
             //保存主表
             if (OperationType == StorageOperationType.新增)
-                isSave = bllInStorage.AddSampleInOrder(t_ck_SampleInOrder);
+                isSave &= bllInStorage.AddSampleInOrder(t_ck_SampleInOrder);
             else if (OperationType == StorageOperationType.修改)
-                isSave = bllInStorage.UpdateSampleInOrder(t_ck_SampleInOrder);
+                isSave &= bllInStorage.UpdateSampleInOrder(t_ck_SampleInOrder);
            
         }
 
