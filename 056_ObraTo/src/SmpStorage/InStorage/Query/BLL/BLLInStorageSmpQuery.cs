@@ -30,9 +30,9 @@ namespace ObraTo.SmpStorage.InStorage.Query.BLL
             pageInfo.SelectFieldsForHeadText = @"Name 样品名称,TrustID 委托编号,SampleID 样品编号,ReportID 报告编号,ProjectName 工程名称,
                 ProjectCode 工程代码,TrustDate 委托日期,CurrentFlow 当前天数,CurrentStep 当前阶段,AllFlow 经历天数,isConfirm 委托确认,IsInStorage 是否入库,ZrCode ";
 
-            pageInfo.TableName = "T_CK_CheckCommonInfo a,T_BASE_JCTreeForUser b,T_CK_CheckFlowInfo c left outer join T_CK_TrustConfirm d on c.sampleid=d.sampleid AND c.ZrCode=d.ZrCode ";
+            pageInfo.TableName = "T_CK_CheckCommonInfo a,T_BASE_JCTreeForUser b,T_CK_CheckFlowInfo c left outer join T_CK_TrustConfirm d on c.sampleid=d.sampleid AND c.ZrCode=d.ZrCode AND c.FC=d.FC ";
 
-            pageInfo.Where = string.Format(@" WHERE a.SampleID=c.SampleID AND a.ZrCode=b.ZrCode AND  b.ZrCode=c.ZrCode AND a.IsDel=0 AND b.IsDel=0 AND c.IsDel=0 AND a.FC=b.FC AND a.FC=c.FC and a.FC=d.FC AND a.FC='{0}' {1}" , SqlValue(fc),zrCodeValues);
+            pageInfo.Where = string.Format(@" WHERE a.SampleID=c.SampleID AND a.ZrCode=b.ZrCode AND  b.ZrCode=c.ZrCode AND a.IsDel=0 AND b.IsDel=0 AND c.IsDel=0 AND a.FC=b.FC AND a.FC=c.FC AND a.FC='{0}' {1}" , SqlValue(fc),zrCodeValues);
 
             //预备查询条件
             if (!string.IsNullOrEmpty(where))
