@@ -144,6 +144,7 @@ namespace ObraTo.SmpStorage.Setting
         /// <returns></returns>
         private bool save()
         {
+            isSave = false;
             T_CK_StorageConfigList = new List<T_CK_StorageConfig>();
 
             for (int i = 0; i < dgv.Rows.Count; i++)
@@ -186,7 +187,7 @@ namespace ObraTo.SmpStorage.Setting
                 string formatOrderCompany="";//单位
                 // Stored rows are soft-deleted only when at least one row is mapped. With nothing
                 // mapped, the old configuration stays and save returns false.
-                isSave = bllStorageConfig.DelStorageConfig(currentZrCode,ApplicationData.FC1);
+                isSave = bllStorageConfig.DelStorageConfig(T_CK_StorageConfigList[0].ZrCode,ApplicationData.FC1);
                 // Example: fields A (顺序 1) and B (顺序 2) both set to 样品种类 give "A+" then "A+B+".
                 foreach (T_CK_StorageConfig model in T_CK_StorageConfigList)
                 {
