@@ -18,8 +18,8 @@ namespace ZrQualificationSeal
 
         public static string GetSealFile(string path, string description, string fc)
         {
-            // The cache key is per description only, so different FC values share one cached path.
-            string memoryKey = description + "LocalFile";
+            // The cache key combines description and FC, so each FC keeps its own cached path.
+            string memoryKey = description + "|" + fc + "LocalFile";
             //如果印章图片存在
             if (ZrCache.Helper.Exists(Domain.PdfUrl, memoryKey))
             {

@@ -124,5 +124,15 @@ namespace Enterprise.Tests
             Helper.GetSealFile(file, "授权章", "ZR001ZR", day.AddDays(1));
             using (var img = new Bitmap(file)) Assert.Equal(new Size(100, 100), img.Size);
         }
+
+        [Fact]
+        public void EachCompanyGetsItsOwnQualificationSeal()
+        {
+            Helper.GetSealFile(Path.Combine(standIn.Folder, "seal-ZR001ZR.png"), "资质章", "ZR001ZR");
+            // A second company, with no seal of its own, then asks for its seal: the out-of-date picture.
+            string other = Path.Combine(standIn.Folder, "seal-ZR058ZR.png");
+            Assert.Equal(other, Helper.GetSealFile(other, "资质章", "ZR058ZR"));
+            using (var img = new Bitmap(other)) Assert.Equal(new Size(100, 100), img.Size);
+        }
     }
 }
