@@ -310,6 +310,36 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ARoleWithEveryMenuUntickedKeepsNone()
+        {
+            string guid = Guid.NewGuid().ToString();
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_SYS_RoleInfo(RoleGuid,RoleName,IsDel,FC) VALUES('" + guid + "',N'资料员',0,'ZR001ZR')");
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_SYS_Role_Menu(RoleGuid,MenuID,MenuButton,FC) SELECT '" + guid + "',MenuID,'',FC FROM T_SYS_Menu WHERE MenuCode='059000' AND FC='ZR001ZR'");
+            var form = new FormRoleMenu();
+            try
+            {
+                Show(form);
+                DataGridView grid = Get<DataGridView>(form, "dgvData");
+                ClickRow(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RoleName"].Value.ToString() == "资料员"));
+                TreeNode folder = Get<TreeView>(form, "TreeViewMode").Nodes.Cast<TreeNode>().Single(n => n.Text == "系统管理");
+                Assert.True(folder.Checked);
+                folder.Checked = false;
+                using (var d = new Dialogs((Action<Form>)null))
+                {
+                    Click(form, "btnSave");
+                    Assert.Equal(new[] { "操作成功！" }, d.Messages);
+                }
+                Assert.Equal(0, Query("SELECT MenuID FROM T_SYS_Role_Menu WHERE RoleGuid='" + guid + "'").Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+                // The role count of the other role test stays as it expects.
+                Runtime.SQLObbeVik.ExecuteSql("UPDATE T_SYS_RoleInfo SET IsDel=1 WHERE RoleGuid='" + guid + "'");
+            }
+        }
+
+        [Fact]
         public void MenusAreAddedEditedAndOrdered()
         {
             var form = new FormMenu();

@@ -150,7 +150,7 @@ namespace ZrSystemManage.BLL
             List<string> listSql = new List<string>();
 
             //首先删除原先的所有菜单
-            string sql = string.Format("delete from T_SYS_Role_Menu where RoleGuid='{0}' AND FC='{1}'", SqlEscape(roleGuid), SqlEscape(listRoleMenu[0].FC));
+            string sql = string.Format("delete from T_SYS_Role_Menu where RoleGuid='{0}' AND FC='{1}'", SqlEscape(roleGuid), SqlEscape(listRoleMenu.Count == 0 ? ApplicationData.FC1 : listRoleMenu[0].FC));
             listSql.Add(sql);
 
             for (int i = 0; i < listRoleMenu.Count; i++)
