@@ -40,7 +40,7 @@ namespace ZrSystemManage.DAL
             parameters[4].Value = model.FC;
             parameters[5].Value = model.RoleGuid;
 
-            object obj = SQLObbeVik.ExecuteSql(strSql.ToString(), parameters);
+            object obj = SQLObbeVik.GetSingle(strSql.ToString(), parameters);
             if (obj == null)
             {
                 return 0;
