@@ -129,9 +129,8 @@ namespace ZrSystemManage
                     {
                         T_SYS_Menu fInfo = ParentNode.Tag as T_SYS_Menu;
                         T_SYS_Menu temp = roleMenus.FirstOrDefault(p => p.MenuID == fInfo.MenuID);
-                        // Contains works on substrings, so a button whose text lies inside another
-                        // stored button text is also ticked.
-                        if (temp != null && temp.MenuButton.Contains(CurrentNode.Text))
+                        // The stored button text is split on commas and matched entry by entry.
+                        if (temp != null && temp.MenuButton.Split(',').Contains(CurrentNode.Text))
                         {
                             CurrentNode.Checked = true;
                         }

@@ -340,6 +340,30 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ARolesButtonsAreTickedByWholeName()
+        {
+            // 收费台帐 has both 修改 and 修改委托; the role holds only 修改委托.
+            string guid = Guid.NewGuid().ToString();
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_SYS_RoleInfo(RoleGuid,RoleName,IsDel,FC) VALUES('" + guid + "',N'收费员',0,'ZR001ZR')");
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_SYS_Role_Menu(RoleGuid,MenuID,MenuButton,FC) SELECT '" + guid + "',MenuID,CASE MenuCode WHEN '046003' THEN N'修改委托' ELSE '' END,FC FROM T_SYS_Menu WHERE MenuCode IN ('017000','046003') AND FC='ZR001ZR'");
+            var form = new FormRoleMenu();
+            try
+            {
+                Show(form);
+                DataGridView grid = Get<DataGridView>(form, "dgvData");
+                ClickRow(grid, grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RoleName"].Value.ToString() == "收费员"));
+                TreeNode charge = Get<TreeView>(form, "TreeViewMode").Nodes.Cast<TreeNode>().Single(n => n.Text == "收费管理")
+                    .Nodes.Cast<TreeNode>().Single(n => n.Text == "收费台帐");
+                Assert.Equal(new[] { "修改委托" }, charge.Nodes.Cast<TreeNode>().Where(n => n.Checked).Select(n => n.Text));
+            }
+            finally
+            {
+                form.Close();
+                Runtime.SQLObbeVik.ExecuteSql("UPDATE T_SYS_RoleInfo SET IsDel=1 WHERE RoleGuid='" + guid + "'");
+            }
+        }
+
+        [Fact]
         public void MenusAreAddedEditedAndOrdered()
         {
             var form = new FormMenu();
