@@ -107,13 +107,22 @@ namespace ZrSystemManage
 
         public void initSelected(List<string> listUserCode)
         {
-            foreach (DataGridViewRow row in this.dgvData.SelectedRows)
+            // Rows exist only after the first query, which runs on Shown, so preselection waits for it.
+            base.Shown += delegate (object s, EventArgs e)
             {
-                if (listUserCode.Contains(row.Cells["账号"].Value.ToString().Trim()))
+                if ((listUserCode == null) || (listUserCode.Count == 0))
                 {
-                    row.Selected = true;
+                    return;
                 }
-            }
+                this.dgvData.ClearSelection();
+                foreach (DataGridViewRow row in this.dgvData.Rows)
+                {
+                    if (!row.IsNewRow && listUserCode.Contains(Convert.ToString(row.Cells["账号"].Value).Trim()))
+                    {
+                        row.Selected = true;
+                    }
+                }
+            };
         }
 
         private void winFormPager1_PageIndexChanged(object sender, EventArgs e)
