@@ -9,7 +9,7 @@ namespace TalriDex.AfterLogin.Items
 {
     /// <summary>
     /// Seeds the setting 样品流转阶段按项目 with the value 否. The insert happens only when no row with that
-    /// key exists.
+    /// key exists for the current FC.
     /// </summary>
     class V20180612 : UpBase, IUpAfterLogin
     {
@@ -17,9 +17,8 @@ namespace TalriDex.AfterLogin.Items
 
         string IUpAfterLogin.Up()
         {
-            // Unlike the later setting steps, the existence check has no FC condition. A row with
-            // this key under any FC therefore stops the insert.
-            string sql = string.Format(@"IF NOT EXISTS(SELECT * FROM T_SYS_SystemConfig WHERE ConfigKey='样品流转阶段按项目')
+            // Like the later setting steps, the existence check is limited to the current FC.
+            string sql = string.Format(@"IF NOT EXISTS(SELECT * FROM T_SYS_SystemConfig WHERE ConfigKey='样品流转阶段按项目' and FC='{0}')
                         INSERT INTO [T_SYS_SystemConfig]([IsDel],[ConfigKey],[ConfigValue],[Tag],[Classify],[FC])
                         values('0','样品流转阶段按项目','否','系统','1','{0}');", ApplicationData.FC1);
             // Any SQL exception is returned as the step's error message instead of being thrown.
