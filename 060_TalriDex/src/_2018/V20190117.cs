@@ -35,11 +35,14 @@ namespace TalriDex._2018
                 getSql_AddColumn("T_CHR_PayOrder","PaymentNote","nvarchar(500)"),
                 getSql_AddColumn("T_CHR_PayOrder","SettleOrderId","varchar(30)"),
                 getSql_AddColumn("T_CHR_PayOrder","SettleOrderCode","nvarchar(120)"),
+            // The older T_CHR_PayOrderDetails (V20181130) is dropped; the new detail table is
+            // created only when missing, so a second run keeps its rows.
             @"if exists (select 1 from  sysobjects
                        where  id = object_id('T_CHR_PayOrderDetails')
                         and   type = 'U')
                            drop table T_CHR_PayOrderDetails",
-                   @"create table T_CHR_PayOrderDetail (
+                   @"if (OBJECT_ID('T_CHR_PayOrderDetail') is  null)
+                        create table T_CHR_PayOrderDetail (
                            RowID                Varchar(20)          not null,
                            PayOrderId           Varchar(20)          not null,
                            TrustNo              nvarchar(128)        not null,
