@@ -60,7 +60,7 @@ namespace TalriDex._2018
 	                    [FC] [varchar](100) NOT NULL
                     ) ON [PRIMARY]",//折扣表
   @"CREATE FUNCTION [dbo].[getDiscount](@discount VARCHAR(20))
-                        RETURNS DECIMAL
+                        RETURNS DECIMAL(18, 2)
                         AS
                         BEGIN
 	                        SET @discount = CASE Isnull(@discount, '')
