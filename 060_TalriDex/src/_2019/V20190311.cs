@@ -51,7 +51,7 @@ namespace TalriDex._2019
                        ProjectGuid          varchar(36)          not null,
                        Cycle                int                  not null,
                        Unit                 int                  not null,
-                       StartDateTime        datetime             null default '100',
+                       StartDateTime        datetime             null,
                        CreateDateTime       datetime             not null,
                        CreateUser           Varchar(20)          not null,
                        LastModifyDateTime   datetime             null,
