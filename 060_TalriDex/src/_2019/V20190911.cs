@@ -21,7 +21,7 @@ namespace TalriDex._2019
             return new Tuple<Classify, List<string>>(Classify.Code, new List<string>()
         {
             getSql_AddColumn("T_RP_ReportModify_Apply", "IsCharge", "bit", false,"0"),
-            base.getSql_AddColumn("T_RP_ReportModify_Apply", "Amount", "decimal",true),
+            base.getSql_AddColumn("T_RP_ReportModify_Apply", "Amount", "decimal(18,2)",true),
             getSql_AddColumn("T_RP_ReportModify_Apply", "IsPaid", "int", false,"0"),
             base.getSql_AddColumn("T_RP_ReportModify_Apply", "PaidDate", "datetime",true),
             getSql_AddColumn("T_RP_ReportModify_Apply", "SettleStatus", "int", false,"0"),
