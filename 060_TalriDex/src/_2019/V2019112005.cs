@@ -36,7 +36,7 @@ BEGIN
 		SET TRAN ISOLATION LEVEL SERIALIZABLE
 		BEGIN TRANSACTION tr
 			SELECT @nowtime=GETDATE()
-			INSERT INTO T_SYS_SerialLockStatus(CreateDateTime,MachineInfo,UserName,FC)VALUES(@nowtime,@machineInfo,@userName,@fc) SELECT @rowid=@@IDENTITY;
+			INSERT INTO T_SYS_SerialLockStatus(CreateDateTime,MachineInfo,UserName,FC)VALUES(@nowtime,@machineInfo,LEFT(@userName,20),@fc) SELECT @rowid=@@IDENTITY;
 			SELECT @yet=MAX(CreateDateTime) FROM T_SYS_SerialLockStatus WITH (TABLOCKX) WHERE IsDone IS NOT NULL AND IsDone=0 AND RowID<@rowid
 			
 			IF @yet IS NULL --没有未提交完成的标号操作
