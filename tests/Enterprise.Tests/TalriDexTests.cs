@@ -77,6 +77,21 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ZRCodeStepsKeepTheCodesOfExistingChargeDetailRows()
+        {
+            var db = Runtime.SQLObbeVik;
+            // The check item charge table as the steps leave it at 2020.03.05, with a row holding its code.
+            db.ExecuteSql("IF(object_id('T_CHR_CheckItemDetail','U') IS NOT NULL) DROP TABLE T_CHR_CheckItemDetail");
+            Assert.Null(new Helper<IUp>().ExecVersion("V20180613"));
+            Assert.Null(new Helper<IUp>().ExecVersion("V20200305"));
+            db.ExecuteSql("INSERT INTO T_CHR_CheckItemDetail(SampleID,TrustID,ZRCode,CheckItemName,IsDel,FC) VALUES('S0001','T0001','ZR0101',N'抗压强度','0','ZR001ZR')");
+            // Running V20200305 again and then V20200508 leaves the code as it was.
+            Assert.Null(new Helper<IUp>().ExecVersion("V20200305"));
+            Assert.Null(new Helper<IUp>().ExecVersion("V20200508"));
+            Assert.Equal("ZR0101", db.GetSingle("SELECT ZRCode FROM T_CHR_CheckItemDetail WHERE SampleID='S0001'")?.ToString());
+        }
+
+        [Fact]
         public void BaseAddMenuStepAddsItsMenuRowOnce()
         {
             // 收费设置 goes under 收费管理 (Database/schema_017.sql), then 附加收费类型设置 under it.

@@ -9,8 +9,8 @@ namespace TalriDex._2020
     class V20200305 : UpBase,IUp
     {
         /// <summary>
-        /// Order matters: ZRCode is dropped and re-added as nullable, filled, then made NOT NULL;
-        /// making it NOT NULL before the fill would fail on existing rows.
+        /// Order matters: ZRCode is altered to a nullable varchar(20) (added when missing), filled,
+        /// then made NOT NULL; making it NOT NULL before the fill would fail on existing rows.
         /// </summary>
         public Tuple<Classify, List<string>> GetScript()
         {
@@ -20,19 +20,19 @@ namespace TalriDex._2020
             lst.Add(getSql_AddColumn("T_CHR_CheckItemDetail", "Qty", "int", false, "1"));//数量  新增字段,之前仅为1,这里初始配置为1
             lst.Add(getSql_AddColumn("T_CHR_CheckItemDetail", "UnitPrice", "decimal(18,2)", false, "0"));//单价   新增字段,之前仅为0,这里初始配置为0
 
-            lst.Add(getSql_DropColumn("T_CHR_CheckItemDetail", "ZRCode"));
+            lst.Add(getSql_AlterColumn("T_CHR_CheckItemDetail", "ZRCode", "varchar(20) NULL"));
             lst.Add(getSql_AddColumn("T_CHR_CheckItemDetail", "ZRCode", "varchar(20)", true));
 
-            // Every row gets the literal text 'NULL', not SQL NULL, so the next ALTER to NOT NULL
+            // Rows without a code get the literal text 'NULL', not SQL NULL, so the next ALTER to NOT NULL
             // succeeds.
-            lst.Add("UPDATE T_CHR_CheckItemDetail SET ZRCode='NULL'");//懒得找到具体所在行修改,直接赋默认值
+            lst.Add("UPDATE T_CHR_CheckItemDetail SET ZRCode='NULL' WHERE ZRCode IS NULL");//懒得找到具体所在行修改,直接赋默认值
             lst.Add("ALTER TABLE T_CHR_CheckItemDetail ALTER COLUMN ZRCode VARCHAR(20) NOT NULL");
 
-            // Same drop, re-add, fill, tighten sequence as for T_CHR_CheckItemDetail.
-            lst.Add(getSql_DropColumn("T_CHR_AdditionDetail", "ZRCode"));
+            // Same alter, fill, tighten sequence as for T_CHR_CheckItemDetail.
+            lst.Add(getSql_AlterColumn("T_CHR_AdditionDetail", "ZRCode", "varchar(20) NULL"));
             lst.Add(getSql_AddColumn("T_CHR_AdditionDetail", "ZRCode", "varchar(20)", true));
 
-            lst.Add("UPDATE T_CHR_AdditionDetail SET ZRCode='NULL'");//懒得找到具体所在行修改,直接赋默认值
+            lst.Add("UPDATE T_CHR_AdditionDetail SET ZRCode='NULL' WHERE ZRCode IS NULL");//懒得找到具体所在行修改,直接赋默认值
             lst.Add("ALTER TABLE T_CHR_AdditionDetail ALTER COLUMN ZRCode VARCHAR(20) NOT NULL");
 
             return new Tuple<Classify, List<string>>(Classify.Code, lst);

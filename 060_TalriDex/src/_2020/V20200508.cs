@@ -4,25 +4,23 @@ using System.Collections.Generic;
 namespace TalriDex._2020
 {
     /// <summary>
-    /// ZRCode is dropped and re-added on both detail tables, so any values it held before this step
-    /// are lost and every existing row ends up with the literal text 'NULL', not a SQL NULL.
+    /// ZRCode is kept on both detail tables (added when missing); only rows without a code get the
+    /// literal text 'NULL', not a SQL NULL.
     /// </summary>
     class V20200508 : UpBase, IUp
     {
         public Tuple<Classify, List<string>> GetScript()
         {
-            // Order matters: the column is added as nullable, every row is filled, and only then
-            // is it made NOT NULL; altering first would fail on existing rows that have no value.
+            // Order matters: the column is added as nullable when missing, rows without a value are
+            // filled, and only then is it made NOT NULL; altering first would fail on such rows.
             return new Tuple<Classify, List<string>>(Classify.Code, new List<string>() {
                 getSql_AddColumn("T_CHR_CheckItemDetail","Qty","int",false,"1"),
                 getSql_AddColumn("T_CHR_CheckItemDetail","UnitPrice","decimal(18,2)",false,"0"),
-                getSql_DropColumn("T_CHR_CheckItemDetail","ZRCode"),
                 base.getSql_AddColumn("T_CHR_CheckItemDetail","ZRCode","varchar(20)",true),
-                "UPDATE T_CHR_CheckItemDetail SET ZRCode='NULL'",
+                "UPDATE T_CHR_CheckItemDetail SET ZRCode='NULL' WHERE ZRCode IS NULL",
                 "ALTER TABLE T_CHR_CheckItemDetail ALTER COLUMN ZRCode VARCHAR(20) NOT NULL",
-                getSql_DropColumn("T_CHR_AdditionDetail","ZRCode"),
                 base.getSql_AddColumn("T_CHR_AdditionDetail","ZRCode","varchar(20)",true),
-                "UPDATE T_CHR_AdditionDetail SET ZRCode='NULL'",
+                "UPDATE T_CHR_AdditionDetail SET ZRCode='NULL' WHERE ZRCode IS NULL",
                 "ALTER TABLE T_CHR_AdditionDetail ALTER COLUMN ZRCode VARCHAR(20) NOT NULL",
             });
         }
