@@ -175,7 +175,7 @@ namespace FenmeFen.ReportTotalWithOtherDB
             sb.Append(",a.ReportId 报告编号,c.TrustDate 委托日期,c.ProjectName 工程名称,c.TrustDepartmentName 委托单位");
             sb.Append(" FROM T_RP_TrustReportData a ");
             sb.Append(" LEFT JOIN T_BASE_JCTreeForUser b ON a.ZrCode=b.ZRCode AND a.FC=b.FC");
-            sb.Append(" LEFT JOIN T_CK_CheckCommonInfo c ON a.ZrCode=b.ZRCode AND a.FC=c.FC AND a.TrustId=c.TrustID AND a.ReportId=c.ReportID");
+            sb.Append(" LEFT JOIN T_CK_CheckCommonInfo c ON a.ZrCode=c.ZRCode AND a.FC=c.FC AND a.TrustId=c.TrustID AND a.ReportId=c.ReportID");
             sb.Append(" WHERE a.IsDel=0AND b.IsDel=0 AND c.IsDel=0 AND a.ReportType='报告' ");
 
             if (!string.IsNullOrEmpty(where))
