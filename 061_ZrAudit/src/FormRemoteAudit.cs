@@ -190,6 +190,8 @@ namespace ZrAudit
                 try
                 {
                     _axAcroPDF1.LoadFile(pdfFile);
+                    _axAcroPDF1.Visible = true;
+                    tsMain.Visible = true;
                 }
                 catch (System.Exception ex)
                 {
@@ -1011,9 +1013,9 @@ namespace ZrAudit
         private void 查看委托书与报告ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var trustFiles = getSampleFile("委托书");
-            // Only the first trust file is shown next to the report. A list that is not null but
-            // empty throws here.
-            var form = new FormTwoPdfPreview(currentReportPdfFile, trustFiles == null ? null : trustFiles[0]);
+            // Only the first trust file is shown next to the report. A null or empty list shows
+            // the report alone.
+            var form = new FormTwoPdfPreview(currentReportPdfFile, trustFiles == null || trustFiles.Count == 0 ? null : trustFiles[0]);
             form.Show();
         }
 
