@@ -129,7 +129,7 @@ namespace ZrWebApi {
                 }
             } catch (Exception e) {
                 File.WriteLine(e.Message + e.StackTrace);
-                return null;
+                return e.Message;
             }
         }
 
@@ -157,7 +157,7 @@ namespace ZrWebApi {
                 }
             } catch (Exception e) {
                 File.WriteLine(e.Message + e.StackTrace);
-                return null;
+                return e.Message;
             }
         }
 
@@ -186,7 +186,7 @@ namespace ZrWebApi {
                 }
             } catch (Exception e) {
                 File.WriteLine(e.Message + e.StackTrace);
-                return null;
+                return e.Message;
             }
         }
 
