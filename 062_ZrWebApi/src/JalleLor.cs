@@ -150,6 +150,9 @@ namespace ZrWebApi {
                 File.WriteException(markName, ex);
                 return BaseResultInstance.Error(ex.ToUserText());
             } finally {
+                var id = DateTime.Now.Ticks;
+                HttpClientFactory.DoneFuJian(httpClient, id);
+
                 File.WriteLine($"{markName} TalmeTorDataConform:{stopwatch.ElapsedMilliseconds}ms");
             }
         }

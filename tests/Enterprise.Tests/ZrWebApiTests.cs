@@ -81,5 +81,18 @@ namespace Enterprise.Tests
             Assert.Equal("reportid BG-002 28 将于 5 分钟后上传", r.Result);
             Assert.Equal("请求参数不完整或不正确：dataid/reportid", new JalleLor().UploadDataId("admin", "PC1", 0, 0).Error);
         }
+
+        [Fact]
+        public void SupervisionPlatformChecksManyReportsInARow()
+        {
+            JalleLor.BaseUrl = standIn.BaseAddress;
+            // More checks than the pool of the platform's clients holds (21): each hands its client back.
+            for (int i = 0; i < 25; i++)
+            {
+                var r = new JalleLor().TalmeTorDataConform("JC0001", "BG-" + i, "28", "ZR001ZR", null, "admin", "PC1");
+                Assert.Null(r.Error);
+                Assert.Equal("JC0001|BG-" + i + "|28", r.Result);
+            }
+        }
     }
 }
