@@ -119,7 +119,7 @@ namespace ZrWebApi {
                 return r.Message;
             }
 
-            return null;
+            return response.Message;
         }
 
         public static string AddException(ClientSoftException model) {

@@ -671,7 +671,9 @@ namespace FenmeFen.Trial
 				VersionTag = "ObbeVik " + Application.ProductVersion,
 				MachineInfo = ZrApplicationMap.ApplicationData.MachineInfo
 			};
-			new ZrWebApi.Sample().AddTrustData(sample);
+			string error = new ZrWebApi.Sample().AddTrustData(sample);
+			if (!string.IsNullOrEmpty(error))
+				MsgShow.MsgError(error);
 		}
 
 		private void btnViewReport_Click(object sender, EventArgs e)
