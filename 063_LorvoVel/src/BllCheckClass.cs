@@ -136,12 +136,12 @@ namespace LorvoVel
                 // can be rewritten here, and IsDel=0 brings a soft-deleted row back.
                 sql = String.Format(
                 "UPDATE {0} SET IsDel=0,Code='{1}',ParentCode='{2}',Name='{3}',CustomName='{4}',SortIndex='{5}',"
-                + "PinYin='{6}',PinYinFirst='{7}',IsCheckClass='{8}',IsCommon='{9}',StandradCode='{10}',LastModifyDateTime=getdate(),LastModifyUser='{11}',LastModifyMachineInfo='{12}' WHERE RowID={13}",
+                + "PinYin='{6}',PinYinFirst='{7}',IsCheckClass='{8}',IsCommon='{9}',StandradCode='{10}',LastModifyDateTime=getdate(),LastModifyUser='{11}',LastModifyMachineInfo='{12}',ZrCode='{14}' WHERE RowID={13}",
                 _tableName,
                 EscapeSql(item.Code), EscapeSql(item.ParentCode), EscapeSql(item.Name), EscapeSql(item.CustomName), EscapeSql(item.SortIndex),
                 EscapeSql(item.PinYin), EscapeSql(item.PinYinFirst), EscapeSql(item.IsCheckClass), EscapeSql(item.IsCommon)
                 , EscapeSql(item.StandradCode), EscapeSql(ApplicationData.CurrentUserName), EscapeSql(ApplicationData.MachineInfo),
-                item.RowID);
+                item.RowID, EscapeSql(item.ZRCode));
             }
             int iRes = SQLObbeVik.ExecuteSql(sql);
             return iRes == 1;
