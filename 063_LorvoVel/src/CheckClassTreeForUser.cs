@@ -420,8 +420,8 @@ namespace LorvoVel
                 // from it and never reloads from the helper.
                 _listUserTestItemsTree = _testItemsTreeHelper.GetAllTestItmes(tableName, fc);
                 dictZRCodeNodes = new Dictionary<string, TreeNode>();
-                // Maps each ZRCode to its node. SetZRCodeCheck depends on this map, and it is
-                // filled only here and not by search refills.
+                // Maps each ZRCode to its node. SetZRCodeCheck depends on this map, and search
+                // refills rebuild it for the nodes they create.
                 _testItemsTreeHelper.FillTree(tvCheckClass, _listUserTestItemsTree, dictZRCodeNodes);
 
                 //绑定用户点击事件
@@ -447,8 +447,8 @@ namespace LorvoVel
                         else if (!tag.IsCheckClass && (CKTreeClickItemsEvent != null || CKTreeClickZRCodesEvent != null))
                         {
                             // The test items under each catalog are collected once and cached by
-                            // catalog Code. Later clicks reuse the cached list even if the tree is
-                            // refilled by a search.
+                            // catalog Code. The cache is cleared whenever a search refills the
+                            // tree.
                             if (dict_ListClassTreeOut == null)
                             {
                                 dict_ListClassTreeOut = new Dictionary<string, List<ClassTreeOut>>();
@@ -486,12 +486,14 @@ namespace LorvoVel
                 {
                     if (_listUserTestItemsTree == null || _listUserTestItemsTree.Count == 0) return;
                     TestItemsTreeHelper tp = new TestItemsTreeHelper();
+                    dict_ListClassTreeOut = null;
+                    dictZRCodeNodes = new Dictionary<string, TreeNode>();
 
                     // An empty box or the grey placeholder text counts as no keyword, and the full
                     // tree is restored.
                     if (string.IsNullOrEmpty(txbKey.Text.Trim()) || txbKey.Text.Trim() == txbKey.Tag.ToString())
                     {
-                        tp.FillTree(tvCheckClass, _listUserTestItemsTree, null);
+                        tp.FillTree(tvCheckClass, _listUserTestItemsTree, dictZRCodeNodes);
                     }
                     else
                     {
@@ -526,7 +528,7 @@ namespace LorvoVel
                                 getParent(_listUserTestItemsTree, item.ParentCode, ref listResult);
                             }
                         }
-                        tp.FillTree(tvCheckClass, listResult, null);
+                        tp.FillTree(tvCheckClass, listResult, dictZRCodeNodes);
 
                         tvCheckClass.ExpandAll();
                     }
