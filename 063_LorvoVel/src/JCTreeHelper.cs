@@ -227,11 +227,11 @@ namespace LorvoVel
             List<TestItem> list = new List<TestItem>();
             foreach(DataRow dr in dt.Rows)
             {
-                // RowID and SortIndex go through Convert.ToInt16, so values above 32767 throw an
+                // SortIndex goes through Convert.ToInt16, so values above 32767 throw an
                 // overflow exception.
                 TestItem item = new TestItem()
                 {
-                    RowID = Convert.ToInt16(dr["RowID"].ToString()),
+                    RowID = Convert.ToInt32(dr["RowID"].ToString()),
                     ZRCode = dr["ZRCode"].ToString(),
                     Code = dr["Code"].ToString(),
                     ParentCode = dr["ParentCode"].ToString(),
@@ -274,7 +274,7 @@ namespace LorvoVel
                 if (string.IsNullOrEmpty(zrcode)) continue;
                 // SingleOrDefault throws if two loaded items share the same ZRCode.
                 find = listFind.SingleOrDefault(p => p.ZRCode == zrcode);
-                if (find == null) continue;
+                if (find == null || result.Contains(find)) continue;
                 result.Add(find);
                 getParent(listFind, find.ParentCode, ref result);
             }
@@ -389,9 +389,9 @@ namespace LorvoVel
                 Dictionary<string, string> dict = new Dictionary<string, string>();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    if (ListZrCodeShow == null || ListZrCodeShow.Contains(dt.Rows[i]["ZRCode"].ToString()))
+                    if ((ListZrCodeShow == null || ListZrCodeShow.Contains(dt.Rows[i]["ZRCode"].ToString())) && !dict.ContainsKey(dt.Rows[i]["ZRCode"].ToString()))
                     {
-                        // Dictionary.Add throws if the query returns the same ZRCode twice.
+                        // Only the first row is kept if the query returns the same ZRCode twice.
                         dict.Add(dt.Rows[i]["ZRCode"].ToString(), dt.Rows[i]["Name"].ToString());
                     }
                 }
