@@ -401,6 +401,11 @@ namespace LorvoVel
 
                     if (s == _tvUser && node.TreeView == _tvSystem)
                     {
+                        if (targetNode != null && (targetNode.Tag as TestItem).IsCheckClass && targetNode.Parent != null && (targetNode.Parent.Tag as TestItem).IsCheckClass)
+                        {
+                            MsgShow.MsgError("请拖拽到对应的目录下.", "系统消息");
+                            return;
+                        }
                         // A single test item from the master tree is refused when a live company
                         // entry already has its ZRCode.
                         if ((copyNode.Tag as TestItem).IsCheckClass)
@@ -412,6 +417,7 @@ namespace LorvoVel
                             }
                             addToListUserTestItemsTree(copyNode.Tag as TestItem);
                             setIsNew(copyNode.Tag as TestItem);
+                            copyNode.Tag = getListItem(copyNode.Tag as TestItem);
                         }
                         else
                         {
@@ -442,9 +448,13 @@ namespace LorvoVel
                             else
                             {//是检测项目下的子级
                                 // Dropping onto a test item places the copy under that item's
-                                // parent, but only when that parent is a folder.
+                                // parent when that parent is a folder, or at the root when it has none.
                                 var tempTn = targetNode.Parent;
-                                if (!((tempTn.Tag as TestItem).IsCheckClass))
+                                if (tempTn == null)
+                                {
+                                    _tvUser.Nodes.Add(copyNode);
+                                }
+                                else if (!((tempTn.Tag as TestItem).IsCheckClass))
                                 {
                                     tempTn.Nodes.Add(copyNode);
                                 }
@@ -937,6 +947,7 @@ namespace LorvoVel
                 destNode.Code = updateCode;
             }
             addToListUserTestItemsTree(destNode);
+            tn.Tag = getListItem(destNode);
 
             if (tn.Nodes.Count > 0)
             {
@@ -973,6 +984,7 @@ namespace LorvoVel
                     setIsNew(nodes[i].Tag as TestItem);
                     setIsUpdate(nodes[i].Tag as TestItem);
                     addToListUserTestItemsTree(nodes[i].Tag as TestItem);
+                    nodes[i].Tag = getListItem(nodes[i].Tag as TestItem);
                     continue;
                 }
 
@@ -1052,6 +1064,15 @@ namespace LorvoVel
 
             //其他情况 说的是插入不存在的数据
             _listUserTestItemsTree.Add(ti);
+        }
+
+        /// <summary>
+        /// 取列表中与该项目对应的未删除记录
+        /// </summary>
+        private TestItem getListItem(TestItem ti)
+        {
+            if (string.IsNullOrEmpty(ti.ZRCode)) return ti;
+            return _listUserTestItemsTree.FirstOrDefault(i => i.ZRCode == ti.ZRCode && !i.IsDel) ?? ti;
         }
 
         void recoverParent(TestItem item)
@@ -1194,9 +1215,8 @@ namespace LorvoVel
         /// <param name="result"></param>
         void getParent(List<TestItem> listFind, string parentcode, ref List<TestItem> result)
         {
-            // SingleOrDefault requires Codes to be unique in the list. Two entries with the same
-            // Code would throw here.
-            var data = listFind.SingleOrDefault(p => p.Code == parentcode);
+            // When two entries share the same Code, the live one is taken first.
+            var data = listFind.FirstOrDefault(p => p.Code == parentcode && !p.IsDel) ?? listFind.FirstOrDefault(p => p.Code == parentcode);
             if (data != null)
             {
                 result.Add(data);

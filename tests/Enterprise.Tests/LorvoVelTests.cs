@@ -85,6 +85,29 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void MasterTestItemsAreDroppedAtTheCompanyTreesRoot()
+        {
+            foreach (string r in new[] { "03,0,,砂石,0,3", "0301,03,SS001,砂筛分析,1,1", "0302,03,SS002,砂含泥量,1,2" })
+            {
+                string[] v = r.Split(',');
+                Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_BASE_JCTree (Code,ParentCode,ZRCode,Name,CustomName,PinYin,PinYinFirst,IsCheckClass,IsCommon,Status,StandradCode,SortIndex) " +
+                    $"VALUES ('{v[0]}','{v[1]}','{v[2]}',N'{v[3]}','','','',{v[4]},0,1,'',{v[5]})");
+            }
+            var menu = ZrUserLoginFactory.CreateInstace().GetUserMenu("admin", "ZR001ZR").Single(m => m.FrmName == "TestItemsTreeManage");
+            var manage = (bratalinDynamicFormBase)new BllMenu().loadForm(menu.DllName, menu.FrmNameSapce, menu.FrmName, menu.MenuParamter);
+            manage.ShowFormForModal();
+            TreeView master = Field<TreeView>(manage, "_tvSystem"), company = Field<TreeView>(manage, "_tvUser");
+            TreeNode folder = master.Nodes.Cast<TreeNode>().Single(n => n.Text == "砂石");
+            // The first item goes below the last node, at the root; the second is dropped onto it.
+            drop(company, folder.Nodes[0], null);
+            drop(company, folder.Nodes[1], company.Nodes.Cast<TreeNode>().Single(n => n.Text == "砂筛分析"));
+            var roots = company.Nodes.Cast<TreeNode>().ToList();
+            Assert.Equal(new[] { "砂筛分析", "砂含泥量" }, roots.Skip(roots.Count - 2).Select(n => n.Text));
+            Assert.Equal("0", ((LorvoVel.TestItem)roots.Last().Tag).ParentCode);
+            manage.zdForm.Close();
+        }
+
+        [Fact]
         public void PickerReturnsTheCheckedItemsOfTheUsersTree()
         {
             foreach (string r in new[] { "11,0,,水泥,0", "1101,11,SN001,水泥胶砂,1", "1102,11,SN002,水泥细度,1" })
