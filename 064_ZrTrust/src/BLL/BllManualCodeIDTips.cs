@@ -111,9 +111,9 @@ namespace ZrTrust.BLL
         /// <returns></returns>
         string[] getShareSerialItems(string zrCode)
         {
-            // ShareSerialItems is a comma-separated list, and a code is matched only when a comma
-            // sits next to it.
-            string sql = string.Format("SELECT ShareSerialItems FROM T_CK_ShareSerialConfig WHERE IsDel=0 AND FC='{0}' AND Classify='样品编号' AND (ShareSerialItems LIKE '%{1},%' OR ShareSerialItems LIKE '%,{1}%')", quote(_fc), quote(zrCode));
+            // ShareSerialItems is a comma-separated list, and a code is matched only as a whole
+            // item of that list.
+            string sql = string.Format("SELECT ShareSerialItems FROM T_CK_ShareSerialConfig WHERE IsDel=0 AND FC='{0}' AND Classify='样品编号' AND (','+ShareSerialItems+',' LIKE '%,{1},%')", quote(_fc), quote(zrCode));
             DataTable dt = SQLObbeVik.QueryTableWithArrayByte(sql);
             // With no sharing setup, the sequence covers only this code.
             if (dt == null || dt.Rows.Count == 0) return new string[] { zrCode };
