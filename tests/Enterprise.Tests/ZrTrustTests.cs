@@ -257,6 +257,36 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ATemporarySaveKeepsTheTrustWithoutNumbers()
+        {
+            string rowID = "we" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_WE_TrustValue(RowID,UserCode,ZrCode,TrustValue,Status,IsDel,FC) VALUES('{rowID}','u1','{Code}',N'{{\"样品描述\":\"灰色砂浆\"}}',1,0,'ZR001ZR')");
+            // A temporary save keeps the sample's guid as its number (TrustTag 0).
+            string temp = $"SELECT COUNT(*) FROM T_CK_CheckCommonInfo WHERE ZRCode='{Code}' AND TrustTag=0 AND SampleID=SampleGuid AND IsDel=0";
+            int before = int.Parse(q(temp));
+            var form = new FormTrsut(rowID, Code, OperationTypeEnum.Update);
+            using (var steps = new ModalSteps(list =>
+            {
+                var grid = ModalSteps.Get<DataGridView>(list, "dataGridViewDefault1");
+                grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                ModalSteps.Click(list, "btnSelected");
+            }, items =>
+            {
+                ((CheckBox)find(items, "chkSelect")).Checked = true;
+                ModalSteps.Click(items, "btnSelect");
+            }, null))
+            {
+                form.Show();
+                ModalSteps.Set(form, "cmb资质类型", "CMA");
+                ((Button)find(form, "btnProject")).PerformClick();
+                ((Button)find(form, "btnCheckItems")).PerformClick();
+                ModalSteps.Click(form, "btnTempSave");
+                Assert.Equal(new[] { "保存成功" }, steps.Messages);
+            }
+            Assert.Equal((before + 1).ToString(), q(temp));
+        }
+
+        [Fact]
         public void SavedTrustsAreUploadedToThePlatform()
         {
             string sampleID = saveTrust()[1];

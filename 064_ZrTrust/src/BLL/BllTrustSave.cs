@@ -414,6 +414,10 @@ namespace ZrTrust.BLL
             {
                 //生成编号
                 ids = createIds(trustSaveParams);
+                if (ids.IsCancel)
+                {
+                    return BaseResultActionInstance.Cancel();
+                }
                 if (ids.Error.IsNotBlank())
                 {
                     return BaseResultActionInstance.Error(ids.Error);
@@ -631,7 +635,7 @@ namespace ZrTrust.BLL
             }
 
             #region 将样品编号、报告编号和记录编号添加到参数列表
-            for (int i = 0; i < trustSaveParams.SameTrustGroupCount; i++)
+            for (int i = 0; i < 1; i++)
             {
                 for (int j = 0; j < trustSaveParams.ListSql.Count; j++)
                 {
@@ -751,7 +755,7 @@ namespace ZrTrust.BLL
                     }
                     if (trustSaveParams.ListSql[j].Contains("@ShareSerialConfigIdSampleID"))
                     {
-                        trustSaveParams.ListSqlParams[j].Add(new SqlParameter("@ShareSerialConfigIdSampleID", ids.ShareSerialConfigIdSampleID));
+                        trustSaveParams.ListSqlParams[j].Add(new SqlParameter("@ShareSerialConfigIdSampleID", isCreateIDs ? ids.ShareSerialConfigIdSampleID : 0));
                     }
 
                     if (trustSaveParams.ListSql[j].Contains("@TrustID"))
@@ -765,7 +769,7 @@ namespace ZrTrust.BLL
                     }
                     if (trustSaveParams.ListSql[j].Contains("@ShareSerialConfigIdTrustID"))
                     {
-                        trustSaveParams.ListSqlParams[j].Add(new SqlParameter("@ShareSerialConfigIdTrustID", ids.ShareSerialConfigIdTrustID));
+                        trustSaveParams.ListSqlParams[j].Add(new SqlParameter("@ShareSerialConfigIdTrustID", isCreateIDs ? ids.ShareSerialConfigIdTrustID : 0));
                     }
 
                     if (trustSaveParams.ListSql[j].Contains("@ReportID"))
@@ -787,7 +791,7 @@ namespace ZrTrust.BLL
                     }
                     if (trustSaveParams.ListSql[j].Contains("@ShareSerialConfigIdReportID"))
                     {
-                        trustSaveParams.ListSqlParams[j].Add(new SqlParameter("@ShareSerialConfigIdReportID", ids.ShareSerialConfigIdReportID));
+                        trustSaveParams.ListSqlParams[j].Add(new SqlParameter("@ShareSerialConfigIdReportID", isCreateIDs ? ids.ShareSerialConfigIdReportID : 0));
                     }
 
 
@@ -972,6 +976,7 @@ namespace ZrTrust.BLL
 
                 if (ApplicationData.IsSameTrustSameRecordID)
                 {
+                    ids.RecordID = trustSaveParams.RecordID;
                     ids.RecordIDSerialNum = maxTRRIDSerialNums.Item3;
                 }
                 else
@@ -1159,6 +1164,7 @@ namespace ZrTrust.BLL
 
                     if (ApplicationData.IsSameTrustSameRecordID)
                     {
+                        ids.RecordID = trustSaveParams.RecordID;
                         ids.RecordIDSerialNum = maxTRRIDSerialNums.Item3;
                     }
                     else
@@ -1305,7 +1311,7 @@ namespace ZrTrust.BLL
                 string sql =
                     $@"IF EXISTS(select top 1 1 from T_CK_CheckCommonInfo t1,{tableName} t2 
                     where t1.IsDel=0 and t1.ZrCode='{escapeSql(zrCode)}' and  t1.ProjectName='{escapeSql(projectName)}' and t2.结构部位='{escapeSql(position)}' and isnull(t2.结构部位,'') !='' 
-                    and t2.结构部位!='\' and t2.结构部位!='/' and t2.结构部位!='／'  and t2.结构部位!='＼' AND t1.FC=t2.FC AND t1.FC='{escapeSql(fc)}') SELECT 1 ELSE SELECT 0";
+                    and t2.结构部位!='\' and t2.结构部位!='/' and t2.结构部位!='／'  and t2.结构部位!='＼' AND t1.SampleID=t2.SampleID AND t1.FC=t2.FC AND t1.FC='{escapeSql(fc)}') SELECT 1 ELSE SELECT 0";
                 var obj = SQLObbeVik.GetSingle(sql);
                 if (obj != null && obj.ToString() == "0")
                     return false;
@@ -1334,7 +1340,7 @@ namespace ZrTrust.BLL
             List<string> slist = new List<string>(tableNamess.Count);
             foreach (var tn in tableNamess)
             {
-                slist.Add($"SELECT COUNT(*) AS c,'{tn}' as tn FROM syscolumns WHERE [id]=object_id('{tn}') AND [name]='结构部位';");
+                slist.Add($"SELECT COUNT(*) AS c,'{tn}' as tn FROM syscolumns WHERE [id]=object_id('{tn}') AND [name]='结构部位'");
             }
             DataTable dtt = SQLObbeVik.QueryTable(string.Join(" UNION ALL ", slist));
             if (dtt == null || dtt.Rows.Count == 0) return false;
