@@ -101,12 +101,14 @@ namespace ZrXlsControl
         private void fpSpread1_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // Reflects the active cell's font whenever the selection moves. Setting SelectedIndex
-            // and Text here raises the font handlers, so a selection change can end up restyling
+            // and Text here raises the font handlers, so isSettingFont keeps them from restyling
             // the selected cells with the font just read back.
+            isSettingFont = true;
             this.lblFontBold.Tag = fpSpread1.ActiveSheet.ActiveCell.Font.Bold;
             this.lblFontBold.BackColor = fpSpread1.ActiveSheet.ActiveCell.Font.Bold ? Color.LightGray : Color.Transparent;
             this.cmbFontSize.Text = this.fpSpread1.ActiveSheet.ActiveCell.Font.Size + "";
             this.cmbFont.SelectedIndex = this.cmbFont.Items.IndexOf(this.fpSpread1.ActiveSheet.ActiveCell.Font.Name);
+            isSettingFont = false;
         }
 
         private void lblSetRowHeight_Click(object sender, EventArgs e)
