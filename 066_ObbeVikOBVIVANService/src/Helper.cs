@@ -55,8 +55,8 @@ namespace ObbeVik.OBVIVAN.Service
             File.WriteLine(typeof(T).FullName + "被调用。flowing：" + JsonConvert.SerializeObject(flowing));
             var list = new List<T>();
             List<ISampleAfterApprove> listService = null;
-            // After-approve hooks are only collected when the current step is an approve step.
-            if (flowing.SampleFlowInfo.Step.StepIsApprove())
+            // After-approve hooks are only collected on a forward step when the current step is an approve step.
+            if (typeof(T) == typeof(ISampleNext) && flowing.SampleFlowInfo.Step.StepIsApprove())
             {
                 listService = new List<ISampleAfterApprove>();
             }
