@@ -22,7 +22,7 @@ namespace PelraNo.BLL
 
       DataTable dtFiliale = BRARITOR.Runtime.SQLObbeVik.QueryTable($"SELECT Name,Code FROM T_SYS_Filiale WHERE IsDel=0 AND FC='{ZrApplicationMap.ApplicationData.FC1?.Replace("'", "''")}'");
 
-      if (dtFiliale.Rows[0]["Name"].ObjectToString() != ZrApplicationMap.ApplicationData.EnterpriseName)
+      if (dtFiliale.Rows.Count > 0 && dtFiliale.Rows[0]["Name"].ObjectToString() != ZrApplicationMap.ApplicationData.EnterpriseName)
       {
         var msg = $"请注意，当前系统参数设置的 公司名称 与集团子分公司设置的名称不匹配，请联系管理员。";
 
@@ -31,7 +31,7 @@ namespace PelraNo.BLL
       }
 
       // 检测机构组织机构代码 与T_SYS_Filiale.Code不匹配
-      if (dtFiliale.Rows[0]["Code"].ObjectToString() != ZrApplicationMap.ApplicationData.EnterpriseCode)
+      if (dtFiliale.Rows.Count > 0 && dtFiliale.Rows[0]["Code"].ObjectToString() != ZrApplicationMap.ApplicationData.EnterpriseCode)
       {
         var msg = $"请注意，当前系统参数设置的 检测机构组织机构代码 与集团子分公司设置的代码不匹配，请联系管理员。";
 
