@@ -69,6 +69,11 @@ namespace PelraNo
         private IList<T_SYS_Menu> _listMenu = null;
 
         private Stopwatch _watch = null;
+
+        /// <summary>
+        /// 登录后初始化任务已结束（无论成功与否）
+        /// </summary>
+        private volatile bool _afterLoginWorkDone = false;
         #endregion
 
         public FormMain()
@@ -115,19 +120,32 @@ namespace PelraNo
             initShowBottomInfo();//下方信息
             
             var bgAfterLogin = new BackgroundWorker();//登录后初始化信息
+            _afterLoginWorkDone = false;
             bgAfterLogin.DoWork += (s, e) =>   //业务相关的初始化,造假数据等
             {
-                new InitSystemConfig();
-                new AfterLogin();
-                var up = new Helper<IUpAfterLogin>();
-                up.Up();
-                new InitSocketServer();
+                try
+                {
+                    new InitSystemConfig();
+                    new AfterLogin();
+                    var up = new Helper<IUpAfterLogin>();
+                    up.Up();
+                    new InitSocketServer();
+                }
+                finally
+                {
+                    _afterLoginWorkDone = true;
+                }
             };
             bgAfterLogin.RunWorkerAsync();
             // The title and server line use values loaded by the worker's work. Server and
             // database appear only for super admins and IsBratalin users.
             bgAfterLogin.RunWorkerCompleted += (s, e) =>   //更新标题栏
             {
+                if (e.Error != null)
+                {
+                    ZrLog4Net.File.WriteLine("登录后初始化发生异常：" + e.Error);
+                    MsgShow.MsgError("登录后初始化发生异常：" + e.Error.Message, "系统消息");
+                }
                 if (!string.IsNullOrEmpty(ZrApplicationMap.ApplicationData.ApplicationName))
                     this.Text = ZrApplicationMap.ApplicationData.ApplicationName;
                 lblServerInfo.Text = "公司名称：" + ZrApplicationMap.ApplicationData.EnterpriseName;
@@ -163,12 +181,13 @@ namespace PelraNo
         {
             ZrLog4Net.File.WriteLine("FormMain_Shown");
             // Blocks here, polling every 500 ms, until the after-login worker started in init()
-            // has finished. The reminder, theme, update and version checks below run only after
-            // that point.
-            while (!PelraNo.Initialize.Runtime.IsAfterLogin)
+            // has finished. The reminder, theme, update and version checks below run only if it
+            // set the after-login flag.
+            while (!PelraNo.Initialize.Runtime.IsAfterLogin && !_afterLoginWorkDone)
             {
                 Thread.Sleep(500);
             }
+            if (!PelraNo.Initialize.Runtime.IsAfterLogin) return;
 
             ZrLog4Net.File.WriteLine("this.initShowSmpDisposalRemind");
             initShowSmpDisposalRemind();
