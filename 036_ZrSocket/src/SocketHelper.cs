@@ -215,7 +215,15 @@ namespace ZrSocket
 
 		public void OnFaildConnect()
 		{
-			EventLog.WriteEntry("ObbeVik", "Socket Is UnConnected.", EventLogEntryType.Error);
+			// Runs on the connect callback's pool thread; writing to a source not yet registered
+			// needs rights to register it.
+			try
+			{
+				EventLog.WriteEntry("ObbeVik", "Socket Is UnConnected.", EventLogEntryType.Error);
+			}
+			catch (System.Security.SecurityException)
+			{
+			}
 		}
 
 		public void Close()

@@ -99,7 +99,15 @@ namespace BRARITOR.Base.CommonFunctions
                 }
                 catch (SocketException ex)
                 {
-                    EventLog.WriteEntry("ObbeVik", ex.Message, EventLogEntryType.Error);
+                    // This callback runs on a pool thread; writing to a source not yet
+                    // registered needs rights to register it.
+                    try
+                    {
+                        EventLog.WriteEntry("ObbeVik", ex.Message, EventLogEntryType.Error);
+                    }
+                    catch (System.Security.SecurityException)
+                    {
+                    }
                     IsConnected = false;
                     return;
                 }

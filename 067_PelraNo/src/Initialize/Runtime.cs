@@ -50,9 +50,15 @@ namespace PelraNo.Initialize
         {
             // Creating an event source needs administrator rights the first time. Later runs find
             // it already registered.
-            if (!EventLog.SourceExists("ObbeVik"))
+            try
             {
-                EventLog.CreateEventSource("ObbeVik", "Application");
+                if (!EventLog.SourceExists("ObbeVik"))
+                {
+                    EventLog.CreateEventSource("ObbeVik", "Application");
+                }
+            }
+            catch (System.Security.SecurityException)
+            {
             }
             ApplicationData.WindowsEventLog = new EventLog();
             ApplicationData.WindowsEventLog.Source = "ObbeVik";
