@@ -26,6 +26,8 @@ namespace ZrProjectManage.Bll
 
         SerialModal _contractIDSerialModal;
 
+        string _fc;//当前取号的分厂
+
         /// <summary>
         /// 是否有合同号的配置表
         /// </summary>
@@ -151,6 +153,7 @@ namespace ZrProjectManage.Bll
         {
             if (IsExistContractIDSetTable(fc) == false) return null;
 
+            _fc = fc;
             _dtSettingContractID = GetContractIDSetting(fc);
             if (_dtSettingContractID == null) return null;
             DataRow drSetting = _dtSettingContractID.Rows[0];
@@ -254,10 +257,10 @@ namespace ZrProjectManage.Bll
                 dateTimeWhere = string.Format(" AND CreateDateTime>='{0}' AND CreateDateTime<'{1}'", new DateTime(dt.Year, dt.Month, dt.Day).ToZrDateTimeAndSecond(), dt.AddDays(1).ToZrDateTimeAndSecond());
             }
             StringBuilder strWhere = new StringBuilder();
-            // The branch comes from ApplicationData.FC1, not from the fc passed to
+            // The branch is the fc passed to
             // GetNextContractID. dateTimeWhere starts with " AND" or is null, and appending null
             // adds nothing.
-            strWhere.Append($" IsDel=0 AND FC='{escapeSql(ApplicationData.FC1)}'");
+            strWhere.Append($" IsDel=0 AND FC='{escapeSql(_fc)}'");
             strWhere.Append(dateTimeWhere);
 
             return strWhere.ToString();
