@@ -117,19 +117,19 @@ namespace ZrProjectManage.Bll.ShuiLi
             // non-empty.
             sburl.Append($"/externalInterface/findAllProject?start={start}&length={length}");
             if(!string.IsNullOrEmpty(doid))
-            sburl.Append($"&doId={doid}");
+            sburl.Append($"&doId={Uri.EscapeDataString(doid)}");
             if (!string.IsNullOrEmpty(prjname))
-                sburl.Append($"&projectName={prjname}");
+                sburl.Append($"&projectName={Uri.EscapeDataString(prjname)}");
             if (!string.IsNullOrEmpty(proid))
-                sburl.Append($"&projectId={proid}");
+                sburl.Append($"&projectId={Uri.EscapeDataString(proid)}");
             if (!string.IsNullOrEmpty(proAddress))
-                sburl.Append($"&projectAddr={proAddress}");
+                sburl.Append($"&projectAddr={Uri.EscapeDataString(proAddress)}");
             if (!string.IsNullOrEmpty(conscorp))
-                sburl.Append($"&conscorpName={conscorp}");
+                sburl.Append($"&conscorpName={Uri.EscapeDataString(conscorp)}");
             if (!string.IsNullOrEmpty(startTime))
-                sburl.Append($"&startTime={startTime}");
+                sburl.Append($"&startTime={Uri.EscapeDataString(startTime)}");
             if (!string.IsNullOrEmpty(endTime))
-                sburl.Append($"&endTime={endTime}");
+                sburl.Append($"&endTime={Uri.EscapeDataString(endTime)}");
 
             var result_Str = JsonCommon.GetFunction(sburl.ToString() );
             // Deserialises the whole reply. The item count sits in data.recordsTotal and
