@@ -26,7 +26,7 @@ namespace ZrProjectManage
             BaseUrl1 += "&page=1";
             BaseUrl1 += "&pagesize=100";
             if (!string.IsNullOrEmpty(prjname))
-                BaseUrl1 += ("&prjName=%" + prjname + "%");
+                BaseUrl1 += ("&prjName=" + HttpUtility.UrlEncode("%" + prjname + "%"));
             System.Uri Uri = new Uri(BaseUrl1);
             System.Net.HttpWebRequest req = WebRequest.Create(Uri) as System.Net.HttpWebRequest;
             req.Method = "GET";
@@ -72,17 +72,17 @@ namespace ZrProjectManage
             BaseUrl1 += "&page=1";
             BaseUrl1 += "&pagesize=100";
             if (!string.IsNullOrEmpty(prjname))
-                BaseUrl1 += ("&prjName=%" + prjname + "%");
+                BaseUrl1 += ("&prjName=" + HttpUtility.UrlEncode("%" + prjname + "%"));
             if (!string.IsNullOrEmpty(proid))
-                BaseUrl1 += ("&provincePrjNum=%" + proid + "%");
+                BaseUrl1 += ("&provincePrjNum=" + HttpUtility.UrlEncode("%" + proid + "%"));
             if (!string.IsNullOrEmpty(corpName))
-                BaseUrl1 += ("&corpName=%" + corpName + "%");
+                BaseUrl1 += ("&corpName=" + HttpUtility.UrlEncode("%" + corpName + "%"));
             if (!string.IsNullOrEmpty(consCorpNames))
-                BaseUrl1 += ("&consCorpNames=%" + consCorpNames + "%");
+                BaseUrl1 += ("&consCorpNames=" + HttpUtility.UrlEncode("%" + consCorpNames + "%"));
             if (!string.IsNullOrEmpty(safeOrgName))
-                BaseUrl1 += ("&safeOrgName=%" + safeOrgName + "%");
+                BaseUrl1 += ("&safeOrgName=" + HttpUtility.UrlEncode("%" + safeOrgName + "%"));
             if (!string.IsNullOrEmpty(qualityOrgName))
-                BaseUrl1 += ("&qualityOrgName=%" + qualityOrgName + "%");
+                BaseUrl1 += ("&qualityOrgName=" + HttpUtility.UrlEncode("%" + qualityOrgName + "%"));
 
             System.Uri Uri = new Uri(BaseUrl1);
             System.Net.HttpWebRequest req = WebRequest.Create(Uri) as System.Net.HttpWebRequest;
