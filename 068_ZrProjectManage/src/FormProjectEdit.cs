@@ -83,7 +83,7 @@ namespace ZrProjectManage
             }
             else
             {
-                iniContractCodeControl();
+                Shown += (object s, EventArgs e) => iniContractCodeControl();
                 cmbChargeSystem.Enabled = true;
             }
 
@@ -120,7 +120,7 @@ namespace ZrProjectManage
             }
             else
             {
-                iniContractCodeControl();
+                Shown += (object s, EventArgs e) => iniContractCodeControl();
                 cmbChargeSystem.Enabled = false;
             }
         }
@@ -176,8 +176,8 @@ namespace ZrProjectManage
         }
         private void iniContractCodeControl()
         {
-            // On a new form the text box is still empty here, so the read-only lock applies only
-            // once a code has been loaded.
+            // Runs once the form is shown, after initModel; a project without a contract code has
+            // nothing to lock.
             if (txbContractCode.Text.IsBlank()) return;
 
             // Once the project already has entrusts, its contract code is locked so that numbers
@@ -639,8 +639,7 @@ namespace ZrProjectManage
                     listFieldNoContain = true
                 };
                 modelContract.CompactID = txbCompactID.Text;
-                // The contract SafetyCode set from the combo is overwritten a few lines below by
-                // the project's SafetyCode.
+                // The contract SafetyCode is the code parsed from the combo.
                 modelContract.DistrictCode = commonFunctions.GetDistrictSafetyCode(cmbDistrictCode);
                 modelContract.SafetyCode = commonFunctions.GetDistrictSafetyCode(cmbSafetyCode);
 
@@ -651,7 +650,6 @@ namespace ZrProjectManage
                 modelContract.EntrustTel = modelProject.EntrustTel;
                 modelContract.ProjectCode = modelProject.ProjectCode;
                 modelContract.ProjectName = modelProject.ProjectName;
-                modelContract.SafetyCode = modelProject.SafetyCode;
                 modelContract.SignDate = modelProject.SignDate;
                 string sqlContract = msContract.getInsertSQL(modelContract);
                 List<string> lst = new List<string>();

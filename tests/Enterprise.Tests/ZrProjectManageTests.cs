@@ -176,6 +176,23 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ContractCodeIsLockedOnceTheProjectHasEntrusts()
+        {
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_SYS_Project(FC,IsDel,ProjectGuid,ProjectName,ChildProjectCount,DetectionType,ContractCode) VALUES('ZR001ZR',0,'PG3','杏林湾大桥',0,'建筑工程','XLW')");
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_CK_CheckCommonInfo(FC,ZRCode,TrustID,ProjectGuid) VALUES('ZR001ZR','ZR073','WT-XLW-1','PG3')");
+            using (var list = new FormProjectList())
+            {
+                list.Show();
+                var grid = ModalSteps.Get<DataGridView>(list, "dataGridViewDefault1");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["工程名称"].Value.ToString() == "杏林湾大桥").Cells["工程名称"];
+                bool locked = false;
+                using (new ModalSteps(f => { locked = ModalSteps.Get<TextBox>(f, "txbContractCode").ReadOnly; f.Close(); }))
+                    ModalSteps.Click(list, "btnEdit");
+                Assert.True(locked);
+            }
+        }
+
+        [Fact]
         public void PackageProjectsGetTheirAmount()
         {
             Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_SYS_Project(FC,IsDel,ProjectGuid,ProjectName,ChildProjectCount,DetectionType,IsPackage,IsDiscount) VALUES('ZR001ZR',0,'PG2','集美新城',0,'建筑工程',0,0)");
