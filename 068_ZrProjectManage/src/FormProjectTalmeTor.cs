@@ -157,12 +157,13 @@ namespace ZrProjectManage
                     engineeringCode = this.txbprjCode.Text,
                 },
             };
-            projectInfoResult = TalmeTorHelper.GetInstance(ZrApplicationMap.ApplicationData.FC1).get_projectPageList(projectInfoFiliter);
+            var pageResult = TalmeTorHelper.GetInstance(ZrApplicationMap.ApplicationData.FC1).get_projectPageList(projectInfoFiliter);
 
             // When a search returns no rows, the grid and the total keep showing the previous
             // results.
-            if (projectInfoResult != null && projectInfoResult.data.rows.Count > 0)
+            if (pageResult != null && pageResult.data.rows.Count > 0)
             {
+                projectInfoResult = pageResult;
                 this.labTotal.Text = projectInfoResult.data.total.ToString();
                 this.dgv_projectPage.DataSource = projectInfoResult.data.rows;
             }
@@ -213,6 +214,7 @@ namespace ZrProjectManage
             // return nothing, or several units for a role, shows blanks instead of the previous
             // project's values.
             this.txbcontractId.Text = this.txbcontractName.Text = this.txbunitId.Text = this.txbunitCode.Text = this.txbunitName.Text = this.txbtestUnitId.Text = this.txbtestUnitName.Text = this.txblegalUnitId.Text = this.txblegalUnitName.Text = this.txbconstructUnitId.Text = this.txbconstructUnitName.Text = this.txbsupervisorUnitId.Text = this.txbsupervisorUnitName.Text = "";
+            this.projectSelecteInfo = new projectSelectedBaseInfo();
             getContract();
             getunitPageByEngineeringId();
         }
@@ -231,6 +233,7 @@ namespace ZrProjectManage
             if (criterionID.IsBlank())
             {
                 ZRMessageBox.Show("该工程无有效的海迈系统工程ID值，无法继续取数据。请核实。");
+                unitInfoResult2 = null;
                 return;
             }
 
@@ -370,6 +373,7 @@ namespace ZrProjectManage
             }
             // Lists the entrusting units fetched by the last row click. The other four role
             // buttons work the same way, each with its own list.
+            if (this.unitInfoResult2 == null) return;
             var selModel = FormHMUnit.Selected(this.unitInfoResult2.data.委托单位);
             if (selModel == null) return;
 
@@ -386,6 +390,7 @@ namespace ZrProjectManage
                 MessageBox.Show("请选择工程信息！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            if (this.unitInfoResult2 == null) return;
             var selModel = FormHMUnit.Selected(this.unitInfoResult2.data.检测单位);
             if (selModel == null) return;
 
@@ -401,6 +406,7 @@ namespace ZrProjectManage
                 MessageBox.Show("请选择工程信息！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            if (this.unitInfoResult2 == null) return;
             var selModel = FormHMUnit.Selected(this.unitInfoResult2.data.建设单位);
             if (selModel == null) return;
 
@@ -416,6 +422,7 @@ namespace ZrProjectManage
                 MessageBox.Show("请选择工程信息！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            if (this.unitInfoResult2 == null) return;
             var selModel = FormHMUnit.Selected(this.unitInfoResult2.data.施工单位);
             if (selModel == null) return;
 
@@ -431,6 +438,7 @@ namespace ZrProjectManage
                 MessageBox.Show("请选择工程信息！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            if (this.unitInfoResult2 == null) return;
             var selModel = FormHMUnit.Selected(this.unitInfoResult2.data.监理单位);
             if (selModel == null) return;
 
