@@ -159,9 +159,9 @@ namespace ZrProjectManage
             };
             var pageResult = TalmeTorHelper.GetInstance(ZrApplicationMap.ApplicationData.FC1).get_projectPageList(projectInfoFiliter);
 
-            // When a search returns no rows, the grid and the total keep showing the previous
-            // results.
-            if (pageResult != null && pageResult.data.rows.Count > 0)
+            // When a search returns no rows, the grid is bound to the empty result so no
+            // previous rows remain.
+            if (pageResult != null)
             {
                 projectInfoResult = pageResult;
                 this.labTotal.Text = projectInfoResult.data.total.ToString();

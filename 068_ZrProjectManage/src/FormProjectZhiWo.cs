@@ -120,9 +120,9 @@ namespace ZrProjectManage
                 name = txbprjName.Text,
             };
             projectInfoResult result = ZhiWoHelper.GetInstance(ApplicationData.FC1).get_projectPageList(Searchfilter);
-            // When the search finds nothing, the previous results stay in the grid rather than
-            // being cleared.
-            if (result != null && result.data.Count > 0)
+            // When the search finds nothing, the grid is bound to the empty result so no
+            // previous rows remain.
+            if (result != null)
             {
                 dgv_projectPage.DataSource = result.data;
             }
