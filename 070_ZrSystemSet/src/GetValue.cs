@@ -164,14 +164,14 @@ namespace ZrSystemSet
             {
                 // Each key becomes a one-row SELECT; after UNION ALL these form an inline table of
                 // the requested keys.
-                list.Add(string.Format("SELECT '{0}' AS ConfigKey", k.ToString()));
+                list.Add(string.Format("SELECT '{0}' AS ConfigKey, {1} AS Seq", k.ToString(), list.Count));
             }
-            // RIGHT JOIN keeps one row per requested key, so the list has the same length and
-            // order as listKey and a missing setting shows as null.
+            // RIGHT JOIN keeps one row per requested key and ORDER BY b.Seq keeps their order, so the
+            // list has the same length and order as listKey and a missing setting shows as null.
             string sql = string.Format("{0} ({1}) {2}", 
                "SELECT t.ConfigValue FROM T_SYS_SystemConfig t  RIGHT JOIN ", 
                 string.Join(" UNION ALL ", list),
-                "AS b ON b.ConfigKey=t.ConfigKey AND t.IsDel=0 AND t.FC='"+escape(fc)+"'");
+                "AS b ON b.ConfigKey=t.ConfigKey AND t.IsDel=0 AND t.FC='"+escape(fc)+"' ORDER BY b.Seq");
             // Field<string> returns null for DBNull, so callers must expect null entries in the
             // list.
             List<string> result= SQLObbeVik.QueryTable(sql).AsEnumerable().Select(d => d.Field<string>("ConfigValue")).ToList();
@@ -185,13 +185,13 @@ namespace ZrSystemSet
             List<string> list = new List<string>();
             foreach (ConfigKey k in listKey)
             {
-                list.Add(string.Format("SELECT '{0}' AS ConfigKey", k.ToString()));
+                list.Add(string.Format("SELECT '{0}' AS ConfigKey, {1} AS Seq", k.ToString(), list.Count));
             }
             string sql = string.Format("{0} ({1}) {2}",
                 "SELECT t.ConfigValue FROM T_SYS_SystemConfig t  RIGHT JOIN ",
                  string.Join(" UNION ALL ", list),
 
-                "AS b ON b.ConfigKey=t.ConfigKey AND t.IsDel=0");
+                "AS b ON b.ConfigKey=t.ConfigKey AND t.IsDel=0 ORDER BY b.Seq");
             List<string> result = SQLObbeVik.QueryTable(sql).AsEnumerable().Select(d => d.Field<string>("ConfigValue")).ToList();
             return result;
         }
