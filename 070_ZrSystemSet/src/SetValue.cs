@@ -58,8 +58,8 @@ namespace ZrSystemSet
             }
             else
             {
-                // The INSERT leaves FC unset, so a new row does not carry the plant given in fc.
-                return string.Format("INSERT INTO T_SYS_SystemConfig([ConfigKey], [ConfigValue])VALUES('{0}','{1}')", escape(key), escape(value));
+                // The INSERT sets FC, so a new row carries the plant given in fc.
+                return string.Format("INSERT INTO T_SYS_SystemConfig([ConfigKey], [ConfigValue], FC)VALUES('{0}','{1}','{2}')", escape(key), escape(value), escape(fc));
             }
         }
     }

@@ -108,10 +108,10 @@ namespace Enterprise.Tests
 
             Assert.Equal("2024.1.1.1", GetValue.Get("DataBase-Version", null, null, "ZR001ZR"));
             Assert.Equal("否", GetValue.Get("报告编号修改格式", "否", null, "ZR001ZR"));
-            // SetValue's insert carries no company, so the new setting is read without one.
-            Assert.Equal("", GetValue.Get(ConfigKey.报告声明));
+            // SetValue's insert carries the company, so the new setting is read for it.
+            Assert.Equal("本报告'仅'对来样负责", GetValue.Get(ConfigKey.报告声明));
             Assert.Equal(new[] { "本报告'仅'对来样负责" }, GetValue.GetNoFC(new List<ConfigKey> { ConfigKey.报告声明 }));
-            Assert.Equal(new[] { "福州", null }, GetValue.Get(new List<ConfigKey> { ConfigKey.报告地址, ConfigKey.报告声明 }, "ZR001ZR"));
+            Assert.Equal(new[] { "福州", "本报告'仅'对来样负责", null }, GetValue.Get(new List<ConfigKey> { ConfigKey.报告地址, ConfigKey.报告声明, ConfigKey.报告编号修改格式 }, "ZR001ZR"));
 
             DataTable all = GetValue.GetAll("ZR001ZR");
             Assert.Equal("ZR001", GetValue.Get("TBMEnterpriseCode", "", all, "ZR001ZR"));
