@@ -21,9 +21,9 @@ namespace ZrProcess
         internal string AppendSampleInfo(string zrCode, string sampleId, string trustId, string reportId, string ageDay)
         {
             int ageDays = 0;
-            // Trial days are parsed only from values ending in "d". For example, "28d" becomes 28,
-            // and anything else stays 0.
-            if (ageDay.EndsWith("d")) ageDays = ageDay.Replace("d", "").CastTo<int>();
+            // Trial days are parsed only from values ending in "d" or "D". For example, "28d" becomes
+            // 28, and anything else stays 0.
+            if (ageDay.EndsWith("d", StringComparison.OrdinalIgnoreCase)) ageDays = ageDay.Replace("d", "").Replace("D", "").CastTo<int>();
             string sqlInsert = "INSERT INTO T_IFC_TalmeTorAutoData(IsDel,CreateDateTime,CreateUser,FC,SC,ZrCode,trialDays,TrustID,ReportID,SampleID,CheckDate,TalmeTorStatus)VALUES("
                 + $"0,GETDATE(),'{toSqlText(ApplicationData.CurrentUserName)}','{toSqlText(ApplicationData.FC1)}','',"
                 + $"'{toSqlText(zrCode)}',{ageDays},'{toSqlText(trustId)}','{toSqlText(reportId)}','{toSqlText(sampleId)}', GETDATE(),0)";

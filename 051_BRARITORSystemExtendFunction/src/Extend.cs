@@ -1459,9 +1459,8 @@ namespace BRARITOR.SystemExtendFunction
         /// <returns></returns>
         public static int AgeDayToInt(this string ageDay)
         {
-            // Removes every lowercase d, so "7d" gives 7 while "7D" or "7天" fails parsing and
-            // gives 0.
-            return string.IsNullOrEmpty(ageDay) ? 0 : ageDay.Replace("d", "").ToInt();
+            // Removes every d or D, so "7d" and "7D" give 7 while "7天" fails parsing and gives 0.
+            return string.IsNullOrEmpty(ageDay) ? 0 : ageDay.Replace("d", "").Replace("D", "").ToInt();
         }
 
         /// <summary>

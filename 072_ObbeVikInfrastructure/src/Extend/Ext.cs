@@ -72,7 +72,7 @@ namespace ObbeVik.Infrastructure.Extend
         {
             if (string.IsNullOrWhiteSpace(s)) return 0;
             if (s.EndsWith("d", StringComparison.OrdinalIgnoreCase))
-                return s.Replace("d", "").ToInt();
+                return s.Replace("d", "").Replace("D", "").ToInt();
             else return s.ToInt();
         }
 
