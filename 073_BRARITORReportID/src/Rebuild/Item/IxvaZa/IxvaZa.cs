@@ -118,10 +118,9 @@ namespace BRARITOR.ReportID.Rebuild.Item.IxvaZa
     AND TrustID='{1}' AND SampleID='{2}' AND ReportID='{3}' AND Day='{4}' AND FC='{5}'", EscapeSql(model.ZRCode), EscapeSql(model.TrustID), EscapeSql(model.SampleID), EscapeSql(model.OriginalReportID), EscapeSql(model.NowAgeDay), EscapeSql(model.FC)));
             listSql.Add(string.Format(@"INSERT INTO T_CK_CommonReportID (ZrCode,TrustID,SampleID,ReportID,NewReportID,Day,FC)
             VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}')", EscapeSql(model.ZRCode), EscapeSql(model.TrustID), EscapeSql(model.SampleID), EscapeSql(model.NowReportID), EscapeSql(newReportID), EscapeSql(model.NowAgeDay), EscapeSql(model.FC)));
-            // The ReportID filter is given newReportID, not the original number, so only rows
-            // already holding the new number are matched.
+            // The ReportID filter is given the original number, so the sample's row is matched.
             listSql.Add(string.Format(@"UPDATE T_CK_CheckCommonInfo SET NewReportID='{0}' WHERE IsDel=0
-            AND ZrCode='{1}' AND TrustID='{2}' AND SampleID='{3}' AND ReportID='{4}' AND FC='{5}'", EscapeSql(newReportID), EscapeSql(model.ZRCode), EscapeSql(model.TrustID), EscapeSql(model.SampleID), EscapeSql(newReportID), EscapeSql(model.FC)));
+            AND ZrCode='{1}' AND TrustID='{2}' AND SampleID='{3}' AND ReportID='{4}' AND FC='{5}'", EscapeSql(newReportID), EscapeSql(model.ZRCode), EscapeSql(model.TrustID), EscapeSql(model.SampleID), EscapeSql(model.OriginalReportID), EscapeSql(model.FC)));
 
             return listSql;
         }
