@@ -84,7 +84,17 @@ namespace LorvoVel
         {
             // Runs on a separate thread so the caller does not wait on the query and inserts;
             // nothing joins or reports back, and failures are only seen through the log.
-            new Thread(addDefaultValueWhereIsNullSetting_Thread).Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    addDefaultValueWhereIsNullSetting_Thread();
+                }
+                catch (Exception ex)
+                {
+                    ZrLog4Net.File.WriteException("AddDefaultValueWhereIsNullSetting", ex);
+                }
+            }).Start();
         }
 
         private static void addDefaultValueWhereIsNullSetting_Thread()

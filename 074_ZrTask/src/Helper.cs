@@ -86,7 +86,17 @@ namespace ZrTask
                 {
                     // One-shot tasks each get their own thread, so a slow or blocking task does
                     // not delay the others.
-                    System.Threading.Thread temp = new System.Threading.Thread(task.DoTask);
+                    System.Threading.Thread temp = new System.Threading.Thread(() =>
+                    {
+                        try
+                        {
+                            task.DoTask();
+                        }
+                        catch (Exception ex)
+                        {
+                            ZrLog4Net.File.WriteLine($"任务异常：{task.Name} {ex}");
+                        }
+                    });
                     temp.Start();
                 }
                 else
