@@ -211,6 +211,7 @@ namespace ZrCheckConclusion
             // nudOrderNumber
             // 
             this.nudOrderNumber.Location = new System.Drawing.Point(89, 103);
+            this.nudOrderNumber.Maximum = new decimal(int.MaxValue);
             this.nudOrderNumber.Name = "nudOrderNumber";
             this.nudOrderNumber.Size = new System.Drawing.Size(199, 21);
             this.nudOrderNumber.TabIndex = 77;

@@ -41,8 +41,8 @@ namespace ZrCheckConclusion
             isAdd = true;
             zrCode = ZrCode;
             this.txbCustomName.Text = CheckClassName;
-            // Index must lie within the control's Minimum and Maximum, or setting Value throws;
-            // the same holds for OrderNumber on edit.
+            // The control's Maximum is int.MaxValue, so the next order number fits however long
+            // the list grows; the same holds for OrderNumber on edit.
             nudOrderNumber.Value = Index;
             // Appended after the designer's blank and 全部 items, so a blank day condition stays
             // selectable.

@@ -163,6 +163,7 @@ namespace ZrCommon
             this.nudOrder.Name = "nudOrder";
             this.nudOrder.Size = new System.Drawing.Size(103, 26);
             this.nudOrder.TabIndex = 88;
+            this.nudOrder.Maximum = new decimal(int.MaxValue);
             // 
             // label1
             // 

@@ -92,6 +92,21 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void DefaultValueIsAddedAfterAHundredOthers()
+        {
+            var many = new FormDefaultValueEdit("ALL", "施工部位", true, 1);
+            var lines = new List<string>();
+            for (int i = 1; i <= 100; i++) lines.Add("部位" + i);
+            Field<ZrControl.ZrDynamicRichTextBox>(many, "rtxbDefaultValue").Text = string.Join("\n", lines);
+            Click(many, "btnSave_Click");
+            // The list offers the next order number, 101, to the add dialog.
+            var list = new FormDefaultValue("ALL", "施工部位");
+            using (new ModalSteps(f => { Field<ZrControl.ZrDynamicRichTextBox>(f, "rtxbDefaultValue").Text = "屋面"; Click(f, "btnSave_Click"); }))
+                Click(list, "btnAdd_Click");
+            Assert.Equal("101", Query("SELECT ValueOrder FROM T_DC_DefaultValue WHERE DefaultValue='屋面'").Rows[0][0].ToString());
+        }
+
+        [Fact]
         public void ConfigScreenSavesTheOfficeVersionAndItsConverter()
         {
             using (new DialogCloser(DialogResult.OK))
