@@ -70,7 +70,7 @@ namespace ZrCommon
                     }
 
                     
-                    var result =ftp.DownloadFile(_localAbsoultePath, _ftpPath, FtpLocalExists.Append);
+                    var result =ftp.DownloadFile(_localAbsoultePath, _ftpPath, FtpLocalExists.Overwrite);
                     return result == FtpStatus.Success ? null : "下载失败";
                 }
             }

@@ -144,9 +144,7 @@ namespace ZrAppendixDocument.BLL
 
                 string strlocalFilePath = Path.Combine(ZrApplicationMap.ApplicationData.StartupPath, "Temp");
                 strlocalFilePath = Path.Combine(strlocalFilePath, appendixDocumentFileName);
-                // FtpLocalExists.Append adds to an existing local file of the same name instead of
-                // replacing it.
-                var status = client.DownloadFile(strlocalFilePath, HttpUtility.UrlEncode(appendixDocumentFileName, Encoding.UTF8).ToString(), FtpLocalExists.Append, FtpVerify.None, null);
+                var status = client.DownloadFile(strlocalFilePath, HttpUtility.UrlEncode(appendixDocumentFileName, Encoding.UTF8).ToString(), FtpLocalExists.Overwrite, FtpVerify.None, null);
                 return status == FtpStatus.Success ? strlocalFilePath : null;
             }
             catch (Exception ex)
