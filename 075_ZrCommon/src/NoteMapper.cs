@@ -25,7 +25,7 @@ namespace ZrCommon
         /// <returns>第一个为控件需要复制所以，第二个是需要复制默认值的</returns>
         public Tuple<Dictionary<string, string>, Dictionary<string, string>> GetNoteMapper(string fc)
         {
-            string sql = $"SELECT * FROM T_RP_ReportDataModel WHERE ModelGuid='0123456789AB0123456789AB0123456789AB' AND ModelID=0";
+            string sql = $"SELECT * FROM T_RP_ReportDataModel WHERE ModelGuid='0123456789AB0123456789AB0123456789AB' AND ModelID=0 AND IsDel=0";
             DataTable dtGet = SQLObbeVik.QueryTableWithArrayByte(sql);
             if (dtGet.NotHasRows()) return null;
 
