@@ -103,7 +103,8 @@ namespace ZrCommon
         /// <returns></returns>
         public string MyShowDialog()
         {
-            this.ShowDialog();
+            if (this.ShowDialog() != DialogResult.OK)
+                return "";
 
             return TSZF.Text;
         }

@@ -6,8 +6,8 @@ namespace ZrCommon
     {
         public string SelectSpecialChar()
         {
-            // The selection is the text box content read after the modal dialog closes, whether it
-            // closed by OK or otherwise.
+            // The selection is the text box content read after the modal dialog closes by OK;
+            // closed otherwise, it is empty.
             var curFrm = new SpecialCharForm();
             return curFrm.MyShowDialog();
         }
