@@ -161,7 +161,9 @@ namespace ZrProjectManage
 
             // When a search returns no rows, the grid is bound to the empty result so no
             // previous rows remain.
-            if (pageResult != null)
+            if (pageResult != null && pageResult.data == null)
+                ZRMessageBox.Show(pageResult.message);
+            else if (pageResult != null)
             {
                 projectInfoResult = pageResult;
                 this.labTotal.Text = projectInfoResult.data.total.ToString();
@@ -196,7 +198,9 @@ namespace ZrProjectManage
                     },
                 };
                 contractInfoResult = TalmeTorHelper.GetInstance(ZrApplicationMap.ApplicationData.FC1).get_contractPageList(contractFilter);
-                if (contractInfoResult != null && contractInfoResult.data.rows.Count > 0)
+                if (contractInfoResult != null && contractInfoResult.data == null)
+                    ZRMessageBox.Show(contractInfoResult.message);
+                else if (contractInfoResult != null && contractInfoResult.data.rows.Count > 0)
                 {
                     // The first contract of the first page becomes the default. btn_HMcontract
                     // lets the user replace it.
@@ -242,6 +246,12 @@ namespace ZrProjectManage
                engineeringId = criterionID,
             };
             unitInfoResult2 = TalmeTorHelper.GetInstance(ZrApplicationMap.ApplicationData.FC1).get_unitPageByEngineeringId(unitFilter);
+            if (unitInfoResult2 == null || unitInfoResult2.data == null)
+            {
+                if (unitInfoResult2 != null) ZRMessageBox.Show(unitInfoResult2.message);
+                unitInfoResult2 = null;
+                return;
+            }
             // A unit is filled in automatically only when the service returns exactly one for that
             // role. With none or several, the box stays empty and the user picks one through that
             // group's 选择 button.

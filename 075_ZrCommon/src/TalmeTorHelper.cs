@@ -45,7 +45,8 @@ namespace ZrCommon
             if (data.Length > 0)
             {
                 info = JsonConvert.DeserializeObject<tokenInfo>(data);
-                info.data.dueDate = DateTime.Now;
+                if (info != null && info.data != null)
+                    info.data.dueDate = DateTime.Now;
             }
             return info;
         }
@@ -57,10 +58,12 @@ namespace ZrCommon
         {
             if (_tokenInfo == null)
                 return null;
-            if ((DateTime.Now - _tokenInfo.data.dueDate).TotalHours > 1)
+            if (_tokenInfo.data == null || (DateTime.Now - _tokenInfo.data.dueDate).TotalHours > 1)
             {
                 _tokenInfo = get_token(new tokenFilter() { account = token_account, password = token_password });
             }
+            if (_tokenInfo.data == null)
+                return null;
             projectInfoResult info = new projectInfoResult();
             string data = TalmeTorApiClient.UploadData(
                 url + "/api/project/page",
@@ -68,7 +71,8 @@ namespace ZrCommon
             if (data.Length > 0)
             {
                 info = JsonConvert.DeserializeObject<projectInfoResult>(data);
-                info.data.rows.ForEach(x => x.testUnitId = _tokenInfo.data.unit.unitId);
+                if (info != null && info.data != null && info.data.rows != null)
+                    info.data.rows.ForEach(x => x.testUnitId = _tokenInfo.data.unit.unitId);
             }
             return info;
         }
@@ -80,10 +84,12 @@ namespace ZrCommon
         {
             if (_tokenInfo == null)
                 return null;
-            if ((DateTime.Now - _tokenInfo.data.dueDate).TotalHours > 1)
+            if (_tokenInfo.data == null || (DateTime.Now - _tokenInfo.data.dueDate).TotalHours > 1)
             {
                 _tokenInfo = get_token(new tokenFilter() { account = token_account, password = token_password });
             }
+            if (_tokenInfo.data == null)
+                return null;
             contractInfoResult info = new contractInfoResult();
             string data = TalmeTorApiClient.UploadData(
                 url + "/api/contract/Page",
@@ -103,10 +109,12 @@ namespace ZrCommon
         {
             if (_tokenInfo == null)
                 return null;
-            if ((DateTime.Now - _tokenInfo.data.dueDate).TotalHours > 1)
+            if (_tokenInfo.data == null || (DateTime.Now - _tokenInfo.data.dueDate).TotalHours > 1)
             {
                 _tokenInfo = get_token(new tokenFilter() { account = token_account, password = token_password });
             }
+            if (_tokenInfo.data == null)
+                return null;
             unitInfoResult info = new unitInfoResult();
             string data = TalmeTorApiClient.UploadData(
                 url + "/api/unit/page",
@@ -124,10 +132,12 @@ namespace ZrCommon
         {
             if (_tokenInfo == null)
                 return null;
-            if ((DateTime.Now - _tokenInfo.data.dueDate).TotalHours > 1)
+            if (_tokenInfo.data == null || (DateTime.Now - _tokenInfo.data.dueDate).TotalHours > 1)
             {
                 _tokenInfo = get_token(new tokenFilter() { account = token_account, password = token_password });
             }
+            if (_tokenInfo.data == null)
+                return null;
             detectionTestResult info = new detectionTestResult();
             string data = TalmeTorApiClient.UploadData(
                 url + "/api/list/detectionTest",
@@ -146,10 +156,12 @@ namespace ZrCommon
         {
             if (_tokenInfo == null)
                 return null;
-            if ((DateTime.Now - _tokenInfo.data.dueDate).TotalHours > 1)
+            if (_tokenInfo.data == null || (DateTime.Now - _tokenInfo.data.dueDate).TotalHours > 1)
             {
                 _tokenInfo = get_token(new tokenFilter() { account = token_account, password = token_password });
             }
+            if (_tokenInfo.data == null)
+                return null;
             unitInfoResult2 info = new unitInfoResult2();
             string data = TalmeTorApiClient.UploadData(
                 url + "/api/get/unitPageByEngineeringId",

@@ -166,7 +166,7 @@ namespace ZrCheckClassSetting
             {
                 // If this result has no items, the tree stays empty.
                 detectionTestResult detectionTestList = TalmeTorHelper.GetInstance(ApplicationData.FC1).get_detectionTest();//检测项目获取
-                if (Extend.HasItem(detectionTestList.data))
+                if (detectionTestList != null && Extend.HasItem(detectionTestList.data))
                 {
                     FillSubNodes(treeView1, detectionTestList.data);
                 }

@@ -136,7 +136,10 @@ namespace ZrProjectManage.TalmeTor
             };
 
             unitInfoResult result = TalmeTorHelper.GetInstance(ApplicationData.FC1).get_unitPageList(filter);
-            dgv.DataSource = result.data.rows;
+            if (result != null && result.data == null)
+                ZRMessageBox.Show(result.message);
+            else if (result != null)
+                dgv.DataSource = result.data.rows;
 
         }
 

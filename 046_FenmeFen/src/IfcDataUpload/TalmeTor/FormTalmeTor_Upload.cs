@@ -856,7 +856,7 @@ namespace FenmeFen.IfcDataUpload.TalmeTor
             var talmeTorInstance = ZrCommon.TalmeTorHelper.GetInstance(ApplicationData.FC1);
             var data = talmeTorInstance.get_detectionTest();
 
-            if (data.data.HasItem() && classs != null)
+            if (data != null && data.data.HasItem() && classs != null)
             {
                 //选中本级
                 string parentId = classs.HaiMaidetectionTestParentId.IsNotBlank() ? classs.HaiMaidetectionTestParentId : classs.HaiMaidetectionTestId;
