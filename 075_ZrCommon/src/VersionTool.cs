@@ -81,7 +81,8 @@ namespace ZrCommon
             if (installRoot != null)
             {
 
-                string retValue = installRoot.GetValue("Path").ToString();
+                string retValue = installRoot.GetValue("Path")?.ToString();
+                if (retValue == null) return false;
                 string filePath = Path.Combine(retValue, "Excel.exe");
                 return File.Exists(filePath);
             }
