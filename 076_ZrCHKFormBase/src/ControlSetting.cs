@@ -280,13 +280,14 @@ namespace ZrCHKFormBase
             }
             else if (e.KeyChar == Convert.ToChar(".")) //判断是否是小数点
             {
-                var tb = sender as TextBox;
+                var tb = sender as Control;
                 // A decimal point typed into an empty box becomes "0.", with the caret after it,
                 // and the key itself is consumed.
                 if (string.IsNullOrWhiteSpace(tb.Text))
                 {
                     tb.Text = "0.";
-                    tb.SelectionStart = 2;
+                    if (tb is TextBoxBase) (tb as TextBoxBase).SelectionStart = 2;
+                    else if (tb is ComboBox) (tb as ComboBox).SelectionStart = 2;
                     e.Handled = true;
                 }
                 else if (tb.Text.IndexOf(".") > 0)
@@ -705,25 +706,29 @@ namespace ZrCHKFormBase
                     if (ci.MaskedValidatingType == (int)MaskedValidatingTypeEnum.DateTime)
                     {
                         // TextMaskFormat is switched briefly to read only the typed characters,
-                        // then restored. A mask holding only prompts and literals counts as empty
-                        // and passes.
+                        // then restored. A mask holding only prompts and literals counts as empty.
                         var origionalMode = mtb.TextMaskFormat;
                         mtb.TextMaskFormat = MaskFormat.ExcludePromptAndLiterals;
                         var text = mtb.Text;
                         mtb.TextMaskFormat = origionalMode;
 
-                        if (text.IsBlank()) return true;
-
-                        var formatResult = ci.Ctrl.Text.Trim().IsTypeOfDateTime();
-                        if (!formatResult)
+                        if (text.IsBlank())
                         {
-                            MsgShow.MsgError($"控件 [{ci.ControlName}] 输入有误:{ci.Ctrl.Text.Trim()} [{ci.FieldName}]({ci.FieldText})。", "系统消息");
-                            return false;
+                            format = "";
+                        }
+                        else
+                        {
+                            var formatResult = ci.Ctrl.Text.Trim().IsTypeOfDateTime();
+                            if (!formatResult)
+                            {
+                                MsgShow.MsgError($"控件 [{ci.ControlName}] 输入有误:{ci.Ctrl.Text.Trim()} [{ci.FieldName}]({ci.FieldText})。", "系统消息");
+                                return false;
+                            }
                         }
                     }
                 }
 
-                format = ci.Ctrl.Text.TrimEnd();
+                if (format == null) format = ci.Ctrl.Text.TrimEnd();
             }
             else if (ci.Ctrl is CheckBox)
             {
@@ -855,9 +860,18 @@ namespace ZrCHKFormBase
             }
             else
             {
-                // Text that cannot convert to the column type throws here. ValidFormat is the only
-                // check before this point.
-                val = Convert.ChangeType(format, ci.DataType);
+                // Text that cannot convert to the column type is refused here. ValidFormat is the
+                // only check before this point.
+                try
+                {
+                    val = Convert.ChangeType(format, ci.DataType);
+                }
+                catch (Exception)
+                {
+                    MsgShow.MsgError("控件文本验证失败，请输入正确的" + ci.FieldText + "。", "系统消息");
+                    SetCtrlFocused(ci.Ctrl);
+                    return false;
+                }
             }
             #endregion
             if (returnSql1 != null && returnSql2 != null)

@@ -117,6 +117,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SampleFormRefusesTextForANumberField()
+        {
+            using (var steps = new ModalSteps((Action<Form>)null))
+            {
+                var f = new SampleForm();
+                var times = new ZrDynamicTextBox { Name = "txbSaveTime", ZrField = "SaveTime", ZrDescription = "保存次数", Top = 60 };
+                f.Controls.Add(times);
+                f.DataInitial(CHKFromTypeEnum.委托公共控件, "ZB001", "水泥", "B1", "", SaveTypeEnum.修改, OperationTypeEnum.Modify, Sample("B1"));
+                times.Text = "二";
+                Assert.False(f.SaveData(out _, out _, out _, out _));
+                Assert.Equal("控件文本验证失败，请输入正确的保存次数。", steps.Messages.Single());
+                f.Dispose();
+            }
+        }
+
+        [Fact]
         public void ProcessFormKeepsTheSampleItemsUnderTheirAliasesAndCodesTheVerdict()
         {
             foreach (var (name, alias, order) in new[] { ("抗压强度", "抗压", 1), ("抗折强度", "", 2), ("凝结时间", "凝结", 3) })
