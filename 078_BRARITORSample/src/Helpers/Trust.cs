@@ -81,10 +81,10 @@ namespace BRARITOR.Sample.Helpers
             // assigned per business code. Otherwise only the given code is searched.
             if (isShareCK && ZrApplicationMap.ApplicationData.IsTrustIDByZrCode)
             {
-                // The two LIKE patterns match the code as the first item, a middle item or the
-                // last item of the comma list. They also match any code that has this one as a
-                // prefix or suffix.
-                string sql = string.Format("SELECT ShareSerialItems FROM T_CK_ShareSerialConfig WHERE Classify='委托编号' AND FC='{0}' AND IsDel=0 AND (ShareSerialItems LIKE '%{1},%' OR ShareSerialItems LIKE '%,{1}%')", toSqlValue(fc), toSqlValue(zrCode));
+                // The LIKE pattern matches the code as the first item, a middle item or the
+                // last item of the comma list. It matches only the whole item, not a code that
+                // has this one as a prefix or suffix.
+                string sql = string.Format("SELECT ShareSerialItems FROM T_CK_ShareSerialConfig WHERE Classify='委托编号' AND FC='{0}' AND IsDel=0 AND (',' + ShareSerialItems + ',') LIKE '%,{1},%'", toSqlValue(fc), toSqlValue(zrCode));
                 var zrCodes = Runtime.SQLObbeVik.GetSingle(sql).ObjectToString();
                 if (zrCodes.IsNotBlank())
                 {
