@@ -57,6 +57,27 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void UpdateKeepsALongSampleListCappedAsInsertWroteIt()
+        {
+            var db = Runtime.SQLObbeVik;
+            string folder = ApplicationData.StartupPath;
+            // T_CK_TrustCommonInfo and p_getSampleIDs, as the upgrade steps at sign-in make them.
+            ApplicationData.StartupPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            if (db.GetSingle("SELECT 1 FROM sysobjects WHERE name='T_CK_TrustCommonInfo'") == null)
+                Assert.True(new TalriDex.Helper<TalriDex.IUp>().Up());
+            ApplicationData.StartupPath = folder;
+            ApplicationData.FC1 = FC;
+            for (int i = 1; i <= 40; i++)
+                db.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(FC,ZRCode,TrustID,SampleID,IsDel) VALUES ('{FC}','ZR078C','WT-40','YP-2026-{i:D4}',0)");
+            BRARITOR.Sample.TrustCommonInfo.Sync.ByInsert("ZR078C", "WT-40", "YP-2026-0040", FC);
+            string sql = "SELECT SampleIDs FROM T_CK_TrustCommonInfo WHERE TrustID='WT-40' AND ZRCode='ZR078C' AND IsDel=0";
+            string stored = db.GetSingle(sql).ToString();
+            Assert.Equal(500, stored.Length);
+            BRARITOR.Sample.TrustCommonInfo.Sync.ByUpdate("ZR078C", "WT-40", "YP-2026-0040", FC);
+            Assert.Equal(stored, db.GetSingle(sql).ToString());
+        }
+
+        [Fact]
         public void TrustGuidLookUpsRefuseMissingAndAmbiguousTrusts()
         {
             Assert.Equal("没有数据 GetTrustGuid", Assert.Throws<Exception>(() => "WT-9".GetTrustGuid("ZR078A", FC)).Message);

@@ -120,10 +120,10 @@ namespace ZrSuperAdminTool.Uc
             sqlList.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.其他, "超级管理员同步委托数据", ApplicationData.FC1)); //记录操作日志
 
             StringBuilder sb = new StringBuilder();
-            // STUFF over FOR XML PATH joins all sample IDs of the trust into one comma list and
-            // strips the leading comma. For samples A and B, ",A,B" becomes "A,B".
+            // STUFF over FOR XML PATH joins all sample IDs of the trust and business code into one
+            // comma list and strips the leading comma. For samples A and B, ",A,B" becomes "A,B".
             sb.Append("WITH TEMP AS(SELECT")
-                .Append(" STUFF((SELECT ',' + SampleID FROM T_CK_CheckCommonInfo WHERE TrustID = a.TrustID AND FC=a.FC AND IsDel=a.IsDel FOR XML PATH('')), 1, 1, '') AS SampleIDs,")
+                .Append(" STUFF((SELECT ',' + SampleID FROM T_CK_CheckCommonInfo WHERE TrustID = a.TrustID AND ZRCode=a.ZRCode AND FC=a.FC AND IsDel=a.IsDel FOR XML PATH('')), 1, 1, '') AS SampleIDs,")
                 .Append(strSelColumns)
                 .Append(" FROM T_CK_CheckCommonInfo a")
                 .AppendFormat(" WHERE IsDel=0 AND FC='{0}' AND ISNULL(TrustID, '')!=''", ApplicationData.FC1)

@@ -10,8 +10,8 @@ namespace TalriDex._2019
     internal class V20191105 : UpBase, IUp
     {
         /// <summary>
-        /// The procedure joins the SampleIDs of one trust into a comma list with FOR XML PATH, and
-        /// STUFF removes the leading comma, so A1, A2 gives "A1,A2".
+        /// The procedure joins the SampleIDs of one trust and business code into a comma list with
+        /// FOR XML PATH, and STUFF removes the leading comma, so A1, A2 gives "A1,A2".
         /// </summary>
         public Tuple<Classify, List<string>> GetScript()
         {
@@ -25,7 +25,7 @@ namespace TalriDex._2019
                         @zrCode varchar(20)
                         AS
                         BEGIN
-                         SELECT TOP 1 STUFF((SELECT ',' + SampleID FROM T_CK_CheckCommonInfo WHERE TrustID = a.TrustID AND FC=a.FC AND IsDel=a.IsDel FOR XML PATH('')), 1, 1, '') AS ids FROM T_CK_CheckCommonInfo a
+                         SELECT TOP 1 STUFF((SELECT ',' + SampleID FROM T_CK_CheckCommonInfo WHERE TrustID = a.TrustID AND ZRCode=a.ZRCode AND FC=a.FC AND IsDel=a.IsDel FOR XML PATH('')), 1, 1, '') AS ids FROM T_CK_CheckCommonInfo a
 							                                                    WHERE TrustID=@trustID AND FC=@fc AND ZRCode=@zrCode AND IsDel=0
                         END"
             };

@@ -211,6 +211,18 @@ namespace BRARITOR.Sample.TrustCommonInfo
                     {
                         updDatas.Add(string.Format("{0}=NULL", dt.Columns[i].ToString()));
                     }
+                    else if (i == 3)
+                    {
+                        // The stored list is capped at 500 characters, so the joined list is capped
+                        // the same way before comparing, and its group count is written with it.
+                        string sampleIDs = dt.Rows[0][i].ToString();
+                        if (sampleIDs.Length > 500) sampleIDs = sampleIDs.Substring(0, 497) + "...";
+                        if (sampleIDs != dt.Rows[1][i].ToString())
+                        {
+                            updDatas.Add(string.Format("{0}='{1}'", dt.Columns[i].ToString(), toSqlValue(sampleIDs)));
+                            updDatas.Add(string.Format("SampleIDGroupCount={0}", sampleIDs.GetCharCount(',') + 1));
+                        }
+                    }
                     else if (dt.Rows[0][i].ToString() != dt.Rows[1][i].ToString() || (dt.Rows[1][i] == null && dt.Rows[0][i] != null))
                     {
                         // Dates are written in a fixed 23-character format rather than with
@@ -321,7 +333,7 @@ namespace BRARITOR.Sample.TrustCommonInfo
         /// <summary>
         /// 插入查询 SQL 格式化模板
         /// </summary>
-        private const string SQL_INSERT_QUERY = "SELECT TOP 1 'C' AS T,RowID,ZRCode,STUFF((SELECT ',' + SampleID FROM T_CK_CheckCommonInfo WHERE TrustID = a.TrustID AND FC=a.FC AND IsDel=a.IsDel FOR XML PATH('')), 1, 1, '') AS SampleIDs,{0} FROM T_CK_CheckCommonInfo a WHERE TrustID='{1}' AND ZRCode='{2}' AND FC='{3}' AND IsDel=0" +
+        private const string SQL_INSERT_QUERY = "SELECT TOP 1 'C' AS T,RowID,ZRCode,STUFF((SELECT ',' + SampleID FROM T_CK_CheckCommonInfo WHERE TrustID = a.TrustID AND ZRCode=a.ZRCode AND FC=a.FC AND IsDel=a.IsDel FOR XML PATH('')), 1, 1, '') AS SampleIDs,{0} FROM T_CK_CheckCommonInfo a WHERE TrustID='{1}' AND ZRCode='{2}' AND FC='{3}' AND IsDel=0" +
         " UNION ALL SELECT 'T' AS T,RowID,ZRCode,SampleIDs,{0} FROM T_CK_TrustCommonInfo WHERE TrustID='{1}' AND ZRCode='{2}' AND FC='{3}' AND IsDel=0";
         #endregion
     }
