@@ -99,18 +99,21 @@ namespace ZrSampleManage
         public string getCanInDataSQL(List<string> listZrCode, string sampleID, string fc)
         {
             StringBuilder sb = new StringBuilder();
+            if (listZrCode.Count == 0)
+            {
+                return getCanInDataSQL(string.Empty, sampleID, fc) + " AND 1=0";
+            }
             foreach (string v in listZrCode)
             {
-                // Each part is built by the single-ZrCode overload below, which has no "already
-                // stored" filter, so this union can include samples that already have a storage
-                // row.
+                // Each part is built by the single-ZrCode overload below, which leaves out samples
+                // that already have a storage row.
                 sb.Append(getCanInDataSQL(v, sampleID, fc));
                 sb.Append(" UNION ALL ");
             }
             // " UNION ALL " is 11 characters; Trim removes the trailing space and Substring then
             // cuts 10 of the remaining characters, using the length before trimming. Example: "X
-            // UNION ALL " (12) trims to 11 and keeps "X". An empty list gives a length of -10 and
-            // throws.
+            // UNION ALL " (12) trims to 11 and keeps "X". An empty list is handled before the
+            // loop.
             return sb.ToString().Trim().Substring(0, sb.Length - 10);
         }
         private string getCanInDataSQL(string zrCode, string sampleID, string fc)
@@ -119,9 +122,10 @@ namespace ZrSampleManage
             sb.Append("SELECT CASE WHEN ISNULL(c.CustomName,'')='' THEN c.Name ELSE c.CustomName END 样品名称,");
             sb.Append(" a.ZRCode,a.TrustID 委托编号,a.SampleID 样品编号,a.ProjectName 工程名称,a.TrustDate 委托日期");
             sb.Append(" FROM T_CK_CheckCommonInfo a, T_CK_CheckFlowInfo b, T_BASE_JCTreeForUser c");
-            // Unlike the CTE overload above, this query has no NOT IN step, so rows are not
-            // filtered against T_CK_SampleStorage.
+            // Like the CTE overload above, rows that already have a live row in
+            // T_CK_SampleStorage are filtered out.
             sb.AppendFormat(" WHERE a.ZRCode = c.ZRCode AND a.SampleID = b.SampleID AND b.CurrentStep='试验' AND a.IsDel=0 and b.IsDel=0 and c.IsDel=0 and a.FC='{0}' AND b.FC='{0}' AND c.FC='{0}'", SqlText(fc));
+            sb.AppendFormat(" AND NOT EXISTS(SELECT 1 FROM T_CK_SampleStorage s WHERE s.IsDel=0 AND s.SampleID=a.SampleID AND s.ZrCode=a.ZRCode AND s.FC='{0}')", SqlText(fc));
             sb.Append(string.Format(" {0}", string.IsNullOrEmpty(zrCode) ? "" : string.Format(" AND a.ZRCode='{0}'", SqlText(zrCode))));
             sb.Append(string.Format(" {0}", string.IsNullOrEmpty(sampleID) ? "" : string.Format(" AND a.SampleID LIKE '%{0}%'", SqlText(sampleID))));            
             return sb.ToString();
@@ -338,9 +342,9 @@ namespace ZrSampleManage
         public bool SetBackStroage(string zrcode, string sampleID,string backPerson, string fc)
         {
             List<string> listSql = new List<string>();
-            // This UPDATE has no IsDel=0 condition, and the time comes from the client clock
+            // This UPDATE touches only live rows, and the time comes from the client clock
             // rather than the server.
-            listSql.Add(string.Format("UPDATE T_CK_SampleStorage SET Status={0},BackDateTime='{1}',BackPerson='{2}' WHERE SampleID='{3}' AND zrcode='{4}' AND FC='{5}'",
+            listSql.Add(string.Format("UPDATE T_CK_SampleStorage SET Status={0},BackDateTime='{1}',BackPerson='{2}' WHERE IsDel=0 AND SampleID='{3}' AND zrcode='{4}' AND FC='{5}'",
                 (int)Enum_SampleStroageStatus.返库,
                 DateTime.Now,
                 SqlText(backPerson),
