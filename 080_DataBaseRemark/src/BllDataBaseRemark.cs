@@ -176,13 +176,15 @@ namespace DataBaseRemark
         public DataTable GetAllColumnsInfoPart(List<string> tables)
         {
             StringBuilder sb = new StringBuilder();
+            DataTable merged = null;
             foreach (string tableName in tables)
             {
-                // Sends one batch with an EXEC per table, so the call returns several result sets.
-                // Only what QueryTable takes from that batch reaches the caller.
-                sb.Append(string.Format("EXEC p_bratalin_getTableColumnsInfo_Part '{0}';", SqlText(tableName)));
+                // Runs one EXEC per table and merges each result set into a single table.
+                DataTable part = SQLObbeVik.QueryTable(string.Format("EXEC p_bratalin_getTableColumnsInfo_Part '{0}';", SqlText(tableName)));
+                if (merged == null) merged = part;
+                else if (part != null) merged.Merge(part);
             }
-            return SQLObbeVik.QueryTable(sb.ToString());
+            return merged ?? SQLObbeVik.QueryTable(sb.ToString());
         }
 
         /// <summary>
