@@ -81,11 +81,11 @@ namespace DataBaseRemark
 
 				serachData();
 
-				if (rowIndex > 0)
+				if (rowIndex > 0 && rowIndex < dataGridView1.Rows.Count)
 				{
 					// Rows 0 and below are left alone; after the reload the grid's own default
-					// position is kept. A row index past the new row count throws here, e.g. when
-					// the operation removed rows.
+					// position is kept. A row index past the new row count is also left alone, e.g.
+					// when the operation removed rows.
 					dataGridView1.CurrentCell = dataGridView1[1, rowIndex];
 				}
 			}
