@@ -97,15 +97,16 @@ namespace ZrSystemSet
                 MsgShow.MsgWarm("信息未完整。", "系统消息");
                 return;
             }
-            // This key's value is stored as a SHA-256 hash; the box is overwritten so the saved
+            // This key's value is stored as a SHA-256 hash; a changed value is hashed so the saved
             // value is the hash.
-            if (txbConfigKey.Text.Trim() == ConfigKey.试验采集数据特殊操作密码.ToString())
+            string configValue = txbConfigValue.Text.Trim();
+            if (txbConfigKey.Text.Trim() == ConfigKey.试验采集数据特殊操作密码.ToString() && configValue != originalValue)
             {
-                txbConfigValue.Text = Hash.GetSHA256HashFromString(txbConfigValue.Text.Trim());
+                configValue = Hash.GetSHA256HashFromString(configValue);
             }
             T_SYS_SystemConfig config = new T_SYS_SystemConfig();
             config.ConfigKey = txbConfigKey.Text.Trim();
-            config.ConfigValue = txbConfigValue.Text.Trim();
+            config.ConfigValue = configValue;
             config.Remark = txbRemark.Text.Trim();
             config.Tag = cmbTag.Text.Trim();
             config.Classify = (byte)cmbClassify.SelectedIndex;
@@ -205,11 +206,11 @@ namespace ZrSystemSet
             fileDlg.Filter = "*.ICO|*.ICO|*.JPG|*.JPG|*.BMP|*.BMP|*.PNG|*.PNG";
             if (fileDlg.ShowDialog() == DialogResult.OK)
             {
-                FileStream fs = new FileStream(fileDlg.FileName, FileMode.Open, FileAccess.Read, FileShare.Read);
+                // The file is read into a stream that is left open, as the Image still refers to it.
+                MemoryStream fs = new MemoryStream(File.ReadAllBytes(fileDlg.FileName));
                 ////显示图片
                 pictureBox1.Image = System.Drawing.Image.FromStream(fs);
                 pictureBox1.ImageLocation = fileDlg.FileName;
-                fs.Close();
             }
         }
 

@@ -67,6 +67,13 @@ namespace Enterprise.Tests
                 // This key's value is saved as its hash.
                 Assert.True(add(ConfigKey.试验采集数据特殊操作密码.ToString(), "abc", "系统", ConfigClassify.NormalText));
                 Assert.Equal(BRARITOR.Base.CommonFunctions.Hash.GetSHA256HashFromString("abc"), GetValue.Get(ConfigKey.试验采集数据特殊操作密码));
+                // Saved again without retyping, it keeps the hash of the same password.
+                using (var edit = new FormSystemSetEdit(GetValue.GetSystemConfig(ConfigKey.试验采集数据特殊操作密码.ToString(), "ZR001ZR")))
+                {
+                    edit.Show();
+                    field<ToolStripButton>(edit, "btnSave").PerformClick();
+                }
+                Assert.Equal(BRARITOR.Base.CommonFunctions.Hash.GetSHA256HashFromString("abc"), GetValue.Get(ConfigKey.试验采集数据特殊操作密码));
 
                 var dgv = field<DataGridView>(list, "dgvData");
                 // The seeded file server rows show their remark under 备注.
