@@ -157,12 +157,15 @@ namespace ZrProjectManage
                     engineeringCode = this.txbprjCode.Text,
                 },
             };
-            projectInfoResult = TalmeTorHelper.GetInstance(ZrApplicationMap.ApplicationData.FC1).get_projectPageList(projectInfoFiliter);
+            var pageResult = TalmeTorHelper.GetInstance(ZrApplicationMap.ApplicationData.FC1).get_projectPageList(projectInfoFiliter);
 
-            // When a search returns no rows, the grid and the total keep showing the previous
-            // results.
-            if (projectInfoResult != null && projectInfoResult.data.rows.Count > 0)
+            // When a search returns no rows, the grid is bound to the empty result so no
+            // previous rows remain.
+            if (pageResult != null && pageResult.data == null)
+                ZRMessageBox.Show(pageResult.message);
+            else if (pageResult != null)
             {
+                projectInfoResult = pageResult;
                 this.labTotal.Text = projectInfoResult.data.total.ToString();
                 this.dgv_projectPage.DataSource = projectInfoResult.data.rows;
             }
@@ -195,7 +198,9 @@ namespace ZrProjectManage
                     },
                 };
                 contractInfoResult = TalmeTorHelper.GetInstance(ZrApplicationMap.ApplicationData.FC1).get_contractPageList(contractFilter);
-                if (contractInfoResult != null && contractInfoResult.data.rows.Count > 0)
+                if (contractInfoResult != null && contractInfoResult.data == null)
+                    ZRMessageBox.Show(contractInfoResult.message);
+                else if (contractInfoResult != null && contractInfoResult.data.rows.Count > 0)
                 {
                     // The first contract of the first page becomes the default. btn_HMcontract
                     // lets the user replace it.
@@ -213,6 +218,7 @@ namespace ZrProjectManage
             // return nothing, or several units for a role, shows blanks instead of the previous
             // project's values.
             this.txbcontractId.Text = this.txbcontractName.Text = this.txbunitId.Text = this.txbunitCode.Text = this.txbunitName.Text = this.txbtestUnitId.Text = this.txbtestUnitName.Text = this.txblegalUnitId.Text = this.txblegalUnitName.Text = this.txbconstructUnitId.Text = this.txbconstructUnitName.Text = this.txbsupervisorUnitId.Text = this.txbsupervisorUnitName.Text = "";
+            this.projectSelecteInfo = new projectSelectedBaseInfo();
             getContract();
             getunitPageByEngineeringId();
         }
@@ -231,6 +237,7 @@ namespace ZrProjectManage
             if (criterionID.IsBlank())
             {
                 ZRMessageBox.Show("该工程无有效的海迈系统工程ID值，无法继续取数据。请核实。");
+                unitInfoResult2 = null;
                 return;
             }
 
@@ -239,6 +246,12 @@ namespace ZrProjectManage
                engineeringId = criterionID,
             };
             unitInfoResult2 = TalmeTorHelper.GetInstance(ZrApplicationMap.ApplicationData.FC1).get_unitPageByEngineeringId(unitFilter);
+            if (unitInfoResult2 == null || unitInfoResult2.data == null)
+            {
+                if (unitInfoResult2 != null) ZRMessageBox.Show(unitInfoResult2.message);
+                unitInfoResult2 = null;
+                return;
+            }
             // A unit is filled in automatically only when the service returns exactly one for that
             // role. With none or several, the box stays empty and the user picks one through that
             // group's 选择 button.
@@ -370,6 +383,7 @@ namespace ZrProjectManage
             }
             // Lists the entrusting units fetched by the last row click. The other four role
             // buttons work the same way, each with its own list.
+            if (this.unitInfoResult2 == null) return;
             var selModel = FormHMUnit.Selected(this.unitInfoResult2.data.委托单位);
             if (selModel == null) return;
 
@@ -386,6 +400,7 @@ namespace ZrProjectManage
                 MessageBox.Show("请选择工程信息！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            if (this.unitInfoResult2 == null) return;
             var selModel = FormHMUnit.Selected(this.unitInfoResult2.data.检测单位);
             if (selModel == null) return;
 
@@ -401,6 +416,7 @@ namespace ZrProjectManage
                 MessageBox.Show("请选择工程信息！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            if (this.unitInfoResult2 == null) return;
             var selModel = FormHMUnit.Selected(this.unitInfoResult2.data.建设单位);
             if (selModel == null) return;
 
@@ -416,6 +432,7 @@ namespace ZrProjectManage
                 MessageBox.Show("请选择工程信息！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            if (this.unitInfoResult2 == null) return;
             var selModel = FormHMUnit.Selected(this.unitInfoResult2.data.施工单位);
             if (selModel == null) return;
 
@@ -431,6 +448,7 @@ namespace ZrProjectManage
                 MessageBox.Show("请选择工程信息！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            if (this.unitInfoResult2 == null) return;
             var selModel = FormHMUnit.Selected(this.unitInfoResult2.data.监理单位);
             if (selModel == null) return;
 

@@ -67,6 +67,13 @@ namespace Enterprise.Tests
                 // This key's value is saved as its hash.
                 Assert.True(add(ConfigKey.试验采集数据特殊操作密码.ToString(), "abc", "系统", ConfigClassify.NormalText));
                 Assert.Equal(BRARITOR.Base.CommonFunctions.Hash.GetSHA256HashFromString("abc"), GetValue.Get(ConfigKey.试验采集数据特殊操作密码));
+                // Saved again without retyping, it keeps the hash of the same password.
+                using (var edit = new FormSystemSetEdit(GetValue.GetSystemConfig(ConfigKey.试验采集数据特殊操作密码.ToString(), "ZR001ZR")))
+                {
+                    edit.Show();
+                    field<ToolStripButton>(edit, "btnSave").PerformClick();
+                }
+                Assert.Equal(BRARITOR.Base.CommonFunctions.Hash.GetSHA256HashFromString("abc"), GetValue.Get(ConfigKey.试验采集数据特殊操作密码));
 
                 var dgv = field<DataGridView>(list, "dgvData");
                 // The seeded file server rows show their remark under 备注.
@@ -108,10 +115,10 @@ namespace Enterprise.Tests
 
             Assert.Equal("2024.1.1.1", GetValue.Get("DataBase-Version", null, null, "ZR001ZR"));
             Assert.Equal("否", GetValue.Get("报告编号修改格式", "否", null, "ZR001ZR"));
-            // SetValue's insert carries no company, so the new setting is read without one.
-            Assert.Equal("", GetValue.Get(ConfigKey.报告声明));
+            // SetValue's insert carries the company, so the new setting is read for it.
+            Assert.Equal("本报告'仅'对来样负责", GetValue.Get(ConfigKey.报告声明));
             Assert.Equal(new[] { "本报告'仅'对来样负责" }, GetValue.GetNoFC(new List<ConfigKey> { ConfigKey.报告声明 }));
-            Assert.Equal(new[] { "福州", null }, GetValue.Get(new List<ConfigKey> { ConfigKey.报告地址, ConfigKey.报告声明 }, "ZR001ZR"));
+            Assert.Equal(new[] { "福州", "本报告'仅'对来样负责", null }, GetValue.Get(new List<ConfigKey> { ConfigKey.报告地址, ConfigKey.报告声明, ConfigKey.报告编号修改格式 }, "ZR001ZR"));
 
             DataTable all = GetValue.GetAll("ZR001ZR");
             Assert.Equal("ZR001", GetValue.Get("TBMEnterpriseCode", "", all, "ZR001ZR"));
