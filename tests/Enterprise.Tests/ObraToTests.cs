@@ -40,6 +40,8 @@ namespace Enterprise.Tests
             ApplicationData.CurrentUserName = "管理员";
             ApplicationData.IsSuperAdmin = true;
             ApplicationData.SystemUsingAgeDay = "1d,2d,3d,7d,28d,56d".Split(',');
+            // 样品处置提醒比处置日期提前天数 unset (one day ahead): other classes' sign-in reads it as 0.
+            ApplicationData.ObraToRemindDaysInAdvance = null;
             // The tables and columns that 060_TalriDex's steps add (T_CK_SampleDisposal, T_CK_SampleInOrder...).
             if (q("SELECT 1 FROM sysobjects WHERE name='T_CK_SampleInOrder'").Rows.Count > 0) return;
             Assert.True(new Helper<IUp>().Up());

@@ -187,6 +187,7 @@ namespace Enterprise.Tests
             var ftpd = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"\"{Path.Combine(StandInFixture.Bin, "ftpd.py")}\" {port} \"{root}\"") { UseShellExecute = false, RedirectStandardError = true });
             ftpd.ErrorDataReceived += (s, e) => { };
             ftpd.BeginErrorReadLine();
+            System.Threading.Thread.Sleep(1000);
             // The settings the program reads at sign-in: the appendix server and the file server.
             ApplicationData.IsUsingReportAttachmentUpload = true;
             ApplicationData.AppendixDocumentFtpAddress = ApplicationData.FileExplainFtpAddress = "127.0.0.1";
