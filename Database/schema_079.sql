@@ -3,7 +3,7 @@
 -- BackDateTime come from V20170901, so the columns that BllStroage and the model
 -- T_CK_SampleStorage read and write and no step adds are added here. The sample flow columns
 -- that BllStroage reads on T_CK_CheckFlowInfo (created by schema_060.sql without them) are added
--- when missing. The menu row of FormInStroage comes from the after-login step 2018_6_13____3.
+-- when missing. The menu row of FormInStroage comes from the after-login step V2018062604.
 
 ALTER TABLE [dbo].[T_CK_SampleStorage] ADD [ZrCode] [varchar](50) NULL
 ALTER TABLE [dbo].[T_CK_SampleStorage] ADD [Barcode] [varchar](150) NULL
