@@ -23,66 +23,66 @@ namespace ZrSampleEntryErrorType.BLL
 
             // Finds which of these samples already have a live row, so each one gets an UPDATE or
             // an INSERT. Quotes are doubled because the values are put straight into the SQL text.
-            string sqlString4 = $"Select * from T_CK_CheckWorkTimeoutData  WHERE IsDel=0 AND ZRCode='{EscapeSql(zrcode)}' AND SampleID in ('{string.Join("','", sampleids.Select(EscapeSql).ToArray())}') AND FC='{EscapeSql(fc)}'";
-            DataTable dataTable4 = SQLObbeVik.QueryTable(sqlString4);
-            List<string> list = new List<string>();
-            List<List<SqlParameter>> list2 = new List<List<SqlParameter>>();
+            string sqlString = $"Select * from T_CK_CheckWorkTimeoutData  WHERE IsDel=0 AND ZRCode='{EscapeSql(zrcode)}' AND SampleID in ('{string.Join("','", sampleids.Select(EscapeSql).ToArray())}') AND FC='{EscapeSql(fc)}'";
+            DataTable existingRows = SQLObbeVik.QueryTable(sqlString);
+            List<string> listSql = new List<string>();
+            List<List<SqlParameter>> listParam = new List<List<SqlParameter>>();
             // No live row for any sample, so every sample gets a new row with the check, timeout
             // and day flags all '0'.
-            if (dataTable4 == null || dataTable4.Rows.Count == 0)
+            if (existingRows == null || existingRows.Rows.Count == 0)
             {
-                foreach (string item5 in sampleids)
+                foreach (string sampleid in sampleids)
                 {
-                    sqlString4 =
+                    sqlString =
                         "INSERT INTO T_CK_CheckWorkTimeoutData(IsNeedCheck,IsTimeout,TimeoutDays,FC,ZRCode,SampleID,OvertimeRemark)VALUES('0','0','0',@FC,@ZRCode,@SampleID,@OvertimeRemark)";
-                    list.Add(sqlString4);
-                    list2.Add(CreateParameters(fc, zrcode, item5, OvertimeRemark));
+                    listSql.Add(sqlString);
+                    listParam.Add(CreateParameters(fc, zrcode, sampleid, OvertimeRemark));
                 }
             }
             else
             {
                 // Pairs each sample with whether a row already exists for it. Matching is an
                 // exact, case-sensitive string compare on SampleID.
-                List<Tuple<bool, string>> list4 = new List<Tuple<bool, string>>();
-                bool flag = false;
-                foreach (string item6 in sampleids)
+                List<Tuple<bool, string>> sampleHasRow = new List<Tuple<bool, string>>();
+                bool hasRow = false;
+                foreach (string sampleid in sampleids)
                 {
-                    flag = false;
-                    foreach (DataRow r in dataTable4.Rows)
+                    hasRow = false;
+                    foreach (DataRow r in existingRows.Rows)
                     {
-                        if (item6.Equals(r["SampleID"].ToString()))
+                        if (sampleid.Equals(r["SampleID"].ToString()))
                         {
-                            flag = true;
+                            hasRow = true;
                             break;
                         }
                     }
 
-                    list4.Add(new Tuple<bool, string>(flag, item6));
+                    sampleHasRow.Add(new Tuple<bool, string>(hasRow, sampleid));
                 }
 
-                foreach (Tuple<bool, string> item7 in list4)
+                foreach (Tuple<bool, string> sampleRow in sampleHasRow)
                 {
-                    if (!item7.Item1)
+                    if (!sampleRow.Item1)
                     {
-                        sqlString4 =
+                        sqlString =
                             "INSERT INTO T_CK_CheckWorkTimeoutData(IsNeedCheck,IsTimeout,TimeoutDays,FC,ZRCode,SampleID,OvertimeRemark)VALUES('0','0','0',@FC,@ZRCode,@SampleID,@OvertimeRemark)";
-                        list.Add(sqlString4);
-                        list2.Add(CreateParameters(fc, zrcode, item7.Item2, OvertimeRemark));
+                        listSql.Add(sqlString);
+                        listParam.Add(CreateParameters(fc, zrcode, sampleRow.Item2, OvertimeRemark));
                     }
                     else
                     {
                         // Changes only the remark, leaving the timeout flags of the existing row
                         // as they are.
-                        sqlString4 =
+                        sqlString =
                             "UPDATE T_CK_CheckWorkTimeoutData SET OvertimeRemark=@OvertimeRemark WHERE IsDel=0 AND ZRCode=@ZRCode AND SampleID=@SampleID AND FC=@FC";
-                        list.Add(sqlString4);
-                        list2.Add(CreateParameters(fc, zrcode, item7.Item2, OvertimeRemark));
+                        listSql.Add(sqlString);
+                        listParam.Add(CreateParameters(fc, zrcode, sampleRow.Item2, OvertimeRemark));
                     }
                 }
             }
             // All statements run in one transaction, so either every sample is saved or none is.
             // True only if some rows were affected.
-            return SQLObbeVik.ExecuteSqlTran(list, list2) > 0;
+            return SQLObbeVik.ExecuteSqlTran(listSql, listParam) > 0;
         }
 
         /// <summary>

@@ -13,10 +13,10 @@ namespace ZrSampleEntryErrorType.BLL
         /// </summary>
         public bool UpdateSampleState(List<EntryErrorTypeModel> entryErrorTypeModel_List)
         {
-            // An empty list queues no statements. What ExecuteSqlTran returns for that is not
+            // An empty listSql queues no statements. What ExecuteSqlTran returns for that is not
             // shown here.
-            List<string> list = new List<string>();
-            List<List<SqlParameter>> list2 = new List<List<SqlParameter>>();
+            List<string> listSql = new List<string>();
+            List<List<SqlParameter>> listParam = new List<List<SqlParameter>>();
 
             foreach (var item in entryErrorTypeModel_List)
             {
@@ -24,8 +24,8 @@ namespace ZrSampleEntryErrorType.BLL
                 // left after the save.
                 string sqlString = "UPDATE T_CK_EntryErrorInfo SET IsDel=1 WHERE IsDel=0 AND ZRCode=@ZrCode AND SampleID=@SampleID AND FC=@FC";
 
-                list.Add(sqlString);
-                list2.Add(new List<SqlParameter>
+                listSql.Add(sqlString);
+                listParam.Add(new List<SqlParameter>
                 {
                     new SqlParameter("@ZrCode", (object)item.ZrCode ?? string.Empty),
                     new SqlParameter("@SampleID", (object)item.SampleID ?? string.Empty),
@@ -37,8 +37,8 @@ namespace ZrSampleEntryErrorType.BLL
                     sqlString =
                         "INSERT INTO T_CK_EntryErrorInfo (ZrCode,SampleID,EntryErrorType,EntryErrorReason,IsError,FC) VALUES (@ZrCode,@SampleID,@EntryErrorType,@EntryErrorReason,1,@FC)";
 
-                    list.Add(sqlString);
-                    list2.Add(new List<SqlParameter>
+                    listSql.Add(sqlString);
+                    listParam.Add(new List<SqlParameter>
                     {
                         new SqlParameter("@ZrCode", (object)item.ZrCode ?? string.Empty),
                         new SqlParameter("@SampleID", (object)item.SampleID ?? string.Empty),
@@ -49,7 +49,7 @@ namespace ZrSampleEntryErrorType.BLL
                 }
             }
 
-            return SQLObbeVik.ExecuteSqlTran(list, list2) > 0;
+            return SQLObbeVik.ExecuteSqlTran(listSql, listParam) > 0;
         }
     }
 }
