@@ -115,7 +115,7 @@ namespace SelviLia
                 Qty = 1.00m;
                 dgvCheckItem.Rows[rowIndex].Cells["Qty"].Value = Qty;
             }
-            dgvCheckItem.Rows[rowIndex].Cells["ChargeAmount"].Value = (unitPrice * (decimal)Qty).ToRound(2);
+            dgvCheckItem.Rows[rowIndex].Cells["ChargeAmount"].Value = (unitPrice * Qty).ToRound(2);
             // ActualAmount is kept equal to the freshly computed ChargeAmount.
             dgvCheckItem.Rows[rowIndex].Cells["ActualAmount"].Value = dgvCheckItem.Rows[rowIndex].Cells["ChargeAmount"].Value;
             dgvCheckItem.Invalidate();
