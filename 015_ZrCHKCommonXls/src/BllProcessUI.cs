@@ -301,15 +301,15 @@ namespace ZrCHKCommonXls
                                     bool isNeedUpdateValue = false;
                                     for (int k2 = 0; k2 < mc.Count; k2++)
                                     {
-                                        string real1 = mc[k2].Groups[0].Value;
-                                        string real2 = mc[k2].Groups[1].Value;
+                                        string tagText = mc[k2].Groups[0].Value;
+                                        string tagName = mc[k2].Groups[1].Value;
                                         //如果是第一个数据，则将"@@1"去掉
-                                        if (currentDataIndex == 0 && real2.EndsWith("@@1") && datainfo.ListSampleIndex.Contains(currentDataIndex))
+                                        if (currentDataIndex == 0 && tagName.EndsWith("@@1") && datainfo.ListSampleIndex.Contains(currentDataIndex))
                                         {
-                                            real2 = real2.Replace("@@1", "");
+                                            tagName = tagName.Replace("@@1", "");
                                         }
                                         //处理多数据信息标签替换
-                                        else if (currentDataIndex != 0 && real2.Contains("@@"))
+                                        else if (currentDataIndex != 0 && tagName.Contains("@@"))
                                         {
                                             // The suffix number is the sample's one-based position
                                             // in ListSampleIndex: the sample at position 1 strips
@@ -318,21 +318,21 @@ namespace ZrCHKCommonXls
                                             {
                                                 if (datainfo.ListSampleIndex[sheetSelIndex] == currentDataIndex)
                                                 {
-                                                    if (real2.EndsWith("@@" + (sheetSelIndex + 1)))
+                                                    if (tagName.EndsWith("@@" + (sheetSelIndex + 1)))
                                                     {
-                                                        real2 = real2.Replace("@@" + (sheetSelIndex + 1), "");
+                                                        tagName = tagName.Replace("@@" + (sheetSelIndex + 1), "");
                                                     }
                                                 }
                                             }
                                         }
                                         //这里要做数据替换
-                                        if (!real2.Contains("@@"))
+                                        if (!tagName.Contains("@@"))
                                         {
-                                            Tuple<bool, string> sampleInfo = BllReportXls.getDataFromDic(DicValue, real2);
+                                            Tuple<bool, string> sampleInfo = BllReportXls.getDataFromDic(DicValue, tagName);
                                             if (sampleInfo.Item1)
                                             {
                                                 string val = sampleInfo.Item2;
-                                                note = note.Replace(real1, val);
+                                                note = note.Replace(tagText, val);
                                                 isNeedUpdateValue = true;
                                             }
                                         }

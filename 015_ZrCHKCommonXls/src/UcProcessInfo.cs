@@ -544,8 +544,8 @@ namespace ZrCHKCommonXls
                 // With sampleCount 7 and a sheet SampleCount of 3, this gives 7/3 = 2 plus 1 for
                 // the remainder, so 3 copies. A sheet SampleCount of 0 throws
                 // DivideByZeroException here.
-                int num = this.sampleCount / reportInfo.ListSheet[i].SampleCount + (sampleCount % reportInfo.ListSheet[i].SampleCount == 0 ? 0 : 1);
-                reportInfo.ListSheet[i].CopyCount = num;
+                int copyCount = this.sampleCount / reportInfo.ListSheet[i].SampleCount + (sampleCount % reportInfo.ListSheet[i].SampleCount == 0 ? 0 : 1);
+                reportInfo.ListSheet[i].CopyCount = copyCount;
             }
 
             return reportInfo;
