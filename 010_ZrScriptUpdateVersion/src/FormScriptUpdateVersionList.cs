@@ -203,11 +203,11 @@ namespace ZrScriptUpdateVersion
         /// end date at 23:59:59, so equal dates give a start below the end and pass. Only a start
         /// date later than the end date returns true.
         /// </summary>
-        private bool isCheckDate(DateTimePicker date1, DateTimePicker date2)
+        private bool isCheckDate(DateTimePicker fromPicker, DateTimePicker toPicker)
         {
-            DateTime display = Convert.ToDateTime(date1.Value.ToString("yyyy-MM-dd 00:00:00"));
-            DateTime display2 = Convert.ToDateTime(date2.Value.ToString("yyyy-MM-dd 23:59:59"));
-            if (display < display2)
+            DateTime startTime = Convert.ToDateTime(fromPicker.Value.ToString("yyyy-MM-dd 00:00:00"));
+            DateTime endTime = Convert.ToDateTime(toPicker.Value.ToString("yyyy-MM-dd 23:59:59"));
+            if (startTime < endTime)
                 return false;
             return true;
         }
