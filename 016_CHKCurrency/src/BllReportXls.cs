@@ -89,9 +89,9 @@ namespace CHK_Currency
 
         private string convertToFile(byte[] fileData)
         {
-            string h = ReportTool.GetNewExcelXlsxFilePath(null);
-            File.WriteAllBytes(h, fileData);
-            return h;
+            string filePath = ReportTool.GetNewExcelXlsxFilePath(null);
+            File.WriteAllBytes(filePath, fileData);
+            return filePath;
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace CHK_Currency
         /// <param name="PageCount"></param>
         /// <param name="isExistField"></param>
         /// <returns>String.IsNullOrEmpty(val)时，不赋值
-        /// string.IsNullOrEmpty(Value3)时，取得默认的空值（none）
+        /// string.IsNullOrEmpty(getField)时，取得默认的空值（none）
         /// </returns>
         public Tuple<bool,string> getSplitCellValue(Dictionary<string, CtrlItem> DictAllCustomCtrlItem, DataTable dtSampleData, DataTable reportBookMark, string note, int allSampleCount, int SheetIndex, int PageCount,out bool isExistField)
         {
@@ -182,7 +182,7 @@ namespace CHK_Currency
                 return new Tuple<bool, string>(true, allSampleCount.ToString());
             }
 
-            string Value3 = realNote;//取数字段
+            string getField = realNote;//取数字段
             string TagType="0";//标签类型
             string FormatType = "";//格式类型
             string FormatDes = "";//格式类型
@@ -200,17 +200,17 @@ namespace CHK_Currency
             drs = reportBookMark.Select("TagName='" + realNote + "'");//可能会出现不是唯一的情况（先这样）
             if (drs != null && drs.Count() > 0)
             {
-                Value3 = drs[0]["GetField"].ObjectToString();
+                getField = drs[0]["GetField"].ObjectToString();
 
                 TagType = drs[0]["TagType"].ObjectToString();
-                if (Value3.Contains("@Day"))
+                if (getField.Contains("@Day"))
                 {
-                    Value3 = Value3.Replace("@Day", nowAgeDay);
+                    getField = getField.Replace("@Day", nowAgeDay);
                 }
             }
             else
             {
-                Value3 = realNote;
+                getField = realNote;
             }
             // A custom control whose FieldText equals the note overrides the bookmark field: names
             // like "C12" fall back to the display text, others use the field name, with "@Day"
@@ -219,12 +219,12 @@ namespace CHK_Currency
             if (one != null)
             {
                 if (System.Text.RegularExpressions.Regex.IsMatch(one.FieldName, "^C\\d+$"))
-                    Value3 = one.FieldText;
+                    getField = one.FieldText;
                 else
-                    Value3 = one.FieldName;
-                if (Value3.Contains("@Day"))
+                    getField = one.FieldName;
+                if (getField.Contains("@Day"))
                 {
-                    Value3 = Value3.Replace("@Day", nowAgeDay);
+                    getField = getField.Replace("@Day", nowAgeDay);
                 }
 
                 dataType = one.DataFormat.ObjectToString();
@@ -232,7 +232,7 @@ namespace CHK_Currency
             bool isMarkValue = false;
             // Reads from the first sample row only, so the sample table must have at least one
             // row.
-            string Value = this.BookmarkGetValue.GetValue(dtSampleData.Rows[0], note, TagType, Value3, FormatType, FormatDes, FormatSplitBegin, FormatSplitEnd,
+            string Value = this.BookmarkGetValue.GetValue(dtSampleData.Rows[0], note, TagType, getField, FormatType, FormatDes, FormatSplitBegin, FormatSplitEnd,
                 out isMarkValue,"",ZrApplicationMap.ApplicationData.FC1);
 
              // The marker "不存在字段" means the field is missing; isExistField is cleared and the null
