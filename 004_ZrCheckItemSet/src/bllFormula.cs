@@ -58,7 +58,7 @@ namespace ZrCheckItemSet
             System.Data.DataTable dtThirdPartyName;
             // The GUIDs are joined as 'a','b','c' inside IN(...). An empty item list produces
             // IN('').
-            var sql = $"SELECT * FROM T_CK_CheckItem_ThirdPartyName WHERE CheckItemGuid IN('{getsss(items)}') AND FC='{SqlText(fc)}' AND Status=1 AND IsDel=0";
+            var sql = $"SELECT * FROM T_CK_CheckItem_ThirdPartyName WHERE CheckItemGuid IN('{joinCheckItemGuids(items)}') AND FC='{SqlText(fc)}' AND Status=1 AND IsDel=0";
             dtThirdPartyName = SQLObbeVik.QueryTableAsStream(sql);
             if (dtThirdPartyName == null || dtThirdPartyName.Rows.Count == 0) return null;
             var dto = new DTOAutoMapper<ThirdPartyNameModel>();
@@ -79,7 +79,7 @@ namespace ZrCheckItemSet
         /// <summary>
         /// Each GUID is escaped before joining; the outer quotes come from the surrounding SQL.
         /// </summary>
-        private string getsss(List<T_CK_CheckItem> items) => string.Join("','", items.Select(x => SqlText(x.CheckItemGuid)).ToArray());
+        private string joinCheckItemGuids(List<T_CK_CheckItem> items) => string.Join("','", items.Select(x => SqlText(x.CheckItemGuid)).ToArray());
 
         /// <summary>
         /// Doubles single quotes so that a value cannot close the SQL string literal; null stays
