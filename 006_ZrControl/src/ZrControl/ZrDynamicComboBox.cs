@@ -30,19 +30,19 @@ namespace ZrControl
             InitializeComponent();
             // Only this constructor subscribes the check. A combo box created with the
             // parameterless constructor keeps whatever text is entered.
-            this.LostFocus += new EventHandler(ZrTextBox_LostFocus);
+            this.LostFocus += new EventHandler(ZrComboBox_LostFocus);
         }
 
         /// <summary>
         /// Clears the typed text when its lower-cased form matches any pattern in the list below.
         /// </summary>
-        void ZrTextBox_LostFocus(object sender, EventArgs e)
+        void ZrComboBox_LostFocus(object sender, EventArgs e)
         {
 
-            ComboBox txt = sender as ComboBox;
+            ComboBox comboBox = sender as ComboBox;
             // With no items, or with empty text, there is nothing to check, so the text is left as
             // it is.
-            if (txt == null || txt.Items.Count == 0)
+            if (comboBox == null || comboBox.Items.Count == 0)
             {
                 return;
             }
