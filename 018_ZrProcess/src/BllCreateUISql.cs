@@ -114,7 +114,7 @@ namespace ZrProcess
             // Keeps listSqlParams aligned with listSql index by index. Each branch above adds
             // exactly one statement.
             listSqlParams.Add(new List<SqlParameter>());
-            return BaseResultInstance.Ok((string)null);
+            return BaseResultInstance.Ok(null);
         }
 
         /// <summary>当前条件是否存在不合格</summary>
@@ -215,7 +215,7 @@ namespace ZrProcess
                 listSql.Add($"update T_CK_CheckCommonInfo set SaveTime=SaveTime+1 where SampleID='{toSqlText(sampleID)}' and ZrCode='{toSqlText(zrCode)}' and isdel=0 AND FC='{toSqlText(fc)}'");
                 listSqlParams.Add(new List<SqlParameter>());
 
-                return BaseResultInstance.Ok((string)null);
+                return BaseResultInstance.Ok(null);
             }
             else
             {
@@ -244,7 +244,7 @@ namespace ZrProcess
                     ListFieldUpdateInfo.AddRange(depListFieldUpdateInfo);
                 }
 
-                return BaseResultInstance.Ok((string)null);
+                return BaseResultInstance.Ok(null);
             }
             else
             {
@@ -273,7 +273,7 @@ namespace ZrProcess
                     ListFieldUpdateInfo.AddRange(depListFieldUpdateInfo);
                 }
 
-                return BaseResultInstance.Ok((string)null);
+                return BaseResultInstance.Ok(null);
             }
             else
             {
