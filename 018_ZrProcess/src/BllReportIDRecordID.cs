@@ -171,19 +171,19 @@ namespace ZrProcess
                 // Creation failed and the reason is already in result.Error.
                 if (iZrSerialNumber == null) return;
 
-                var idinfo1 = iZrSerialNumber.GetNextReportID(sampleID, bratalinEnum.WhenReportIDCreateAction.TrialSave);
-                if (BRARITOR.SystemExtendFunction.Extend.IsBlank(idinfo1.Id))
+                var reportIdInfo = iZrSerialNumber.GetNextReportID(sampleID, bratalinEnum.WhenReportIDCreateAction.TrialSave);
+                if (BRARITOR.SystemExtendFunction.Extend.IsBlank(reportIdInfo.Id))
                 {
                     result.Error = "无法生成报告编号，或者生成的报告编号为空。";
                     return;
                 }
 
-                string msg = $"试验通过生成报告编号，恒远编码：{zrcode}，委托编号：{trustID}，样品编号：{sampleID}，原始报告编号：{idinfo1.Id}。";
-                NewReportIDInput newReportIDInput = new NewReportIDInput() { TrustID = trustID, SampleID = sampleID, ZRCode = zrcode, OriginalReportID = idinfo1.Id, AllAgeDay = allAgeDay, NowAgeDay = nowAgeDay, FC= fc };
+                string msg = $"试验通过生成报告编号，恒远编码：{zrcode}，委托编号：{trustID}，样品编号：{sampleID}，原始报告编号：{reportIdInfo.Id}。";
+                NewReportIDInput newReportIDInput = new NewReportIDInput() { TrustID = trustID, SampleID = sampleID, ZRCode = zrcode, OriginalReportID = reportIdInfo.Id, AllAgeDay = allAgeDay, NowAgeDay = nowAgeDay, FC= fc };
                 ZrLog4Net.File.WriteLine(msg);
                 ZrLogFactory.SaveOperationLog(LogTypeEnum.报告编号, msg, fc);
 
-                result.OriginalReportID = idinfo1.Id;
+                result.OriginalReportID = reportIdInfo.Id;
                 var helper = new BRARITOR.ReportID.Rebuild.Helper();
                 // The helper may renumber the last six serial digits. When it gives nothing, the
                 // original number is used as is.
@@ -196,8 +196,8 @@ namespace ZrProcess
                 {
                     result.ReportID = result.OriginalReportID;
                 }
-                result.ReportIDSerialNum = idinfo1.SerialNum;
-                result.ShareSerialConfigIdReportID = idinfo1.ShareSerialConfigId;
+                result.ReportIDSerialNum = reportIdInfo.SerialNum;
+                result.ShareSerialConfigIdReportID = reportIdInfo.ShareSerialConfigId;
 
                 hadCreateReportID = !string.IsNullOrEmpty(result.ReportID);
             }
