@@ -45,13 +45,13 @@ namespace ZrAuthentication
 
             SqlParameter[] spm = new SqlParameter[]
             {
-                new SqlParameter("@AuthClassify", (object)auth.AuthClassify ?? string.Empty),
-                new SqlParameter("@AuthNO", (object)auth.AuthNO ?? string.Empty),
+                new SqlParameter("@AuthClassify", auth.AuthClassify ?? string.Empty),
+                new SqlParameter("@AuthNO", auth.AuthNO ?? string.Empty),
                 new SqlParameter("@AuthDateStart", auth.AuthDateStart.ToZrDateTimeAndSecond()),
                 new SqlParameter("@AuthDateEnd", auth.AuthDateEnd.ToZrDateTimeAndSecond()),
-                new SqlParameter("@AuthTitle", (object)auth.AuthTitle ?? string.Empty),
-                new SqlParameter("@AuthSubhead", (object)auth.AuthSubhead ?? string.Empty),
-                new SqlParameter("@FC", (object)fc ?? string.Empty),
+                new SqlParameter("@AuthTitle", auth.AuthTitle ?? string.Empty),
+                new SqlParameter("@AuthSubhead", auth.AuthSubhead ?? string.Empty),
+                new SqlParameter("@FC", fc ?? string.Empty),
             };
 
             // Any affected row counts as success; if several live rows share the key, all of them
