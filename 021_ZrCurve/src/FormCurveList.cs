@@ -102,22 +102,22 @@ namespace ZrCurve
             string strA = (modelT_LineData.Data1 + " " + modelT_LineData.Data2 + " " + modelT_LineData.Data3).TrimEnd();
 
             double maxValue = 0; //最大值
-            double strX = 0;//X轴初值
-            double strY = 0;//Y轴初值
+            double x = 0;//X轴初值
+            double y = 0;//Y轴初值
             // Points are 0.1 s apart: the fourth value is plotted at x = 0.3.
-            double strYAdd = 0.1;//间隔，这里是采集时间间隔（0.1s）
+            double xStep = 0.1;//间隔，这里是采集时间间隔（0.1s）
 
             PointPairList pointDatas = new PointPairList();
 
             var strArrValue = strA.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);//获取各个数值
             foreach (var p in strArrValue)
             {
-                strY = p.Trim().ToDouble();
+                y = p.Trim().ToDouble();
                 // The maximum starts at 0, so a curve of only negative values reports 0.
-                if (maxValue < strY)
-                    maxValue = strY;
-                pointDatas.Add(strX, strY);
-                strX += strYAdd;
+                if (maxValue < y)
+                    maxValue = y;
+                pointDatas.Add(x, y);
+                x += xStep;
 
             }
             // getCurveInfo reads the SampleID from the field modelT_LineData, not from the
