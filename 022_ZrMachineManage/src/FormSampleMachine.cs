@@ -23,7 +23,7 @@ namespace ZrMachineManage
             lorvoVel1.Init(null, 0, null);
             lorvoVel1.CKTreeClickEvent += new CheckClassTreeForUser.CKTreeClickHandler(lorvoVel1_CKTreeClickEvent);
             
-            SetDataGridViewBinding((DataGridView)this.dgvData, new DataGridFormatHander(dataGridFormat));
+            SetDataGridViewBinding(this.dgvData, new DataGridFormatHander(dataGridFormat));
         }
         void lorvoVel1_CKTreeClickEvent(ClassTreeOut checkClassOut)
         {
@@ -42,7 +42,7 @@ namespace ZrMachineManage
         void bindingData()
         { 
             DataTable dt=BllMachine.GetMachineByZrCode(currentZrCode, ApplicationData.FC1);
-            DataGridViewBinding((DataGridView)this.dgvData, dt,true);
+            DataGridViewBinding(this.dgvData, dt,true);
         }
 
         private void btnAdd_Click(object sender, EventArgs e)
