@@ -48,22 +48,22 @@ namespace ZrReport
 
             string sqlData = "SELECT * FROM T_CUS_CheckCommonInfo a LEFT JOIN T_SYS_Project b ON a.ProjectGuid=b.ProjectGuid AND a.FC=b.FC AND a.IsDel=b.IsDel WHERE a.TrustNum='{0}' AND a.ZRCode='{1}' AND a.FC='{2}' AND a.IsDel=0";
             string sqlCommon = string.Format(sqlData, SqlText(trustNum), SqlText(zrcode), SqlText(fc));
-            DataTable dtData2 = SQLObbeVik.QueryTableWithArrayByte(sqlCommon);
-            if (!Extend.NotHasRows(dtData2))
+            DataTable dtData = SQLObbeVik.QueryTableWithArrayByte(sqlCommon);
+            if (!Extend.NotHasRows(dtData))
             {
-                for (int ii = 0; ii < dtData2.Rows.Count; ii++)
+                for (int ii = 0; ii < dtData.Rows.Count; ii++)
                 {
-                    string CustomerFields = dtData2.Rows[ii]["CustomerFields"].ToString();
+                    string CustomerFields = dtData.Rows[ii]["CustomerFields"].ToString();
                     if (Extend.IsNotBlank(CustomerFields))
                     {
 
                         List<CUS_CustomerField> field = JsonConvert.DeserializeObject<List<BRARITOR.Model.Other.CUS_CustomerField>>(CustomerFields);
                         if (Extend.HasItem(field))
                         {
-                            foreach (CUS_CustomerField fff in field)
+                            foreach (CUS_CustomerField customerField in field)
                             {
-                                if (!dtData2.Columns.Contains(fff.FieldName)) dtData2.Columns.Add(fff.FieldName, typeof(string));
-                                dtData2.Rows[ii][fff.FieldName] = fff.Value;
+                                if (!dtData.Columns.Contains(customerField.FieldName)) dtData.Columns.Add(customerField.FieldName, typeof(string));
+                                dtData.Rows[ii][customerField.FieldName] = customerField.Value;
                             }
 
                         }
@@ -73,18 +73,18 @@ namespace ZrReport
                 // The raw JSON column is dropped after expansion. Columns are then renamed to
                 // their mapped names, but only when the target name is not already taken, because
                 // duplicate column names would throw.
-                if (dtData2.Columns.Contains("CustomerFields")) dtData2.Columns.Remove("CustomerFields");
+                if (dtData.Columns.Contains("CustomerFields")) dtData.Columns.Remove("CustomerFields");
                 foreach (KeyValuePair<string, string> kvs in ZrApplicationMap.Report.KVWebCommonInfoAndTBMCommonInfo)
                 {
-                    if (dtData2.Columns.Contains(kvs.Key) && (!dtData2.Columns.Contains(kvs.Value)))
-                        dtData2.Columns[kvs.Key].ColumnName = kvs.Value;
+                    if (dtData.Columns.Contains(kvs.Key) && (!dtData.Columns.Contains(kvs.Value)))
+                        dtData.Columns[kvs.Key].ColumnName = kvs.Value;
 
                 }
-                return dtData2;
+                return dtData;
             }
             else
             {
-                return dtData2;
+                return dtData;
             }
 
         }
@@ -177,17 +177,17 @@ namespace ZrReport
         /// </summary>
         public static DataTable GetXlsReportModel(string zrCode, string reportType, string fc)
         {
-            StringBuilder sss = new StringBuilder();
-            sss.Append("WITH temp AS(").AppendFormat("SELECT ModelGuid FROM T_RP_ReportModelXls a WHERE a.ModelType='{0}' AND a.IsDel=0 AND a.ZRCode='{1}' AND a.FC='{2}' AND a.Status=1", SqlText(reportType), SqlText(zrCode), SqlText(fc));
-            sss.Append(" UNION ALL ")
+            StringBuilder sql = new StringBuilder();
+            sql.Append("WITH temp AS(").AppendFormat("SELECT ModelGuid FROM T_RP_ReportModelXls a WHERE a.ModelType='{0}' AND a.IsDel=0 AND a.ZRCode='{1}' AND a.FC='{2}' AND a.Status=1", SqlText(reportType), SqlText(zrCode), SqlText(fc));
+            sql.Append(" UNION ALL ")
                 .Append(" SELECT a.ModelGuid FROM T_RP_ReportModelShare a INNER JOIN T_RP_ReportModelXls b")
                 .Append(" ON a.ModelGuid=b.ModelGuid  AND a.FC=b.FC AND a.IsDel=b.IsDel ")
                 .AppendFormat("  WHERE b.ModelType='{0}' AND b.IsDel=0 AND a.ZRCode='{1}' AND a.FC='{2}' AND b.Status=1", SqlText(reportType), SqlText(zrCode), SqlText(fc));
 
-            sss.Append(")").Append("SELECT aa.ModelGuid,UseWhere,SampleCount FROM T_RP_ReportModelXls aa")
+            sql.Append(")").Append("SELECT aa.ModelGuid,UseWhere,SampleCount FROM T_RP_ReportModelXls aa")
                 .Append(" INNER JOIN (SELECT DISTINCT ModelGuid FROM temp ) c ON aa.ModelGuid=c.ModelGuid");
 
-            return SQLObbeVik.QueryTableWithArrayByte(sss.ToString());
+            return SQLObbeVik.QueryTableWithArrayByte(sql.ToString());
         }
 
         /// <summary>
