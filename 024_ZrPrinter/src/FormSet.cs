@@ -76,7 +76,7 @@ namespace ZrPrinter
             if (string.IsNullOrEmpty(PrintName))
             {
                 #region 可用打印名称
-                string value = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.打印类型, (string)null, (DataTable)null, ApplicationData.FC1);
+                string value = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.打印类型, null, null, ApplicationData.FC1);
                 if (!string.IsNullOrEmpty(value))
                 {
                     // The category list is comma separated, e.g. "a,b" gives two entries; an empty
