@@ -459,9 +459,9 @@ namespace ZrReport
             BookmarkSetValue bookmarkSetValue = new BookmarkSetValue(myDay, null, zrCode, fc, Workbook);
             for (int sheetIndex = 0; sheetIndex < Workbook.Worksheets.Count; sheetIndex++)
             {
-                for (var num = 0; num < Workbook.Worksheets[sheetIndex].Comments.Count; num++)
+                for (var commentIndex = 0; commentIndex < Workbook.Worksheets[sheetIndex].Comments.Count; commentIndex++)
                 {
-                    var bookMarkComment = Workbook.Worksheets[sheetIndex].Comments[num];
+                    var bookMarkComment = Workbook.Worksheets[sheetIndex].Comments[commentIndex];
                     if (bookMarkComment == null)
                         continue;
                     // Non-greedy, so "[A]x[B]" gives "[A]" and "[B]" separately, not one match
