@@ -40,7 +40,7 @@ namespace ObbeVikUp
             this.newZrVersion = zrversion;
             this.mainVersion = new Version(Application.ProductVersion);
             this.webapi = new WebApiHelper();
-            this.textBox1.AppendText(string.Format("主程序版本号为：{0}{1}", (object)this.mainVersion.ToString(), (object)Environment.NewLine));
+            this.textBox1.AppendText(string.Format("主程序版本号为：{0}{1}", this.mainVersion.ToString(), Environment.NewLine));
             if (isAuto)
                 this.Shown += (EventHandler)((s, e) => this.autoUpdate());
         }
@@ -49,10 +49,10 @@ namespace ObbeVikUp
         {
             foreach (ZrVersion zrVersion in this.newZrVersion)
             {
-                this.textBox1.AppendText(string.Format("有新版本：{0}", (object)Environment.NewLine));
-                this.textBox1.AppendText(string.Format("最新版本：{0}{1}", (object)zrVersion.Version, (object)Environment.NewLine));
-                this.textBox1.AppendText(string.Format("更新内容：{0}{1}", (object)zrVersion.UpdateRemark, (object)Environment.NewLine));
-                this.textBox1.AppendText(string.Format("发布日期：{0}{1}", (object)Convert.ToDateTime(zrVersion.IssueDateTime).AddHours(8.0).ToZrDateTimeAndSecond(), (object)Environment.NewLine, (object)Environment.NewLine));
+                this.textBox1.AppendText(string.Format("有新版本：{0}", Environment.NewLine));
+                this.textBox1.AppendText(string.Format("最新版本：{0}{1}", zrVersion.Version, Environment.NewLine));
+                this.textBox1.AppendText(string.Format("更新内容：{0}{1}", zrVersion.UpdateRemark, Environment.NewLine));
+                this.textBox1.AppendText(string.Format("发布日期：{0}{1}", Convert.ToDateTime(zrVersion.IssueDateTime).AddHours(8.0).ToZrDateTimeAndSecond(), Environment.NewLine, Environment.NewLine));
             }
         }
 
@@ -122,13 +122,13 @@ namespace ObbeVikUp
                     string str = this.down(version);
                     if (string.IsNullOrWhiteSpace(str) || !System.IO.File.Exists(str))
                     {
-                        string error = string.Format("下载操作已经完成，可是文件不存在，文件：{0}", (object)(string.IsNullOrEmpty(str) ? "null" : str));
+                        string error = string.Format("下载操作已经完成，可是文件不存在，文件：{0}", string.IsNullOrEmpty(str) ? "null" : str);
                         ZrLog4Net.File.WriteLine(error, this.GetType(), ZrLog4Net.Level.Info);
                         this.btnCheckUpdate.Enabled = true;
                         this.btnDown.Enabled = true;
                         return;
                     }
-                    ZrLog4Net.File.WriteLine(string.Format("下载操作已经完成，文件：{0}", (object)str), this.GetType(), ZrLog4Net.Level.Info);
+                    ZrLog4Net.File.WriteLine(string.Format("下载操作已经完成，文件：{0}", str), this.GetType(), ZrLog4Net.Level.Info);
                     if (Hash.GetMD5FromFile(str) != version.MD5)
                     {
                         this.btnCheckUpdate.Enabled = true;
@@ -140,7 +140,7 @@ namespace ObbeVikUp
                     }
                     this.webapi.DownDone(version);
                     stringBuilder.Append(str + ",");
-                    ZrLog4Net.File.WriteLine(string.Format("提交下载完成：{0}", (object)version.Version.ToString()), this.GetType(), ZrLog4Net.Level.Info);
+                    ZrLog4Net.File.WriteLine(string.Format("提交下载完成：{0}", version.Version.ToString()), this.GetType(), ZrLog4Net.Level.Info);
                 }
                 if (stringBuilder.ToString() != string.Empty)
                 {
@@ -156,9 +156,9 @@ namespace ObbeVikUp
         {
             try
             {
-                string arguments = string.Format("{0}|{1}", (object)file, (object)"ObbeVik.exe");
+                string arguments = string.Format("{0}|{1}", file, "ObbeVik.exe");
                 Process process = new Process();
-                ProcessStartInfo processStartInfo = new ProcessStartInfo(string.Format("{0}\\ObbeVikUnZip.exe", (object)ZrApplicationMap.ApplicationData.StartupPath), arguments);
+                ProcessStartInfo processStartInfo = new ProcessStartInfo(string.Format("{0}\\ObbeVikUnZip.exe", ZrApplicationMap.ApplicationData.StartupPath), arguments);
                 process.StartInfo = processStartInfo;
                 process.StartInfo.UseShellExecute = false;
                 process.Start();
@@ -166,7 +166,7 @@ namespace ObbeVikUp
             }
             catch (Exception ex)
             {
-                string text = string.Format("启动解压程序时出错.{0}{1}{1}{2}", (object)ex.Message, (object)Environment.NewLine, (object)ex.StackTrace);
+                string text = string.Format("启动解压程序时出错.{0}{1}{1}{2}", ex.Message, Environment.NewLine, ex.StackTrace);
                 MsgShow.MsgError(text, "系统消息");
                 ZrLog4Net.File.WriteLine(text, this.GetType(), ZrLog4Net.Level.Info);
             }
@@ -174,10 +174,10 @@ namespace ObbeVikUp
 
         private string down(ZrVersion version)
         {
-            string str = string.Format("{0}/SoftUpdate/", (object)ZrApplicationMap.ApplicationData.StartupPath);
+            string str = string.Format("{0}/SoftUpdate/", ZrApplicationMap.ApplicationData.StartupPath);
             if (!Directory.Exists(str))
                 Directory.CreateDirectory(str);
-            string fileName = string.Format("{0}/{1}", (object)str, (object)version.Name);
+            string fileName = string.Format("{0}/{1}", str, version.Name);
             string error = this.webapi.DownUpdatePack(version, fileName);
             if (!string.IsNullOrEmpty(error))
             {
@@ -190,7 +190,7 @@ namespace ObbeVikUp
 
         private void appendLog(string text)
         {
-            this.textBox1.Invoke((Delegate)new Action(() => this.textBox1.AppendText(string.Format("{0}{1}", (object)text, (object)Environment.NewLine))));
+            this.textBox1.Invoke((Delegate)new Action(() => this.textBox1.AppendText(string.Format("{0}{1}", text, Environment.NewLine))));
         }
 
         private void btnSetupInfo_Click(object sender, EventArgs e)
