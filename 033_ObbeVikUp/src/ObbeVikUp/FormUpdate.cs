@@ -76,7 +76,7 @@ namespace ObbeVikUp
 
         private void checkupdate()
         {
-            string error = (string)null;
+            string error = null;
             this.newZrVersion = this.webapi.GetLastIssusVersion(this.mainVersion.ToString(), "检测软件3.0", ref error);
             if (!string.IsNullOrEmpty(error))
             {
@@ -183,7 +183,7 @@ namespace ObbeVikUp
             {
                 ZrLog4Net.File.WriteLine("下载出现异常：" + error, this.GetType(), ZrLog4Net.Level.Info);
                 MsgShow.MsgError(error, "系统消息");
-                return (string)null;
+                return null;
             }
             return fileName;
         }
