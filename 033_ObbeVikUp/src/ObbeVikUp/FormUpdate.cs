@@ -94,7 +94,7 @@ namespace ObbeVikUp
 
         private void checkupdateDone()
         {
-            this.Invoke((Delegate)new Action(() =>
+            this.Invoke(new Action(() =>
             {
                 if (this.newZrVersion != null && this.newZrVersion.Count > 0)
                 {
@@ -190,7 +190,7 @@ namespace ObbeVikUp
 
         private void appendLog(string text)
         {
-            this.textBox1.Invoke((Delegate)new Action(() => this.textBox1.AppendText(string.Format("{0}{1}", text, Environment.NewLine))));
+            this.textBox1.Invoke(new Action(() => this.textBox1.AppendText(string.Format("{0}{1}", text, Environment.NewLine))));
         }
 
         private void btnSetupInfo_Click(object sender, EventArgs e)
