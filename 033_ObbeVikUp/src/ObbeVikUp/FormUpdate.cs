@@ -42,7 +42,7 @@ namespace ObbeVikUp
             this.webapi = new WebApiHelper();
             this.textBox1.AppendText(string.Format("主程序版本号为：{0}{1}", this.mainVersion.ToString(), Environment.NewLine));
             if (isAuto)
-                this.Shown += (EventHandler)((s, e) => this.autoUpdate());
+                this.Shown += (s, e) => this.autoUpdate();
         }
 
         private void showVersion()
@@ -58,7 +58,7 @@ namespace ObbeVikUp
 
         private void autoUpdate()
         {
-            this.btnDown_Click((object)null, (EventArgs)null);
+            this.btnDown_Click(null, null);
         }
 
         private void btnCheckUpdate_Click(object sender, EventArgs e)
@@ -67,11 +67,11 @@ namespace ObbeVikUp
             this.btnCheckUpdate.Enabled = false;
             System.Timers.Timer timer = new System.Timers.Timer(100.0);
             timer.Enabled = true;
-            timer.Elapsed += (ElapsedEventHandler)((s, e1) =>
+            timer.Elapsed += (s, e1) =>
             {
                 timer.Enabled = false;
                 this.checkupdate();
-            });
+            };
         }
 
         private void checkupdate()
