@@ -119,17 +119,17 @@ namespace ObbeVikUp
                 StringBuilder stringBuilder = new StringBuilder();
                 foreach (ZrVersion version in this.newZrVersion)
                 {
-                    string str = this.down(version);
-                    if (string.IsNullOrWhiteSpace(str) || !System.IO.File.Exists(str))
+                    string downFile = this.down(version);
+                    if (string.IsNullOrWhiteSpace(downFile) || !System.IO.File.Exists(downFile))
                     {
-                        string error = string.Format("下载操作已经完成，可是文件不存在，文件：{0}", string.IsNullOrEmpty(str) ? "null" : str);
+                        string error = string.Format("下载操作已经完成，可是文件不存在，文件：{0}", string.IsNullOrEmpty(downFile) ? "null" : downFile);
                         ZrLog4Net.File.WriteLine(error, this.GetType(), ZrLog4Net.Level.Info);
                         this.btnCheckUpdate.Enabled = true;
                         this.btnDown.Enabled = true;
                         return;
                     }
-                    ZrLog4Net.File.WriteLine(string.Format("下载操作已经完成，文件：{0}", str), this.GetType(), ZrLog4Net.Level.Info);
-                    if (Hash.GetMD5FromFile(str) != version.MD5)
+                    ZrLog4Net.File.WriteLine(string.Format("下载操作已经完成，文件：{0}", downFile), this.GetType(), ZrLog4Net.Level.Info);
+                    if (Hash.GetMD5FromFile(downFile) != version.MD5)
                     {
                         this.btnCheckUpdate.Enabled = true;
                         this.btnDown.Enabled = true;
@@ -139,7 +139,7 @@ namespace ObbeVikUp
                         return;
                     }
                     this.webapi.DownDone(version);
-                    stringBuilder.Append(str + ",");
+                    stringBuilder.Append(downFile + ",");
                     ZrLog4Net.File.WriteLine(string.Format("提交下载完成：{0}", version.Version.ToString()), this.GetType(), ZrLog4Net.Level.Info);
                 }
                 if (stringBuilder.ToString() != string.Empty)
@@ -174,10 +174,10 @@ namespace ObbeVikUp
 
         private string down(ZrVersion version)
         {
-            string str = string.Format("{0}/SoftUpdate/", ZrApplicationMap.ApplicationData.StartupPath);
-            if (!Directory.Exists(str))
-                Directory.CreateDirectory(str);
-            string fileName = string.Format("{0}/{1}", str, version.Name);
+            string updateFolder = string.Format("{0}/SoftUpdate/", ZrApplicationMap.ApplicationData.StartupPath);
+            if (!Directory.Exists(updateFolder))
+                Directory.CreateDirectory(updateFolder);
+            string fileName = string.Format("{0}/{1}", updateFolder, version.Name);
             string error = this.webapi.DownUpdatePack(version, fileName);
             if (!string.IsNullOrEmpty(error))
             {
