@@ -135,8 +135,8 @@ namespace ZrSocket
 					{
 						break;
 					}
-					System.Reflection.MethodInfo method2 = form.GetType().GetMethod("ShowTaskTips");
-					if (method2 == null)
+					System.Reflection.MethodInfo showTaskTipsMethod = form.GetType().GetMethod("ShowTaskTips");
+					if (showTaskTipsMethod == null)
 					{
 						File.WriteLine("FormMain.ShowTaskTips is null ");
 						break;
@@ -146,7 +146,7 @@ namespace ZrSocket
 					{
 						// ShowTaskTips must accept exactly three arguments in this order: tag,
 						// sample ID, and an empty third string.
-						method2.Invoke(form, new object[3] { tag, sampleID, "" });
+						showTaskTipsMethod.Invoke(form, new object[3] { tag, sampleID, "" });
 					});
 					break;
 				}
@@ -197,8 +197,8 @@ namespace ZrSocket
 			{
 				// NULs are stripped before parsing. A malformed payload is logged together with
 				// the raw text and then dropped.
-				string text2 = text.Replace("\0", "");
-				ZrSocketMessage model = JsonConvert.DeserializeObject<ZrSocketMessage>(text2);
+				string json = text.Replace("\0", "");
+				ZrSocketMessage model = JsonConvert.DeserializeObject<ZrSocketMessage>(json);
 				OnReceiveMessageEvent(model);
 
 			}
