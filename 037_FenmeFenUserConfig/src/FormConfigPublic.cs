@@ -286,7 +286,7 @@ namespace FenmeFenUserConfig
                 col8.HeaderText = "按委托导出规则";
                 col8.Width = 50;
                 col8.ReadOnly = false;
-                ((string[])Enum.GetNames(typeof(ExportRoleWhenTrustEnum))).ToList().ForEach(item => col8.Items.Add(item));
+                Enum.GetNames(typeof(ExportRoleWhenTrustEnum)).ToList().ForEach(item => col8.Items.Add(item));
                 dgv.Columns.Add(col8);
             }
 
