@@ -190,17 +190,17 @@ namespace BRARITOR.Base.CommonFunctions
 
             // "Events" is a non-public instance property of Control holding every subscribed
             // handler, keyed by static private objects.
-            BindingFlags flag1 = BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-            BindingFlags flag2 = BindingFlags.Static | BindingFlags.NonPublic;
+            BindingFlags propertyFlags = BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            BindingFlags fieldFlags = BindingFlags.Static | BindingFlags.NonPublic;
 
             Type classType = typeof(Control);
-            PropertyInfo pi = classType.GetProperty("Events", flag1);
+            PropertyInfo pi = classType.GetProperty("Events", propertyFlags);
             EventHandlerList list = (EventHandlerList)pi.GetValue(control, null);
 
             // The key field is looked up as "Event" plus the event name on Control itself, e.g.
             // "Click" gives "EventClick" (Mono names it "ClickEvent"); a name with neither field
             // makes fi null and the next line throws.
-            FieldInfo fi = typeof(Control).GetField("Event" + eventName, flag2) ?? typeof(Control).GetField(eventName + "Event", flag2);
+            FieldInfo fi = typeof(Control).GetField("Event" + eventName, fieldFlags) ?? typeof(Control).GetField(eventName + "Event", fieldFlags);
             Delegate click;
             // A null entry means nothing is subscribed, so there is nothing to remove.
             click = list[fi.GetValue(control)];
