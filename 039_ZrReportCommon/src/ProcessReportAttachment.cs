@@ -80,7 +80,7 @@ namespace ZrReportCommon
             // Photo pages are added first, so "other" documents are merged after them.
             if (listFile_ShiYan.HasItem() || listFile_JianZheng.HasItem())
             {
-                result1 = get(fileName, reportID, listFile_ShiYan, listFile_JianZheng);
+                result1 = appendPhotoPages(fileName, reportID, listFile_ShiYan, listFile_JianZheng);
                 // On failure the error is returned and the other documents are not merged.
                 if (result1.Error.IsNotBlank()) { return result1; }
             }
@@ -90,7 +90,7 @@ namespace ZrReportCommon
             {
                 // Result holds the photo-page file, or the original file when there were no
                 // photos.
-                result1 = get3(result1.Result, listFile_Qita);
+                result1 = appendOtherAttachments(result1.Result, listFile_Qita);
             }
 
             return result1;
@@ -104,7 +104,7 @@ namespace ZrReportCommon
         /// <param name="listFile_ShiYan">试验过程照片</param>
         /// <param name="listFile_JianZheng">见证取样照片</param>
         /// <returns></returns>
-        private BaseResult get(string fileName, string reportID, List<string> listFile_ShiYan, List<string> listFile_JianZheng)
+        private BaseResult appendPhotoPages(string fileName, string reportID, List<string> listFile_ShiYan, List<string> listFile_JianZheng)
         {
             ZrLog4Net.File.WriteLine($"reportID：{reportID} 报告附页拼接，listFile_ShiYan：{JsonConvert.SerializeObject(listFile_ShiYan)}，" +
                 $"listFile_JianZheng：{JsonConvert.SerializeObject(listFile_JianZheng)}。");
@@ -236,7 +236,7 @@ namespace ZrReportCommon
         /// <param name="fileName">报告文件</param>
         /// <param name="listFile_Qita">其他附件</param>
         /// <returns></returns>
-        private BaseResult get3(string fileName, List<string> listFile_Qita)
+        private BaseResult appendOtherAttachments(string fileName, List<string> listFile_Qita)
         {
             List<string> listPdf = new List<string>();
             listPdf.Add(fileName);
@@ -267,13 +267,13 @@ namespace ZrReportCommon
             }
 
             ZrLog4Net.File.WriteLine($"listFile_Qita：{JsonConvert.SerializeObject(listFile_Qita)}。");
-            string tempFile1 = Path.Combine(Path.GetDirectoryName(fileName), Guid.NewGuid().ToString() + ".pdf");
+            string mergedFile = Path.Combine(Path.GetDirectoryName(fileName), Guid.NewGuid().ToString() + ".pdf");
 
             var helper = new PdfTool();
             // Merge order is the report first, then attachments in the order they were downloaded.
-            var result = helper.MergePdf(listPdf, tempFile1);
+            var result = helper.MergePdf(listPdf, mergedFile);
             if (result.IsBlank())
-                return BaseResultInstance.Ok(tempFile1);
+                return BaseResultInstance.Ok(mergedFile);
 
             return BaseResultInstance.Error(result);
         }
