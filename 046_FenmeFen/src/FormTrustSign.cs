@@ -16,7 +16,7 @@ using prireRen.PreviewPdf;
 namespace FenmeFen
 {
     /// <summary>
-    /// issue[2457]查询-委托书处理签字
+    /// 查询-委托书处理签字
     /// </summary>
     public partial class FormTrustSign : Form
     {
