@@ -19,16 +19,16 @@ namespace FenmeFen
     /// </summary>
     public class UserQueryWhereHelper
     {
-        private string callhnwd;
+        private string callerTypeName;
         private QueryTypeEnum queryType;
         private ManagementSecurityLevelEnum mslv;
         private int mslvInt;
-        public UserQueryWhereHelper(string callhnwd, QueryTypeEnum queryType)
+        public UserQueryWhereHelper(string callerTypeName, QueryTypeEnum queryType)
         {
-            this.callhnwd = callhnwd;
+            this.callerTypeName = callerTypeName;
             this.queryType = queryType;
         }
-        public UserQueryWhereHelper(string callhnwd, QueryTypeEnum queryType, ManagementSecurityLevelEnum managementSecurityLevel) : this(callhnwd, queryType)
+        public UserQueryWhereHelper(string callerTypeName, QueryTypeEnum queryType, ManagementSecurityLevelEnum managementSecurityLevel) : this(callerTypeName, queryType)
         {
             this.mslv = managementSecurityLevel;
             this.mslvInt = (int)managementSecurityLevel;
@@ -61,10 +61,10 @@ namespace FenmeFen
         public UserQueryWhere GetUserQueryWhere(string zrCode, GroupBox parent, string fc)
         {
            
-            // The key is built from callhnwd, zrCode and queryType only; fc and the security level
-            // are not part of it. Example: callhnwd "A", zrCode "" and Trial give
+            // The key is built from callerTypeName, zrCode and queryType only; fc and the security level
+            // are not part of it. Example: callerTypeName "A", zrCode "" and Trial give
             // "cachekey：ATrial".
-            string cacheKey = "cachekey：" + callhnwd + zrCode + queryType;
+            string cacheKey = "cachekey：" + callerTypeName + zrCode + queryType;
             // Under Mono a closed MDI child is disposed in its Closed event, before the FormClosed
             // that takes the panel off, so the cached panel is disposed with it: it is built anew.
             if (ZrCache.Helper.Exists(ZrCache.Domain.WinForm, cacheKey) && !(ZrCache.Helper.Get(ZrCache.Domain.WinForm, cacheKey) as UserQueryWhere).QueryPanel.IsDisposed)
@@ -176,7 +176,7 @@ namespace FenmeFen
         {
             // The key includes "UserQueryWhere" and no zrCode, so it does not share entries with
             // GetUserQueryWhere.
-            string cacheKey = "cachekey：" + "UserQueryWhere" + callhnwd + queryType;
+            string cacheKey = "cachekey：" + "UserQueryWhere" + callerTypeName + queryType;
 
             Console.WriteLine("UserQueryWhere，cachekey：" + cacheKey);
 

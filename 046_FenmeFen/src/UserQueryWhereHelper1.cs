@@ -7,11 +7,11 @@ namespace FenmeFen
 {
 	internal class UserQueryWhereHelper1
 	{
-        private string callhnwd;
+        private string callerTypeName;
 
-        public UserQueryWhereHelper1(string callhnwd)
+        public UserQueryWhereHelper1(string callerTypeName)
 		{
-            this.callhnwd = callhnwd;
+            this.callerTypeName = callerTypeName;
 		}
 
 		public UserQueryWhere GetPublicColumns(string fc)
@@ -229,9 +229,9 @@ namespace FenmeFen
 		
 		public void CreateControl(string zrcode,Panel parent, List<UserQueryWhereControlInfo> list)
         {
-            // The panel is cached per callhnwd and zrcode pair, so the same built panel is
+            // The panel is cached per callerTypeName and zrcode pair, so the same built panel is
             // reattached on later calls.
-            string cachekey = callhnwd + zrcode;
+            string cachekey = callerTypeName + zrcode;
             Console.WriteLine("CreateControl，cachekey：" + cachekey);
             //同时离开界面，在new 对象之前 断开关联
             
