@@ -44,9 +44,9 @@ namespace FenmeFen.Charge
             {
                 // Any charge type other than "项目包干" shows as "非包干", including null or empty, so
                 // two different non-lump-sum types display alike.
-                string text = (this.ChargeType == "项目包干") ? "包干" : "非包干";
-                string text2 = (this.RePrice_ChargeType == "项目包干") ? "包干" : "非包干";
-                return ("旧：" + text + Environment.NewLine + "新：" + text2);
+                string oldLabel = (this.ChargeType == "项目包干") ? "包干" : "非包干";
+                string newLabel = (this.RePrice_ChargeType == "项目包干") ? "包干" : "非包干";
+                return ("旧：" + oldLabel + Environment.NewLine + "新：" + newLabel);
             }
             // The empty setter keeps the property writable for binding, and any assigned value is
             // discarded.
@@ -142,11 +142,11 @@ namespace FenmeFen.Charge
         {
             get
             {
-                string text = (this.ChargeType == "项目包干") ? "包干" : "非包干";
-                string text2 = (this.RePrice_ChargeType == "项目包干") ? "包干" : "非包干";
+                string oldLabel = (this.ChargeType == "项目包干") ? "包干" : "非包干";
+                string newLabel = (this.RePrice_ChargeType == "项目包干") ? "包干" : "非包干";
                 // This compares the collapsed lump-sum labels, not the raw strings, so two
                 // different non-lump-sum types count as equal.
-                return (text == text2);
+                return (oldLabel == newLabel);
             }
             set
             {
