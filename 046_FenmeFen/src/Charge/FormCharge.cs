@@ -1240,16 +1240,16 @@ namespace FenmeFen.Charge
             int tableRows = dtExportData.Rows.Count - 1;
             // Group ids count upward from near int.MaxValue so that every id has the same number
             // of digits. Sorting GroupID as a string then matches numeric order. Example: with 3
-            // rows, flag starts at MaxValue-102 and the rows get MaxValue-101, -100 and -99. The
-            // 100 spare values keep flag++ from overflowing.
-            int flag = int.MaxValue - tableRows - 100;
+            // rows, groupId starts at MaxValue-102 and the rows get MaxValue-101, -100 and -99. The
+            // 100 spare values keep groupId++ from overflowing.
+            int groupId = int.MaxValue - tableRows - 100;
 
             // Runs bottom-up so the detail rows appended at the end of the table are never
             // revisited by this loop.
             for (int i = tableRows; i >= 0; i--)
             {
-                flag++;
-                dtExportData.Rows[i]["GroupID"] = flag;
+                groupId++;
+                dtExportData.Rows[i]["GroupID"] = groupId;
                 DataRow[] drs = dtCheckItems.Select($"keyid='{dtExportData.Rows[i][byColumnNameCN].ToString()}'");
                 if (drs.NotHasItem())
                     continue;
@@ -1264,7 +1264,7 @@ namespace FenmeFen.Charge
                     // item columns. It sorts beside its parent through the DESC view on GroupID.
                     dtExportData.Rows.Add(newRow);
 
-                    newRow["GroupID"] = flag;
+                    newRow["GroupID"] = groupId;
                     newRow["检测参数"] = drs[j]["CheckItemName"].ObjectToString();
                     newRow["检测参数单价"] = drs[j]["UnitPrice"].ObjectToDecimal();
                     newRow["检测参数数量"] = drs[j]["Qty"].ObjectToInt() * keyCount;
