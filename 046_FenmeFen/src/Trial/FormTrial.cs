@@ -312,10 +312,10 @@ namespace FenmeFen.Trial
 			{
 				return;
 			}
-			string text = dgvData.SelectedRows[0].Cells["当前阶段"].Value.ToString();
+			string step = dgvData.SelectedRows[0].Cells["当前阶段"].Value.ToString();
 			// Unless report-step editing is allowed, a sample already in a report step has to be
 			// returned before it can be edited.
-			if (!ZrApplicationMap.ApplicationData.IsAllowReportStepModify && text.StepIsReport())
+			if (!ZrApplicationMap.ApplicationData.IsAllowReportStepModify && step.StepIsReport())
 			{
 				MsgShow.MsgWarm("该样品已经到报告阶段无法修改，请点击退回再修改！");
 				return;
@@ -325,26 +325,26 @@ namespace FenmeFen.Trial
 			{
 				return;
 			}
-			string text2 = dgvData.SelectedRows[0].Cells["委托编号"].Value.ToString();
-			string text3 = dgvData.SelectedRows[0].Cells["样品编号"].Value.ToString();
-			string text4 = dgvData.SelectedRows[0].Cells["当前天数"].Value.ObjectToString();
-			string text5 = dgvData.SelectedRows[0].Cells["经历天数"].Value.ObjectToString();
-			string text6 = dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString();
+			string trustID = dgvData.SelectedRows[0].Cells["委托编号"].Value.ToString();
+			string sampleID = dgvData.SelectedRows[0].Cells["样品编号"].Value.ToString();
+			string nowAgeDay = dgvData.SelectedRows[0].Cells["当前天数"].Value.ObjectToString();
+			string allAgeDayString = dgvData.SelectedRows[0].Cells["经历天数"].Value.ObjectToString();
+			string zrCode = dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString();
 			// A sample with a 经历天数 list can have several ages. GetAlreadyFlow narrows them down:
 			// one match is used directly, otherwise getViewDay asks the user. A blank result means
 			// the user cancelled, and then no process form is opened.
-			if (!string.IsNullOrEmpty(text5))
+			if (!string.IsNullOrEmpty(allAgeDayString))
 			{
-				List<string> alreadyFlow = _bllQuery.GetAlreadyFlow(text, text4, text5, false, ZrApplicationMap.ApplicationData.FC1);
-				text4 = ((alreadyFlow.Count == 1) ? alreadyFlow[0] : _bllQuery.getViewDay(alreadyFlow));
-				if (text4.IsBlank())
+				List<string> alreadyFlow = _bllQuery.GetAlreadyFlow(step, nowAgeDay, allAgeDayString, false, ZrApplicationMap.ApplicationData.FC1);
+				nowAgeDay = ((alreadyFlow.Count == 1) ? alreadyFlow[0] : _bllQuery.getViewDay(alreadyFlow));
+				if (nowAgeDay.IsBlank())
 				{
 					return;
 				}
 			}
 			FormProcess formProcess = new FormProcess();
 			formProcess.ModifyReason = updateReason;
-			if (formProcess.Initial(text3, text4, text6, OperationTypeEnum.Modify, text))
+			if (formProcess.Initial(sampleID, nowAgeDay, zrCode, OperationTypeEnum.Modify, step))
 			{
 				formProcess.ShowDialog();
 			}
@@ -357,28 +357,28 @@ namespace FenmeFen.Trial
 				MsgShow.MsgInfo("请选择要查看的行");
 				return;
 			}
-			bool flag = true;
-			string text = dgvData.SelectedRows[0].Cells["样品编号"].Value.ToString();
-			string text2 = dgvData.SelectedRows[0].Cells["当前天数"].Value.ObjectToString();
-			string text3 = dgvData.SelectedRows[0].Cells["当前阶段"].Value.ToString();
-			string text4 = dgvData.SelectedRows[0].Cells["经历天数"].Value.ObjectToString();
-			string text5 = dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString();
-			ZrLog4Net.File.WriteLine($"sampleId:{text};currentFlow:{text2};currentStep:{text3};zrCode:{text5};");
-			if (text5.IsBlank() || text.IsBlank())
+			bool hasAgeDay = true;
+			string sampleID = dgvData.SelectedRows[0].Cells["样品编号"].Value.ToString();
+			string nowAgeDay = dgvData.SelectedRows[0].Cells["当前天数"].Value.ObjectToString();
+			string step = dgvData.SelectedRows[0].Cells["当前阶段"].Value.ToString();
+			string allAgeDayString = dgvData.SelectedRows[0].Cells["经历天数"].Value.ObjectToString();
+			string zrCode = dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString();
+			ZrLog4Net.File.WriteLine($"sampleId:{sampleID};currentFlow:{nowAgeDay};currentStep:{step};zrCode:{zrCode};");
+			if (zrCode.IsBlank() || sampleID.IsBlank())
 			{
 				MsgShow.MsgInfo("ZRCode或者样品编号为空，请联系管理员。");
 				return;
 			}
-			if (!string.IsNullOrEmpty(text4))
+			if (!string.IsNullOrEmpty(allAgeDayString))
 			{
-				List<string> alreadyFlow = _bllQuery.GetAlreadyFlow(text3, text2, text4, false, ZrApplicationMap.ApplicationData.FC1);
-				text2 = ((alreadyFlow.Count == 1) ? alreadyFlow[0] : _bllQuery.getViewDay(alreadyFlow));
-				flag = !string.IsNullOrEmpty(text2);
+				List<string> alreadyFlow = _bllQuery.GetAlreadyFlow(step, nowAgeDay, allAgeDayString, false, ZrApplicationMap.ApplicationData.FC1);
+				nowAgeDay = ((alreadyFlow.Count == 1) ? alreadyFlow[0] : _bllQuery.getViewDay(alreadyFlow));
+				hasAgeDay = !string.IsNullOrEmpty(nowAgeDay);
 			}
-			if (flag)
+			if (hasAgeDay)
 			{
 				FormProcess formProcess = new FormProcess();
-				if (formProcess.Initial(text, text2, text5, OperationTypeEnum.View, "试验"))
+				if (formProcess.Initial(sampleID, nowAgeDay, zrCode, OperationTypeEnum.View, "试验"))
 				{
 					formProcess.ShowDialog();
 				}
@@ -399,12 +399,12 @@ namespace FenmeFen.Trial
 				return null;
 			}
 			FormReason formReason = new FormReason();
-			string text = formReason.MyShowDialog();
-			if (string.IsNullOrEmpty(text))
+			string reason = formReason.MyShowDialog();
+			if (string.IsNullOrEmpty(reason))
 			{
 				return null;
 			}
-			return text;
+			return reason;
 		}
 
 		private void btnDelete_Click(object sender, EventArgs e)
@@ -458,40 +458,40 @@ namespace FenmeFen.Trial
 				MsgShow.ShowSelectRowToDelete();
 				return;
 			}
-			string text = "";
+			string sampleIDs = "";
 			if (list.Count == 1)
 			{
-				text = list[0].SampleKeyInfo.SampleID;
+				sampleIDs = list[0].SampleKeyInfo.SampleID;
 			}
 			else
 			{
 				foreach (SampleLogForBackDelete item in list)
 				{
-					text = text + item.SampleKeyInfo.SampleID + "、";
+					sampleIDs = sampleIDs + item.SampleKeyInfo.SampleID + "、";
 				}
 			}
 			// Confirmation first, then a reason. Cancelling either dialog deletes nothing.
-			FormAuditWarn obj = new FormAuditWarn(text.TrimEnd('、'), (list.Count == 1) ? "删除数据后将不可恢复，是否确认删除？ " : "将同时删除多个数据，删除后将不可恢复，是否确认删除？ ");
-			obj.Text = "删除提示";
-			if (obj.ShowDialog() != DialogResult.OK)
+			FormAuditWarn formAuditWarn = new FormAuditWarn(sampleIDs.TrimEnd('、'), (list.Count == 1) ? "删除数据后将不可恢复，是否确认删除？ " : "将同时删除多个数据，删除后将不可恢复，是否确认删除？ ");
+			formAuditWarn.Text = "删除提示";
+			if (formAuditWarn.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
 			string updateReason = getUpdateReason();
 			if (!string.IsNullOrEmpty(updateReason))
 			{
-				int num = 0;
-				foreach (SampleLogForBackDelete item2 in list)
+				int deletedCount = 0;
+				foreach (SampleLogForBackDelete sampleLog in list)
 				{
-					if (_bllTrial.DeleteSample(item2.SampleKeyInfo.SampleID, item2.SampleKeyInfo.ReportID, item2.SampleKeyInfo.ZRCode, updateReason, item2.SampleFlowInfo.NowAgeDay, item2.SampleFlowInfo.Step, ZrApplicationMap.ApplicationData.FC1, item2.SampleKeyInfo.TrustID, item2.SampleKeyInfo.SampleGuid))
+					if (_bllTrial.DeleteSample(sampleLog.SampleKeyInfo.SampleID, sampleLog.SampleKeyInfo.ReportID, sampleLog.SampleKeyInfo.ZRCode, updateReason, sampleLog.SampleFlowInfo.NowAgeDay, sampleLog.SampleFlowInfo.Step, ZrApplicationMap.ApplicationData.FC1, sampleLog.SampleKeyInfo.TrustID, sampleLog.SampleKeyInfo.SampleGuid))
 					{
 						// Sync runs only for rows whose DeleteSample returned true, and the count
 						// reports only those rows. Failed rows are skipped silently.
-						Sync.ByDelete(item2.SampleKeyInfo.ZRCode, item2.SampleKeyInfo.TrustID, item2.SampleKeyInfo.SampleID, ZrApplicationMap.ApplicationData.FC1);
-						num++;
+						Sync.ByDelete(sampleLog.SampleKeyInfo.ZRCode, sampleLog.SampleKeyInfo.TrustID, sampleLog.SampleKeyInfo.SampleID, ZrApplicationMap.ApplicationData.FC1);
+						deletedCount++;
 					}
 				}
-				MsgShow.MsgInfo($"删除样品数量：{num}条。");
+				MsgShow.MsgInfo($"删除样品数量：{deletedCount}条。");
 				winFormPager1.RefreshData();
 			}
 		}
@@ -509,34 +509,34 @@ namespace FenmeFen.Trial
 				return;
 			}
 			DataGridViewRow dataGridViewRow = dgvData.SelectedRows[0];
-			string text = dataGridViewRow.Cells["当前阶段"].Value.ObjectToString();
-			if (text == "暂存")
+			string step = dataGridViewRow.Cells["当前阶段"].Value.ObjectToString();
+			if (step == "暂存")
 			{
 				MsgShow.MsgWarm("不支持退回。");
 				return;
 			}
-			string text2 = dataGridViewRow.Cells["样品编号"].Value.ToString();
-			string text3 = dataGridViewRow.Cells["当前天数"].Value.ObjectToString();
-			string text4 = dataGridViewRow.Cells["ZrCode"].Value.ToString();
+			string sampleID = dataGridViewRow.Cells["样品编号"].Value.ToString();
+			string nowAgeDay = dataGridViewRow.Cells["当前天数"].Value.ObjectToString();
+			string zrCode = dataGridViewRow.Cells["ZrCode"].Value.ToString();
 			// Re-reads the age and step from storage and refuses to continue if either differs
 			// from the grid. This stops a return from acting on data that another user has already
 			// moved on.
-			Tuple<string, string> tuple = text2.SampleIDGetNowAgeDayAndStep(text4, ZrApplicationMap.ApplicationData.FC1);
-			if (tuple == null || tuple.Item1 != text3 || tuple.Item2 != text)
+			Tuple<string, string> tuple = sampleID.SampleIDGetNowAgeDayAndStep(zrCode, ZrApplicationMap.ApplicationData.FC1);
+			if (tuple == null || tuple.Item1 != nowAgeDay || tuple.Item2 != step)
 			{
 				MsgShow.MsgWarm("龄期阶段数据已变更，请刷新后重试。");
 				return;
 			}
 			// When report-modify mode is on and the sample is at a report step, the user must
 			// confirm before continuing.
-			if (ZrApplicationMap.ApplicationData.IsUsingReportModifyMode && text.StepIsReport() && !MsgShow.MsgOK("当前系统设置已经启用了报告修改模块，是否在这里继续退回？否则，请转到报告打印列表，进行修改申请。"))
+			if (ZrApplicationMap.ApplicationData.IsUsingReportModifyMode && step.StepIsReport() && !MsgShow.MsgOK("当前系统设置已经启用了报告修改模块，是否在这里继续退回？否则，请转到报告打印列表，进行修改申请。"))
 			{
 				return;
 			}
 			SampleKeyInfo sampleKeyInfo = new SampleKeyInfo
 			{
-				ZRCode = text4,
-				SampleID = text2,
+				ZRCode = zrCode,
+				SampleID = sampleID,
 				ReportID = dataGridViewRow.Cells["报告编号"].Value.ToString()
 			};
 			// TrustID is looked up from the sample ID with archived records included, rather than
@@ -544,8 +544,8 @@ namespace FenmeFen.Trial
 			sampleKeyInfo.TrustID = sampleKeyInfo.SampleID.SampleID2TrustID(sampleKeyInfo.ZRCode, ZrApplicationMap.ApplicationData.FC1);
 			SampleFlowInfo sampleFlowInfo = new SampleFlowInfo
 			{
-				NowAgeDay = text3,
-				Step = text,
+				NowAgeDay = nowAgeDay,
+				Step = step,
 				AllAgeDay = dataGridViewRow.Cells["经历天数"].Value.AllAgeDayToArray()
 			};
 			string reason = null;
@@ -570,9 +570,9 @@ namespace FenmeFen.Trial
 			string zrCode = dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString();
 			string sampleID = dgvData.SelectedRows[0].Cells["样品编号"].Value.ToString();
 			string nowAgeDay = dgvData.SelectedRows[0].Cells["当前天数"].Value.ObjectToString();
-			string text = dgvData.SelectedRows[0].Cells["当前阶段"].Value.ToString();
+			string step = dgvData.SelectedRows[0].Cells["当前阶段"].Value.ToString();
 			string allAgeDayString = dgvData.SelectedRows[0].Cells["经历天数"].Value.ObjectToString();
-			FormBack formBack = new FormBack(zrCode, sampleID, nowAgeDay, text, allAgeDayString);
+			FormBack formBack = new FormBack(zrCode, sampleID, nowAgeDay, step, allAgeDayString);
 			formBack.ShowDialog();
 			// FormBack sets Tag to a non-null value only when something changed. That is the
 			// signal to refresh the grid.
@@ -630,8 +630,8 @@ namespace FenmeFen.Trial
 			groupCustomWhere.Visible = chkCustomWhere.Checked;
 			// Example: with the group visible at Top 246 and Height 81, the buttons move to
 			// 246+81+10 = 337. With the group hidden they move to 246+20+10 = 276.
-			int num = (groupCustomWhere.Visible ? (groupCustomWhere.Top + groupCustomWhere.Height) : (groupCustomWhere.Top + 20));
-			btnQuery.Top = num + 10;
+			int groupBottom = (groupCustomWhere.Visible ? (groupCustomWhere.Top + groupCustomWhere.Height) : (groupCustomWhere.Top + 20));
+			btnQuery.Top = groupBottom + 10;
 			btnClear.Top = btnQuery.Top;
 		}
 
@@ -693,7 +693,7 @@ namespace FenmeFen.Trial
 			Exception ex = null;
 			string sampleID = dgvData.SelectedRows[0].Cells["样品编号"].Value.ToString();
 			string nowAgeDay = dgvData.SelectedRows[0].Cells["当前天数"].Value.ObjectToString();
-			string text = dgvData.SelectedRows[0].Cells["经历天数"].Value.ObjectToString();
+			string allAgeDayString = dgvData.SelectedRows[0].Cells["经历天数"].Value.ObjectToString();
 			string zrCode = dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString();
 			try
 			{
@@ -708,10 +708,10 @@ namespace FenmeFen.Trial
 					Application.DoEvents();
 				}
 			}
-			catch (Exception ex2)
+			catch (Exception exception)
 			{
-				ex = ex2;
-				ZrLog4Net.File.WriteLine(ex2.ToString());
+				ex = exception;
+				ZrLog4Net.File.WriteLine(exception.ToString());
 			}
 			finally
 			{
@@ -742,7 +742,7 @@ namespace FenmeFen.Trial
 			{
 				string sampleID = dgvData.SelectedRows[0].Cells["样品编号"].Value.ToString();
 				string nowAgeDay = dgvData.SelectedRows[0].Cells["当前天数"].Value.ObjectToString();
-				string text = dgvData.SelectedRows[0].Cells["经历天数"].Value.ObjectToString();
+				string allAgeDayString = dgvData.SelectedRows[0].Cells["经历天数"].Value.ObjectToString();
 				string zrCode = dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString();
 				BaseResult baseResult = BRARITOR.Report.Create.BySampleID(zrCode, sampleID, nowAgeDay, ZrApplicationMap.ApplicationData.FC1, "报告");
 				if (baseResult.Error.IsBlank())
@@ -835,15 +835,15 @@ namespace FenmeFen.Trial
 
 		private void btnEntryErrorEdit_Click(object sender, EventArgs e)
 		{
-			int num = 0;
+			int checkedCount = 0;
 			for (int i = 0; i < dgvData.Rows.Count; i++)
 			{
 				if ((bool)dgvData.Rows[i].Cells["选择"].EditedFormattedValue)
 				{
-					num++;
+					checkedCount++;
 				}
 			}
-			if (dgvData.SelectedRows.Count == 0 && num == 0)
+			if (dgvData.SelectedRows.Count == 0 && checkedCount == 0)
 			{
 				MsgShow.ShowSelectRowToUpdate();
 				return;
@@ -851,11 +851,11 @@ namespace FenmeFen.Trial
 			Tuple<string, string> tuple = new SampleEntryErrorType().ShowMessage();
 			if (tuple.Item1 != null)
 			{
-				bool flag = false;
+				bool updated = false;
 				List<EntryErrorTypeModel> list = new List<EntryErrorTypeModel>();
 				// The checkbox list is used whenever a box is checked. With none checked, the
 				// selected row is used instead.
-				if (num > 0)
+				if (checkedCount > 0)
 				{
 					for (int j = 0; j < dgvData.Rows.Count; j++)
 					{
@@ -887,8 +887,8 @@ namespace FenmeFen.Trial
 				}
 				if (list.Count > 0)
 				{
-					flag = bLLSampleEntryErrorType.UpdateSampleState(list);
-					ZrUserFormBase.Helper.ShowOperateResult(operateResult: flag);
+					updated = bLLSampleEntryErrorType.UpdateSampleState(list);
+					ZrUserFormBase.Helper.ShowOperateResult(operateResult: updated);
 					bindingData();
 				}
 			}
@@ -910,49 +910,49 @@ namespace FenmeFen.Trial
 		/// </summary>
 		private void CancelorCecoveryTrust(int step)
 		{
-			int num = 0;
+			int checkedCount = 0;
 			for (int i = 0; i < dgvData.Rows.Count; i++)
 			{
 				if ((bool)dgvData.Rows[i].Cells["选择"].EditedFormattedValue)
 				{
-					num++;
+					checkedCount++;
 				}
 			}
-			if (dgvData.SelectedRows.Count == 0 && dgvData.Rows.Count == 0 && num == 0)
+			if (dgvData.SelectedRows.Count == 0 && dgvData.Rows.Count == 0 && checkedCount == 0)
 			{
 				MsgShow.ShowSelectRowToUpdate();
 				return;
 			}
-			bool flag = false;
+			bool hasRowNotCancelled = false;
 			// For a restore, every affected row must already be in the 取消 step. With no checks,
 			// every selected row is tested.
 			if (step == 0)
 			{
 				for (int j = 0; j < dgvData.Rows.Count; j++)
 				{
-					if (num == 0)
+					if (checkedCount == 0)
 					{
 						if (dgvData.Rows[j].Selected && dgvData.Rows[j].Cells["当前阶段"].Value.ToString() != "取消")
 						{
-							flag = true;
+							hasRowNotCancelled = true;
 							break;
 						}
 					}
 					else if ((bool)dgvData.Rows[j].Cells["选择"].EditedFormattedValue && dgvData.Rows[j].Cells["当前阶段"].Value.ToString() != "取消")
 					{
-						flag = true;
+						hasRowNotCancelled = true;
 						break;
 					}
 				}
 			}
-			if (step == 0 && flag)
+			if (step == 0 && hasRowNotCancelled)
 			{
 				MessageBox.Show("请选择阶段属于【取消】阶段的数据,再进行恢复委托！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			string arg = ((step == 1) ? "取消" : "恢复");
-			string text = ((num == 0 || num == 1) ? ("是否确认" + arg + "委托？ ") : ("将同时" + arg + "多个数据，是否确认" + arg + "委托？"));
-			if (!MsgShow.MsgOK(text))
+			string action = ((step == 1) ? "取消" : "恢复");
+			string confirmMessage = ((checkedCount == 0 || checkedCount == 1) ? ("是否确认" + action + "委托？ ") : ("将同时" + action + "多个数据，是否确认" + action + "委托？"));
+			if (!MsgShow.MsgOK(confirmMessage))
 			{
 				return;
 			}
@@ -961,45 +961,45 @@ namespace FenmeFen.Trial
 			{
 				return;
 			}
-			int num2 = 0;
+			int changedCount = 0;
 			for (int k = 0; k < dgvData.Rows.Count; k++)
 			{
-				if (num == 0)
+				if (checkedCount == 0)
 				{
 					if (dgvData.Rows[k].Selected && _bllTrial.CancelorCecoveryTrustSampleStep(dgvData.Rows[k].Cells["ZrCode"].Value.ToString(), dgvData.Rows[k].Cells["样品编号"].Value.ToString(), step, dgvData.Rows[k].Cells["当前阶段"].Value.ToString(), dgvData.Rows[k].Cells["当前天数"].Value.ObjectToString(), updateReason, ZrApplicationMap.ApplicationData.CurrentUserCode, ZrApplicationMap.ApplicationData.CurrentUserName, ZrApplicationMap.ApplicationData.FC1))
 					{
-						num2++;
+						changedCount++;
 					}
 				}
 				else if ((bool)dgvData.Rows[k].Cells["选择"].EditedFormattedValue && _bllTrial.CancelorCecoveryTrustSampleStep(dgvData.Rows[k].Cells["ZrCode"].Value.ToString(), dgvData.Rows[k].Cells["样品编号"].Value.ToString(), step, dgvData.Rows[k].Cells["当前阶段"].Value.ToString(), dgvData.Rows[k].Cells["当前天数"].Value.ObjectToString(), updateReason, ZrApplicationMap.ApplicationData.CurrentUserCode, ZrApplicationMap.ApplicationData.CurrentUserName, ZrApplicationMap.ApplicationData.FC1))
 				{
-					num2++;
+					changedCount++;
 				}
 			}
-			MsgShow.MsgInfo($"{arg}样品数量：{num2}条。");
+			MsgShow.MsgInfo($"{action}样品数量：{changedCount}条。");
 			winFormPager1.RefreshData();
 		}
 
 		private void 超时原因填写ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			int num = 0;
+			int checkedCount = 0;
 			for (int i = 0; i < dgvData.Rows.Count; i++)
 			{
 				if ((bool)dgvData.Rows[i].Cells["选择"].EditedFormattedValue)
 				{
-					num++;
+					checkedCount++;
 				}
 			}
-			if (dgvData.SelectedRows.Count == 0 && num == 0)
+			if (dgvData.SelectedRows.Count == 0 && checkedCount == 0)
 			{
 				MsgShow.ShowSelectRowToUpdate();
 				return;
 			}
 			List<string> sampleIdList = new List<string>();
-			List<string> list = new List<string>();
-			if (num > 0)
+			List<string> zrCodeList = new List<string>();
+			if (checkedCount > 0)
 			{
-				if (num > 1 && !MsgShow.MsgOK("是否进行批量操作"))
+				if (checkedCount > 1 && !MsgShow.MsgOK("是否进行批量操作"))
 				{
 					return;
 				}
@@ -1008,29 +1008,29 @@ namespace FenmeFen.Trial
 					if ((bool)dgvData.Rows[j].Cells["选择"].EditedFormattedValue)
 					{
 						sampleIdList.Add(dgvData.Rows[j].Cells["样品编号"].Value.ToString());
-						list.Add(dgvData.Rows[j].Cells["ZrCode"].Value.ToString());
+						zrCodeList.Add(dgvData.Rows[j].Cells["ZrCode"].Value.ToString());
 					}
 				}
 				if (sampleIdList.Count() > 0)
 				{
 					// Batch overtime notes are allowed only when all checked rows share one
 					// ZrCode, because the dialog takes a single code.
-					if (list.Distinct().Count() > 1)
+					if (zrCodeList.Distinct().Count() > 1)
 					{
 						MsgShow.MsgError("请选择同一个检测项目的编号，再进行批量操作");
 						return;
 					}
-					new FormOvertimeRemark(sampleIdList, list[0], ZrApplicationMap.ApplicationData.FC1).ShowDialog();
+					new FormOvertimeRemark(sampleIdList, zrCodeList[0], ZrApplicationMap.ApplicationData.FC1).ShowDialog();
 				}
 			}
 			else
 			{
 				// This path uses the selected row.
 				sampleIdList.Add(dgvData.SelectedRows[0].Cells["样品编号"].Value.ToString());
-				list.Add(dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString());
+				zrCodeList.Add(dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString());
 				if (sampleIdList.Count() > 0)
 				{
-					new FormOvertimeRemark(sampleIdList, list[0], ZrApplicationMap.ApplicationData.FC1).ShowDialog();
+					new FormOvertimeRemark(sampleIdList, zrCodeList[0], ZrApplicationMap.ApplicationData.FC1).ShowDialog();
 				}
 			}
 			Loading loading = new Loading(base.Handle);
@@ -1047,11 +1047,11 @@ namespace FenmeFen.Trial
 		private void btnSelectProject_Click(object sender, EventArgs e)
 		{
 			ZrProjectManage.Helper helper = new ZrProjectManage.Helper();
-			T_SYS_Project t_SYS_Project = helper.SelectProjectModel();
-			if (t_SYS_Project.RowID != 0)
+			T_SYS_Project project = helper.SelectProjectModel();
+			if (project.RowID != 0)
 			{
-				txbProjectName.Text = t_SYS_Project.ProjectName;
-				txbEntrustOrg.Text = t_SYS_Project.EntrustOrg;
+				txbProjectName.Text = project.ProjectName;
+				txbEntrustOrg.Text = project.EntrustOrg;
 				// Both fields switch to LikeEqual only when the picker returns a project with a
 				// nonzero RowID. A RowID of 0 leaves the text and the flags unchanged.
 				whereIsLikeProject = false;
