@@ -398,8 +398,7 @@ namespace FenmeFen.Trial
 				MsgShow.MsgInfo("请选择要查看的行");
 				return null;
 			}
-			FormReason formReason = new FormReason();
-			string reason = formReason.MyShowDialog();
+			string reason = new FormReason().MyShowDialog();
 			if (string.IsNullOrEmpty(reason))
 			{
 				return null;
@@ -861,29 +860,27 @@ namespace FenmeFen.Trial
 					{
 						if ((bool)dgvData.Rows[j].Cells["选择"].EditedFormattedValue)
 						{
-							EntryErrorTypeModel item = new EntryErrorTypeModel
+							list.Add(new EntryErrorTypeModel
 							{
 								ZrCode = dgvData.Rows[j].Cells["ZrCode"].Value.ToString(),
 								SampleID = dgvData.Rows[j].Cells["样品编号"].Value.ToString(),
 								EntryErrorType = tuple.Item1,
 								EntryErrorReason = tuple.Item2,
 								FC = ZrApplicationMap.ApplicationData.FC1
-							};
-							list.Add(item);
+							});
 						}
 					}
 				}
 				else
 				{
-					EntryErrorTypeModel item2 = new EntryErrorTypeModel
+					list.Add(new EntryErrorTypeModel
 					{
 						ZrCode = dgvData.SelectedRows[0].Cells["ZrCode"].Value.ToString(),
 						SampleID = dgvData.SelectedRows[0].Cells["样品编号"].Value.ToString(),
 						EntryErrorType = tuple.Item1,
 						EntryErrorReason = tuple.Item2,
 						FC = ZrApplicationMap.ApplicationData.FC1
-					};
-					list.Add(item2);
+					});
 				}
 				if (list.Count > 0)
 				{
@@ -1046,8 +1043,7 @@ namespace FenmeFen.Trial
 
 		private void btnSelectProject_Click(object sender, EventArgs e)
 		{
-			ZrProjectManage.Helper helper = new ZrProjectManage.Helper();
-			T_SYS_Project project = helper.SelectProjectModel();
+			T_SYS_Project project = new ZrProjectManage.Helper().SelectProjectModel();
 			if (project.RowID != 0)
 			{
 				txbProjectName.Text = project.ProjectName;
