@@ -388,8 +388,8 @@ namespace FenmeFen
             // ZrCode and FC.
             SelectFields.Add(" T_CK_TrustReportInfo LEFT JOIN T_CK_CheckCommonInfo ON T_CK_TrustReportInfo.TrustID=T_CK_CheckCommonInfo.TrustID AND T_CK_TrustReportInfo.ZrCode=T_CK_CheckCommonInfo.ZrCode AND T_CK_TrustReportInfo.FC=T_CK_CheckCommonInfo.FC ");
             //去除重复表
-            List<string> result2 = x.Select(i => i.TN).Distinct().ToList();
-            foreach (var T in result2)
+            List<string> tableNames = x.Select(i => i.TN).Distinct().ToList();
+            foreach (var T in tableNames)
             {
 
                 switch (T)
@@ -519,8 +519,8 @@ namespace FenmeFen
 
             SelectFields.Add(" T_RP_TrustReportData LEFT JOIN T_CK_CheckCommonInfo ON T_RP_TrustReportData.TrustID=T_CK_CheckCommonInfo.TrustID AND T_RP_TrustReportData.ZrCode=T_CK_CheckCommonInfo.ZrCode AND T_RP_TrustReportData.FC=T_CK_CheckCommonInfo.FC ");
             //去除重复表
-            List<string> result2 = x.Select(i => i.TN).Distinct().ToList();
-            foreach (var T in result2)
+            List<string> tableNames = x.Select(i => i.TN).Distinct().ToList();
+            foreach (var T in tableNames)
             {
 
                 switch (T)
@@ -629,8 +629,8 @@ namespace FenmeFen
             // Common info is always the base table; every configured table is joined to it.
             SelectFields.Add(" T_CK_CheckCommonInfo ");
             //去除重复表
-            List<string> result2 = x.Select(i => i.TN).Distinct().ToList();
-            foreach (var T in result2)
+            List<string> tableNames = x.Select(i => i.TN).Distinct().ToList();
+            foreach (var T in tableNames)
             {
 
                  switch (T)
@@ -832,10 +832,10 @@ namespace FenmeFen
             List<string> columnheaderText = new List<string>();
             List<string> wheres = new List<string>();
             //去除重复表
-            List<string> result2 = x.Select(i => i.TN).Distinct().ToList();
+            List<string> tableNames = x.Select(i => i.TN).Distinct().ToList();
             // Comma-joined tables; the links between them are written as WHERE conditions below.
-            result.Tables = string.Join(",", result2);
-            foreach (var T in result2)
+            result.Tables = string.Join(",", tableNames);
+            foreach (var T in tableNames)
             {
 
                 wheres.Add(string.Format("{0}.IsDel=0", T));
@@ -855,9 +855,9 @@ namespace FenmeFen
 
 
             //row
-            for (int i = 0; i < result2.Count - 1; i++)
+            for (int i = 0; i < tableNames.Count - 1; i++)
             {
-                wheres.Add(string.Format("{0}.SampleID={1}.SampleID AND {0}.FC={1}.FC", result2[i], result2[i + 1]));
+                wheres.Add(string.Format("{0}.SampleID={1}.SampleID AND {0}.FC={1}.FC", tableNames[i], tableNames[i + 1]));
 
             }
             result.Tables += ",T_BASE_JCTreeForUser";
