@@ -380,13 +380,13 @@ namespace FenmeFen
         private UserQueryWhere getPublicColumns_LEFTJOIN_Report(List<ColumnHeader_Multi> x, string fc)
         {
             UserQueryWhere result = new UserQueryWhere();
-            List<string> SelectFields = new List<string>(), DataGridViewFields = new List<string>(); ;
+            List<string> tables = new List<string>(), selectFields = new List<string>(); ;
             List<string> columnheaderText = new List<string>();
             List<string> wheres = new List<string>();
 
             // The report table drives the rows; common info is left-joined onto it by TrustID,
             // ZrCode and FC.
-            SelectFields.Add(" T_CK_TrustReportInfo LEFT JOIN T_CK_CheckCommonInfo ON T_CK_TrustReportInfo.TrustID=T_CK_CheckCommonInfo.TrustID AND T_CK_TrustReportInfo.ZrCode=T_CK_CheckCommonInfo.ZrCode AND T_CK_TrustReportInfo.FC=T_CK_CheckCommonInfo.FC ");
+            tables.Add(" T_CK_TrustReportInfo LEFT JOIN T_CK_CheckCommonInfo ON T_CK_TrustReportInfo.TrustID=T_CK_CheckCommonInfo.TrustID AND T_CK_TrustReportInfo.ZrCode=T_CK_CheckCommonInfo.ZrCode AND T_CK_TrustReportInfo.FC=T_CK_CheckCommonInfo.FC ");
             //去除重复表
             List<string> tableNames = x.Select(i => i.TN).Distinct().ToList();
             foreach (var T in tableNames)
@@ -395,7 +395,7 @@ namespace FenmeFen
                 switch (T)
                 {
                     case "T_SYS_Project":
-                        SelectFields.Add("LEFT JOIN T_SYS_Project ON T_SYS_Project.ProjectGuid=T_CK_CheckCommonInfo.ProjectGuid AND T_CK_CheckCommonInfo.IsDel=0 AND T_SYS_Project.IsDel=0 AND T_CK_CheckCommonInfo.FC=T_SYS_Project.FC");
+                        tables.Add("LEFT JOIN T_SYS_Project ON T_SYS_Project.ProjectGuid=T_CK_CheckCommonInfo.ProjectGuid AND T_CK_CheckCommonInfo.IsDel=0 AND T_SYS_Project.IsDel=0 AND T_CK_CheckCommonInfo.FC=T_SYS_Project.FC");
                         break;
                     // Already in the FROM clause; joining it again would repeat the table name.
                     case "T_CK_TrustReportInfo":
@@ -409,7 +409,7 @@ namespace FenmeFen
                         // SampleID, FC and IsDel alone.
                         string cked = T == "T_CK_CheckFlowInfo" ? " AND T_CK_CheckCommonInfo.ZrCode=T_CK_CheckFlowInfo.ZrCode" : "";
                         string itilCk = T == "T_CK_TaskList" ? " AND T_CK_TaskList.IsCancelled=0" : "";
-                        SelectFields.Add(string.Format("LEFT JOIN {0} ON T_CK_CheckCommonInfo.SampleID={0}.SampleID AND T_CK_CheckCommonInfo.IsDel=0 AND {0}.IsDel=0 AND T_CK_CheckCommonInfo.FC={0}.FC {1} {2}", T, cked, itilCk));
+                        tables.Add(string.Format("LEFT JOIN {0} ON T_CK_CheckCommonInfo.SampleID={0}.SampleID AND T_CK_CheckCommonInfo.IsDel=0 AND {0}.IsDel=0 AND T_CK_CheckCommonInfo.FC={0}.FC {1} {2}", T, cked, itilCk));
                         break;
                 }
                 // Select fields come out grouped by table in first-seen table order, while the
@@ -420,11 +420,11 @@ namespace FenmeFen
                     if (h.IsHaveDay)
                     {
                         // Age-day fields become a CASE expression that ends in "end <column>".
-                        DataGridViewFields.Add(getCheckFiled(h.CN, T));
+                        selectFields.Add(getCheckFiled(h.CN, T));
                     }
                     else
                     {
-                        DataGridViewFields.Add(string.Format("{0}.{1}", T, h.CN));
+                        selectFields.Add(string.Format("{0}.{1}", T, h.CN));
                     }
 
                 }
@@ -441,7 +441,7 @@ namespace FenmeFen
             wheres.Add(string.Format("T_CK_CheckCommonInfo.MSL<={0}", mslvInt));
 
             //去除含有有表达式的字段
-            foreach (var s in DataGridViewFields)
+            foreach (var s in selectFields)
             {
                 // The greedy [\s\S]* runs to the last dot, so group 1 is the text after it.
                 // "T_CK_TaskList.Tester" gives "Tester"; a CASE field gives "Tester end Tester ".
@@ -471,7 +471,7 @@ namespace FenmeFen
             result.GroupBy = "T_CK_CheckCommonInfo.TrustID,T_CK_TrustReportInfo.AgeDay,T_CK_TrustReportInfo.ReportID,T_BASE_JCTreeForUser.Name,T_BASE_JCTreeForUser.CustomName,T_CK_TrustReportInfo.CreateDateTime ";
 
             //from
-            SelectFields.Add("LEFT JOIN T_BASE_JCTreeForUser ON T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.FC=T_CK_CheckCommonInfo.FC AND T_BASE_JCTreeForUser.IsDel=0");
+            tables.Add("LEFT JOIN T_BASE_JCTreeForUser ON T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.FC=T_CK_CheckCommonInfo.FC AND T_BASE_JCTreeForUser.IsDel=0");
 
             result.SelectFields += ",CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName";
 
@@ -480,7 +480,7 @@ namespace FenmeFen
 
             // Only report-type prints that are not archive prints and have BackState=0 are
             // counted, and they are matched per age day.
-            SelectFields.Add("LEFT JOIN T_CK_ReportPrint ON T_CK_TrustReportInfo.TrustID=T_CK_ReportPrint.TrustID AND T_CK_ReportPrint.BackState=0\r\n" +
+            tables.Add("LEFT JOIN T_CK_ReportPrint ON T_CK_TrustReportInfo.TrustID=T_CK_ReportPrint.TrustID AND T_CK_ReportPrint.BackState=0\r\n" +
                     "AND T_CK_TrustReportInfo.FC=T_CK_ReportPrint.FC AND T_CK_TrustReportInfo.ZRCode=T_CK_ReportPrint.ZRCode \r\n" +
                     "AND T_CK_ReportPrint.Days=T_CK_TrustReportInfo.AgeDay AND T_CK_ReportPrint.PrintType='报告' AND ISNULL(T_CK_ReportPrint.PrintTarget,'') !='归档打印' \r\n" +
                     "and isnull(T_CK_TrustReportInfo.AgeDay,'')=isnull(T_CK_ReportPrint.Days,'')");
@@ -493,7 +493,7 @@ namespace FenmeFen
 
             result.SelectFields += ",MAX(T_CK_TrustReportInfo.CreateDateTime) AS CreateDateTime";
 
-            result.Tables = string.Join(" ", SelectFields);
+            result.Tables = string.Join(" ", tables);
             result.SelectFieldsForHeadText = string.Join(",", columnheaderText);
             // " AND " first for the same reason as the default Where strings. The report-table
             // IsDel check comes before the common-info conditions.
@@ -513,11 +513,11 @@ namespace FenmeFen
         private UserQueryWhere getPublicColumns_LEFTJOIN_ReportOld(List<ColumnHeader_Multi> x, string fc)
         {
             UserQueryWhere result = new UserQueryWhere();
-            List<string> SelectFields = new List<string>(), DataGridViewFields = new List<string>(); ;
+            List<string> tables = new List<string>(), selectFields = new List<string>(); ;
             List<string> columnheaderText = new List<string>();
             List<string> wheres = new List<string>();
 
-            SelectFields.Add(" T_RP_TrustReportData LEFT JOIN T_CK_CheckCommonInfo ON T_RP_TrustReportData.TrustID=T_CK_CheckCommonInfo.TrustID AND T_RP_TrustReportData.ZrCode=T_CK_CheckCommonInfo.ZrCode AND T_RP_TrustReportData.FC=T_CK_CheckCommonInfo.FC ");
+            tables.Add(" T_RP_TrustReportData LEFT JOIN T_CK_CheckCommonInfo ON T_RP_TrustReportData.TrustID=T_CK_CheckCommonInfo.TrustID AND T_RP_TrustReportData.ZrCode=T_CK_CheckCommonInfo.ZrCode AND T_RP_TrustReportData.FC=T_CK_CheckCommonInfo.FC ");
             //去除重复表
             List<string> tableNames = x.Select(i => i.TN).Distinct().ToList();
             foreach (var T in tableNames)
@@ -526,7 +526,7 @@ namespace FenmeFen
                 switch (T)
                 {
                     case "T_SYS_Project":
-                        SelectFields.Add("LEFT JOIN T_SYS_Project ON T_SYS_Project.ProjectGuid=T_CK_CheckCommonInfo.ProjectGuid AND T_CK_CheckCommonInfo.IsDel=0 AND T_SYS_Project.IsDel=0 AND T_CK_CheckCommonInfo.FC=T_SYS_Project.FC");
+                        tables.Add("LEFT JOIN T_SYS_Project ON T_SYS_Project.ProjectGuid=T_CK_CheckCommonInfo.ProjectGuid AND T_CK_CheckCommonInfo.IsDel=0 AND T_SYS_Project.IsDel=0 AND T_CK_CheckCommonInfo.FC=T_SYS_Project.FC");
                         break;
                     case  "T_RP_TrustReportData":
                         //已经连接过了，跳过
@@ -536,7 +536,7 @@ namespace FenmeFen
                     default:
                         string cked = T == "T_CK_CheckFlowInfo" ? " AND T_CK_CheckCommonInfo.ZrCode=T_CK_CheckFlowInfo.ZrCode" : "";
                         string itilCk = T == "T_CK_TaskList" ? " AND T_CK_TaskList.IsCancelled=0" : "";
-                        SelectFields.Add(string.Format("LEFT JOIN {0} ON T_CK_CheckCommonInfo.SampleID={0}.SampleID AND T_CK_CheckCommonInfo.IsDel=0 AND {0}.IsDel=0 AND T_CK_CheckCommonInfo.FC={0}.FC {1} {2}", T, cked, itilCk));
+                        tables.Add(string.Format("LEFT JOIN {0} ON T_CK_CheckCommonInfo.SampleID={0}.SampleID AND T_CK_CheckCommonInfo.IsDel=0 AND {0}.IsDel=0 AND T_CK_CheckCommonInfo.FC={0}.FC {1} {2}", T, cked, itilCk));
                         break;
                 }
                 var t = x.Where(i => i.TN == T);
@@ -544,11 +544,11 @@ namespace FenmeFen
                 {
                     if (h.IsHaveDay)
                     {
-                        DataGridViewFields.Add(getCheckFiled(h.CN, T));
+                        selectFields.Add(getCheckFiled(h.CN, T));
                     }
                     else
                     {
-                        DataGridViewFields.Add(string.Format("{0}.{1}", T, h.CN));
+                        selectFields.Add(string.Format("{0}.{1}", T, h.CN));
                     }
 
                 }
@@ -565,7 +565,7 @@ namespace FenmeFen
             wheres.Add(string.Format("T_CK_CheckCommonInfo.MSL<={0}", mslvInt));
 
             //去除含有有表达式的字段
-            foreach (var s in DataGridViewFields)
+            foreach (var s in selectFields)
             {
                 Match match = Regex.Match(s, @"^[\s\S]*\.([\s\S]*)$");
                 string cname = match.Groups[1].Value;
@@ -587,13 +587,13 @@ namespace FenmeFen
             result.GroupBy = "T_CK_CheckCommonInfo.TrustID,T_RP_TrustReportData.Days,T_RP_TrustReportData.ReportID,T_BASE_JCTreeForUser.Name,T_BASE_JCTreeForUser.CustomName,T_RP_TrustReportData.CreateDateTime ";
 
             //from
-            SelectFields.Add("LEFT JOIN T_BASE_JCTreeForUser ON T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.FC=T_CK_CheckCommonInfo.FC AND T_BASE_JCTreeForUser.IsDel=0");
+            tables.Add("LEFT JOIN T_BASE_JCTreeForUser ON T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.FC=T_CK_CheckCommonInfo.FC AND T_BASE_JCTreeForUser.IsDel=0");
 
             result.SelectFields += ",CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName";
 
             columnheaderText.Insert(0, "treeSampleName " + ZrApplicationMap.ApplicationData.JCTreeItemHeaderText);
 
-            SelectFields.Add("LEFT JOIN T_CK_ReportPrint ON T_RP_TrustReportData.TrustID=T_CK_ReportPrint.TrustID AND T_CK_ReportPrint.BackState=0\r\n" +
+            tables.Add("LEFT JOIN T_CK_ReportPrint ON T_RP_TrustReportData.TrustID=T_CK_ReportPrint.TrustID AND T_CK_ReportPrint.BackState=0\r\n" +
                     "AND T_RP_TrustReportData.FC=T_CK_ReportPrint.FC AND T_RP_TrustReportData.ZRCode=T_CK_ReportPrint.ZRCode \r\n" +
                     "AND T_CK_ReportPrint.Days=T_RP_TrustReportData.Days  AND T_RP_TrustReportData.ReportType='报告' AND T_CK_ReportPrint.PrintType='报告'  AND ISNULL(T_CK_ReportPrint.PrintTarget,'') !='归档打印' \r\n" +
                     "and isnull(T_RP_TrustReportData.Days,'')=isnull(T_CK_ReportPrint.Days,'')");
@@ -606,7 +606,7 @@ namespace FenmeFen
 
             result.SelectFields += ",MAX(T_RP_TrustReportData.CreateDateTime) AS CreateDateTime";
 
-            result.Tables = string.Join(" ", SelectFields);
+            result.Tables = string.Join(" ", tables);
             result.SelectFieldsForHeadText = string.Join(",", columnheaderText);
             result.Where = " AND T_RP_TrustReportData.ReportType='报告'  AND T_RP_TrustReportData.IsDel=0 AND " + string.Join(" AND ", wheres);
 
@@ -622,12 +622,12 @@ namespace FenmeFen
         private UserQueryWhere getPublicColumns_LEFTJOIN(List<ColumnHeader_Multi> x, string fc)
         {
             UserQueryWhere result = new UserQueryWhere();
-            List<string> SelectFields = new List<string>(), DataGridViewFields = new List<string>(); ;
+            List<string> tables = new List<string>(), selectFields = new List<string>(); ;
             List<string> columnheaderText = new List<string>();
             List<string> wheres = new List<string>();
 
             // Common info is always the base table; every configured table is joined to it.
-            SelectFields.Add(" T_CK_CheckCommonInfo ");
+            tables.Add(" T_CK_CheckCommonInfo ");
             //去除重复表
             List<string> tableNames = x.Select(i => i.TN).Distinct().ToList();
             foreach (var T in tableNames)
@@ -636,7 +636,7 @@ namespace FenmeFen
                  switch (T)
                 {
                     case "T_SYS_Project":
-                        SelectFields.Add("LEFT JOIN T_SYS_Project ON T_SYS_Project.ProjectGuid=T_CK_CheckCommonInfo.ProjectGuid AND T_CK_CheckCommonInfo.IsDel=0 AND T_SYS_Project.IsDel=0 AND T_CK_CheckCommonInfo.FC=T_SYS_Project.FC");
+                        tables.Add("LEFT JOIN T_SYS_Project ON T_SYS_Project.ProjectGuid=T_CK_CheckCommonInfo.ProjectGuid AND T_CK_CheckCommonInfo.IsDel=0 AND T_SYS_Project.IsDel=0 AND T_CK_CheckCommonInfo.FC=T_SYS_Project.FC");
                         break;
                     case "T_CK_CheckCommonInfo":
                         break;
@@ -650,7 +650,7 @@ namespace FenmeFen
                     default:
                         string cked = T == "T_CK_CheckFlowInfo" ? " AND T_CK_CheckCommonInfo.ZrCode=T_CK_CheckFlowInfo.ZrCode" : "";
                         string itilCk = T == "T_CK_TaskList" ? " AND T_CK_TaskList.IsCancelled=0" : "";
-                        SelectFields.Add(string.Format("LEFT JOIN {0} ON T_CK_CheckCommonInfo.SampleID={0}.SampleID AND T_CK_CheckCommonInfo.IsDel=0 AND {0}.IsDel=0 AND T_CK_CheckCommonInfo.FC={0}.FC {1} {2}", T, cked, itilCk));
+                        tables.Add(string.Format("LEFT JOIN {0} ON T_CK_CheckCommonInfo.SampleID={0}.SampleID AND T_CK_CheckCommonInfo.IsDel=0 AND {0}.IsDel=0 AND T_CK_CheckCommonInfo.FC={0}.FC {1} {2}", T, cked, itilCk));
                         break;
                 }
                 var t = x.Where(i => i.TN == T);
@@ -658,11 +658,11 @@ namespace FenmeFen
                 {
                     if (h.IsHaveDay)
                     {
-                        DataGridViewFields.Add(getCheckFiled(h.CN, T));
+                        selectFields.Add(getCheckFiled(h.CN, T));
                     }
                     else
                     {
-                        DataGridViewFields.Add(string.Format("{0}.{1}", T, h.CN));
+                        selectFields.Add(string.Format("{0}.{1}", T, h.CN));
                     }
 
                 }
@@ -683,7 +683,7 @@ namespace FenmeFen
             if (queryType == QueryTypeEnum.报告台账)
             {
                
-                foreach (var s in DataGridViewFields)
+                foreach (var s in selectFields)
                 {
                     Match match = Regex.Match(s, @"^[\s\S]*\.([\s\S]*)$");
                     string cname = match.Groups[1].Value;
@@ -705,7 +705,7 @@ namespace FenmeFen
                 //group by
                 result.GroupBy = "T_CK_CheckCommonInfo.TrustID,T_CK_TrustReportInfo.Days,T_CK_TrustReportInfo.ReportID,T_BASE_JCTreeForUser.Name,T_BASE_JCTreeForUser.CustomName,T_CK_TrustReportInfo.CreateDateTime ";
 
-                SelectFields.Add("LEFT JOIN T_BASE_JCTreeForUser ON T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.FC=T_CK_CheckCommonInfo.FC AND T_BASE_JCTreeForUser.IsDel=0");
+                tables.Add("LEFT JOIN T_BASE_JCTreeForUser ON T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.FC=T_CK_CheckCommonInfo.FC AND T_BASE_JCTreeForUser.IsDel=0");
 
                 result.SelectFields += ",T_CK_TrustReportInfo.Days,CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName";
 
@@ -713,12 +713,12 @@ namespace FenmeFen
 
                 // An inner join, so commissions with no report row of type 报告 drop out of the
                 // Report result.
-                SelectFields.Add("inner join T_CK_TrustReportInfo on \r\n" +
+                tables.Add("inner join T_CK_TrustReportInfo on \r\n" +
                     "T_CK_CheckCommonInfo.TrustID=T_CK_TrustReportInfo.TrustID AND T_CK_CheckCommonInfo.ZrCode=T_CK_TrustReportInfo.ZrCode \r\n" +
                     "and  T_CK_CheckCommonInfo.FC=T_CK_TrustReportInfo.FC and T_CK_TrustReportInfo.Isdel=0 and T_CK_TrustReportInfo.ReportType='报告' ");
 
 
-                SelectFields.Add("LEFT JOIN T_CK_ReportPrint on T_CK_TrustReportInfo.TrustID=T_CK_ReportPrint.TrustID \r\n" +
+                tables.Add("LEFT JOIN T_CK_ReportPrint on T_CK_TrustReportInfo.TrustID=T_CK_ReportPrint.TrustID \r\n" +
                     "AND T_CK_TrustReportInfo.FC=T_CK_ReportPrint.FC AND T_CK_TrustReportInfo.ZRCode=T_CK_ReportPrint.ZRCode \r\n" +
                     "AND T_CK_TrustReportInfo.ReportType='报告' \r\n" +
                     "and isnull(T_CK_TrustReportInfo.Days,'')=isnull(T_CK_ReportPrint.Days,'')");
@@ -733,8 +733,8 @@ namespace FenmeFen
             {
                 // The tree table is joined after the configured tables, and treeSampleName goes
                 // first in both the fields and the headers.
-                SelectFields.Add("LEFT JOIN T_BASE_JCTreeForUser ON T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.FC=T_CK_CheckCommonInfo.FC AND T_BASE_JCTreeForUser.IsDel=0");
-                DataGridViewFields.Add("CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName");
+                tables.Add("LEFT JOIN T_BASE_JCTreeForUser ON T_CK_CheckCommonInfo.ZrCode=T_BASE_JCTreeForUser.ZrCode AND T_BASE_JCTreeForUser.FC=T_CK_CheckCommonInfo.FC AND T_BASE_JCTreeForUser.IsDel=0");
+                selectFields.Add("CASE WHEN ISNULL(T_BASE_JCTreeForUser.CustomName,'')='' THEN T_BASE_JCTreeForUser.Name ELSE T_BASE_JCTreeForUser.CustomName END treeSampleName");
                 columnheaderText.Insert(0, "treeSampleName " + ZrApplicationMap.ApplicationData.JCTreeItemHeaderText);
                 if (queryType == QueryTypeEnum.委托台账)
                 {
@@ -742,16 +742,16 @@ namespace FenmeFen
                     // form the default branch writes. That keeps a configured T_CK_TrustConfirm
                     // from being joined twice. The join added here refers to T_CK_CheckFlowInfo,
                     // so that table must already be in the FROM list.
-                    if (SelectFields.Where(i => i.StartsWith("LEFT JOIN T_CK_TrustConfirm")).FirstOrDefault() == null)
+                    if (tables.Where(i => i.StartsWith("LEFT JOIN T_CK_TrustConfirm")).FirstOrDefault() == null)
                     {
-                        SelectFields.Add("left join T_CK_TrustConfirm on T_CK_CheckFlowInfo.sampleid=T_CK_TrustConfirm.sampleid AND T_CK_CheckFlowInfo.ZrCode=T_CK_TrustConfirm.ZrCode and  T_CK_CheckFlowInfo.FC=T_CK_TrustConfirm.FC and T_CK_TrustConfirm.Isdel=0 ");
+                        tables.Add("left join T_CK_TrustConfirm on T_CK_CheckFlowInfo.sampleid=T_CK_TrustConfirm.sampleid AND T_CK_CheckFlowInfo.ZrCode=T_CK_TrustConfirm.ZrCode and  T_CK_CheckFlowInfo.FC=T_CK_TrustConfirm.FC and T_CK_TrustConfirm.Isdel=0 ");
                     }
-                    DataGridViewFields.Add("case T_CK_TrustConfirm.isConfirm when '1' then '已确认' else '待确认' end isConfirm");
+                    selectFields.Add("case T_CK_TrustConfirm.isConfirm when '1' then '已确认' else '待确认' end isConfirm");
                     // Matches only the exact text "T_CK_TrustConfirm.CreateTime". An age-day CASE
                     // for the same column would not match.
-                    if (DataGridViewFields.Where(i => i == "T_CK_TrustConfirm.CreateTime").FirstOrDefault() == null)
+                    if (selectFields.Where(i => i == "T_CK_TrustConfirm.CreateTime").FirstOrDefault() == null)
                     {
-                        DataGridViewFields.Add("T_CK_TrustConfirm.CreateTime CreateTime");
+                        selectFields.Add("T_CK_TrustConfirm.CreateTime CreateTime");
                     }
 
 
@@ -765,10 +765,10 @@ namespace FenmeFen
                 }
 
                 // Non-report queries are not grouped, so the fields are joined as they are.
-                result.SelectFields = string.Join(",", DataGridViewFields);
+                result.SelectFields = string.Join(",", selectFields);
             }
 
-            result.Tables = string.Join(" ", SelectFields);
+            result.Tables = string.Join(" ", tables);
             result.SelectFieldsForHeadText = string.Join(",", columnheaderText);
             result.Where = " AND " + string.Join(" AND ", wheres);
 
