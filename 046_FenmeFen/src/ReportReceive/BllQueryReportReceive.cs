@@ -161,11 +161,11 @@ namespace FenmeFen.ReportReceive
             if (dt.Columns.Contains("折后价"))
                 return;
             dt.Columns.Add("折后价", typeof(decimal));
-            string[] array = dt.AsEnumerable().Select(x => x["委托编号"].ToString()).Distinct().ToArray();
-            var dic = BRARITOR.Sample.Helpers.Trust.GetTrustAmount(array, ApplicationData.FC1);
-            Dictionary<string, bool> test = new Dictionary<string, bool>();
+            string[] trustIDs = dt.AsEnumerable().Select(x => x["委托编号"].ToString()).Distinct().ToArray();
+            var dic = BRARITOR.Sample.Helpers.Trust.GetTrustAmount(trustIDs, ApplicationData.FC1);
+            Dictionary<string, bool> seenTrustIDs = new Dictionary<string, bool>();
             for (int i = dt.Rows.Count - 1; i > -1; i--) {
-                if (test.ContainsKey(dt.Rows[i]["委托编号"].ToString()))
+                if (seenTrustIDs.ContainsKey(dt.Rows[i]["委托编号"].ToString()))
                 {
                     dt.Rows.RemoveAt(i);
 
@@ -179,7 +179,7 @@ namespace FenmeFen.ReportReceive
                     {
                         dt.Rows[i]["折后价"] = 0.0;
                     }
-                    test.Add(dt.Rows[i]["委托编号"].ToString(),true);
+                    seenTrustIDs.Add(dt.Rows[i]["委托编号"].ToString(),true);
                 }
 
 
