@@ -23,7 +23,7 @@ namespace Enterprise.Tests
     {
         private const string Zr = ZrCHKCommonFromTests.Zr, FC = ZrCHKCommonFromTests.FC;
         private static void x(string sql) => Runtime.SQLObbeVik.ExecuteSql(sql);
-        private static string x1(string sql) => Convert.ToString(Runtime.SQLObbeVik.GetSingle(sql));
+        private static string single(string sql) => Convert.ToString(Runtime.SQLObbeVik.GetSingle(sql));
 
         public ZrProcessTests(StandInFixture standIn)
         {
@@ -215,7 +215,7 @@ namespace Enterprise.Tests
                         Assert.Empty(d.Messages);
                     }
                     Assert.Equal(new byte[] { 80, 75, 5, 6 }, File.ReadAllBytes(Path.Combine(root, "record_28d.docx")));
-                    Assert.Equal("record_28d.docx", x1($"SELECT AppendixDocumentFileName FROM T_SYS_AppendixDocument WHERE CorrelationInfoID='YP-001' AND AppendixDocumentItemType=N'试验数据附件' AND IsDel=0"));
+                    Assert.Equal("record_28d.docx", single($"SELECT AppendixDocumentFileName FROM T_SYS_AppendixDocument WHERE CorrelationInfoID='YP-001' AND AppendixDocumentItemType=N'试验数据附件' AND IsDel=0"));
                     Assert.Equal("record_28d.docx", appendix.Controls.Find("LableFileName", true).Single().Text);
 
                     // A picture of the trial's process: the dialog, the file server, the list.
@@ -230,7 +230,7 @@ namespace Enterprise.Tests
                     var row = ((DataGridView)image.Controls.Find("dataGridView1", true).Single()).Rows.Cast<DataGridViewRow>().Single();
                     Assert.Equal("曲线.png|上传成功", row.Cells["文件"].Value + "|" + row.Cells["上传状态"].FormattedValue);
                     Assert.True(File.Exists(Path.Combine(root, row.Cells["上传路径"].Value.ToString())));
-                    Assert.Equal("1", x1($"SELECT COUNT(*) FROM T_RP_UploadFile WHERE SampleID='YP-001' AND FileType=N'{tabs.TabPages[1].Text}' AND UploadStatus=1"));
+                    Assert.Equal("1", single($"SELECT COUNT(*) FROM T_RP_UploadFile WHERE SampleID='YP-001' AND FileType=N'{tabs.TabPages[1].Text}' AND UploadStatus=1"));
                     shot(form, "018-upload");
                 }
             }
