@@ -208,15 +208,15 @@ namespace Enterprise.Tests
                 Assert.Equal("报告|附页1", string.Join("|", spread.Sheets.Cast<SheetView>().Select(s => s.SheetName)));
 
                 // 重新加载报告模板 asks again; 按上次 brings back the saved split.
-                List<string> grid2 = null;
+                List<string> lastSplit = null;
                 using (var steps = new ModalSteps(null, d =>
                 {
                     ((ToolStrip)C(d, "toolStrip1")).Items["btnGetLast"].PerformClick();
-                    grid2 = ((DataGridView)C(d, "dgv")).Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells[0].Value}:{r.Cells[1].Value}").ToList();
+                    lastSplit = ((DataGridView)C(d, "dgv")).Rows.Cast<DataGridViewRow>().Select(r => $"{r.Cells[0].Value}:{r.Cells[1].Value}").ToList();
                     ((ToolStrip)C(d, "toolStrip1")).Items["btnSave"].PerformClick();
                 }))
                     ((Button)C(pi, "btnReload")).PerformClick();
-                Assert.Equal(new[] { "1:外观", "1:尺寸偏差", ":", "2:抗折强度" }, grid2);
+                Assert.Equal(new[] { "1:外观", "1:尺寸偏差", ":", "2:抗折强度" }, lastSplit);
                 Assert.Equal("报告|附页1|附页2", string.Join("|", Report(pi).Sheets.Cast<SheetView>().Select(s => s.SheetName)));
                 Close(pi);
             }
