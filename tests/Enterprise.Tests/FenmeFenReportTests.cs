@@ -25,7 +25,7 @@ namespace Enterprise.Tests
     /// </summary>
     public class FenmeFenReportTests : IClassFixture<StandInFixture>
     {
-        private const string Code = SelviLiaTests.Code, Trust = "WT046", Report = "BG046", Sample = "YP046", Guid046 = "pg-046";
+        private const string Code = SelviLiaTests.Code, Trust = "WT046", Report = "BG046", Sample = "YP046", Project = "pg-046";
         private readonly StandInFixture standIn;
 
         public FenmeFenReportTests(StandInFixture standIn)
@@ -38,8 +38,8 @@ namespace Enterprise.Tests
             ApplicationData.PathConfigUser = standIn.Folder;
             var db = Runtime.SQLObbeVik;
             if (db.GetSingle($"SELECT 1 FROM T_CK_CheckCommonInfo WHERE TrustID='{Trust}'") != null) return;
-            db.ExecuteSql($"INSERT INTO T_SYS_Project(IsDel,FC,ProjectGuid,ProjectName,EntrustOrg,IsReportIssuance,DetectionType) VALUES(0,'ZR001ZR','{Guid046}',N'一号楼',N'建设公司',1,N'见证检测')");
-            db.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(IsDel,FC,ZRCode,TrustID,SampleID,SampleGuid,ReportID,ProjectName,ProjectGuid,ConstructDepartmentName,委托人,TrustDate) VALUES(0,'ZR001ZR','{Code}','{Trust}','{Sample}','sg-046','{Report}',N'一号楼','{Guid046}',N'建设公司',N'张三',getdate())");
+            db.ExecuteSql($"INSERT INTO T_SYS_Project(IsDel,FC,ProjectGuid,ProjectName,EntrustOrg,IsReportIssuance,DetectionType) VALUES(0,'ZR001ZR','{Project}',N'一号楼',N'建设公司',1,N'见证检测')");
+            db.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(IsDel,FC,ZRCode,TrustID,SampleID,SampleGuid,ReportID,ProjectName,ProjectGuid,ConstructDepartmentName,委托人,TrustDate) VALUES(0,'ZR001ZR','{Code}','{Trust}','{Sample}','sg-046','{Report}',N'一号楼','{Project}',N'建设公司',N'张三',getdate())");
             db.ExecuteSql($"INSERT INTO T_CK_CheckFlowInfo(IsDel,FC,ZRCode,SampleID,SampleGuid,CurrentFlow,AllFlow,CurrentStep) VALUES(0,'ZR001ZR','{Code}','{Sample}','sg-046','28d','28d',N'批准')");
             db.ExecuteSql($"INSERT INTO T_CK_TrustReportInfo(IsDel,FC,ZRCode,TrustID,AgeDay,ReportID) VALUES(0,'ZR001ZR','{Code}','{Trust}','28d','{Report}')");
             db.ExecuteSql($"INSERT INTO T_RP_TrustReportData(IsDel,FC,ReportType,ReportID,ZrCode,Days,TrustId,SampleID) VALUES(0,'ZR001ZR',N'报告','{Report}','{Code}','28d','{Trust}','{Sample}')");
@@ -228,7 +228,7 @@ namespace Enterprise.Tests
         [Fact]
         public void AReceiverIsRequiredAndTheReceiptIsSaved()
         {
-            var item = new ItemReportReceive { ZrCode = Code, TrustID = Trust, ReportID = Report, AgeDay = "28d", 委托单位 = "建设公司", ProjectGuid = Guid046 };
+            var item = new ItemReportReceive { ZrCode = Code, TrustID = Trust, ReportID = Report, AgeDay = "28d", 委托单位 = "建设公司", ProjectGuid = Project };
             List<ItemReportReceive> saved = null;
             using (var form = new FormReceive(false, new List<ItemReportReceive> { item }, false))
             using (var steps = new ModalSteps((Action<Form>)null))
@@ -340,7 +340,7 @@ namespace Enterprise.Tests
         [Fact]
         public void AWebTrustIsListedAndSentBack()
         {
-            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CUS_CheckCommonInfo(FC,ProjectGuid,ProjectName,ReportIssue,SampleProcess,ZrCode,SampleName,DetectionParamItemName,DetectionParam,TrustNum,CreateUser,TrustDate) VALUES('ZR001ZR','{Guid046}',N'一号楼',N'自取',N'退回','{Code}',N'水泥',N'抗压强度',N'抗压强度','LS046','u046',getdate())");
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CUS_CheckCommonInfo(FC,ProjectGuid,ProjectName,ReportIssue,SampleProcess,ZrCode,SampleName,DetectionParamItemName,DetectionParam,TrustNum,CreateUser,TrustDate) VALUES('ZR001ZR','{Project}',N'一号楼',N'自取',N'退回','{Code}',N'水泥',N'抗压强度',N'抗压强度','LS046','u046',getdate())");
             using (var form = new FormWebTrust())
             using (var steps = new ModalSteps(f => { f.Controls.OfType<TextBox>().First().Text = "资料不全"; Ok(f, "确定"); }))
             {
@@ -359,7 +359,7 @@ namespace Enterprise.Tests
         public void AWebTrustIsApprovedInTheTrustEntryFilledFromItAndSaved()
         {
             string date = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd");
-            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CUS_CheckCommonInfo(FC,ProjectGuid,ProjectName,ReportIssue,SampleProcess,ZrCode,SampleName,DetectionParamItemName,DetectionParam,TrustNum,CreateUser,TrustDate) VALUES('ZR001ZR','{Guid046}',N'一号楼',N'自取',N'退回','JC0001',N'水泥',N'抗压强度',N'抗压强度','LS046A','u046','{date}')");
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_CUS_CheckCommonInfo(FC,ProjectGuid,ProjectName,ReportIssue,SampleProcess,ZrCode,SampleName,DetectionParamItemName,DetectionParam,TrustNum,CreateUser,TrustDate) VALUES('ZR001ZR','{Project}',N'一号楼',N'自取',N'退回','JC0001',N'水泥',N'抗压强度',N'抗压强度','LS046A','u046','{date}')");
             using (var form = new FormWebTrust())
             using (var steps = new ModalSteps(entry =>
             {
@@ -384,7 +384,7 @@ namespace Enterprise.Tests
             }
             string web = Q("SELECT AcceptState,SampleID,TrustID,ReportID FROM T_CUS_CheckCommonInfo WHERE TrustNum='LS046A'");
             Assert.Matches(@"^已受理\|SN\d+\|WT\d+\|BG\d+$", web);
-            Assert.Equal(web.Substring(4) + "|" + Guid046, Q("SELECT c.SampleID,c.TrustID,c.ReportID,c.ProjectGuid FROM T_CK_CheckCommonInfo c JOIN T_CUS_CheckCommonInfo w ON c.CUSCheckCommonInfoRowID=w.RowID WHERE w.TrustNum='LS046A'"));
+            Assert.Equal(web.Substring(4) + "|" + Project, Q("SELECT c.SampleID,c.TrustID,c.ReportID,c.ProjectGuid FROM T_CK_CheckCommonInfo c JOIN T_CUS_CheckCommonInfo w ON c.CUSCheckCommonInfoRowID=w.RowID WHERE w.TrustNum='LS046A'"));
         }
 
         [Fact]
