@@ -393,9 +393,9 @@ namespace ZrWebApiServer
                 return;
             }
             var rw = TSqlRewriter.Rewrite(nodes);
-            var table2 = query(TSql.Render(rw), rw);
-            Results.Add(table2);
-            lastRowCount = table2.Rows.Count;
+            var result = query(TSql.Render(rw), rw);
+            Results.Add(result);
+            lastRowCount = result.Rows.Count;
         }
 
         private static int indexOfTop(List<Node> nodes, string word, int start)
