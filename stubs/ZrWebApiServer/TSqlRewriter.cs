@@ -517,8 +517,8 @@ namespace ZrWebApiServer
                 if (term.Count == 0 || term[0].Name == null || term.Count > 2 || term.Count == 2 && !term[1].Is("ASC", "DESC")) continue;
                 var named = items.Where(c => c.Count > 0 && string.Equals(c[c.Count - 1].Name, term[0].Name, StringComparison.OrdinalIgnoreCase)).ToList();
                 if (named.Count != 1 || named[0].Count < 3 || !named[0][named[0].Count - 2].IsKind(TokKind.Dot)) continue;
-                var c0 = named[0][named[0].Count - 1];
-                named[0].AddRange(new[] { Node.W("AS"), new Node(new Tok(c0.Tok.Kind, c0.Tok.Text)) });
+                var column = named[0][named[0].Count - 1];
+                named[0].AddRange(new[] { Node.W("AS"), new Node(new Tok(column.Tok.Kind, column.Tok.Text)) });
                 var joined = TSql.JoinCommas(items);
                 list.RemoveRange(sel + 1, from - sel - 1);
                 list.InsertRange(sel + 1, joined);
