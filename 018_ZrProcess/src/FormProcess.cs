@@ -242,7 +242,6 @@ namespace ZrProcess
                 _allAgeDay = BRARITOR.Sample.Extend.Extend.AllAgeDayToArray(dtSample.Rows[0]["AllFlow"].ObjectToString());
                 if (operationType == OperationTypeEnum.Trial)
                 {
-                    //#125485
                     var isSetReportAndTaskID = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.试验盲样开启状态) == "是";
                     if (isSetReportAndTaskID)
                     {
@@ -371,7 +370,7 @@ namespace ZrProcess
                 paramData.SC = "";
                 paramData.ZrCodeName = _currentZrCode.CKName(ZrApplicationMap.ApplicationData.FC1);
                 paramData.AgeDay = _nowAgeDay;
-                //#143098, 防止在这个步骤临时修改了检测项进行保存，但检测项UI里面编辑过以后又没有进行传入，导致保存时将之前保存的项给删除了
+                //防止在这个步骤临时修改了检测项进行保存，但检测项UI里面编辑过以后又没有进行传入，导致保存时将之前保存的项给删除了
                 paramData.DeleteExistsDataBeforeSave = true;
                 // The check items may be separated by ASCII commas or by the Chinese enumeration
                 // comma, and empty entries are dropped.
@@ -451,7 +450,7 @@ namespace ZrProcess
             // error dialogs.
             if (isProcessOpening) getTrialGatherData(false);
             watch.Stop();
-            //#131360 点击试验，处理完数据后滚动条调到最上面
+            //点击试验，处理完数据后滚动条调到最上面
             if (_ucCheckProcessInfo is ITrialLoadingDone)
             {
                 (_ucCheckProcessInfo as ITrialLoadingDone).LoadingDone();
@@ -547,7 +546,7 @@ namespace ZrProcess
                         // otherwise.
                         if (_currentOperationType == OperationTypeEnum.ScatteredDataInput)
                         {
-                            //#100815 理论公式-松散试验-表对应输入项，拖控件到常规项目的对应项上，在检测报告上显示的内容应一致
+                            //理论公式-松散试验-表对应输入项，拖控件到常规项目的对应项上，在检测报告上显示的内容应一致
                             var CtrlName = _dictAllCustomCtrlItem[ct.Name].FieldName;
                             (sender as Control).DoDragDrop(CtrlName, DragDropEffects.Copy);
                         }
@@ -802,7 +801,7 @@ namespace ZrProcess
 
             if (isAlterError)
             {
-                //#127654 分批拆样以后需要sheetNamePre，试验数据抓取到时因为子样抓取不全数据而不自动填充  直接把seethname去除，然后获取样品抓取的数据，如果只有1个区块就可认为数据抓取成功
+                //分批拆样以后需要sheetNamePre，试验数据抓取到时因为子样抓取不全数据而不自动填充  直接把seethname去除，然后获取样品抓取的数据，如果只有1个区块就可认为数据抓取成功
                 if (dataResult.Count > 0 && dataResult[dataResult.Keys.ToArray()[0]].Count > 0 && dataResult[dataResult.Keys.ToArray()[0]][0].Count > 0)
                 {
                     MsgTips.Show("获取试验数据成功", 2, ContentAlignment.MiddleCenter, 300);
@@ -844,7 +843,7 @@ namespace ZrProcess
                             var customCtrl = this._dictAllCustomCtrlItem.Values.FirstOrDefault(a => a.FieldName == param.ParameterField || a.FieldText == param.ParameterField);
                             if (customCtrl != null && customCtrl.Ctrl != null)
                             {
-                                //#112133 试验参数表中的值，比如soilmatID和soilmatIDText不能均赋值，否则会自动调用两次，顺序错乱
+                                //试验参数表中的值，比如soilmatID和soilmatIDText不能均赋值，否则会自动调用两次，顺序错乱
                                 customCtrl.Ctrl.Text = param.InputValue;
                             }
                             // Only the first value for each parameter key is passed to the process
@@ -1048,7 +1047,7 @@ namespace ZrProcess
         {
             if (_ucCheckProcessInfo.GetType().FullName == "ZrCHKCommonXls.UcProcessInfo")
             {
-                //#104415 解决修改试验数据后保存没有带出试验结论的问题
+                //解决修改试验数据后保存没有带出试验结论的问题
                 tabControl1.SelectedTab = this.tabPageAuditInfo;
                 tabControl1.SelectedTab = tabPageCheckInfo;
             }
