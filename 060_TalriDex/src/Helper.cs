@@ -127,10 +127,10 @@ namespace TalriDex
                             }
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
-                        File.WriteException(ex2);
-                        MessageBox.Show(ex2.Message, configKey, MessageBoxButtons.OK,MessageBoxIcon.Hand);
+                        File.WriteException(ex);
+                        MessageBox.Show(ex.Message, configKey, MessageBoxButtons.OK,MessageBoxIcon.Hand);
                     }
                 }
             }
@@ -221,9 +221,9 @@ namespace TalriDex
                             System.Diagnostics.Debug.WriteLine(obj.ToString());
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show(ex2.Message, configKey, MessageBoxButtons.OK,MessageBoxIcon.Hand);
+                        MessageBox.Show(ex.Message, configKey, MessageBoxButtons.OK,MessageBoxIcon.Hand);
                     }
                 }
             }
