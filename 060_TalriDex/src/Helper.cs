@@ -178,12 +178,12 @@ namespace TalriDex
         {
             // Step classes are found by reflection over TalriDex.dll in the startup folder.
             // When the file is missing, this returns quietly with no steps.
-            string text = Path.Combine(ZrApplicationMap.ApplicationData.StartupPath, "TalriDex.dll");
-            if (!System.IO.File.Exists(text))
+            string file = Path.Combine(ZrApplicationMap.ApplicationData.StartupPath, "TalriDex.dll");
+            if (!System.IO.File.Exists(file))
             {
                 return;
             }
-            Assembly assembly = Assembly.LoadFrom(text);
+            Assembly assembly = Assembly.LoadFrom(file);
             Dictionary<Version, T> dictionary = new Dictionary<Version, T>();
             System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
             sw.Start();
