@@ -62,8 +62,8 @@ namespace TalriDex.AfterLogin
             // When CallParams is empty, the duplicate check ignores MenuParamter.
             if (!string.IsNullOrEmpty(model.CallParams))
                 sql += $" AND MenuParamter='{model.CallParams}'";
-            string orderby = SQLObbeVik.GetSingle(sql).ObjectToString();
-            if (!string.IsNullOrEmpty(orderby))
+            string existing = SQLObbeVik.GetSingle(sql).ObjectToString();
+            if (!string.IsNullOrEmpty(existing))
             {
                 ZrLog4Net.File.WriteLine($"{model.Name} 菜单已存在", GetType(), ZrLog4Net.Level.Info);
                 return;
