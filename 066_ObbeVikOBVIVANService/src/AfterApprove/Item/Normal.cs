@@ -53,11 +53,11 @@ namespace ObbeVik.OBVIVAN.Service.AfterApprove.Item
                     4));
                 // Null values are sent as empty strings, so the WHERE clause matches no null
                 // columns.
-                listUpdParameter.Add(new System.Data.SqlClient.SqlParameter("@FC", (object)FlowingInfo.FC ?? string.Empty));
-                listUpdParameter.Add(new System.Data.SqlClient.SqlParameter("@ZRCode", (object)FlowingInfo.SampleKeyInfo.ZRCode ?? string.Empty));
+                listUpdParameter.Add(new System.Data.SqlClient.SqlParameter("@FC", FlowingInfo.FC ?? string.Empty));
+                listUpdParameter.Add(new System.Data.SqlClient.SqlParameter("@ZRCode", FlowingInfo.SampleKeyInfo.ZRCode ?? string.Empty));
                 // TrustID is matched through GetOriginalIDForTempReport, not the raw TrustID used
                 // in the IsModifyReport check above.
-                listUpdParameter.Add(new System.Data.SqlClient.SqlParameter("@TrustID", (object)FlowingInfo.SampleKeyInfo.TrustID.GetOriginalIDForTempReport() ?? string.Empty));
+                listUpdParameter.Add(new System.Data.SqlClient.SqlParameter("@TrustID", FlowingInfo.SampleKeyInfo.TrustID.GetOriginalIDForTempReport() ?? string.Empty));
             }
 
             #region 报告号
