@@ -40,19 +40,19 @@ namespace ObbeVik.OBVIVAN.Service.Next.Item
                 $"SELECT SampleID from T_TempSampleLog where RealSampleID='{SqlText(model.SampleKeyInfo.SampleID)}' AND IsDel=0 AND FC='{SqlText(model.FC)}'";
             var dt = BRARITOR.Sample.Helper.QueryTable(sql);
             if (dt == null || dt.Rows.Count == 0) return null;
-            var l1 = new List<string>(dt.Rows.Count);
-            var l2 = new List<List<SqlParameter>>(dt.Rows.Count);
+            var listSql = new List<string>(dt.Rows.Count);
+            var listPara = new List<List<SqlParameter>>(dt.Rows.Count);
             for (var i = 0; i < dt.Rows.Count; i++)
             {
                 // A repeated SampleID only repeats a delete, and the repeat removes nothing.
-                l1.Add("DELETE FROM T_TempSample WHERE SampleID=@SampleID AND FC=@FC");
-                l2.Add(new List<SqlParameter>
+                listSql.Add("DELETE FROM T_TempSample WHERE SampleID=@SampleID AND FC=@FC");
+                listPara.Add(new List<SqlParameter>
                 {
                     SqlPara("@SampleID", dt.Rows[i][0].ToString()),
                     SqlPara("@FC", model.FC)
                 });
             }
-            return new Tuple<List<string>, List<List<SqlParameter>>>(l1, l2);
+            return new Tuple<List<string>, List<List<SqlParameter>>>(listSql, listPara);
         }
 
         private static string SqlText(object value)
