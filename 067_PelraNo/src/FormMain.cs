@@ -812,10 +812,10 @@ namespace PelraNo
                 // throwing.
                 if (type == null)
                 {
-                    string str1 = string.Format("菜单事件无效，dllName:{0},formNameSapce:{1},formName:{2},参数：{3}.",
+                    string msg = string.Format("菜单事件无效，dllName:{0},formNameSapce:{1},formName:{2},参数：{3}.",
                         dllName, formNameSapce, formName, menuParamter);
-                    ZrLog4Net.File.WriteLine(str1);
-                    MsgShow.MsgError(str1, "系统消息");
+                    ZrLog4Net.File.WriteLine(msg);
+                    MsgShow.MsgError(msg, "系统消息");
                     return null;
                 }
                 List<object> list = new List<object>();
