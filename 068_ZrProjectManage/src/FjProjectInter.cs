@@ -22,12 +22,12 @@ namespace ZrProjectManage
         /// <returns></returns>
         public List<ProjectForSuper> Query(string prjname, string fc)
         {
-            string BaseUrl1 = getBaseUrl("/search", fc);
-            BaseUrl1 += "&page=1";
-            BaseUrl1 += "&pagesize=100";
+            string url = getBaseUrl("/search", fc);
+            url += "&page=1";
+            url += "&pagesize=100";
             if (!string.IsNullOrEmpty(prjname))
-                BaseUrl1 += ("&prjName=" + HttpUtility.UrlEncode("%" + prjname + "%"));
-            System.Uri Uri = new Uri(BaseUrl1);
+                url += ("&prjName=" + HttpUtility.UrlEncode("%" + prjname + "%"));
+            System.Uri Uri = new Uri(url);
             System.Net.HttpWebRequest req = WebRequest.Create(Uri) as System.Net.HttpWebRequest;
             req.Method = "GET";
             string data = "";
@@ -68,23 +68,23 @@ namespace ZrProjectManage
         /// <returns></returns>
         public List<ProjectForSuper> Query(string prjname, string proid, string corpName, string consCorpNames, string safeOrgName, string qualityOrgName, string fc)
         {
-            string BaseUrl1 = getBaseUrl("/search", fc);
-            BaseUrl1 += "&page=1";
-            BaseUrl1 += "&pagesize=100";
+            string url = getBaseUrl("/search", fc);
+            url += "&page=1";
+            url += "&pagesize=100";
             if (!string.IsNullOrEmpty(prjname))
-                BaseUrl1 += ("&prjName=" + HttpUtility.UrlEncode("%" + prjname + "%"));
+                url += ("&prjName=" + HttpUtility.UrlEncode("%" + prjname + "%"));
             if (!string.IsNullOrEmpty(proid))
-                BaseUrl1 += ("&provincePrjNum=" + HttpUtility.UrlEncode("%" + proid + "%"));
+                url += ("&provincePrjNum=" + HttpUtility.UrlEncode("%" + proid + "%"));
             if (!string.IsNullOrEmpty(corpName))
-                BaseUrl1 += ("&corpName=" + HttpUtility.UrlEncode("%" + corpName + "%"));
+                url += ("&corpName=" + HttpUtility.UrlEncode("%" + corpName + "%"));
             if (!string.IsNullOrEmpty(consCorpNames))
-                BaseUrl1 += ("&consCorpNames=" + HttpUtility.UrlEncode("%" + consCorpNames + "%"));
+                url += ("&consCorpNames=" + HttpUtility.UrlEncode("%" + consCorpNames + "%"));
             if (!string.IsNullOrEmpty(safeOrgName))
-                BaseUrl1 += ("&safeOrgName=" + HttpUtility.UrlEncode("%" + safeOrgName + "%"));
+                url += ("&safeOrgName=" + HttpUtility.UrlEncode("%" + safeOrgName + "%"));
             if (!string.IsNullOrEmpty(qualityOrgName))
-                BaseUrl1 += ("&qualityOrgName=" + HttpUtility.UrlEncode("%" + qualityOrgName + "%"));
+                url += ("&qualityOrgName=" + HttpUtility.UrlEncode("%" + qualityOrgName + "%"));
 
-            System.Uri Uri = new Uri(BaseUrl1);
+            System.Uri Uri = new Uri(url);
             System.Net.HttpWebRequest req = WebRequest.Create(Uri) as System.Net.HttpWebRequest;
             req.Method = "GET";
             string data = "";
@@ -116,13 +116,13 @@ namespace ZrProjectManage
 
         public string getBaseUrl(string subPath, string fc)
         {
-            string url1 = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.省厅互联互通接口, null, null, fc);
+            string configUrl = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.省厅互联互通接口, null, null, fc);
 
             string BaseUrl = "http://203.0.113.10:6080/webservice/";
 
-            if (!string.IsNullOrEmpty(url1))
+            if (!string.IsNullOrEmpty(configUrl))
             {
-                BaseUrl = url1;
+                BaseUrl = configUrl;
             }
 
             string sConfigName_entity = "projectForSuper";
@@ -133,13 +133,13 @@ namespace ZrProjectManage
 
             string ms = ((long)(DateTime.UtcNow - Jan1st1970).TotalMilliseconds).ToString();
 
-            var SHA11 = SHA1(SHA1(System.Text.Encoding.Default.GetBytes(AK + ms + pwd)));
+            var hash = SHA1(SHA1(System.Text.Encoding.Default.GetBytes(AK + ms + pwd)));
 
-            string base64Str1 = Convert.ToBase64String(SHA11);
+            string token = Convert.ToBase64String(hash);
             BaseUrl = BaseUrl + "?ak=" + AK;
             BaseUrl = BaseUrl + "&ts=" + ms;
 
-            BaseUrl = BaseUrl + "&token=" + HttpUtility.UrlEncode(base64Str1);
+            BaseUrl = BaseUrl + "&token=" + HttpUtility.UrlEncode(token);
             return BaseUrl;
         }
 
