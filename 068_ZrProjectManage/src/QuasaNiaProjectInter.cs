@@ -64,7 +64,7 @@ namespace ZrProjectManage
         {
             // The service address comes from configuration; when it is not set the lookup is
             // skipped rather than attempted.
-            string url = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.MTSReceive, (string)null, (System.Data.DataTable)null,
+            string url = ZrSystemSet.GetValue.Get(ZrSystemSet.ConfigKey.MTSReceive, null, null,
                     ZrApplicationMap.ApplicationData.FC1);
             // Callers must handle null here, which means no service is configured, as distinct
             // from an empty result list.
