@@ -214,17 +214,17 @@ namespace ZrProjectManage
             };
             ModelSave<T_SYS_Project> modelSave = new ModelSave<T_SYS_Project>();
             modelSave.modelSaveInfo = modelSaveInfo;
-            var (item1, item2) = modelSave.Save();
+            var (success, message) = modelSave.Save();
 
             // Subscribers hear the outcome before any message box opens, and they hear failures as
             // well as successes.
             if (SetSaveResultEvent != null)
             {
-                SetSaveResultEvent.Invoke(item1);
+                SetSaveResultEvent.Invoke(success);
             }
-            if (!item1)
+            if (!success)
             {
-                MsgShow.MsgError(item2);
+                MsgShow.MsgError(message);
                 return;
             }      
 
