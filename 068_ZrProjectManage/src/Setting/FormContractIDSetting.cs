@@ -242,14 +242,14 @@ namespace ZrProjectManage.Setting
         /// <returns></returns>
         private bool beforeSave()
         {
-            string v1 = dgvContractID.CurrentRow.Cells["ContractID_SerialLength"].Value.ToString();
-            string v2 = dgvContractID.CurrentRow.Cells["cmbContractID_SerialMode"].Value.ToString();
-            if (string.IsNullOrEmpty(v1))
+            string serialLength = dgvContractID.CurrentRow.Cells["ContractID_SerialLength"].Value.ToString();
+            string serialMode = dgvContractID.CurrentRow.Cells["cmbContractID_SerialMode"].Value.ToString();
+            if (string.IsNullOrEmpty(serialLength))
             {
                 MsgShow.MsgError("请选择流水号数位", "系统消息");
                 return false;
             }
-            else if (string.IsNullOrEmpty(v2))
+            else if (string.IsNullOrEmpty(serialMode))
             {
                 MsgShow.MsgError("请选择流水方式", "系统消息");
                 return false;
