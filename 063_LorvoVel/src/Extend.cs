@@ -68,9 +68,9 @@ namespace LorvoVel
 			// tree loads.
 			hiddentFilterTree.FilterZrCode(userCode, permissionName, fc);//初始化过滤ZRCode
 			hiddentFilterTree.Init(showZrCodes);//使tree已经被加载且能得到ListZrCode的值; 继承form的窗体不用调用LoadLayout()就可以初始化,否则会报错Controls[0] out of range
-			var xxzrcodes = hiddentFilterTree.ListZrCode;
+			var zrCodes = hiddentFilterTree.ListZrCode;
             // The codes are cloned before Dispose, and the copy is returned.
-            List<string> retCodes = xxzrcodes.Clone() as List<string>;
+            List<string> retCodes = zrCodes.Clone() as List<string>;
             hiddentFilterTree.Dispose();
 
             return retCodes;
