@@ -1001,9 +1001,9 @@ namespace ZrTrust.BLL
                 ids.ShareSerialConfigIdReportID = rid.ShareSerialConfigId;
                 trustSaveParams.OriginalReportID = ids.OriginalReportID;
 
-                var rid2 = ids.IZrSerialNumber.GetNextRecordID(ids.SampleIDs[0], trustSaveParams.ReportID, bratalinEnum.WhenRecordIDCreateAction.TrustSave);//从页面传进来的报告编号与委托编号要一致
-                ids.RecordID = rid2.Id;
-                ids.RecordIDSerialNum = rid2.SerialNum;
+                var recordId = ids.IZrSerialNumber.GetNextRecordID(ids.SampleIDs[0], trustSaveParams.ReportID, bratalinEnum.WhenRecordIDCreateAction.TrustSave);//从页面传进来的报告编号与委托编号要一致
+                ids.RecordID = recordId.Id;
+                ids.RecordIDSerialNum = recordId.SerialNum;
             }
 
 
