@@ -1324,21 +1324,21 @@ namespace ZrTrust.BLL
         {
             if (ZrSystemSet.Helper.PositionIsInCommonTable()) return CheckExistPositionCommon(zrCode, trustID, projectName, position, fc);
 
-            var tableNamess = new List<string>();
+            var tableNames = new List<string>();
             if (isCommon)
             {
-                tableNamess.Add("T_CK_CheckCurrencyCommonInfo");
+                tableNames.Add("T_CK_CheckCurrencyCommonInfo");
             }
             else
             {
-                tableNamess = zrCode.TableNames(fc);
+                tableNames = zrCode.TableNames(fc);
             }
 
-            if (tableNamess == null || tableNamess.Count == 0) return false;
+            if (tableNames == null || tableNames.Count == 0) return false;
 
 
-            List<string> slist = new List<string>(tableNamess.Count);
-            foreach (var tn in tableNamess)
+            List<string> slist = new List<string>(tableNames.Count);
+            foreach (var tn in tableNames)
             {
                 slist.Add($"SELECT COUNT(*) AS c,'{tn}' as tn FROM syscolumns WHERE [id]=object_id('{tn}') AND [name]='结构部位'");
             }
