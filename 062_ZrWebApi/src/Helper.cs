@@ -90,9 +90,9 @@ namespace ZrWebApi {
                 using (HttpClient httpClient = new HttpClient(clientHandler)) {
                     var response = httpClient.GetAsync(url).Result;
                     if (response.IsSuccessStatusCode) {
-                        using (Stream streamToRead = System.IO.File.Create(fileName)) {
-                            Stream streamToWriteTo = response.Content.ReadAsStreamAsync().Result;
-                            streamToWriteTo.CopyTo(streamToRead);
+                        using (Stream fileStream = System.IO.File.Create(fileName)) {
+                            Stream responseStream = response.Content.ReadAsStreamAsync().Result;
+                            responseStream.CopyTo(fileStream);
                         }
 
                         return null;
@@ -117,9 +117,9 @@ namespace ZrWebApi {
 
                     var response = httpClient.GetAsync(request.Url).Result;
                     if (response.IsSuccessStatusCode) {
-                        using (Stream streamToRead = System.IO.File.Create(fileName)) {
-                            Stream streamToWriteTo = response.Content.ReadAsStreamAsync().Result;
-                            streamToWriteTo.CopyTo(streamToRead);
+                        using (Stream fileStream = System.IO.File.Create(fileName)) {
+                            Stream responseStream = response.Content.ReadAsStreamAsync().Result;
+                            responseStream.CopyTo(fileStream);
                         }
 
                         return null;
@@ -145,9 +145,9 @@ namespace ZrWebApi {
 
                     var response = httpClient.GetAsync(request.Url).Result;
                     if (response.IsSuccessStatusCode) {
-                        using (Stream streamToRead = System.IO.File.Create(fileName)) {
-                            Stream streamToWriteTo = response.Content.ReadAsStreamAsync().Result;
-                            streamToWriteTo.CopyTo(streamToRead);
+                        using (Stream fileStream = System.IO.File.Create(fileName)) {
+                            Stream responseStream = response.Content.ReadAsStreamAsync().Result;
+                            responseStream.CopyTo(fileStream);
                         }
 
                         return null;
@@ -174,9 +174,9 @@ namespace ZrWebApi {
                     var response = httpClient.GetAsync(request.Url).Result;
                     if (response.IsSuccessStatusCode) {
                         string fileName = "";
-                        using (Stream streamToRead = System.IO.File.Create(fileName)) {
-                            Stream streamToWriteTo = response.Content.ReadAsStreamAsync().Result;
-                            streamToWriteTo.CopyTo(streamToRead);
+                        using (Stream fileStream = System.IO.File.Create(fileName)) {
+                            Stream responseStream = response.Content.ReadAsStreamAsync().Result;
+                            responseStream.CopyTo(fileStream);
                         }
 
                         return null;
