@@ -205,8 +205,8 @@ namespace ZrWebApi {
             httpClient.DefaultRequestHeaders.Add("nonce", nonce);
 
             if (request.IsSign) {
-                var k = getSignature(request.Token, request.Url, timeStamp, nonce, request.SingString);
-                httpClient.DefaultRequestHeaders.Add("signature", k);
+                var signature = getSignature(request.Token, request.Url, timeStamp, nonce, request.SingString);
+                httpClient.DefaultRequestHeaders.Add("signature", signature);
             }
         }
 
