@@ -329,8 +329,7 @@ namespace ZrAudit
             list.Add(sql);
             list.Add(String.Format("INSERT INTO T_Log_SampleBackDelete (ZrCode,SampleID,Reason,UserID,UserName,IP,Classify,CurrentFlow,CurrentStep,AfterBackFlow,AfterBackStep,FC) SELECT '{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}';", SqlText(zrCode), SqlText(sampleID), SqlText(backReason), SqlText(UserCode), SqlText(UserName), "移动APP", 0, currentFlow, currentStep, currentFlow, backStep, SqlText(fc)));
 
-            int num = SQLObbeVik.ExecuteSqlTran(list);
-            return num == 2;
+            return SQLObbeVik.ExecuteSqlTran(list) == 2;
         }
 
         private static string SqlText(string value)
