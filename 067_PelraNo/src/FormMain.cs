@@ -832,8 +832,7 @@ namespace PelraNo
                 // needs a constructor taking that many strings. For example, "A,B" needs a
                 // (string, string) constructor, while an empty parameter calls the parameterless
                 // one.
-                object obj = Activator.CreateInstance(type, list.ToArray());
-                return obj;
+                return Activator.CreateInstance(type, list.ToArray());
             }
             catch (Exception ex)
             {
