@@ -340,7 +340,7 @@ namespace ZrCHKFormBase
         /// </summary>
         public virtual BaseResult BeforeSave()
         {
-            return BaseResultInstance.Ok((string)null);
+            return BaseResultInstance.Ok(null);
         }
 
         /// <summary>
