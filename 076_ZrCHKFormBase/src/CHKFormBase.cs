@@ -813,9 +813,9 @@ namespace ZrCHKFormBase
             {
                 foreach (var item in adds)
                 {
-                    foreach (var item1 in item.Controls)
+                    foreach (var controlDetails in item.Controls)
                     {
-                        createUserControl(control, item1);
+                        createUserControl(control, controlDetails);
                     }
                 }
 
@@ -825,9 +825,9 @@ namespace ZrCHKFormBase
             {
                 foreach (var item in hides)
                 {
-                    foreach (var item1 in item.Controls)
+                    foreach (var controlDetails in item.Controls)
                     {
-                        var findHtemp = control.Controls.Find(item1.ControlName, true);
+                        var findHtemp = control.Controls.Find(controlDetails.ControlName, true);
                         if (findHtemp.Length > 0)
                         {
                             findHtemp[0].Visible = false;
@@ -840,12 +840,12 @@ namespace ZrCHKFormBase
             {
                 foreach (var item in disposes)
                 {
-                    foreach (var item1 in item.Controls)
+                    foreach (var controlDetails in item.Controls)
                     {
                         // Find searches recursively by name and only the first match is acted on.
                         // Disposing removes the control from its parent, so any CtrlItem still
                         // pointing at it is left with a disposed Ctrl.
-                        var findDtemp = control.Controls.Find(item1.ControlName, true);
+                        var findDtemp = control.Controls.Find(controlDetails.ControlName, true);
                         if (findDtemp.Length > 0)
                         {
                             findDtemp[0].Dispose();
