@@ -923,9 +923,9 @@ namespace ZrCHKFormBase
                 return Equals(oldValue, newValue);
             }
 
-            var str1 = oldValue == null ? "" : oldValue.ToString();
-            var str2 = newValue == null ? "" : newValue.ToString();
-            return str1 == str2;
+            var oldText = oldValue == null ? "" : oldValue.ToString();
+            var newText = newValue == null ? "" : newValue.ToString();
+            return oldText == newText;
         }
 
         /// <summary>
