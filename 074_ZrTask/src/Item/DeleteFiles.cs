@@ -54,12 +54,12 @@ namespace ZrTask.Item
 
                     sb.AppendFormat("搜索文件 {0}.* 数量：{1}.", item, ff.Length);
 
-                    foreach (FileInfo item2 in ff)
+                    foreach (FileInfo file in ff)
                     {
                         // Read-only files would make Delete throw, so the flag is cleared first.
-                        if (item2.IsReadOnly) item2.IsReadOnly = false;
-                        item2.Delete();
-                        sb.AppendFormat("DeleteFiles:{0}", item2.Name);
+                        if (file.IsReadOnly) file.IsReadOnly = false;
+                        file.Delete();
+                        sb.AppendFormat("DeleteFiles:{0}", file.Name);
                     }
                 }
 
