@@ -284,7 +284,7 @@ namespace ZrCommon.FJJGOperate
             }
 
             //已经上传状态
-            var sqlIsUploadStatus = $"SELECT TOP 1 1 FROM T_IFC_FJReportData WHERE ReportId='{sqlValue(reportId)}' AND Status='{10}'{(fc.IsBlank() ? "" : " AND FC='" + sqlValue(fc) + "'")}";
+            var sqlIsUploadStatus = $"SELECT TOP 1 1 FROM T_IFC_FJReportData WHERE ReportId='{sqlValue(reportId)}' AND Status='{(int)DataStatusEnum.数据已上传}'{(fc.IsBlank() ? "" : " AND FC='" + sqlValue(fc) + "'")}";
             File.WriteLine(sqlCheckKind);
             DataTable dt2 = SQLObbeVik.QueryTableWithArrayByte(sqlIsUploadStatus);
             // A row counts as already uploaded only when T_IFC_FJReportData holds Status 10 for
