@@ -286,10 +286,10 @@ namespace ZrCommon.FJJGOperate
             //已经上传状态
             var sqlIsUploadStatus = $"SELECT TOP 1 1 FROM T_IFC_FJReportData WHERE ReportId='{sqlValue(reportId)}' AND Status='{(int)DataStatusEnum.数据已上传}'{(fc.IsBlank() ? "" : " AND FC='" + sqlValue(fc) + "'")}";
             File.WriteLine(sqlCheckKind);
-            DataTable dt2 = SQLObbeVik.QueryTableWithArrayByte(sqlIsUploadStatus);
+            DataTable dtUploaded = SQLObbeVik.QueryTableWithArrayByte(sqlIsUploadStatus);
             // A row counts as already uploaded only when T_IFC_FJReportData holds Status 10 for
             // this report, and for this FC when FC is given.
-            if (dt2.HasRows() && dt2.Rows[0][0].CastTo<int>() == 1)
+            if (dtUploaded.HasRows() && dtUploaded.Rows[0][0].CastTo<int>() == 1)
             {
                 Helper.Set(Domain.DataBase, key, 0, 60);
                 return BaseResultInstance.Ok();
