@@ -2093,9 +2093,9 @@ namespace BRARITOR.Sample.Extend
 				var obj = Runtime.SQLObbeVik.GetSingle(sql);
 				// A missing row returns null uncached. A NULL value becomes "" and is cached.
 				if (obj == null) return null;
-				var dll = obj.ToString();
-				ZrCache.Helper.Set(ZrCache.Domain.CK_MoreAgeDayReportIDSuffix_, zrCode + fc, dll, 60 * 30);
-				return dll;
+				var suffix = obj.ToString();
+				ZrCache.Helper.Set(ZrCache.Domain.CK_MoreAgeDayReportIDSuffix_, zrCode + fc, suffix, 60 * 30);
+				return suffix;
 			}
 			else
 			{
