@@ -133,9 +133,9 @@ namespace ZrSampleManage
 
         private void btnBatch_Click(object sender, EventArgs e)
         {
-            var favo = new FormBatchScan("入库");
+            var formBatchScan = new FormBatchScan("入库");
 
-            if (favo.MyShowDialog())
+            if (formBatchScan.MyShowDialog())
             {
                 showData();
             }

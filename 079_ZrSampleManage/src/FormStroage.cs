@@ -153,9 +153,9 @@ namespace ZrSampleManage
 
         private void btnBatch_Click(object sender, EventArgs e)
         {
-            var favo = new FormBatchScan("出库");
+            var formBatchScan = new FormBatchScan("出库");
 
-            if (favo.MyShowDialog())
+            if (formBatchScan.MyShowDialog())
             {
                 showData();
             }
