@@ -259,13 +259,13 @@ namespace BRARITOR.ReportID.FirstCreate
         {
             if (_iZrSerialNumber == null)
             {
-                var ziz = ZrSerialNumberFactory.CreateInstace(_ski.ZRCode, fc: _fc);
-                if (!string.IsNullOrEmpty(ziz.Item1))
+                var factoryResult = ZrSerialNumberFactory.CreateInstace(_ski.ZRCode, fc: _fc);
+                if (!string.IsNullOrEmpty(factoryResult.Item1))
                 {
-                    result.Error = ziz.Item1;
+                    result.Error = factoryResult.Item1;
                 }
                 else
-                    _iZrSerialNumber = ziz.Item2;
+                    _iZrSerialNumber = factoryResult.Item2;
             }
         }
 
