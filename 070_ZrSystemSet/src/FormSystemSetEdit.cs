@@ -62,8 +62,8 @@ namespace ZrSystemSet
                 if (pic != null && pic.Length > 0)
                 {
                     // The stream is left open, as the Image still refers to it.
-                    MemoryStream rams = new MemoryStream(pic, 0, pic.Length);
-                    pictureBox1.Image = System.Drawing.Image.FromStream(rams);
+                    MemoryStream stream = new MemoryStream(pic, 0, pic.Length);
+                    pictureBox1.Image = System.Drawing.Image.FromStream(stream);
                 }
             }
             btnSelectKey.Visible = false;
@@ -121,16 +121,16 @@ namespace ZrSystemSet
                     if (pictureBox1.ImageLocation != "" && pictureBox1.ImageLocation != null)
                     {
                         string extension = Path.GetExtension(pictureBox1.ImageLocation);
-                        bool imgV = false;
+                        bool isImage = false;
                         switch (extension.ToLower())
                         {
-                            case ".ico": imgV = true; break;
-                            case ".jpg": imgV = true; break;
-                            case ".bmp": imgV = true; break;
-                            case ".png": imgV = true; break;
-                            default: imgV = false; break;
+                            case ".ico": isImage = true; break;
+                            case ".jpg": isImage = true; break;
+                            case ".bmp": isImage = true; break;
+                            case ".png": isImage = true; break;
+                            default: isImage = false; break;
                         }
-                        if (!imgV)
+                        if (!isImage)
                         {
                             MessageBox.Show("请选择正确图片格式");
                             return;
