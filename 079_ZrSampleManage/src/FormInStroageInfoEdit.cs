@@ -77,7 +77,7 @@ namespace ZrSampleManage
             // The out-panel is hidden for In and UpdateIn, and for any record whose Status is 0.
             // It shows only for ShowIn with a non-zero Status. Because of that, the In case in the
             // switch below is never reached.
-            if (formOperateType == FormOperateType.In || formOperateType == FormOperateType.UpdateIn || (modelSampleStroage!=null && modelSampleStroage.Status == 0))
+            if (formOperateType == FormOperateType.In || formOperateType == FormOperateType.UpdateIn || (modelSampleStroage!=null && modelSampleStroage.Status == (int)Enum_SampleStroageStatus.已入库))
             {
                 panOut.Visible = false;
             }
@@ -150,7 +150,7 @@ namespace ZrSampleManage
             modelSampleStroage.OutDateTime = null;
 
             // Every save writes Status 0 and the current FC1, including UpdateIn.
-            modelSampleStroage.Status = 0;
+            modelSampleStroage.Status = (int)Enum_SampleStroageStatus.已入库;
             modelSampleStroage.FC = ApplicationData.FC1;
 
             if (dtpOutDateTime.Visible)
