@@ -46,9 +46,9 @@ namespace ZrSampleFlowCommon
         {
             string assemblyName = UserConfig.PdfPreviewAssembly;
             if (string.IsNullOrEmpty(assemblyName)) return null;
-            var pfn = Path.Combine(ApplicationData.StartupPath, assemblyName);
-            if (!File.Exists(pfn)) return null;
-            Type type = Assembly.LoadFile(pfn).GetTypes().FirstOrDefault(t => t.GetInterfaces().Contains(typeof(IPreviewPdf)));
+            var assemblyPath = Path.Combine(ApplicationData.StartupPath, assemblyName);
+            if (!File.Exists(assemblyPath)) return null;
+            Type type = Assembly.LoadFile(assemblyPath).GetTypes().FirstOrDefault(t => t.GetInterfaces().Contains(typeof(IPreviewPdf)));
             return type == null ? null : Activator.CreateInstance(type) as IPreviewPdf;
         }
     }
