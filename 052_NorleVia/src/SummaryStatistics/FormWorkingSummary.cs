@@ -159,7 +159,7 @@ namespace NorleVia.SummaryStatistics
                 // The descending applies only to the inspector key. Department and commissioning
                 // person sort ascending.
                 var tableGet = from v in dtResult.AsEnumerable()
-                               group v by new { t1 = (string)v.Field<string>("部门名称"), t2 = (string)v.Field<string>("委托人员"), t3 = (string)v.Field<string>("检测人员") } into m
+                               group v by new { t1 = v.Field<string>("部门名称"), t2 = v.Field<string>("委托人员"), t3 = v.Field<string>("检测人员") } into m
                                select new { 部门名称 = m.Key.t1, 委托人员 = m.Key.t2, 检测人员 = m.Key.t3, 批准完成数量 = m.Sum(n => n.Field<int>("批准完成数量")), 错误数量 = m.Sum(n => n.Field<int>("错误数量")) } into temp
                                orderby temp.部门名称,temp.委托人员, temp.检测人员 descending
                                select temp;
@@ -187,7 +187,7 @@ namespace NorleVia.SummaryStatistics
             else
             {
                 var tableGet = from v in dtResult.AsEnumerable()
-                               group v by new { t1 = (string)v.Field<string>("部门名称"), t2 = (string)v.Field<string>("检测人员") } into m
+                               group v by new { t1 = v.Field<string>("部门名称"), t2 = v.Field<string>("检测人员") } into m
                                select new { 部门名称 = m.Key.t1, 检测人员 = m.Key.t2, 批准完成数量 = m.Sum(n => n.Field<int>("批准完成数量")), 错误数量 = m.Sum(n => n.Field<int>("错误数量")) } into temp
                                orderby temp.部门名称, temp.检测人员 descending
                                select temp;
