@@ -191,9 +191,9 @@ namespace NorleVia.TaskPerformanceAmount
         {
             // The start is taken at 00:00:00 and the end at 23:59:59, so a range starting and
             // ending on the same day passes. The method returns true when the range is invalid.
-            DateTime date1__ = Convert.ToDateTime(date1.Value.ToString("yyyy-MM-dd 00:00:00"));
-            DateTime date2__ = Convert.ToDateTime(date2.Value.ToString("yyyy-MM-dd 23:59:59"));
-            if (date1__ < date2__)
+            DateTime start = Convert.ToDateTime(date1.Value.ToString("yyyy-MM-dd 00:00:00"));
+            DateTime end = Convert.ToDateTime(date2.Value.ToString("yyyy-MM-dd 23:59:59"));
+            if (start < end)
                 return false;
 
             return true;
