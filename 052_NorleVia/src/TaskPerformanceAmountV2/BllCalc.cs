@@ -140,19 +140,19 @@ namespace NorleVia.TaskPerformanceAmountV2
                 {
                     SQLObbeVik.ExecuteSql(dels);
                 }
-                catch (Exception ex0)
+                catch (Exception ex)
                 {
-                    ZrLog4Net.File.WriteException(ex0);
-                    return ex0.Message;
+                    ZrLog4Net.File.WriteException(ex);
+                    return ex.Message;
                 }
-                string sqlInsert0 = @"INSERT INTO {0} (FC,ZRCode,SampleID,AmountOriginal,Amount,ArchivedDate,PerformanceMonth,LastModifyDateTime)SELECT FC,ZRCode,SampleID,AmountOriginal,Amount,ArchivedDate,PerformanceMonth,LastModifyDateTime FROM {1} WHERE FC='{2}'";
-                string sql1 = string.Format(sqlInsert0
+                string insertFormat = @"INSERT INTO {0} (FC,ZRCode,SampleID,AmountOriginal,Amount,ArchivedDate,PerformanceMonth,LastModifyDateTime)SELECT FC,ZRCode,SampleID,AmountOriginal,Amount,ArchivedDate,PerformanceMonth,LastModifyDateTime FROM {1} WHERE FC='{2}'";
+                string sqlInsert = string.Format(insertFormat
                                         , sampleCopyTableName
                                         , tbName
                                         , fc);
                 try
                 {
-                    SQLObbeVik.ExecuteSql(sql1);
+                    SQLObbeVik.ExecuteSql(sqlInsert);
                 }
                 catch (Exception ex)
                 {
@@ -217,7 +217,7 @@ WHERE a.ArchivedDate>='{0}-01 00:00:00' AND a.ArchivedDate<'{1}-01 00:00:00' AND
         /// <param name="dtPerformanceData"></param>
         private void step3SavePerformanceData(DateTime month, string fc, List<string> listSql, DataTable dtPerformanceData)
         {
-            string sqlInsert0 = @"INSERT INTO T_Performance_Details(SampleID,ZRCode,FC,AmountOriginalPerformance,AmountOriginalPerformanceActual,AmountPerformance,AmountPerformanceActual,PersonCode,PersonName,ArchivedDate,PerformanceMonth)" +
+            string insertFormat = @"INSERT INTO T_Performance_Details(SampleID,ZRCode,FC,AmountOriginalPerformance,AmountOriginalPerformanceActual,AmountPerformance,AmountPerformanceActual,PersonCode,PersonName,ArchivedDate,PerformanceMonth)" +
                                          "VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}')";
             string str_month = month.ToString("yyyy-MM");
 
@@ -239,7 +239,7 @@ WHERE a.ArchivedDate>='{0}-01 00:00:00' AND a.ArchivedDate<'{1}-01 00:00:00' AND
 
             foreach (var item in list)
             {
-                listSql.Add(string.Format(sqlInsert0,
+                listSql.Add(string.Format(insertFormat,
                         sqlValue(item.Item1),
                         sqlValue(item.Item2),
                         sqlValue(item.Item3),
@@ -258,15 +258,15 @@ WHERE a.ArchivedDate>='{0}-01 00:00:00' AND a.ArchivedDate<'{1}-01 00:00:00' AND
         private DataTable step4GetChangeSampleDataTable(string fc)
         {
             //分别判断，是因为多个联合，有一份数据不满足，就导致无数据。
-            string sql0 = @"SELECT a.ZRCode,a.SampleID,a.AmountOriginal,b.AmountOriginal AmountOriginalNew,a.Amount,b.Amount as AmountNew,a.ArchivedDate
+            string sqlJoin = @"SELECT a.ZRCode,a.SampleID,a.AmountOriginal,b.AmountOriginal AmountOriginalNew,a.Amount,b.Amount as AmountNew,a.ArchivedDate
 ,b.ArchivedDate as ArchivedDateNew,a.PerformanceMonth FROM " + sampleCopyTableName + @" a 
 INNER JOIN T_CK_CheckCommonInfo b ON a.ZRCode=b.ZRCode AND a.SampleID=b.SampleID AND a.FC=b.FC AND a.IsDel=b.IsDel ";
-            string sql1 = @" WHERE a.IsDel=0 AND a.FC='{0}' ";
+            string whereFormat = @" WHERE a.IsDel=0 AND a.FC='{0}' ";
 
-            string fmt0 = string.Format(sql1, fc);
-            string byAmountOriginal = sql0 + " AND a.AmountOriginal<>b.AmountOriginal" + fmt0;
-            string byAmount = sql0 + " AND a.Amount<>b.Amount" + fmt0;
-            string byArchivedDate = sql0 + " AND a.ArchivedDate<>b.ArchivedDate" + fmt0;
+            string where = string.Format(whereFormat, fc);
+            string byAmountOriginal = sqlJoin + " AND a.AmountOriginal<>b.AmountOriginal" + where;
+            string byAmount = sqlJoin + " AND a.Amount<>b.Amount" + where;
+            string byArchivedDate = sqlJoin + " AND a.ArchivedDate<>b.ArchivedDate" + where;
             string sql = byAmountOriginal + " UNION ALL " + byAmount + " UNION ALL " + byArchivedDate;
 
             return SQLObbeVik.QueryTable(sql);
@@ -284,7 +284,7 @@ INNER JOIN T_CK_CheckCommonInfo b ON a.ZRCode=b.ZRCode AND a.SampleID=b.SampleID
             if (dtChangePerformanceData != null && dtChangePerformanceData.Rows.Count == 0)
                 return;
             List<ChangePerformanceSample> listChangeSample = new List<ChangePerformanceSample>();
-            string month2020_07 = month.ToString("yyyy-MM"); //2020_07
+            string performanceMonth = month.ToString("yyyy-MM"); //2020_07
 
             Dictionary<string, bool> distinctChangeSample = new Dictionary<string, bool>(); 
             for (int i = 0; i < dtChangePerformanceData.Rows.Count; i++)
@@ -338,7 +338,7 @@ INNER JOIN T_CK_CheckCommonInfo b ON a.ZRCode=b.ZRCode AND a.SampleID=b.SampleID
                 }
             }
 
-            string sqlInsert0 = @"INSERT INTO T_Performance_Details(SampleID,ZRCode,FC,AmountOriginalPerformance,AmountOriginalPerformanceActual,AmountPerformance,AmountPerformanceActual,PersonCode,PersonName,ArchivedDate,PerformanceMonth,Remark)" +
+            string insertFormat = @"INSERT INTO T_Performance_Details(SampleID,ZRCode,FC,AmountOriginalPerformance,AmountOriginalPerformanceActual,AmountPerformance,AmountPerformanceActual,PersonCode,PersonName,ArchivedDate,PerformanceMonth,Remark)" +
                                 "VALUES('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}','{11}')";
             foreach (var item in listChangeSample)
             {
@@ -349,8 +349,8 @@ INNER JOIN T_CK_CheckCommonInfo b ON a.ZRCode=b.ZRCode AND a.SampleID=b.SampleID
                 {
                     item.AmountOriginalPerformanceActualNew = -item.AmountOriginalPerformanceActual;
                     item.AmountPerformanceActualNew = -item.AmountPerformanceActual;
-                    string remark = $"{item.ArchivedDate.ToString("yyyy-MM")}绩效：{item.AmountPerformanceActual}，{month2020_07}绩效：{item.AmountPerformanceNew}；总价绩效调整:{item.AmountOriginalPerformanceActualNew}，折后价绩效调整:{item.AmountPerformanceActualNew}";
-                    listSql.Add(string.Format(sqlInsert0,
+                    string remark = $"{item.ArchivedDate.ToString("yyyy-MM")}绩效：{item.AmountPerformanceActual}，{performanceMonth}绩效：{item.AmountPerformanceNew}；总价绩效调整:{item.AmountOriginalPerformanceActualNew}，折后价绩效调整:{item.AmountPerformanceActualNew}";
+                    listSql.Add(string.Format(insertFormat,
                                 sqlValue(item.SampleID),
                                 sqlValue(item.ZRCode),
                                 item.FC,
@@ -361,7 +361,7 @@ INNER JOIN T_CK_CheckCommonInfo b ON a.ZRCode=b.ZRCode AND a.SampleID=b.SampleID
                                 sqlValue(item.PersonCode),
                                 sqlValue(item.PersonName),
                                 item.ArchivedDateNew.ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                                month2020_07,
+                                performanceMonth,
                                 remark 
                                 ));
                 }
@@ -374,8 +374,8 @@ INNER JOIN T_CK_CheckCommonInfo b ON a.ZRCode=b.ZRCode AND a.SampleID=b.SampleID
                     {
                         item.AmountOriginalPerformanceActualNew = item.AmountOriginalPerformanceNew - item.AmountOriginalPerformanceActual;
                         item.AmountPerformanceActualNew = item.AmountPerformanceNew - item.AmountPerformanceActual;
-                        string remark = $"{item.ArchivedDate.ToString("yyyy-MM")}绩效：{item.AmountPerformanceActual}，{month2020_07}绩效：{item.AmountPerformanceNew}；总价绩效调整:{item.AmountOriginalPerformanceActualNew}，折后价绩效调整:{item.AmountPerformanceActualNew}";
-                        listSql.Add(string.Format(sqlInsert0,
+                        string remark = $"{item.ArchivedDate.ToString("yyyy-MM")}绩效：{item.AmountPerformanceActual}，{performanceMonth}绩效：{item.AmountPerformanceNew}；总价绩效调整:{item.AmountOriginalPerformanceActualNew}，折后价绩效调整:{item.AmountPerformanceActualNew}";
+                        listSql.Add(string.Format(insertFormat,
                                 sqlValue(item.SampleID),
                                 sqlValue(item.ZRCode),
                                 item.FC,
@@ -386,7 +386,7 @@ INNER JOIN T_CK_CheckCommonInfo b ON a.ZRCode=b.ZRCode AND a.SampleID=b.SampleID
                                 sqlValue(item.PersonCode),
                                 sqlValue(item.PersonName),
                                 item.ArchivedDateNew.ToString("yyyy-MM-dd HH:mm:ss.fff"),
-                                month2020_07,
+                                performanceMonth,
                                 remark
                                 ));
                     }
