@@ -79,13 +79,13 @@ namespace NorleVia
                     parentNode.Nodes.Add(node);
                     // Each department lists its staff before its sub-departments. Staff are
                     // matched on the department name, not on DeptCode.
-                    AddChildNode2(nodeList[i].DeptName, node);
+                    AddUserNodes(nodeList[i].DeptName, node);
                     AddChildNode(nodeList[i].DeptCode, node);
                 }
             }
         }
 
-        private void AddChildNode2(string DeptName, TreeNode parentNode)
+        private void AddUserNodes(string DeptName, TreeNode parentNode)
         {
             var query = userList.Where(v => v.Department == DeptName).OrderBy(v => v.UserID);
             if (query != null && query.Count() > 0)
@@ -156,11 +156,11 @@ namespace NorleVia
 
                 // The 合计 row is added only when rows exist. It fills just the label and the two
                 // fee columns, and it is exported along with the data.
-                System.Data.DataRow row1 = data.NewRow();
-                row1["检测参数"] = "合计";
-                row1["检测费用"] = total;
-                row1["折后费用"] = totalb;
-                data.Rows.Add(row1);
+                System.Data.DataRow totalRow = data.NewRow();
+                totalRow["检测参数"] = "合计";
+                totalRow["检测费用"] = total;
+                totalRow["折后费用"] = totalb;
+                data.Rows.Add(totalRow);
             }
             dgvData.DataSource = data;
             // CheckPersonid is used only for filtering, so it is hidden.
