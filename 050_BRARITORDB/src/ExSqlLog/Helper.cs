@@ -71,8 +71,8 @@ namespace BRARITOR.DB.ExSqlLog
             queueLog.Enqueue(new[]
             {
                 new SqlParameter("@Exsql", message.Replace("'", "")),
-                new SqlParameter("@UserName", (object)Log_CurrentUserName ?? string.Empty),
-                new SqlParameter("@FC", (object)Log_FC ?? string.Empty),
+                new SqlParameter("@UserName", Log_CurrentUserName ?? string.Empty),
+                new SqlParameter("@FC", Log_FC ?? string.Empty),
                 new SqlParameter("@MachineInfo", Environment.MachineName)
             });
         }
