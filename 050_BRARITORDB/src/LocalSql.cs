@@ -71,9 +71,9 @@ namespace BRARITOR.DB {
             }
         }
         private void appendLog(object data) {
-            object[] arg1 = (object[])data;
-            List<string> listSql = (List<string>)arg1[0];
-            int index = (int)arg1[1];
+            object[] args = (object[])data;
+            List<string> listSql = (List<string>)args[0];
+            int index = (int)args[1];
             if (index < listSql.Count - 1) {
                 listSql[0] = "第" + index + "条抛出异常。" + Environment.NewLine + listSql[0];
             }
