@@ -197,13 +197,13 @@ namespace BRARITOR.DB.WebApi
 
         public static T unZipObject<T>(byte[] bytes)
         {
-            using (MemoryStream s1 = new MemoryStream(bytes))
-            using (MemoryStream s2 = new MemoryStream())
+            using (MemoryStream inputStream = new MemoryStream(bytes))
+            using (MemoryStream outputStream = new MemoryStream())
             {
-                using (var gZipStream = new GZipStream(s1, CompressionMode.Decompress))
+                using (var gZipStream = new GZipStream(inputStream, CompressionMode.Decompress))
                 {
-                    gZipStream.CopyTo(s2);
-                    bytes = s2.ToArray();
+                    gZipStream.CopyTo(outputStream);
+                    bytes = outputStream.ToArray();
 
                     using (MemoryStream s = new MemoryStream(bytes, 0, bytes.Length))
                     {
@@ -226,15 +226,15 @@ namespace BRARITOR.DB.WebApi
             }
 
 
-            using (MemoryStream s2 = new MemoryStream())
+            using (MemoryStream outputStream = new MemoryStream())
             {
                 // 指针置0一定要。特别是流的操作，streamReader，streamWriter都要指针置0不然正常情况有可能抛出异常，或者是取出错乱的数据。
                 memory.Seek(0, SeekOrigin.Begin);
 
                 using (var gZipStream = new GZipStream(memory, CompressionMode.Decompress))
                 {
-                    gZipStream.CopyTo(s2);
-                    byte[] bytes = s2.ToArray();
+                    gZipStream.CopyTo(outputStream);
+                    byte[] bytes = outputStream.ToArray();
                     using (MemoryStream s = new MemoryStream(bytes, 0, bytes.Length))
                     {
                         var formatter = new BinaryFormatter();
