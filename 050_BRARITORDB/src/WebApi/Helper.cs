@@ -327,14 +327,14 @@ namespace BRARITOR.DB.WebApi
                 httpClient.DefaultRequestHeaders.Accept.Clear();
                 httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/bson"));
                 List<List<ZrWebApiSqlParameter>> listP = new List<List<ZrWebApiSqlParameter>>();
-                foreach(var l in (request as ZrRequestInfoForDBTransactionWithSqlParameter).ListParam)
+                foreach(var sqlParams in (request as ZrRequestInfoForDBTransactionWithSqlParameter).ListParam)
                 {
-                    List<ZrWebApiSqlParameter> l1 = new List<ZrWebApiSqlParameter>();
-                    foreach (var p in l)
+                    List<ZrWebApiSqlParameter> webApiParams = new List<ZrWebApiSqlParameter>();
+                    foreach (var p in sqlParams)
                     {
-                        l1.Add(new ZrWebApiSqlParameter(p));
+                        webApiParams.Add(new ZrWebApiSqlParameter(p));
                     }
-                    listP.Add(l1);
+                    listP.Add(webApiParams);
                 }
                 ZrWebApiSqlAndSqlParameter sqlparam = new ZrWebApiSqlAndSqlParameter();
                 sqlparam.ListSql =(request as ZrRequestInfoForDBTransactionWithSqlParameter).ListSql;
