@@ -207,8 +207,7 @@ namespace BRARITOR.DB
                     {
                         conn.Open();
                         cmd.CommandType = CommandType.Text;
-                        var x = cmd.ExecuteNonQuery();
-                        return x;
+                        return cmd.ExecuteNonQuery();
                     }
                 }
 

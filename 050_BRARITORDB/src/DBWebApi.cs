@@ -122,8 +122,7 @@ namespace BRARITOR.DB
                 IsSign = true,
                 Sql = sql
             };
-            var d=BRARITOR.DB.WebApi.Helper.PostForDBAsStreamDataTable(q, false);
-            return d;
+            return BRARITOR.DB.WebApi.Helper.PostForDBAsStreamDataTable(q, false);
         }
         public override object GetSingle(string sql)
         {
