@@ -38,11 +38,11 @@ namespace ZrSuperAdminTool
             var dt = SQLObbeVik.QueryTable(sql);
             string[] list =  dt.AsEnumerable().Select(d => d.Field<string>("name")).ToArray();
             sql = string.Format("SELECT name FROM sys.objects WHERE OBJECT_ID IN (SELECT OBJECT_ID FROM sys.columns  WHERE name='{0}' AND type='U') ORDER BY name", EscapeSql(columnName));
-            var dt1 = SQLObbeVik.QueryTable(sql);
-            string[] list1 = dt1.AsEnumerable().Select(d => d.Field<string>("name")).ToArray();
+            var dtAll = SQLObbeVik.QueryTable(sql);
+            string[] allTables = dtAll.AsEnumerable().Select(d => d.Field<string>("name")).ToArray();
             // Example: the column in A, B, C and IsDel in A, C gives (A, C) and (B).
-            string[] list2 = list1.Except(list).ToArray();
-            return new Tuple<string[],string[]>(list,list2);
+            string[] tablesWithoutIsDel = allTables.Except(list).ToArray();
+            return new Tuple<string[],string[]>(list,tablesWithoutIsDel);
         }
 
         /// <summary>
