@@ -174,10 +174,10 @@ namespace ZrSuperAdminTool.Uc
             List<string> listsql = new List<string>();
             //删除目标表中对应的数据
             List<string> list_ZrCode = new List<string>();
-            bool IsDel1 = Tables.CheckTableHasField_Isdel(table);
+            bool hasIsDel = Tables.CheckTableHasField_Isdel(table);
             foreach (var s in list_push_zrcode)
             {
-                if (IsDel1)
+                if (hasIsDel)
                     listsql.Add(string.Format("UPDATE {0} SET IsDel=1 WHERE IsDel=0 AND ZrCode='{1}' AND FC='{2}'", table, sqlEscape(s), sqlEscape(targetFC)));
                 else
                     listsql.Add(string.Format("DELETE FROM {0} WHERE ZrCode='{1}' AND FC='{2}'", table, sqlEscape(s), sqlEscape(targetFC)));
@@ -191,7 +191,7 @@ namespace ZrSuperAdminTool.Uc
                 return;
             }
             string sql = string.Format("SELECT * FROM {0} WHERE {1} ZrCode in({2}) AND FC='{3}'",
-                table, IsDel1 ? " IsDel=0 AND " : "", string.Join(",", list_ZrCode), sqlEscape(ApplicationData.FC1));
+                table, hasIsDel ? " IsDel=0 AND " : "", string.Join(",", list_ZrCode), sqlEscape(ApplicationData.FC1));
             DataTable dt = SQLObbeVik.QueryTable(sql);
             processFC(dt);
 
