@@ -82,31 +82,31 @@ namespace ZrSuperAdminTool.Uc
             if (!isCanDo())
                 return;
 
-            List<string> listSql1 = new List<string>();
+            List<string> listSql = new List<string>();
 
             if (ckbMenu.Checked)
             {
-                listSql1.Add(string.Format("UPDATE T_SYS_Menu SET IsDel=1 WHERE IsDel=0 AND FC='{0}'", toFC));
-                listSql1.Add(string.Format(@"INSERT INTO T_SYS_Menu(MenuCode,MenuName,MenuImage,FrmName,FrmNameSapce,MenuParamter,DllName,ParentMenuCode,OrderId,Status,IsDel,MenuButton,CreateTime,FC)
+                listSql.Add(string.Format("UPDATE T_SYS_Menu SET IsDel=1 WHERE IsDel=0 AND FC='{0}'", toFC));
+                listSql.Add(string.Format(@"INSERT INTO T_SYS_Menu(MenuCode,MenuName,MenuImage,FrmName,FrmNameSapce,MenuParamter,DllName,ParentMenuCode,OrderId,Status,IsDel,MenuButton,CreateTime,FC)
                 SELECT MenuCode,MenuName,MenuImage,FrmName,FrmNameSapce,MenuParamter,DllName,ParentMenuCode,OrderId,Status,0,MenuButton,getdate(),'{0}' FROM T_SYS_Menu
                 WHERE IsDel=0 AND FC='{1}'",toFC,fromFC));
             }
             if (ckbProject.Checked)
             {
-                getSql("T_SYS_Project", listSql1);
+                getSql("T_SYS_Project", listSql);
             }
             if (ckbStep.Checked)
             {
-                getSql("T_CM_CheckStepSet", listSql1);
-                getSql("T_CM_CheckFlowNextStep", listSql1);
+                getSql("T_CM_CheckStepSet", listSql);
+                getSql("T_CM_CheckFlowNextStep", listSql);
             }
             if (ckbTrustID.Checked)
             {
-                getSql("T_CK_TrustIDSetting", listSql1);
+                getSql("T_CK_TrustIDSetting", listSql);
             }
             if (ckbCommonBookmark.Checked)
             {
-                getSql("T_RP_CommonBookMark", listSql1);
+                getSql("T_RP_CommonBookMark", listSql);
             }
 
             if (ckbRC.Checked)
@@ -118,36 +118,36 @@ namespace ZrSuperAdminTool.Uc
                 }
                 // The registration is hard-deleted and replaced, unlike the other tables, which
                 // are soft-deleted.
-                listSql1.Add(string.Format("DELETE FROM T_DC_Registration WHERE FC='{0}'", toFC));
+                listSql.Add(string.Format("DELETE FROM T_DC_Registration WHERE FC='{0}'", toFC));
                 // The single quotes in the code and company name are doubled to keep them inside
                 // the SQL literals.
-                listSql1.Add(string.Format(@"INSERT INTO T_DC_Registration(RegistCode,CompanyName,UpdateTime,FC) 
+                listSql.Add(string.Format(@"INSERT INTO T_DC_Registration(RegistCode,CompanyName,UpdateTime,FC) 
                 VALUES('{0}','{1}',getdate(),'{2}')",txbRC.Text.Replace("'", "''"),(toName ?? string.Empty).Replace("'", "''"),toFC));
             }
             if (ckbConfig.Checked)
             {
-                listSql1.Add(string.Format("UPDATE T_SYS_SystemConfig SET IsDel=1 WHERE IsDel=0 AND FC='{0}'", toFC));
-                listSql1.Add(string.Format(@"INSERT INTO T_SYS_SystemConfig(ConfigKey,ConfigValue,Tag,Classify,Remark,FC)
+                listSql.Add(string.Format("UPDATE T_SYS_SystemConfig SET IsDel=1 WHERE IsDel=0 AND FC='{0}'", toFC));
+                listSql.Add(string.Format(@"INSERT INTO T_SYS_SystemConfig(ConfigKey,ConfigValue,Tag,Classify,Remark,FC)
                 SELECT ConfigKey,ConfigValue,Tag,Classify,Remark,'{0}' FROM T_SYS_SystemConfig
                 WHERE IsDel=0 AND FC='{1}'",toFC,fromFC));
                 // This must run after the config copy so that the copied company-name entry takes
                 // the target's name instead of the source's.
-                listSql1.Add(string.Format("UPDATE T_SYS_SystemConfig SET ConfigValue='{0}' WHERE IsDel=0 AND ConfigKey='公司名称' AND FC='{1}'", (toName ?? string.Empty).Replace("'", "''"), toFC));
+                listSql.Add(string.Format("UPDATE T_SYS_SystemConfig SET ConfigValue='{0}' WHERE IsDel=0 AND ConfigKey='公司名称' AND FC='{1}'", (toName ?? string.Empty).Replace("'", "''"), toFC));
             }
             if (ckbRole.Checked)
             {
-                listSql1.Add(string.Format("UPDATE T_SYS_RoleInfo SET IsDel=1 WHERE IsDel=0 AND FC='{0}'", toFC));
+                listSql.Add(string.Format("UPDATE T_SYS_RoleInfo SET IsDel=1 WHERE IsDel=0 AND FC='{0}'", toFC));
                 // Each copied role gets a fresh lower-case GUID, so its rows never share a
                 // RoleGuid with the source role.
-                listSql1.Add(string.Format(@"INSERT INTO T_SYS_RoleInfo(RoleName,RoleMeo,FC,RoleGuid)
+                listSql.Add(string.Format(@"INSERT INTO T_SYS_RoleInfo(RoleName,RoleMeo,FC,RoleGuid)
                 SELECT RoleName,RoleMeo,'{0}',Lower(newid()) FROM T_SYS_RoleInfo WHERE IsDel=0 AND FC='{1}'",
                 toFC,fromFC));
             }
 
             if (ckbTheme.Checked)
             {
-                getSql("T_SYS_Theme", listSql1);
-                getSql("T_SYS_ThemeImage", listSql1);
+                getSql("T_SYS_Theme", listSql);
+                getSql("T_SYS_ThemeImage", listSql);
             }
 
             if (ckbAdminUser.Checked)
@@ -172,12 +172,12 @@ namespace ZrSuperAdminTool.Uc
                 // trimmed. For account "admin" and password "123" the hash input is "admin123", so
                 // renaming the account later makes the old hash stop matching.
                 string userpwd = Hash.GetSHA256HashFromString(txbAdminUser.Text.Trim() + txbAdminPwd.Text.Trim());
-                listSql1.Add(string.Format(@"INSERT INTO T_SYS_UserInfo(UserCode,PassWord,UserName,FC,Status)VALUES('{0}','{1}','{2}','{3}','1')"
+                listSql.Add(string.Format(@"INSERT INTO T_SYS_UserInfo(UserCode,PassWord,UserName,FC,Status)VALUES('{0}','{1}','{2}','{3}','1')"
                     , txbAdminUser.Text.Trim().Replace("'", "''"), userpwd, txbAdminName.Text.Trim().Replace("'", "''"), toFC));
             }
 
             // Nothing was checked, so no statement was built.
-            if (listSql1.Count==0)
+            if (listSql.Count==0)
             {
                 MsgShow.MsgInfo("没有获得操作脚本。");
                 return;
@@ -186,12 +186,12 @@ namespace ZrSuperAdminTool.Uc
             {
                 // The first transaction has to commit before the role lookup below, because the
                 // administrator role may be among the rows this batch just copied.
-                int res = BRARITOR.Runtime.SQLObbeVik.ExecuteSqlTran(listSql1);
+                int res = BRARITOR.Runtime.SQLObbeVik.ExecuteSqlTran(listSql);
 
                 //为新建的管理员分配管理员角色及菜单权限
                 if (ckbAdminUser.Checked)
                 {
-                    listSql1.Clear();
+                    listSql.Clear();
                     // The lookup gives an empty value when no live role named 管理员 exists for the target. In
                     // that case the user stays inserted but gets no role, because the first
                     // transaction is already committed.
@@ -203,14 +203,14 @@ namespace ZrSuperAdminTool.Uc
                     }
                     else
                     {
-                        listSql1.Add(string.Format("UPDATE T_SYS_UserInfo SET RoleGuid='{0}' WHERE IsDel=0 AND FC='{1}' AND UserCode='{2}'"
+                        listSql.Add(string.Format("UPDATE T_SYS_UserInfo SET RoleGuid='{0}' WHERE IsDel=0 AND FC='{1}' AND UserCode='{2}'"
                             , RoleGuid, toFC, txbAdminUser.Text.Trim().Replace("'", "''")));
                         // This grants the role every live menu of the target. It only covers the
                         // menus already present there, such as those copied by the menu option
                         // above.
-                        listSql1.Add(string.Format("INSERT INTO T_SYS_Role_Menu(RoleGuid,FC,MenuID,MenuButton) SELECT '{0}','{1}',MenuID,MenuButton FROM T_SYS_Menu WHERE IsDel=0 AND FC='{1}'"
+                        listSql.Add(string.Format("INSERT INTO T_SYS_Role_Menu(RoleGuid,FC,MenuID,MenuButton) SELECT '{0}','{1}',MenuID,MenuButton FROM T_SYS_Menu WHERE IsDel=0 AND FC='{1}'"
                             , RoleGuid, toFC));
-                        res += BRARITOR.Runtime.SQLObbeVik.ExecuteSqlTran(listSql1);
+                        res += BRARITOR.Runtime.SQLObbeVik.ExecuteSqlTran(listSql);
                     }
                 }
 
@@ -405,12 +405,12 @@ namespace ZrSuperAdminTool.Uc
             // would drop it from the log.
             Control con = (sender as Button).Parent;
             List<string> checkeds = new List<string>();
-            foreach (Control con2 in con.Controls)
+            foreach (Control child in con.Controls)
             {
-                if (con2 is CheckBox)
+                if (child is CheckBox)
                 {
-                    if ((con2 as CheckBox).Checked)
-                        checkeds.Add((con2 as CheckBox).Text);
+                    if ((child as CheckBox).Checked)
+                        checkeds.Add((child as CheckBox).Text);
                 }
             }
             ZrLog.ZrLogFactory.SaveOperationLog(ZrLog.LogTypeEnum.维护日志, string.Format("初始化子分公司数据：{0}，数据源：{1}", string.Join(",",checkeds),fromFC),toFC);
