@@ -59,11 +59,11 @@ namespace ZrSuperAdminTool
                         if (!obj.IsOpen) continue;
                         // FirstOrDefault on a dictionary gives a pair with Key 0 when the type is
                         // not listed, so unlisted tools are skipped.
-                        var finnal = SortIndexDefined.SortInfo.Where(i => i.Value == obj.GetType()).FirstOrDefault();
-                        if (finnal.Key == (byte)0) continue;
+                        var pair = SortIndexDefined.SortInfo.Where(i => i.Value == obj.GetType()).FirstOrDefault();
+                        if (pair.Key == (byte)0) continue;
 
                         // Add throws if two tools resolve to the same key.
-                        dictITool.Add(finnal.Key, obj);
+                        dictITool.Add(pair.Key, obj);
                         
                     }
                 }
