@@ -114,12 +114,12 @@ namespace FenmeFenSample
         {
             List<string> listS = new List<string>();
             //删除样品列表表
-            string sql = string.Format("Update T_CM_QuerySampleList set IsDel=1 where IsDel=0"
+            string sqlDeleteList = string.Format("Update T_CM_QuerySampleList set IsDel=1 where IsDel=0"
                 + " AND QueryGuid='{0}' AND FC='{1}'", SqlText(queryGuid), SqlText(fc));
-            string sql1 = string.Format("update T_CM_QuerySampleSet set IsDel=1 where IsDel=0"
+            string sqlDeleteSet = string.Format("update T_CM_QuerySampleSet set IsDel=1 where IsDel=0"
                 + " AND  QueryGuid='{0}' AND FC='{1}'", SqlText(queryGuid), SqlText(fc));
-            listS.Add(sql);
-            listS.Add(sql1);
+            listS.Add(sqlDeleteList);
+            listS.Add(sqlDeleteSet);
             return SQLObbeVik.ExecuteSqlTran(listS) > 0;
         }
         /// <summary>
@@ -264,8 +264,8 @@ namespace FenmeFenSample
         public Tuple<bool, string> CopyAdd(string queryGuid, string fc)
         {
             //查询是否有设置列
-            string sql11 = string.Format("SELECT COUNT(*) FROM T_CM_QuerySampleSet WHERE QueryGuid='{0}' AND FC='{1}'", SqlText(queryGuid), SqlText(fc));
-            int num = SQLObbeVik.GetSingle(sql11).ObjectToInt();
+            string sqlCount = string.Format("SELECT COUNT(*) FROM T_CM_QuerySampleSet WHERE QueryGuid='{0}' AND FC='{1}'", SqlText(queryGuid), SqlText(fc));
+            int num = SQLObbeVik.GetSingle(sqlCount).ObjectToInt();
             if (num == 0)
                 return new Tuple<bool, string>(false, "没有设置参数无法完成复制。");
 
@@ -319,15 +319,15 @@ namespace FenmeFenSample
         public bool BatchImport(string ZrCode, List<T_CM_QuerySampleList> listSample, List<T_CM_QuerySampleSet> listSet)
         {
             List<string> listS = new List<string>();
-            string sql = string.Format(@"update T_CM_QuerySampleSet set isdel=1
+            string sqlDeleteSet = string.Format(@"update T_CM_QuerySampleSet set isdel=1
             where isdel=0 and fc='{1}'  and QueryGuid in
             (select QueryGuid from T_CM_QuerySampleList where isdel=0 and fc='{1}' and zrcode='{0}')", SqlText(ZrCode), SqlText(listSample[0].FC));
-            listS.Add(sql);
-            string sql2 = string.Format(@"update  T_CM_QuerySampleList set isdel=1 where isdel=0 
+            listS.Add(sqlDeleteSet);
+            string sqlDeleteList = string.Format(@"update  T_CM_QuerySampleList set isdel=1 where isdel=0 
                 and zrcode='{0}' and fc='{1}'", SqlText(ZrCode), SqlText(listSample[0].FC));
-            listS.Add(sql2);
+            listS.Add(sqlDeleteList);
 
-            ModelSaveInfo<T_CM_QuerySampleList> mi = new ModelSaveInfo<T_CM_QuerySampleList>
+            ModelSaveInfo<T_CM_QuerySampleList> sampleListInfo = new ModelSaveInfo<T_CM_QuerySampleList>
             {
                 Table = "T_CM_QuerySampleList",
                 IsAdd = true,
@@ -335,13 +335,13 @@ namespace FenmeFenSample
                 listField = new List<string>() { "ZrCode", "QueryNO", "QueryName", "SelectZrCodes", "QueryWhere", "Status", "IsDel", "FC", "QueryGuid" },
                 listFieldNoContain = false,
             };
-            var result = new ModelSave<T_CM_QuerySampleList>();
-            result.modelSaveInfo = mi;
-            Tuple<bool, string, List<string>> tor = result.SaveForSQL();
-            if (!tor.Item1)
+            var sampleListSave = new ModelSave<T_CM_QuerySampleList>();
+            sampleListSave.modelSaveInfo = sampleListInfo;
+            Tuple<bool, string, List<string>> sampleListResult = sampleListSave.SaveForSQL();
+            if (!sampleListResult.Item1)
                 return false;
-            listS.AddRange(tor.Item3);
-            ModelSaveInfo<T_CM_QuerySampleSet> mi1 = new ModelSaveInfo<T_CM_QuerySampleSet>
+            listS.AddRange(sampleListResult.Item3);
+            ModelSaveInfo<T_CM_QuerySampleSet> sampleSetInfo = new ModelSaveInfo<T_CM_QuerySampleSet>
             {
                 Table = "T_CM_QuerySampleSet",
                 IsAdd = true,
@@ -349,12 +349,12 @@ namespace FenmeFenSample
                 listField = new List<string>() { "QueryGuid", "ColumnName", "GetField", "ControlName", "SetType", "OrderNO", "IsVisible", "IsDel", "FC" },
                 listFieldNoContain = false,
             };
-            var result1 = new ModelSave<T_CM_QuerySampleSet>();
-            result1.modelSaveInfo = mi1;
-            Tuple<bool, string, List<string>> tor1 = result1.SaveForSQL();
-            if (!tor1.Item1)
+            var sampleSetSave = new ModelSave<T_CM_QuerySampleSet>();
+            sampleSetSave.modelSaveInfo = sampleSetInfo;
+            Tuple<bool, string, List<string>> sampleSetResult = sampleSetSave.SaveForSQL();
+            if (!sampleSetResult.Item1)
                 return false;
-            listS.AddRange(tor1.Item3);
+            listS.AddRange(sampleSetResult.Item3);
 
             return SQLObbeVik.ExecuteSqlTran(listS) > 0;
         }
