@@ -316,8 +316,8 @@ namespace FenmeFenSample
                     set.IsVisible = dtSet.Rows[i]["是否显示"].ObjectToBool();
                     sets.Add(set);
                 }
-                bool success1 = bllQuerySample.BatchImport(zrCode, infos, sets);
-                if (success1)
+                bool imported = bllQuerySample.BatchImport(zrCode, infos, sets);
+                if (imported)
                 {
                     success++;
                 }
