@@ -133,24 +133,24 @@ namespace FenmeFenSample
             // The value lists are built from the page currently bound to the grid, not from the
             // whole result.
             dtParameters = dgvData.DataSource as DataTable;
-            Action<ComboBox, ComboBox, int> action = new Action<ComboBox, ComboBox, int>((cmb1, cmb2, index) => {
-                if (cmb1.Items.Count > index)
+            Action<ComboBox, ComboBox, int> action = new Action<ComboBox, ComboBox, int>((cmbWhere, cmbValue, index) => {
+                if (cmbWhere.Items.Count > index)
                 {
                     // The handler is attached before SelectedIndex is set, so the initial
                     // selection already fills the matching value list.
-                    cmb1.SelectedIndexChanged += (s, e) =>
+                    cmbWhere.SelectedIndexChanged += (s, e) =>
                     {
-                        var strs = dtParameters.AsEnumerable().Select(d => d.Field<string>(cmb1.Text)).Distinct().ToArray();
+                        var strs = dtParameters.AsEnumerable().Select(d => d.Field<string>(cmbWhere.Text)).Distinct().ToArray();
                         var items = strs.Where(i => !string.IsNullOrEmpty(i)).ToArray();
                         // The value box is cleared first, so a value chosen for the previous
                         // column is not used with the new one.
-                        cmb2.Text = "";
-                        cmb2.Items.Clear();
-                        cmb2.Items.AddRange(items);
+                        cmbValue.Text = "";
+                        cmbValue.Items.Clear();
+                        cmbValue.Items.AddRange(items);
                     };
-                    cmb1.SelectedIndex = index;
+                    cmbWhere.SelectedIndex = index;
                     // Choosing a value runs the search straight away.
-                    cmb2.SelectedIndexChanged += (s, e) => btnSearch_Click(s, e);
+                    cmbValue.SelectedIndexChanged += (s, e) => btnSearch_Click(s, e);
                 }
             });
             action(cmbWhere1, cmbValue1, 0);
