@@ -258,11 +258,11 @@ namespace ObraTo.SmpStorage.InStorage
         {
             // The start is pinned to 00:00:00 and the end to 23:59:59, so equal From and To days
             // count as a valid one-day range.
-            DateTime from = Convert.ToDateTime(date1.Value.ToString("yyyy-MM-dd 00:00:00"));
-            DateTime too = Convert.ToDateTime(date2.Value.ToString("yyyy-MM-dd 23:59:59"));
+            DateTime start = Convert.ToDateTime(date1.Value.ToString("yyyy-MM-dd 00:00:00"));
+            DateTime end = Convert.ToDateTime(date2.Value.ToString("yyyy-MM-dd 23:59:59"));
             // The method returns true when the range is invalid, meaning the start is not before
             // the end. Callers treat true as an error.
-            if (from < too) return false;
+            if (start < end) return false;
             else return true;
         }
 
