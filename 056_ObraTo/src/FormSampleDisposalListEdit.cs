@@ -25,16 +25,16 @@ namespace ObraTo
         public FormSampleDisposalListEdit()
         {
             txbInfo = new TextBox { Name = "txbInfo", Multiline = true, ReadOnly = true, TabStop = false, ScrollBars = ScrollBars.Vertical, Location = new Point(12, 12), Size = new Size(360, 150) };
-            Label lbl1 = new Label { Text = "处置日期", AutoSize = true, Location = new Point(12, 177) };
+            Label lblDisposalTime = new Label { Text = "处置日期", AutoSize = true, Location = new Point(12, 177) };
             dtpDisposalTime = new DateTimePicker { Name = "dtpDisposalTime", Format = DateTimePickerFormat.Short, Location = new Point(80, 173), Size = new Size(150, 21) };
-            Label lbl2 = new Label { Text = "处置方式", AutoSize = true, Location = new Point(12, 206) };
+            Label lblDisposalMode = new Label { Text = "处置方式", AutoSize = true, Location = new Point(12, 206) };
             txbDisposalMode = new TextBox { Name = "txbDisposalMode", Location = new Point(80, 202), Size = new Size(292, 21) };
             chkOperateStatus = new CheckBox { Name = "chkOperateStatus", Text = "已处置", AutoSize = true, Location = new Point(80, 232) };
             btnSave = new Button { Name = "btnSave", Text = "保存", Location = new Point(216, 262), Size = new Size(75, 23) };
             btnCancel = new Button { Name = "btnCancel", Text = "取消", Location = new Point(297, 262), Size = new Size(75, 23) };
             btnSave.Click += btnSave_Click;
             btnCancel.Click += (s, e) => Close();
-            Controls.AddRange(new Control[] { txbInfo, lbl1, dtpDisposalTime, lbl2, txbDisposalMode, chkOperateStatus, btnSave, btnCancel });
+            Controls.AddRange(new Control[] { txbInfo, lblDisposalTime, dtpDisposalTime, lblDisposalMode, txbDisposalMode, chkOperateStatus, btnSave, btnCancel });
             Name = "FormSampleDisposalListEdit";
             ClientSize = new Size(386, 297);
             FormBorderStyle = FormBorderStyle.FixedDialog;
