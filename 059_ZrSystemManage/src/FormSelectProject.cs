@@ -59,8 +59,8 @@ namespace ZrSystemManage
             //绑定翻页事件
             winFormPager1.PageIndexChanged += (s, e) =>
             {
-                DataTable dt1 = winFormPager1.GetPageData();
-                dataGridViewDefault1.DataSource = dt1;
+                DataTable dt = winFormPager1.GetPageData();
+                dataGridViewDefault1.DataSource = dt;
             };
         }
 
