@@ -44,7 +44,7 @@ namespace BRARITOR.SystemExtendFunction
             }
             else if (ex is FileLoadException fileLoadException)
             {
-                string text = fileLoadException.Message.Replace("“", "").Replace("”", "");
+                string unquoted = fileLoadException.Message.Replace("“", "").Replace("”", "");
                 // Cuts the assembly-load message just before its culture part; 3 characters are
                 // dropped to remove the separator before "Culture".
                 var index = fileLoadException.Message.IndexOf("Culture");
@@ -52,11 +52,11 @@ namespace BRARITOR.SystemExtendFunction
                 // removed, so the cut point shifts left by one for each quote removed before it.
                 if (index <= 0 || index <= 3)
                 {
-                    return text;
+                    return unquoted;
                 }
                 else
                 {
-                    return text.Substring(0, index - 3);
+                    return unquoted.Substring(0, index - 3);
                 }
             }
             else if (ex.GetType().FullName == "Aspose.Cells.CellsException")
@@ -1514,13 +1514,13 @@ namespace BRARITOR.SystemExtendFunction
         {
             var dict = new Dictionary<byte, string>();
 
-            var array = Enum.GetNames(t);
+            var names = Enum.GetNames(t);
             // The key is the position of the name in Enum.GetNames, which is ordered by underlying
             // value, so the key equals the enum's value only for enums numbered 0, 1, 2 without
             // gaps.
-            for (byte i = 0; i < array.Length; i++)
+            for (byte i = 0; i < names.Length; i++)
             {
-                dict.Add(i, array[i]);
+                dict.Add(i, names[i]);
             }
             return dict;
         }
@@ -1529,10 +1529,10 @@ namespace BRARITOR.SystemExtendFunction
         {
             var dict = new Dictionary<int, string>();
 
-            var array = Enum.GetNames(t);
-            for (int i = 0; i < array.Length; i++)
+            var names = Enum.GetNames(t);
+            for (int i = 0; i < names.Length; i++)
             {
-                dict.Add(i, array[i]);
+                dict.Add(i, names[i]);
             }
             return dict;
         }
