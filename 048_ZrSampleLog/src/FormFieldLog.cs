@@ -89,8 +89,8 @@ namespace ZrSampleLog
                     object form = CreataInstance();
                     Form formx = (Form)form;
                     IZrProcessRefelection IProcessReflection = (IZrProcessRefelection)form;
-                    bool istrus = IProcessReflection.Initial(sampleID, currentFlow, currentZrCode, doType, "");
-                    if (istrus)
+                    bool initialized = IProcessReflection.Initial(sampleID, currentFlow, currentZrCode, doType, "");
+                    if (initialized)
                     {
 
                         List<string> updateFields = this.BllSampleLog.GetUpdateField(sampleID, ApplicationData.FC1);
