@@ -237,8 +237,8 @@ namespace FenmeFenSample
 
                 // The view and IsAll change only when Initial succeeds. On failure the form stays
                 // as it was.
-                bool inti = iproce.Initial("", "", this.currentZrCode, OperationTypeEnum.Edit, "");
-                if (inti)
+                bool initialized = iproce.Initial("", "", this.currentZrCode, OperationTypeEnum.Edit, "");
+                if (initialized)
                 {
                     // IsAll is still false here. This hides validation and the type, visibility
                     // and order columns, leaving the mapping columns for dropping control names.
