@@ -112,18 +112,18 @@ namespace ObraTo.BLL
 
         private String getCheckPersonName()
         {
-            StringBuilder cheDate = new StringBuilder();
-            cheDate.Append(" Case ");
+            StringBuilder casePerson = new StringBuilder();
+            casePerson.Append(" Case ");
             foreach (string day in ApplicationData.SystemUsingAgeDay)
             {
-                cheDate.Append(string.Format(" when isnull(t1.CurrentFlow,'')='{0}' then t3.CheckPersonName{0}", day));
+                casePerson.Append(string.Format(" when isnull(t1.CurrentFlow,'')='{0}' then t3.CheckPersonName{0}", day));
             }
             foreach (string day in ApplicationData.SystemUsingAgeDay)
             {
-                cheDate.Append(string.Format(" when isnull(t1.CurrentFlow,'')='' and len(isnull(t3.CheckPersonName{0},''))>0  then t3.CheckPersonName{0}", day));
+                casePerson.Append(string.Format(" when isnull(t1.CurrentFlow,'')='' and len(isnull(t3.CheckPersonName{0},''))>0  then t3.CheckPersonName{0}", day));
             }
-            cheDate.Append(" else  t3.CheckPersonName end 检验人员 ");
-            return cheDate.ToString();
+            casePerson.Append(" else  t3.CheckPersonName end 检验人员 ");
+            return casePerson.ToString();
         }
 
         private String getCheckDateEnd_t2()
