@@ -197,7 +197,7 @@ namespace ZrSuperAdminTool.ModifyIDs
 
             // Existence is checked before the update. Afterwards the old rows carry the new number
             // too, so the check could no longer tell a merge from a rename.
-            var exits = SampleExtend.TrustIDExist(txbTrustIDNew.Text.Trim(), ApplicationData.FC1);
+            var newIdExists = SampleExtend.TrustIDExist(txbTrustIDNew.Text.Trim(), ApplicationData.FC1);
 
             int result = update("TrustID", txbTrustID.Text.Trim(), txbTrustIDNew.Text.Trim(), txbTrustIDNewSerial.Text.Trim());
             if (result == 0) return;
@@ -207,7 +207,7 @@ namespace ZrSuperAdminTool.ModifyIDs
                 // Merge into an existing commission: the old shared entry is dropped and the
                 // target's entry rebuilt. Rename: the single entry keeps its guid and only its
                 // code changes.
-                if (exits)
+                if (newIdExists)
                 {
                     TrustCommonInfo.Sync.ByDelete(_zrCode, txbTrustID.Text.Trim(), "", ApplicationData.FC1);
                     TrustCommonInfo.Sync.ByUpdate(_zrCode, txbTrustIDNew.Text.Trim(), "", ApplicationData.FC1);
