@@ -231,13 +231,13 @@ namespace ZrSystemManage
                 pCode = Convert.ToString(this.tgv.CurrentRow.Cells["部门编码"].Value);
                 pName = Convert.ToString(this.tgv.CurrentRow.Cells["部门名称"].Value);
             }
-            bool flag = false;
+            bool saved = false;
             FormDeptmentEdit f = new FormDeptmentEdit(null);
             // The handler runs while ShowDialog blocks. The tree reloads only if the edit form
             // reported a successful save.
-            f.SetSaveResultEvent += new FormDeptmentEdit.SetSaveResultHandler((saveresult) => { flag = saveresult; });
+            f.SetSaveResultEvent += new FormDeptmentEdit.SetSaveResultHandler((saveresult) => { saved = saveresult; });
             f.ShowDialog();
-            if (flag) { fillTree(); }
+            if (saved) { fillTree(); }
         }
 
         private void btnEdit_Click(object sender, EventArgs e)
@@ -248,11 +248,11 @@ namespace ZrSystemManage
             // business layer.
             string rid = this.tgv.CurrentRow.Cells["RowID"].Value.ToString();
             var model= bllDepartmentManage.GetModel(rid, ApplicationData.FC1);
-            bool flag = false;
+            bool saved = false;
             FormDeptmentEdit f = new FormDeptmentEdit(model);
-            f.SetSaveResultEvent += new FormDeptmentEdit.SetSaveResultHandler((saveresult) => { flag = saveresult; });
+            f.SetSaveResultEvent += new FormDeptmentEdit.SetSaveResultHandler((saveresult) => { saved = saveresult; });
             f.ShowDialog();
-            if (flag) { fillTree(); }
+            if (saved) { fillTree(); }
 
         }
 
@@ -271,11 +271,11 @@ namespace ZrSystemManage
             // untouched.
             if (!MsgShow.MsgOK("确认删除所选项吗？", "系统消息")) return;
             string rid = this.tgv.CurrentRow.Cells["RowID"].Value.ToString();
-            var flag = bllDepartmentManage.Delete(rid);
+            var deleted = bllDepartmentManage.Delete(rid);
             // The result is shown whether or not the delete succeeded. The tree reloads only on
             // success.
-            Helper.ShowOperateResult(flag);
-            if(flag)
+            Helper.ShowOperateResult(deleted);
+            if(deleted)
             { fillTree(); }
 
 

@@ -100,9 +100,9 @@ namespace ZrSystemManage
                 return;
             }
             if (!MsgShow.ShowComfirmToDelete()) return;
-            bool flag = bllFiliale.Delete(rowID);
-            Helper.ShowOperateResult(flag);
-            if (flag) bindingData();
+            bool deleted = bllFiliale.Delete(rowID);
+            Helper.ShowOperateResult(deleted);
+            if (deleted) bindingData();
         }
 
         private void btnSelected_Click(object sender, EventArgs e)
