@@ -127,10 +127,10 @@ namespace TalriDex
                             }
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
-                        File.WriteException(ex2);
-                        MessageBox.Show(ex2.Message, configKey, MessageBoxButtons.OK,MessageBoxIcon.Hand);
+                        File.WriteException(ex);
+                        MessageBox.Show(ex.Message, configKey, MessageBoxButtons.OK,MessageBoxIcon.Hand);
                     }
                 }
             }
@@ -178,12 +178,12 @@ namespace TalriDex
         {
             // Step classes are found by reflection over TalriDex.dll in the startup folder.
             // When the file is missing, this returns quietly with no steps.
-            string text = Path.Combine(ZrApplicationMap.ApplicationData.StartupPath, "TalriDex.dll");
-            if (!System.IO.File.Exists(text))
+            string file = Path.Combine(ZrApplicationMap.ApplicationData.StartupPath, "TalriDex.dll");
+            if (!System.IO.File.Exists(file))
             {
                 return;
             }
-            Assembly assembly = Assembly.LoadFrom(text);
+            Assembly assembly = Assembly.LoadFrom(file);
             Dictionary<Version, T> dictionary = new Dictionary<Version, T>();
             System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
             sw.Start();
@@ -221,9 +221,9 @@ namespace TalriDex
                             System.Diagnostics.Debug.WriteLine(obj.ToString());
                         }
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show(ex2.Message, configKey, MessageBoxButtons.OK,MessageBoxIcon.Hand);
+                        MessageBox.Show(ex.Message, configKey, MessageBoxButtons.OK,MessageBoxIcon.Hand);
                     }
                 }
             }

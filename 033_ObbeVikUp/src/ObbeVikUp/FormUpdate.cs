@@ -40,25 +40,25 @@ namespace ObbeVikUp
             this.newZrVersion = zrversion;
             this.mainVersion = new Version(Application.ProductVersion);
             this.webapi = new WebApiHelper();
-            this.textBox1.AppendText(string.Format("主程序版本号为：{0}{1}", (object)this.mainVersion.ToString(), (object)Environment.NewLine));
+            this.textBox1.AppendText(string.Format("主程序版本号为：{0}{1}", this.mainVersion.ToString(), Environment.NewLine));
             if (isAuto)
-                this.Shown += (EventHandler)((s, e) => this.autoUpdate());
+                this.Shown += (s, e) => this.autoUpdate();
         }
 
         private void showVersion()
         {
             foreach (ZrVersion zrVersion in this.newZrVersion)
             {
-                this.textBox1.AppendText(string.Format("有新版本：{0}", (object)Environment.NewLine));
-                this.textBox1.AppendText(string.Format("最新版本：{0}{1}", (object)zrVersion.Version, (object)Environment.NewLine));
-                this.textBox1.AppendText(string.Format("更新内容：{0}{1}", (object)zrVersion.UpdateRemark, (object)Environment.NewLine));
-                this.textBox1.AppendText(string.Format("发布日期：{0}{1}", (object)Convert.ToDateTime(zrVersion.IssueDateTime).AddHours(8.0).ToZrDateTimeAndSecond(), (object)Environment.NewLine, (object)Environment.NewLine));
+                this.textBox1.AppendText(string.Format("有新版本：{0}", Environment.NewLine));
+                this.textBox1.AppendText(string.Format("最新版本：{0}{1}", zrVersion.Version, Environment.NewLine));
+                this.textBox1.AppendText(string.Format("更新内容：{0}{1}", zrVersion.UpdateRemark, Environment.NewLine));
+                this.textBox1.AppendText(string.Format("发布日期：{0}{1}", Convert.ToDateTime(zrVersion.IssueDateTime).AddHours(8.0).ToZrDateTimeAndSecond(), Environment.NewLine, Environment.NewLine));
             }
         }
 
         private void autoUpdate()
         {
-            this.btnDown_Click((object)null, (EventArgs)null);
+            this.btnDown_Click(null, null);
         }
 
         private void btnCheckUpdate_Click(object sender, EventArgs e)
@@ -67,16 +67,16 @@ namespace ObbeVikUp
             this.btnCheckUpdate.Enabled = false;
             System.Timers.Timer timer = new System.Timers.Timer(100.0);
             timer.Enabled = true;
-            timer.Elapsed += (ElapsedEventHandler)((s, e1) =>
+            timer.Elapsed += (s, e1) =>
             {
                 timer.Enabled = false;
                 this.checkupdate();
-            });
+            };
         }
 
         private void checkupdate()
         {
-            string error = (string)null;
+            string error = null;
             this.newZrVersion = this.webapi.GetLastIssusVersion(this.mainVersion.ToString(), "检测软件3.0", ref error);
             if (!string.IsNullOrEmpty(error))
             {
@@ -94,7 +94,7 @@ namespace ObbeVikUp
 
         private void checkupdateDone()
         {
-            this.Invoke((Delegate)new Action(() =>
+            this.Invoke(new Action(() =>
             {
                 if (this.newZrVersion != null && this.newZrVersion.Count > 0)
                 {
@@ -119,17 +119,17 @@ namespace ObbeVikUp
                 StringBuilder stringBuilder = new StringBuilder();
                 foreach (ZrVersion version in this.newZrVersion)
                 {
-                    string str = this.down(version);
-                    if (string.IsNullOrWhiteSpace(str) || !System.IO.File.Exists(str))
+                    string downFile = this.down(version);
+                    if (string.IsNullOrWhiteSpace(downFile) || !System.IO.File.Exists(downFile))
                     {
-                        string error = string.Format("下载操作已经完成，可是文件不存在，文件：{0}", (object)(string.IsNullOrEmpty(str) ? "null" : str));
+                        string error = string.Format("下载操作已经完成，可是文件不存在，文件：{0}", string.IsNullOrEmpty(downFile) ? "null" : downFile);
                         ZrLog4Net.File.WriteLine(error, this.GetType(), ZrLog4Net.Level.Info);
                         this.btnCheckUpdate.Enabled = true;
                         this.btnDown.Enabled = true;
                         return;
                     }
-                    ZrLog4Net.File.WriteLine(string.Format("下载操作已经完成，文件：{0}", (object)str), this.GetType(), ZrLog4Net.Level.Info);
-                    if (Hash.GetMD5FromFile(str) != version.MD5)
+                    ZrLog4Net.File.WriteLine(string.Format("下载操作已经完成，文件：{0}", downFile), this.GetType(), ZrLog4Net.Level.Info);
+                    if (Hash.GetMD5FromFile(downFile) != version.MD5)
                     {
                         this.btnCheckUpdate.Enabled = true;
                         this.btnDown.Enabled = true;
@@ -139,8 +139,8 @@ namespace ObbeVikUp
                         return;
                     }
                     this.webapi.DownDone(version);
-                    stringBuilder.Append(str + ",");
-                    ZrLog4Net.File.WriteLine(string.Format("提交下载完成：{0}", (object)version.Version.ToString()), this.GetType(), ZrLog4Net.Level.Info);
+                    stringBuilder.Append(downFile + ",");
+                    ZrLog4Net.File.WriteLine(string.Format("提交下载完成：{0}", version.Version.ToString()), this.GetType(), ZrLog4Net.Level.Info);
                 }
                 if (stringBuilder.ToString() != string.Empty)
                 {
@@ -156,9 +156,9 @@ namespace ObbeVikUp
         {
             try
             {
-                string arguments = string.Format("{0}|{1}", (object)file, (object)"ObbeVik.exe");
+                string arguments = string.Format("{0}|{1}", file, "ObbeVik.exe");
                 Process process = new Process();
-                ProcessStartInfo processStartInfo = new ProcessStartInfo(string.Format("{0}\\ObbeVikUnZip.exe", (object)ZrApplicationMap.ApplicationData.StartupPath), arguments);
+                ProcessStartInfo processStartInfo = new ProcessStartInfo(string.Format("{0}\\ObbeVikUnZip.exe", ZrApplicationMap.ApplicationData.StartupPath), arguments);
                 process.StartInfo = processStartInfo;
                 process.StartInfo.UseShellExecute = false;
                 process.Start();
@@ -166,7 +166,7 @@ namespace ObbeVikUp
             }
             catch (Exception ex)
             {
-                string text = string.Format("启动解压程序时出错.{0}{1}{1}{2}", (object)ex.Message, (object)Environment.NewLine, (object)ex.StackTrace);
+                string text = string.Format("启动解压程序时出错.{0}{1}{1}{2}", ex.Message, Environment.NewLine, ex.StackTrace);
                 MsgShow.MsgError(text, "系统消息");
                 ZrLog4Net.File.WriteLine(text, this.GetType(), ZrLog4Net.Level.Info);
             }
@@ -174,23 +174,23 @@ namespace ObbeVikUp
 
         private string down(ZrVersion version)
         {
-            string str = string.Format("{0}/SoftUpdate/", (object)ZrApplicationMap.ApplicationData.StartupPath);
-            if (!Directory.Exists(str))
-                Directory.CreateDirectory(str);
-            string fileName = string.Format("{0}/{1}", (object)str, (object)version.Name);
+            string updateFolder = string.Format("{0}/SoftUpdate/", ZrApplicationMap.ApplicationData.StartupPath);
+            if (!Directory.Exists(updateFolder))
+                Directory.CreateDirectory(updateFolder);
+            string fileName = string.Format("{0}/{1}", updateFolder, version.Name);
             string error = this.webapi.DownUpdatePack(version, fileName);
             if (!string.IsNullOrEmpty(error))
             {
                 ZrLog4Net.File.WriteLine("下载出现异常：" + error, this.GetType(), ZrLog4Net.Level.Info);
                 MsgShow.MsgError(error, "系统消息");
-                return (string)null;
+                return null;
             }
             return fileName;
         }
 
         private void appendLog(string text)
         {
-            this.textBox1.Invoke((Delegate)new Action(() => this.textBox1.AppendText(string.Format("{0}{1}", (object)text, (object)Environment.NewLine))));
+            this.textBox1.Invoke(new Action(() => this.textBox1.AppendText(string.Format("{0}{1}", text, Environment.NewLine))));
         }
 
         private void btnSetupInfo_Click(object sender, EventArgs e)
