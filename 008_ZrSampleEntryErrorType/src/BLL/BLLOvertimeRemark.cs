@@ -111,10 +111,10 @@ namespace ZrSampleEntryErrorType.BLL
         {
             return new List<SqlParameter>
             {
-                new SqlParameter("@FC", (object)fc ?? string.Empty),
-                new SqlParameter("@ZRCode", (object)zrcode ?? string.Empty),
-                new SqlParameter("@SampleID", (object)sampleid ?? string.Empty),
-                new SqlParameter("@OvertimeRemark", (object)overtimeRemark ?? string.Empty)
+                new SqlParameter("@FC", fc ?? string.Empty),
+                new SqlParameter("@ZRCode", zrcode ?? string.Empty),
+                new SqlParameter("@SampleID", sampleid ?? string.Empty),
+                new SqlParameter("@OvertimeRemark", overtimeRemark ?? string.Empty)
             };
         }
 

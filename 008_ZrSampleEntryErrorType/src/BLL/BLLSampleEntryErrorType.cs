@@ -27,9 +27,9 @@ namespace ZrSampleEntryErrorType.BLL
                 listSql.Add(sqlString);
                 listParam.Add(new List<SqlParameter>
                 {
-                    new SqlParameter("@ZrCode", (object)item.ZrCode ?? string.Empty),
-                    new SqlParameter("@SampleID", (object)item.SampleID ?? string.Empty),
-                    new SqlParameter("@FC", (object)item.FC ?? string.Empty)
+                    new SqlParameter("@ZrCode", item.ZrCode ?? string.Empty),
+                    new SqlParameter("@SampleID", item.SampleID ?? string.Empty),
+                    new SqlParameter("@FC", item.FC ?? string.Empty)
                 });
 
                 if (!string.IsNullOrEmpty(item.EntryErrorType))
@@ -40,11 +40,11 @@ namespace ZrSampleEntryErrorType.BLL
                     listSql.Add(sqlString);
                     listParam.Add(new List<SqlParameter>
                     {
-                        new SqlParameter("@ZrCode", (object)item.ZrCode ?? string.Empty),
-                        new SqlParameter("@SampleID", (object)item.SampleID ?? string.Empty),
-                        new SqlParameter("@EntryErrorType", (object)item.EntryErrorType ?? string.Empty),
-                        new SqlParameter("@EntryErrorReason", (object)item.EntryErrorReason ?? string.Empty),
-                        new SqlParameter("@FC", (object)item.FC ?? string.Empty)
+                        new SqlParameter("@ZrCode", item.ZrCode ?? string.Empty),
+                        new SqlParameter("@SampleID", item.SampleID ?? string.Empty),
+                        new SqlParameter("@EntryErrorType", item.EntryErrorType ?? string.Empty),
+                        new SqlParameter("@EntryErrorReason", item.EntryErrorReason ?? string.Empty),
+                        new SqlParameter("@FC", item.FC ?? string.Empty)
                     });
                 }
             }
