@@ -120,18 +120,18 @@ namespace ZrQuicklyTools
                 // The delete statement is first in listSql, matching deleteParams as the first
                 // entry of listPras.
                 listSql.Add("UPDATE T_SYS_QuicklyButtons SET IsDel=1 WHERE RoleGuid=@DelKey AND FC=@DelFC");
-                deleteParams.Add(new SqlParameter("@DelKey", (object)RoleGuid ?? string.Empty));
+                deleteParams.Add(new SqlParameter("@DelKey", RoleGuid ?? string.Empty));
             }
             else
             {
                 listSql.Add("UPDATE T_SYS_QuicklyButtons SET IsDel=1 WHERE UserCode=@DelKey AND FC=@DelFC");
                 // Without the role flag, the current logged-in user's set is replaced rather than
                 // a user passed in.
-                deleteParams.Add(new SqlParameter("@DelKey", (object)ApplicationData.CurrentUserCode ?? string.Empty));
+                deleteParams.Add(new SqlParameter("@DelKey", ApplicationData.CurrentUserCode ?? string.Empty));
             }
             // The FC of the first button scopes the delete, so all buttons in the list are
             // expected to share one FC; an empty list throws here.
-            deleteParams.Add(new SqlParameter("@DelFC", (object)list[0].FC ?? string.Empty));
+            deleteParams.Add(new SqlParameter("@DelFC", list[0].FC ?? string.Empty));
 
             List<List<SqlParameter>> listPras = new List<List<SqlParameter>>();
             listPras.Add(deleteParams);
