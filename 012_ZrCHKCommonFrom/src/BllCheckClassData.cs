@@ -60,9 +60,9 @@ namespace ZrCHKCommonFrom
             listSql.Add(strDelete);
             listSqlParams.Add(new List<SqlParameter>()
             {
-                new SqlParameter("@SampleID", (object)sampleID ?? string.Empty),
-                new SqlParameter("@CurrentFlow", (object)ageDat ?? string.Empty),
-                new SqlParameter("@FC", (object)fc ?? string.Empty)
+                new SqlParameter("@SampleID", sampleID ?? string.Empty),
+                new SqlParameter("@CurrentFlow", ageDat ?? string.Empty),
+                new SqlParameter("@FC", fc ?? string.Empty)
             });
             if (listMachines == null || listMachines.Count > 0)
             {
@@ -135,20 +135,20 @@ namespace ZrCHKCommonFrom
             listSql.Add(string.Format("UPDATE T_CK_CheckCommonInfo SET Qty='{0}',CheckPay={0}*UnitPrice,Amount={1},AmountOriginal={0}*UnitPrice+AdditionPay WHERE SampleID=@SampleID AND ZRCode=@ZRCode AND FC=@FC AND IsDel=0", qty, strAmount));
             ListSqlParam.Add(new List<SqlParameter>()
             {
-                new SqlParameter("@SampleID", (object)sampleID ?? string.Empty),
-                new SqlParameter("@ZRCode", (object)zrCode ?? string.Empty),
-                new SqlParameter("@FC", (object)fc ?? string.Empty)
+                new SqlParameter("@SampleID", sampleID ?? string.Empty),
+                new SqlParameter("@ZRCode", zrCode ?? string.Empty),
+                new SqlParameter("@FC", fc ?? string.Empty)
             });
 
             //增加调价日志
             listSql.Add("INSERT INTO T_Log_SamplePrice(FC,ZRCode,SampleID,UserName,MachineInfo,Text)VALUES(@FC,@ZRCode,@SampleID,@UserName,@MachineInfo,@Text)");
             ListSqlParam.Add(new List<SqlParameter>()
             {
-                new SqlParameter("@FC", (object)fc ?? string.Empty),
-                new SqlParameter("@ZRCode", (object)zrCode ?? string.Empty),
-                new SqlParameter("@SampleID", (object)sampleID ?? string.Empty),
-                new SqlParameter("@UserName", (object)ApplicationData.CurrentUserName ?? string.Empty),
-                new SqlParameter("@MachineInfo", (object)ApplicationData.MachineInfo ?? string.Empty),
+                new SqlParameter("@FC", fc ?? string.Empty),
+                new SqlParameter("@ZRCode", zrCode ?? string.Empty),
+                new SqlParameter("@SampleID", sampleID ?? string.Empty),
+                new SqlParameter("@UserName", ApplicationData.CurrentUserName ?? string.Empty),
+                new SqlParameter("@MachineInfo", ApplicationData.MachineInfo ?? string.Empty),
                 new SqlParameter("@Text", string.Format("修改检测数量,修改前数量={0},修改后数量={1}", beforeQty, qty))
             });
         }
