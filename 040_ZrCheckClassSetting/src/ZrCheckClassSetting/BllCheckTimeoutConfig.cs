@@ -81,10 +81,10 @@ namespace ZrCheckClassSetting
                   "T_CK_CheckWorkTimeoutConfig", model.IsOpen?1:0,model.IsRemoveWeekend,model.IsRemoveHoliday,model.IsCustom);
             SqlParameter[] param = new SqlParameter[]
           {   
-                 new SqlParameter("@FC", (object)model.FC ?? string.Empty),
-                 new SqlParameter("@ZRCode", (object)model.ZRCode ?? string.Empty),
-                 new SqlParameter("@CheckItem", (object)model.CheckItem ?? string.Empty),
-                 new SqlParameter("@AgeDay", (object)model.AgeDay ?? string.Empty),
+                 new SqlParameter("@FC", model.FC ?? string.Empty),
+                 new SqlParameter("@ZRCode", model.ZRCode ?? string.Empty),
+                 new SqlParameter("@CheckItem", model.CheckItem ?? string.Empty),
+                 new SqlParameter("@AgeDay", model.AgeDay ?? string.Empty),
                  new SqlParameter("@TimeoutDays", (object)model.TimeoutDays ?? string.Empty),
                  new SqlParameter("@Condition", model.Condition), 
           };
@@ -108,8 +108,8 @@ namespace ZrCheckClassSetting
                   "T_CK_CheckWorkTimeoutConfig", model.IsOpen?1:0, model.IsRemoveWeekend?1:0,model.IsRemoveHoliday?1:0,model.IsCustom?1:0,rowID);
             SqlParameter[] param = new SqlParameter[]
           {   
-                 new SqlParameter("@CheckItem", (object)model.CheckItem ?? string.Empty),
-                 new SqlParameter("@AgeDay", (object)model.AgeDay ?? string.Empty),
+                 new SqlParameter("@CheckItem", model.CheckItem ?? string.Empty),
+                 new SqlParameter("@AgeDay", model.AgeDay ?? string.Empty),
                  new SqlParameter("@TimeoutDays", (object)model.TimeoutDays ?? string.Empty),
                  new SqlParameter("@Condition", model.Condition),
           };

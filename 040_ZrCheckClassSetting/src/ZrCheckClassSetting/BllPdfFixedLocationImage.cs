@@ -51,9 +51,9 @@ namespace ZrCheckClassSetting
                   "T_CK_Pdf_ImageLocation", isOpen ? 1 : 0);
             SqlParameter[] param = new SqlParameter[]
             {
-                new SqlParameter("@FC", (object)fc ?? string.Empty),
-                new SqlParameter("@ZRCode", (object)zrCode ?? string.Empty),
-                new SqlParameter("@Info", (object)info ?? string.Empty),
+                new SqlParameter("@FC", fc ?? string.Empty),
+                new SqlParameter("@ZRCode", zrCode ?? string.Empty),
+                new SqlParameter("@Info", info ?? string.Empty),
             };
 
             return SQLObbeVik.ExecuteSql(sql, param) > 0;
@@ -77,9 +77,9 @@ namespace ZrCheckClassSetting
                   "T_CK_Pdf_ImageLocation", isOpen ? 1 : 0);
             SqlParameter[] param = new SqlParameter[]
             {
-                new SqlParameter("@Info", (object)info ?? string.Empty),
-                new SqlParameter("@FC", (object)fc ?? string.Empty),
-                new SqlParameter("@ZRCode", (object)zrCode ?? string.Empty),
+                new SqlParameter("@Info", info ?? string.Empty),
+                new SqlParameter("@FC", fc ?? string.Empty),
+                new SqlParameter("@ZRCode", zrCode ?? string.Empty),
             };
 
             return SQLObbeVik.ExecuteSql(sql, param) > 0;
