@@ -179,9 +179,9 @@ namespace FenmeFen.ReportModify
             List<List<SqlParameter>> listParameters = new List<List<SqlParameter>>();
             listParameters.Add(new List<SqlParameter>
             {
-                new SqlParameter("@ReasonAndContent", (object)reason ?? string.Empty),
+                new SqlParameter("@ReasonAndContent", reason ?? string.Empty),
                 new SqlParameter("@MoreData", moreData),
-                new SqlParameter("@ReasonClassify", (object)reasonClassify ?? string.Empty)
+                new SqlParameter("@ReasonClassify", reasonClassify ?? string.Empty)
             });
 
             if (fileByte != null)
@@ -189,17 +189,17 @@ namespace FenmeFen.ReportModify
                 listParameters.Add(new List<SqlParameter>
                 {
                     new SqlParameter("@Attachment", fileByte),
-                    new SqlParameter("@AttaExtension", (object)Path.GetExtension(attr) ?? string.Empty),
-                    new SqlParameter("@AttaFileName", (object)Path.GetFileName(attr) ?? string.Empty)
+                    new SqlParameter("@AttaExtension", Path.GetExtension(attr) ?? string.Empty),
+                    new SqlParameter("@AttaFileName", Path.GetFileName(attr) ?? string.Empty)
                 });
             }
 
             if (string.IsNullOrEmpty(applyGuid))
             {
                 string guid = Guid.NewGuid().ToString();
-                listParameters[0].Add(new SqlParameter("@ZRCode", (object)zrcode ?? string.Empty));
-                listParameters[0].Add(new SqlParameter("@TrustID", (object)trustID ?? string.Empty));
-                listParameters[0].Add(new SqlParameter("@ReportID", (object)reportID ?? string.Empty));
+                listParameters[0].Add(new SqlParameter("@ZRCode", zrcode ?? string.Empty));
+                listParameters[0].Add(new SqlParameter("@TrustID", trustID ?? string.Empty));
+                listParameters[0].Add(new SqlParameter("@ReportID", reportID ?? string.Empty));
                 //插入申请表
                 listSql.Add(string.Format("INSERT INTO T_RP_ReportModify_Apply (ApplyGuid,ZRCode,TrustID,ReportID,FC,ApplyUserCode,ApplyUserName,ReasonAndContent,ReasonClassify,ModifyMode,MoreData,IsCharge,Amount)VALUES('{0}',@ZRCode,@TrustID,@ReportID,'{1}','{2}','{3}',@ReasonAndContent,@ReasonClassify,'{4}',@MoreData,'{5}','{6}')", guid, fc, ZrApplicationMap.ApplicationData.CurrentUserCode, ZrApplicationMap.ApplicationData.CurrentUserName, modifyMode, isCharge ? 1 : 0, amount));
                 //插入附件
@@ -255,8 +255,8 @@ namespace FenmeFen.ReportModify
                 SQLObbeVik.ExecuteSql(sb.ToString(), new SqlParameter[]
                 {
                     new SqlParameter("@Attachment", fileByte),
-                    new SqlParameter("@AttaExtension", (object)Path.GetExtension(file) ?? string.Empty),
-                    new SqlParameter("@AttaFileName", (object)Path.GetFileName(file) ?? string.Empty)
+                    new SqlParameter("@AttaExtension", Path.GetExtension(file) ?? string.Empty),
+                    new SqlParameter("@AttaFileName", Path.GetFileName(file) ?? string.Empty)
                 });
                 return BaseResultInstance.Ok();
             }
@@ -271,7 +271,7 @@ namespace FenmeFen.ReportModify
         {
             string sql = string.Format("UPDATE T_RP_ReportModify_Apply SET AuthUserCode='{0}',AuthUserName='{1}',AuthDateTime=getdate(),DisagreeReason=@DisagreeReason,Status={2} WHERE ApplyGuid='{3}'"
                 , ApplicationData.CurrentUserCode, ApplicationData.CurrentUserName, (int)ReportModifyStatusEnum.已驳回, applyGuid);
-            return SQLObbeVik.ExecuteSql(sql, new SqlParameter[] { new SqlParameter("@DisagreeReason", (object)disagreeReason ?? string.Empty) }) > 0;
+            return SQLObbeVik.ExecuteSql(sql, new SqlParameter[] { new SqlParameter("@DisagreeReason", disagreeReason ?? string.Empty) }) > 0;
         }
 
         public bool Auth(IList<string> applyGuids)
