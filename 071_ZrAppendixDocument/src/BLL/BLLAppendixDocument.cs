@@ -23,7 +23,7 @@ namespace ZrAppendixDocument.BLL
         private static SqlParameter SqlParam(string name, string value)
         {
             // Null becomes "" because the queries compare ISNULL(column,'') against the parameter.
-            return new SqlParameter(name, (object)value ?? "");
+            return new SqlParameter(name, value ?? "");
         }
 
         public bool ExistDocument(Model.AppendixDocumentModel model)
