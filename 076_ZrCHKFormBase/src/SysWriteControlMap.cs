@@ -754,7 +754,7 @@ namespace ZrCHKFormBase
                                 // same names can be reused for the next table.
                                 string paramName = $"@v{j}_{k}";
                                 updateSql += $" {listField[k]}{j + 1}={paramName},";
-                                updateParams.Add(new System.Data.SqlClient.SqlParameter(paramName, (object)dicAllTextBox[j][k].Text ?? ""));
+                                updateParams.Add(new System.Data.SqlClient.SqlParameter(paramName, dicAllTextBox[j][k].Text ?? ""));
                             }
                             else
                             {
@@ -799,7 +799,7 @@ namespace ZrCHKFormBase
                             {
                                 string paramName = $"@v{j}_{k}";
                                 inserSql += $"{paramName},";
-                                insertParams.Add(new System.Data.SqlClient.SqlParameter(paramName, (object)dicAllTextBox[j + perTableCount * i][k].Text ?? ""));
+                                insertParams.Add(new System.Data.SqlClient.SqlParameter(paramName, dicAllTextBox[j + perTableCount * i][k].Text ?? ""));
                             }
                         }
                     }
@@ -899,8 +899,8 @@ namespace ZrCHKFormBase
         {
             return new System.Collections.Generic.List<System.Data.SqlClient.SqlParameter>()
             {
-                new System.Data.SqlClient.SqlParameter("@SampleID", (object)sampleId ?? ""),
-                new System.Data.SqlClient.SqlParameter("@FC", (object)ZrApplicationMap.ApplicationData.FC1 ?? "")
+                new System.Data.SqlClient.SqlParameter("@SampleID", sampleId ?? ""),
+                new System.Data.SqlClient.SqlParameter("@FC", ZrApplicationMap.ApplicationData.FC1 ?? "")
             };
         }
         #endregion
