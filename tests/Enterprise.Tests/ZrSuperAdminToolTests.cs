@@ -220,6 +220,45 @@ namespace Enterprise.Tests
             Assert.Equal("BG-053-8|2024-05-06", single("SELECT ReportID || '|' || substr(ReportDate, 1, 10) FROM T_CK_TrustReportInfo WHERE TrustID='WT-053-8' AND AgeDay='28d'"));
         }
 
+        [Fact]
+        public void SampleMovedToAProjectSharingATableKeepsItsDataThere()
+        {
+            var db = Runtime.SQLObbeVik;
+            // The old project keeps its data in a shared and an own table, the new one in the shared table and another.
+            foreach (string t in new[] { "T_CHK_Shared053", "T_CHK_Old053", "T_CHK_New053" })
+                db.ExecuteSql($"CREATE TABLE {t}(RowID int IDENTITY(1,1) NOT NULL PRIMARY KEY,SampleID varchar(100) NULL,IsDel bit NOT NULL DEFAULT ((0)),CreateDateTime datetime NULL,FC varchar(100) NULL,结果 nvarchar(50) NULL)");
+            db.ExecuteSql("INSERT INTO T_CK_CheckClass(FC,ZRCode,DllFileName,TableNames,CheckClassify) VALUES('ZR001ZR','ZR053A','CHK_Currency.dll','T_CHK_Shared053,T_CHK_Old053',1),('ZR001ZR','ZR053B','CHK_Currency.dll','T_CHK_Shared053,T_CHK_New053',1)");
+            db.ExecuteSql("INSERT INTO T_BASE_JCTreeForUser(Code,ParentCode,ZRCode,Name,CustomName,IsDel,FC,IsCheckClass,Status) VALUES('T053A','0','ZR053A',N'旧项目','',0,'ZR001ZR',1,1)");
+            db.ExecuteSql("INSERT INTO T_CK_CheckCommonInfo(ZRCode,SampleID,TrustID,FC,IsDel,CreateDateTime) VALUES('ZR053A','YP-053-5','WT-053-5','ZR001ZR',0,getdate())");
+            db.ExecuteSql("INSERT INTO T_CK_CheckFlowInfo(ZRCode,SampleID,FC,IsDel,CurrentStep) VALUES('ZR053A','YP-053-5','ZR001ZR',0,N'试验')");
+            db.ExecuteSql("INSERT INTO T_CHK_Shared053(SampleID,IsDel,CreateDateTime,FC,结果) VALUES('YP-053-5',0,getdate(),'ZR001ZR','12.5')");
+            db.ExecuteSql("INSERT INTO T_CHK_Old053(SampleID,IsDel,CreateDateTime,FC,结果) VALUES('YP-053-5',0,getdate(),'ZR001ZR','3')");
+            using (var form = new FormChangeZRCode(0))
+            {
+                form.Show();
+                Application.DoEvents();
+                ModalSteps.Set(form, "txbTrustID", "WT-053-5");
+                ModalSteps.Click(form, "btnQuery");
+                var grid = ModalSteps.Get<DataGridView>(form, "dataGridView1");
+                Assert.Equal(1, grid.Rows.Count);
+                grid.Rows[0].Selected = true;
+                // The new project picked in the tree, the move confirmed, then the count told.
+                using (var d = new ModalSteps(f =>
+                {
+                    ((LorvoVel.FormTreeForUser)f).GetSelectEvent(new System.Collections.Generic.Dictionary<string, string> { { "ZR053B", "新项目" } });
+                    f.DialogResult = DialogResult.OK;
+                }, null, null))
+                {
+                    ModalSteps.Click(form, "btnChange");
+                    Assert.StartsWith("操作完成", d.Messages.Last());
+                }
+            }
+            Assert.Equal("ZR053B", single("SELECT ZRCode FROM T_CK_CheckCommonInfo WHERE SampleID='YP-053-5' AND IsDel=0"));
+            Assert.Equal("12.5", single("SELECT GROUP_CONCAT(结果) FROM T_CHK_Shared053 WHERE SampleID='YP-053-5' AND IsDel=0"));
+            Assert.Equal("1", single("SELECT COUNT(*) FROM T_CHK_New053 WHERE SampleID='YP-053-5' AND IsDel=0"));
+            Assert.Equal("0", single("SELECT COUNT(*) FROM T_CHK_Old053 WHERE SampleID='YP-053-5' AND IsDel=0"));
+        }
+
         private static void click(Control uc, string handler, object sender = null) =>
             uc.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { sender, EventArgs.Empty });
 

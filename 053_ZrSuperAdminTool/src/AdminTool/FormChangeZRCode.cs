@@ -286,11 +286,12 @@ namespace ZrSuperAdminTool.AdminTool
             string newStr = string.Join(",", newZRCodeTableNames);
             if (oldStr != newStr)
             {
-                //新项目表插入样品数据，旧项目表数据标记删除
+                //新项目表插入样品数据，旧项目表数据标记删除（新旧项目共有的表保留原数据）
                 foreach (string sampleID in sampleIDs)
                 {
                     for (int i = 0; i < newZRCodeTableNames.Count; i++)
                     {
+                        if (oldZRCodeTableNames.Contains(newZRCodeTableNames[i])) continue;
                         if (newZRCodeTableNames[i] == "T_CK_CheckCurrencyCommonInfo")
                         {
                             result.Add($"INSERT INTO {newZRCodeTableNames[i]}(FC,SampleID,IsDel,CreateDateTime,ZRCode)VALUES('{ApplicationData.FC1}','{sqlValue(sampleID)}',0,getdate(),'{sqlValue(newZRCode)}')");
@@ -303,6 +304,7 @@ namespace ZrSuperAdminTool.AdminTool
 
                     for (int i = 0; i < oldZRCodeTableNames.Count; i++)
                     {
+                        if (newZRCodeTableNames.Contains(oldZRCodeTableNames[i])) continue;
                         result.Add($"UPDATE {oldZRCodeTableNames[i]} SET IsDel=1 WHERE SampleID='{sqlValue(sampleID)}' AND FC='{ApplicationData.FC1}' AND IsDel=0");
                     }
                 }
