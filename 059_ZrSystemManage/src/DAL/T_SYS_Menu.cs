@@ -48,7 +48,7 @@ namespace ZrSystemManage.DAL
             parameters[11].Value = model.MenuButton;
             parameters[12].Value = model.FC;
 
-            return SQLObbeVik.ExecuteSql(strSql.ToString(), parameters);
+            return Convert.ToInt32(SQLObbeVik.GetSingle(strSql.ToString(), parameters));
         }
 
         public bool Update(ZrSystemManage.Model.T_SYS_Menu model)
