@@ -46,6 +46,9 @@ namespace ZrPayRecord
         {
             this.InitializeComponent();
             this.updateModel = Model;
+            this.checkPay = Convert.ToDouble(Model.CheckPay);
+            this.otherPay = Convert.ToDouble(Model.OtherPay);
+            this.projectPay = Convert.ToDouble(Model.ProjectPay);
             this.model2Control();
             this.changePage();
         }
@@ -201,8 +204,8 @@ namespace ZrPayRecord
                 updateModel.CheckAgent = txbCheckAgent.Text;
                 updateModel.CheckDate = dtpCheckDate.Value;
                 updateModel.CheckNumber = txbCheckNumber.Text;
-                // These totals are never set by the edit constructor, so they are still at their
-                // default of zero when written here.
+                // These totals are set from the record by the edit constructor, so they are
+                // written back unchanged.
                 updateModel.CheckPay = Convert.ToDecimal(checkPay);
                 updateModel.CheckType = cmbCheckType.Text;
                 updateModel.ProjectPay = Convert.ToDecimal(projectPay);

@@ -204,6 +204,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void EditingAPaymentKeepsItsCheckProjectAndOtherTotals()
+        {
+            var pay = new ZrPayRecord.Model.T_CHR_PayRecord { PayRecordGuid = Guid.NewGuid().ToString(), TrustOrg = "城中置业公司", PayOrg = "城中置业公司", Payer = "吴十", Payee = "收款员",
+                ChargeAmount = 150, CheckPay = 100, OtherPay = 20, ProjectPay = 30, ActualAmount = 150, PayDate = new DateTime(2026, 12, 10), IsDel = false, FC = "ZR001ZR" };
+            Assert.True(new ZrPayRecord.Bll.BllPayRecord().AddPayRecord(pay, null, null, null));
+            pay.RowID = Convert.ToInt32(Runtime.SQLObbeVik.GetSingle($"SELECT RowID FROM T_CHR_PayRecord WHERE PayRecordGuid='{pay.PayRecordGuid}'"));
+            // The payment opened for editing, its payer corrected and saved.
+            var form = new ZrPayRecord.FormAddPay(pay);
+            form.Show();
+            using (new Dialogs())
+            {
+                Get<TextBox>(form, "txbPayer").Text = "吴十一";
+                Click(form, "btnSave");
+            }
+            Assert.True(form.IsDisposed);
+            Assert.Equal("吴十一 150 100 20 30", string.Join(" ", Runtime.SQLObbeVik.QueryTable($"SELECT Payer,ActualAmount,CheckPay,OtherPay,ProjectPay FROM T_CHR_PayRecord WHERE PayRecordGuid='{pay.PayRecordGuid}'")
+                .Rows[0].ItemArray.Select(v => v is decimal m ? m.ToString("0.##") : v.ToString())));
+        }
+
+        [Fact]
         public void PayRecordQueryListsFiltersAndDeletesPayments()
         {
             addPay("城北路桥公司", "王五", 200);
