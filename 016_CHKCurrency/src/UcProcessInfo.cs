@@ -293,17 +293,17 @@ namespace CHK_Currency
         }
 
         /// <summary>
-        /// In read-only mode, delete and download follow whether a known file exists. In entry
-        /// mode, delete is always off. Any other mode (review, preview) allows only download and
-        /// preview. Upload and preview are never disabled in read-only or entry mode.
+        /// In read-only mode, download follows whether a known file exists, and upload and delete
+        /// are off. In entry mode, delete is always off. Any other mode (review, preview) allows
+        /// only download and preview. Upload is on in entry mode only; preview is never disabled.
         /// </summary>
         private void setbuttonEnable(bool enable)
         {
             if (OperationType == OperationTypeEnum.只读)
             {
-                btnDelete.Enabled = enable;
+                btnDelete.Enabled = false;
                 btnDownLoad.Enabled = enable;
-                btnUpload.Enabled = true;
+                btnUpload.Enabled = false;
                 btnPreview.Enabled = true;
                 return;
             }

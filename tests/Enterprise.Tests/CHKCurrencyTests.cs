@@ -89,6 +89,31 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ReadOnlyReportPanelLetsTheStoredReportBeDownloadedButNotReplacedOrDeleted()
+        {
+            var db = BRARITOR.Runtime.SQLObbeVik;
+            if (db.GetSingle("SELECT COUNT(*) FROM T_CK_CheckCurrencyCommonInfo WHERE SampleID='YP-164'").ToString() == "0")
+            {
+                db.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(FC,ZRCode,TrustID,SampleID,CheckItems,CheckItemsReal,Qty,SaveTime,CheckClassify) VALUES('{FC}','{Up}','WT-YP-164','YP-164','','','1',1,{(int)CheckClassifyEnum.Attachment})");
+                db.ExecuteSql($"INSERT INTO T_CK_CheckFlowInfo(FC,ZRCode,SampleID) VALUES('{FC}','{Up}','YP-164')");
+                db.ExecuteSql($"INSERT INTO T_CK_CheckCurrencyCommonInfo(FC,ZRCode,SampleID,IsDel,ReportAttachmentFileName28d) VALUES('{FC}','{Up}','YP-164',0,N'检测报告.pdf')");
+            }
+            var cc = CheckClassGetInstance.GetCheckClassUIInstance(Up, FC, "YP-164");
+            cc.UserZrCode = Up;
+            var pi = cc.GetProcessInfoControl();
+            // The sample's report panel opened read-only, its report already uploaded.
+            pi.DataInitial(CHKFromTypeEnum.CheckResult, Up, "", "YP-164", "28d", SaveTypeEnum.QuerySavedData, OperationTypeEnum.只读, Data2(Up, "YP-164"));
+            using (new ModalSteps())
+            using (Host(pi))
+            {
+                Assert.Equal("检测报告.pdf", C(pi, "lblFileName").Text);
+                Assert.True(C(pi, "btnDownLoad").Enabled);
+                Assert.False(C(pi, "btnUpload").Enabled);
+                Assert.False(C(pi, "btnDelete").Enabled);
+            }
+        }
+
+        [Fact]
         public void SheetDialogKeepsTheChosenSheetsOnly()
         {
             string file = Workbook("原始记录", "附页", "草稿");
