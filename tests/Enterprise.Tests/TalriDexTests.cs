@@ -92,6 +92,16 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ProjectClientTelephoneColumnHoldsAMobileNumber()
+        {
+            var db = Runtime.SQLObbeVik;
+            Func<int> width = () => count("SELECT CHARACTER_MAXIMUM_LENGTH FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='T_SYS_Project' AND COLUMN_NAME='TurstClientTel'");
+            db.ExecuteSql("IF EXISTS (SELECT * FROM syscolumns WHERE id=object_id('T_SYS_Project') AND name='TurstClientTel') ALTER TABLE T_SYS_Project DROP COLUMN TurstClientTel");
+            Assert.Null(new Helper<IUp>().ExecVersion("V20180905"));
+            Assert.True(width() >= "13812345678".Length);
+        }
+
+        [Fact]
         public void BaseAddMenuStepAddsItsMenuRowOnce()
         {
             // 收费设置 goes under 收费管理 (Database/schema_017.sql), then 附加收费类型设置 under it.

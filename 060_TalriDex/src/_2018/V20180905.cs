@@ -5,8 +5,7 @@ using TalriDex;
 namespace TalriDex._2018
 {
     /// <summary>
-    /// Adds three client columns to the project table, each nvarchar(10) with a default of "0". Ten
-    /// characters is narrow for a telephone number.
+    /// Adds three client columns to the project table, each nvarchar(30) with a default of "0".
     /// </summary>
     class V20180905 : UpBase, IUp
     {
@@ -14,9 +13,9 @@ namespace TalriDex._2018
         {
             return new Tuple<Classify, List<string>>(Classify.Code, new List<string>()
             {
-                getSql_AddColumn("T_SYS_Project", "TurstClientName", "nvarchar(10)", true,"0"),
-                  getSql_AddColumn("T_SYS_Project", "TurstClientTel", "nvarchar(10)", true,"0"),
-                  getSql_AddColumn("T_SYS_Project", "TurstClientCode", "nvarchar(10)", true,"0")
+                getSql_AddColumn("T_SYS_Project", "TurstClientName", "nvarchar(30)", true,"0"),
+                  getSql_AddColumn("T_SYS_Project", "TurstClientTel", "nvarchar(30)", true,"0"),
+                  getSql_AddColumn("T_SYS_Project", "TurstClientCode", "nvarchar(30)", true,"0")
             });
         }
     }
