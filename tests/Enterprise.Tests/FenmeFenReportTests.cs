@@ -226,6 +226,37 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void RegeneratingAReportLeavesTheNextSearchOverEveryClass()
+        {
+            var db = Runtime.SQLObbeVik;
+            db.ExecuteSql("INSERT INTO T_BASE_JCTreeForUser(Code,ParentCode,ZRCode,Name,CustomName,IsDel,FC,IsCheckClass,Status) VALUES('T046R','0','T046R',N'水泥','',0,'ZR001ZR',1,1)");
+            foreach (var t in new[] { new[] { Code, "C" }, new[] { "T046R", "D" } })
+            {
+                db.ExecuteSql($"INSERT INTO T_CK_CheckCommonInfo(IsDel,FC,ZRCode,TrustID,SampleID,SampleGuid,ReportID,TrustTag) VALUES(0,'ZR001ZR','{t[0]}','WT046{t[1]}','YP046{t[1]}','sg-046{t[1]}','BG046{t[1]}',2)");
+                db.ExecuteSql($"INSERT INTO T_RP_TrustReportData(IsDel,FC,ReportType,ReportID,ZrCode,Days,TrustId,SampleID) VALUES(0,'ZR001ZR',N'报告','BG046{t[1]}','{t[0]}','28d','WT046{t[1]}','YP046{t[1]}')");
+            }
+            using (var form = new FormReport("报告"))
+            {
+                form.Show();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData");
+                Func<string[]> query = () =>
+                {
+                    ModalSteps.Get<Button>(form, "btnQuery").PerformClick();
+                    return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["委托编号"].Value.ToString())
+                        .Where(r => r == "WT046C" || r == "WT046D").OrderBy(r => r).ToArray();
+                };
+                Assert.Equal(new[] { "WT046C", "WT046D" }, query());
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["委托编号"].Value.ToString() == "WT046D").Selected = true;
+                using (new ModalSteps(null, null))
+                    ModalSteps.Click(form, "btnCreateReport");
+                // No class was chosen, so the next search still covers both classes.
+                Assert.Equal("", ModalSteps.Get<TextBox>(form, "txbCheckClass").Text);
+                Assert.Equal(new[] { "WT046C", "WT046D" }, query());
+            }
+        }
+
+        [Fact]
         public void AReceiverIsRequiredAndTheReceiptIsSaved()
         {
             var item = new ItemReportReceive { ZrCode = Code, TrustID = Trust, ReportID = Report, AgeDay = "28d", 委托单位 = "建设公司", ProjectGuid = Project };

@@ -280,10 +280,8 @@ namespace FenmeFen.Report
             string reportId = dgvData.SelectedRows[0].Cells["报告编号"].Value.ToString();
             string sampleId = dgvData.SelectedRows[0].Cells["样品编号"].Value.ToString();
             string trustId = dgvData.SelectedRows[0].Cells["委托编号"].Value.ToString();
-            // This also sets currentZrCode, so the next search is narrowed to this row's test
-            // type.
-            currentZrCode = dgvData.SelectedRows[0].Cells["ZRCode"].Value.ToString();
-            BRARITOR.Model.BaseResult result = Create.ByTrustID(currentZrCode, ageDay, reportId, sampleId, ApplicationData.FC1, trustId, "报告");
+            string zrCode = dgvData.SelectedRows[0].Cells["ZRCode"].Value.ToString();
+            BRARITOR.Model.BaseResult result = Create.ByTrustID(zrCode, ageDay, reportId, sampleId, ApplicationData.FC1, trustId, "报告");
 
             if (result.Error.IsBlank())
             {
