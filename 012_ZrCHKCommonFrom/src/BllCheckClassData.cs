@@ -231,7 +231,7 @@ namespace ZrCHKCommonFrom
         {
             if (isTrustID)
             {
-                return string.Format("EXEC p_bratalin_getCommonCKBasicDataByTrustIDV2 '{0}','{1}','{2}'", sampleIDOrTrustID?.Replace("'", "''"), zrCode, fc);
+                return string.Format("EXEC p_bratalin_getCommonCKBasicDataByTrustIDV2 '{0}','{1}','{2}'", sampleIDOrTrustID?.Replace("'", "''"), zrCode?.Replace("'", "''"), fc);
             }
             else
             {
@@ -247,7 +247,7 @@ namespace ZrCHKCommonFrom
         /// <returns></returns>
         public bool GetNoNewLine_MachInfo(string zrCode, string fc)
         {
-            string strSql = "select NoNewLine_MachInfo from T_CK_CheckClass where zrCode='" + zrCode + "' and fc='" + fc + "'";
+            string strSql = "select NoNewLine_MachInfo from T_CK_CheckClass where zrCode='" + zrCode?.Replace("'", "''") + "' and fc='" + fc + "'";
             object blMachine = SQLObbeVik.GetSingle(strSql);
             if (blMachine != null && blMachine.ToString().ToLower() == "true")
                 return true;
@@ -261,7 +261,7 @@ namespace ZrCHKCommonFrom
         /// <param name="items"></param>
         public List<string> GetMachineIDsForAlwaysCheckItem(string[] items, string zrCode, string fc)
         {
-            string sql = $"SELECT MachineIdsAlways FROM T_CK_CheckItem WHERE ZrCode='{zrCode}' AND FC='{fc}' AND IsDel=0 AND ISNULL(MachineIdsAlways, '')!='' AND CheckItemName IN ('{string.Join("','", items.Select(s => s?.Replace("'", "''")))}')";
+            string sql = $"SELECT MachineIdsAlways FROM T_CK_CheckItem WHERE ZrCode='{zrCode?.Replace("'", "''")}' AND FC='{fc}' AND IsDel=0 AND ISNULL(MachineIdsAlways, '')!='' AND CheckItemName IN ('{string.Join("','", items.Select(s => s?.Replace("'", "''")))}')";
             var tb_ids = SQLObbeVik.QueryTable(sql);
             if (tb_ids.NotHasRows()) return null;
             List<string> listID = new List<string>();
