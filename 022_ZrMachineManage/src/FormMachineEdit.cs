@@ -198,8 +198,8 @@ namespace ZrMachineManage
 		{
 			Department department = new Department();
 			ZrSystemManage.T_SYS_Department t_SYS_Department = department.SelectDepartmentModel();
-			// SelectDepartmentModel may return null when no department is picked; this line would
-			// then throw.
+			// An empty DeptCode means no department was picked, and the current department is kept.
+			if (string.IsNullOrEmpty(t_SYS_Department.DeptCode)) return;
 			txbDepartment.Text = t_SYS_Department.DeptName;
 		}
 

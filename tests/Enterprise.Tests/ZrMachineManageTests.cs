@@ -79,6 +79,30 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AMachineKeepsItsDepartmentWhenThePickerIsClosedWithoutAChoice()
+        {
+            new BllMachine().AddMachine(new T_MachineParams { MachineID = 301, MachineName = "回弹仪", Department = "检测部", FC = "ZR001ZR", AvailabilityDate = DateTime.Today, VerificationDate = DateTime.Today });
+            using (var list = new FormMachineManage())
+            {
+                list.Show();
+                DataGridView grid = ModalSteps.Get<DataGridView>(list, "dgvData");
+                grid.ClearSelection();
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["MachineID"].Value.ToString() == "301").Selected = true;
+                using (var d = new ModalSteps(f =>
+                {
+                    // The department picker opens from the search icon and is closed without a choice.
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ModalSteps.Get<PictureBox>(f, "picSearch"), new object[] { EventArgs.Empty });
+                    ModalSteps.Click(f, "btnSave");
+                }, picker => picker.Close(), null))
+                {
+                    ModalSteps.Click(list, "btnEdit");
+                    Assert.Equal(new[] { "操作成功！" }, d.Messages);
+                }
+            }
+            Assert.Equal("检测部", machines("SELECT Department FROM T_MachineParams WHERE MachineID=301 AND FC='ZR001ZR'"));
+        }
+
+        [Fact]
         public void MachinesAreTiedToACheckItemOnce()
         {
             new BllMachine().AddMachine(new T_MachineParams { MachineID = 201, MachineName = "坍落度筒", FC = "ZR001ZR", AvailabilityDate = DateTime.Today, VerificationDate = DateTime.Today });
