@@ -232,5 +232,18 @@ namespace Enterprise.Tests
                 Assert.Equal("YP-3|抗压强度|200|180;|合计|200|180", rows(ModalSteps.Get<DataGridView>(form, "dgvData"), "样品编号", "检测参数", "检测费用", "折后费用"));
             }
         }
+
+        [Fact]
+        public void ThePerformanceFilterIsKeptWhenTheDepartmentPickerIsClosedWithoutAChoice()
+        {
+            using (var form = new NorleVia.ReportPerformance.FormReportPerformance())
+            {
+                form.Show();
+                using (new ModalSteps(picker => picker.Close()))
+                    invoke(form, "btnSelectDept_Click", null, EventArgs.Empty);
+                // Without a department picked the query still covers everyone: no "共0人" filter.
+                Assert.Equal("", ModalSteps.Get<TextBox>(form, "txbCheckOtherPerson").Text);
+            }
+        }
     }
 }

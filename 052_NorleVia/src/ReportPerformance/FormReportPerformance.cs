@@ -434,7 +434,8 @@ namespace NorleVia.ReportPerformance
         private void btnSelectDept_Click(object sender, EventArgs e)
         {
             var model = new Department().SelectDepartmentModel();
-            if (model != null)
+            // An empty DeptCode means no department was picked, and the filter is kept.
+            if (model != null && !string.IsNullOrEmpty(model.DeptCode))
             {
                 txbDept.Text = model.DeptName;
                 queryUserCodes.Clear();
