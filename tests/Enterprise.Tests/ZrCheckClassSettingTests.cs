@@ -43,6 +43,7 @@ namespace Enterprise.Tests
                 foreach (Match m in Regex.Matches(File.ReadAllText(source("060_TalriDex/src/" + step + ".cs")), "@\"((?:[^\"]|\"\")*)\""))
                     db.ExecuteSql(m.Groups[1].Value.Replace("\"\"", "\""));
             db.ExecuteSql("ALTER TABLE T_CK_RecordIDSetting ADD FC varchar(100)");
+            db.ExecuteSql("ALTER TABLE T_CK_CheckCommonInfo ADD RecordID varchar(50)");
             foreach (var c in new[] { cement, sand })
             {
                 db.ExecuteSql($"INSERT INTO T_BASE_JCTreeForUser(Code,ZRCode,Name,CustomName,IsDel,FC,IsCheckClass) VALUES('{c.ZrCode}','{c.ZrCode}','{c.Name}','',0,'ZR001ZR',1)");
@@ -128,6 +129,37 @@ namespace Enterprise.Tests
                 }, null))
                     click(list, "btnEdit");
                 Assert.Equal("True|False", rows("SELECT IsPaidReport,IsReportAlert FROM T_CK_CheckClass WHERE ZRCode='040002'"));
+            }
+        }
+
+        [Fact]
+        public void RecordNumberTimingChangeWaitsForSamplesWithoutRecordNumbers()
+        {
+            var db = Runtime.SQLObbeVik;
+            // 砂 numbers its records 委托保存时生成; one sample still waits for its report number, the other for its record number.
+            db.ExecuteSql("UPDATE T_CK_CheckClass SET WhenRecordIDCreate=0 WHERE ZRCode='040002'");
+            db.ExecuteSql("INSERT INTO T_CK_CheckCommonInfo(FC,ZRCode,SampleID,IsManualCode,ReportID,RecordID) VALUES('ZR001ZR','040002','S-1',0,'','JL-1'),('ZR001ZR','040002','S-2',0,'BG-2','')");
+            using (var list = new FormCheckClassSetting())
+            {
+                list.Show();
+                typeof(FormCheckClassSetting).GetMethod("lorvoVel1_CKTreeClickEvent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { sand });
+                // 记录编号生成时机 moves to 试验通过时生成: refused while S-2 has no record number, saved once it has one
+                // (the question about the plug-in file is answered OK).
+                foreach (var expected in new[] { "系统检测到更换了记录编号的生成时候，当前项目仍有未处理的记录编号，暂不允许变更方式。如果仍然需要操作，请修改参数：允许任何时候切换记录编号生成时候", "文件不存在，是否忽略此错误?" })
+                {
+                    using (var d = new ModalSteps(f =>
+                    {
+                        ModalSteps.Get<ComboBox>(f, "cmbWhenRecordIDCreate").SelectedIndex = 1;
+                        click(f, "btnSave");
+                        if (f.DialogResult == DialogResult.None) f.DialogResult = DialogResult.Cancel;
+                    }, null))
+                    {
+                        click(list, "btnEdit");
+                        Assert.Equal(new[] { expected }, d.Messages);
+                    }
+                    db.ExecuteSql("UPDATE T_CK_CheckCommonInfo SET RecordID='JL-2' WHERE SampleID='S-2'");
+                }
+                Assert.Equal("1", rows("SELECT WhenRecordIDCreate FROM T_CK_CheckClass WHERE ZRCode='040002'"));
             }
         }
 

@@ -501,6 +501,20 @@ namespace ZrCheckClassSetting
         }
 
         /// <summary>
+        /// Gets the sample count for null record identifier.
+        /// </summary>
+        /// <param name="zrcode">The zrcode.</param>
+        /// <param name="fc">The fc.</param>
+        /// <returns>System.Int32.</returns>
+        public int GetSampleCountForNullRecordID(string zrcode, string fc)
+        {
+            // Counts auto-numbered samples that still have an empty RecordID, as
+            // GetSampleCountForNullReportID does for ReportID.
+            string strSql = string.Format(@"SELECT COUNT(*) FROM T_CK_CheckCommonInfo WHERE IsDel=0 AND IsManualCode=0 AND ZrCode='{0}' AND LEN(RecordID)=0 AND FC='{1}'", escapeSql(zrcode), escapeSql(fc));
+            return SQLObbeVik.GetSingle(strSql).ObjectToInt();
+        }
+
+        /// <summary>
         /// 保存样品编号设置
         /// </summary>
         /// <param name="listModel"></param>

@@ -341,7 +341,7 @@ namespace ZrCheckClassSetting
             {
                 if (!ZrSystemSet.GetValue.GetBool(ConfigKey.admin允许任何时候切换记录编号生成时机, null, ApplicationData.FC1))
                 {
-                    if (_bll.GetSampleCountForNullReportID(txbZRCode.Text, ApplicationData.FC1) > 0)
+                    if (_bll.GetSampleCountForNullRecordID(txbZRCode.Text, ApplicationData.FC1) > 0)
                     {
                         MsgShow.MsgError("系统检测到更换了记录编号的生成时候，当前项目仍有未处理的记录编号，暂不允许变更方式。如果仍然需要操作，请修改参数：允许任何时候切换记录编号生成时候");
                         return false;
