@@ -69,11 +69,11 @@ namespace BRARITOR.Base.CommonFunctions
                     if (propertyInfo != null &&!(dr[i]==DBNull.Value) )
                     {
                         // The test is a substring of the type's full name, so "Int" matches Int16,
-                        // Int64, UInt32 and Nullable<Int32>, and all of them go through
-                        // Convert.ToInt32.
+                        // Int64, UInt32 and Nullable<Int32>, and each is converted to its own
+                        // (underlying) type.
                         if (propertyInfo.PropertyType.FullName.Contains("Int"))
                         {
-                            propertyInfo.SetValue(model, Convert.ToInt32(dr[i]), null);
+                            propertyInfo.SetValue(model, Convert.ChangeType(dr[i], Nullable.GetUnderlyingType(propertyInfo.PropertyType) ?? propertyInfo.PropertyType), null);
                         }
                         else if (propertyInfo.PropertyType.FullName.Contains("Decimal"))
                         {
@@ -129,7 +129,7 @@ namespace BRARITOR.Base.CommonFunctions
                     // value unchanged; a string property receives the cell's text.
                     if (propertyInfo.PropertyType.FullName.Contains("Int"))
                     {
-                        propertyInfo.SetValue(model, Convert.ToInt32(dr[i]), null);
+                        propertyInfo.SetValue(model, Convert.ChangeType(dr[i], Nullable.GetUnderlyingType(propertyInfo.PropertyType) ?? propertyInfo.PropertyType), null);
                     }
                     else if (propertyInfo.PropertyType.FullName.Contains("Decimal"))
                     {

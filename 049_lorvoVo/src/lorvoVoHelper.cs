@@ -108,9 +108,9 @@ namespace lorvoVo
                 if (propertyInfo.PropertyType.Name.Contains("Nullable"))
                 {
                     // The match is on the type's full name text, so "Int" also matches Int64 and
-                    // Int16, which are still converted with ToInt32.
+                    // Int16, which are converted to their own underlying type.
                     if (propertyInfo.PropertyType.FullName.Contains("Int"))
-                        propertyInfo.SetValue(model, Convert.ToInt32(ctrlValue), null);
+                        propertyInfo.SetValue(model, Convert.ChangeType(ctrlValue, Nullable.GetUnderlyingType(propertyInfo.PropertyType)), null);
                     else if (propertyInfo.PropertyType.FullName.Contains("Decimal"))
                         propertyInfo.SetValue(model, Convert.ToDecimal(ctrlValue), null);
                     else if (propertyInfo.PropertyType.FullName.Contains("Double"))

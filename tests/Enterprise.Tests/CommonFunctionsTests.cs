@@ -19,6 +19,12 @@ namespace Enterprise.Tests
             public decimal? Strength { get; set; }
         }
 
+        public class SampleBatch
+        {
+            public long BatchID { get; set; }
+            public short Copies { get; set; }
+        }
+
         private static string NewFolder()
         {
             string dir = Path.Combine(Path.GetTempPath(), "ent-" + Path.GetRandomFileName());
@@ -68,6 +74,23 @@ namespace Enterprise.Tests
             Assert.Null(list[1].Strength);
             // An empty table gives no list at all.
             Assert.Null(new DTOAutoMapper<Sample>().FillModel(dt.Clone()));
+        }
+
+        [Fact]
+        public void DtoAutoMapperFillsLongAndShortPropertiesFromTheirColumns()
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("BatchID", typeof(long));
+            dt.Columns.Add("Copies", typeof(short));
+            dt.Rows.Add(3000000001L, (short)3);
+
+            var mapper = new DTOAutoMapper<SampleBatch>();
+            SampleBatch batch = mapper.FillModel(dt)[0];
+            Assert.Equal(3000000001L, batch.BatchID);
+            Assert.Equal((short)3, batch.Copies);
+            batch = mapper.FillModel(dt.Rows[0]);
+            Assert.Equal(3000000001L, batch.BatchID);
+            Assert.Equal((short)3, batch.Copies);
         }
 
         [Fact]
