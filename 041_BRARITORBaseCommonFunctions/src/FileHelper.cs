@@ -41,8 +41,8 @@ namespace BRARITOR.Base.CommonFunctions
             p.UseShellExecute = false;
             p.RedirectStandardOutput = true;
             var proc = Process.Start(p);
-            proc.WaitForExit();
             output = proc.StandardOutput.ReadToEnd();
+            proc.WaitForExit();
             var reg = @"(?<=\s+pid:\s+)\b(\d+)\b(?=\s+)";
             var ms = Regex.Matches(output, reg);
             foreach (Match m in ms)
