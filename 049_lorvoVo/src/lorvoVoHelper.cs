@@ -126,7 +126,7 @@ namespace lorvoVo
                         propertyInfo.SetValue(model, _enum, null);
                     }
                     else
-                        propertyInfo.SetValue(model, ctrlValue, null);
+                        propertyInfo.SetValue(model, Convert.ChangeType(ctrlValue, propertyInfo.PropertyType), null);
                 }
 
             }

@@ -19,6 +19,13 @@ namespace Enterprise.Tests
         public string Remark { get; set; }
     }
 
+    public class StrengthVo
+    {
+        public int Age { get; set; }
+
+        public decimal Strength { get; set; }
+    }
+
     public class LorvoVoTests
     {
         [Fact]
@@ -56,6 +63,28 @@ namespace Enterprise.Tests
             Assert.True(back.IsPass);
             // Remark has no control, so it is the one property reported.
             Assert.Equal(new[] { "Remark 没有找到值" }, errors);
+        }
+
+        [Fact]
+        public void NumbersGoToTextAndComboBoxesAndBack()
+        {
+            var panel = new Panel();
+            var age = new TextBox { Name = "txtAge" };
+            var strength = new ComboBox { Name = "cmbStrength" };
+            panel.Controls.Add(age);
+            panel.Controls.Add(strength);
+            var parents = new List<Control> { panel };
+            var helper = new lorvoVoHelper<StrengthVo>();
+
+            Assert.Empty(helper.SetModel(new StrengthVo { Age = 28, Strength = 36.5m }, parents));
+            Assert.Equal("28", age.Text);
+            Assert.Equal("36.5", strength.Text);
+
+            age.Text = "7";
+            var back = new StrengthVo();
+            Assert.Empty(helper.GetModel(back, parents));
+            Assert.Equal(7, back.Age);
+            Assert.Equal(36.5m, back.Strength);
         }
     }
 }
