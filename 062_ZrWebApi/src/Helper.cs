@@ -173,7 +173,8 @@ namespace ZrWebApi {
 
                     var response = httpClient.GetAsync(request.Url).Result;
                     if (response.IsSuccessStatusCode) {
-                        string fileName = "";
+                        // No file name is given: the file keeps its own name, in the program's Temp folder.
+                        string fileName = Path.Combine(ApplicationData.StartupPath, "Temp", Path.GetFileName(response.RequestMessage.RequestUri.LocalPath));
                         using (Stream fileStream = System.IO.File.Create(fileName)) {
                             Stream responseStream = response.Content.ReadAsStreamAsync().Result;
                             responseStream.CopyTo(fileStream);

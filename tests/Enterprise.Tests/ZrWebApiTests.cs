@@ -67,6 +67,9 @@ namespace Enterprise.Tests
             string copy = Path.Combine(standIn.Folder, "copy.pdf");
             Assert.Null(Helper.DownloadHttpFile(Assert.Single(files.Item2), copy));
             Assert.Equal("%PDF-1.4", File.ReadAllText(copy));
+            // Without a file name the file is saved under its own name in the program's Temp folder.
+            Assert.Null(Helper.GetHttpResponseMessageFileStream(new ZrRequestInfo { Url = Assert.Single(files.Item2) }));
+            Assert.Equal("%PDF-1.4", File.ReadAllText(Path.Combine(standIn.Folder, "Temp", "记录.pdf")));
 
             Runtime.Token.SignToken = Guid.NewGuid();
             Assert.Equal("Forbidden", api.Flowing(flowing("批准"), true));
