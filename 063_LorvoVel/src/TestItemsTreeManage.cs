@@ -337,9 +337,9 @@ namespace LorvoVel
                 //得到被拖拽的节点
                 TreeNode node = (TreeNode)e.Data.GetData(t);
 
-                // The master tree only serves as a drag source. Dropping its own nodes back onto
-                // it is refused.
-                if (s == _tvSystem && node.TreeView == _tvSystem)
+                // The master tree only serves as a drag source. Dropping its own nodes or the
+                // company tree's nodes onto it is refused.
+                if (s == _tvSystem)
                 {
                     MsgShow.MsgError("非法操作.", "系统消息");
                     return;

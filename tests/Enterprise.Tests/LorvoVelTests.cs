@@ -104,6 +104,13 @@ namespace Enterprise.Tests
             var roots = company.Nodes.Cast<TreeNode>().ToList();
             Assert.Equal(new[] { "砂筛分析", "砂含泥量" }, roots.Skip(roots.Count - 2).Select(n => n.Text));
             Assert.Equal("0", ((LorvoVel.TestItem)roots.Last().Tag).ParentCode);
+            // A company node dropped onto the master tree is refused with a message.
+            using (var closer = new DialogCloser(DialogResult.OK))
+            {
+                drop(master, roots.Last(), null);
+                Assert.Equal(new[] { "系统消息" }, closer.Texts);
+            }
+            Assert.Equal(roots.Count, company.Nodes.Count);
             manage.zdForm.Close();
         }
 
