@@ -67,9 +67,9 @@ namespace LorvoVel
         /// </summary>
         public bool Move(TestItem ti)
         {
-            // Same statement as Update; ParentCode and SortIndex are not changed here.
-            string sql = string.Format("UPDATE {0} SET Name='{1}',PinYin='{2}',PinYinFirst='{3}',StandradCode='{4}',ZRCode='{5}',IsCheckClass='{6}',IsCommon='{7}' WHERE Code='{8}';"
-                , _tableName, EscapeSql(ti.Name), EscapeSql(ti.PinYin), EscapeSql(ti.PinYinFirst), EscapeSql(ti.StandradCode), EscapeSql(ti.ZRCode), EscapeSql(ti.IsCheckClass), EscapeSql(ti.IsCommon), EscapeSql(ti.Code));
+            // Update's statement, which also writes the item's new ParentCode and SortIndex.
+            string sql = string.Format("UPDATE {0} SET Name='{1}',PinYin='{2}',PinYinFirst='{3}',StandradCode='{4}',ZRCode='{5}',IsCheckClass='{6}',IsCommon='{7}',ParentCode='{9}',SortIndex='{10}' WHERE Code='{8}';"
+                , _tableName, EscapeSql(ti.Name), EscapeSql(ti.PinYin), EscapeSql(ti.PinYinFirst), EscapeSql(ti.StandradCode), EscapeSql(ti.ZRCode), EscapeSql(ti.IsCheckClass), EscapeSql(ti.IsCommon), EscapeSql(ti.Code), EscapeSql(ti.ParentCode), EscapeSql(ti.SortIndex));
             int iRes = SQLObbeVik.ExecuteSql(sql);
             return iRes == 1;
         }

@@ -115,6 +115,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void MovingAMasterTreeItemWritesItsNewParentAndPlace()
+        {
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_BASE_JCTree (Code,ParentCode,ZRCode,Name,CustomName,PinYin,PinYinFirst,IsCheckClass,IsCommon,Status,StandradCode,SortIndex) " +
+                "VALUES ('2101','21','WJ001',N'外加剂','','','',1,0,1,'',1)");
+            object bll = Activator.CreateInstance(typeof(LorvoVel.TestItem).Assembly.GetType("LorvoVel.BllCheckClass"), true);
+            var item = new LorvoVel.TestItem { Code = "2101", ParentCode = "22", ZRCode = "WJ001", Name = "外加剂", IsCheckClass = true, SortIndex = 3 };
+            Assert.True((bool)bll.GetType().GetMethod("Move").Invoke(bll, new object[] { item }));
+            var row = Runtime.SQLObbeVik.QueryTable("SELECT ParentCode,SortIndex FROM T_BASE_JCTree WHERE Code='2101'").Rows[0];
+            Assert.Equal("22,3", row["ParentCode"] + "," + row["SortIndex"]);
+        }
+
+        [Fact]
         public void PickerReturnsTheCheckedItemsOfTheUsersTree()
         {
             foreach (string r in new[] { "11,0,,水泥,0", "1101,11,SN001,水泥胶砂,1", "1102,11,SN002,水泥细度,1" })
