@@ -17,8 +17,8 @@ namespace ZrCommon
         /// </summary>
         private DataTable m_CharNumber;
         /// <summary>
-        /// Fixed colNum x maxRowNum grid bound to the view; cells are blanked and refilled for each
-        /// type, never added or removed.
+        /// colNum x maxRowNum grid bound to the view; cells are blanked and refilled for each type,
+        /// and rows are added when a type has more characters than the grid holds.
         /// </summary>
         private DataTable m_SpeilCharTab;
         private int colNum;
@@ -49,8 +49,8 @@ namespace ZrCommon
         {
             m_SpeilCharTab = new DataTable();
             m_CharNumber = new DataTable();
-            // With 10 columns and 10 rows the grid holds at most 100 characters per type; a larger
-            // type would index past the last row in ReadSpeilChar.
+            // The grid starts with 10 columns and 10 rows; ReadSpeilChar adds rows for a type with
+            // more than 100 characters.
             colNum = 10;
             maxRowNum = 10;
             InserColumn();
@@ -169,6 +169,14 @@ namespace ZrCommon
             else
             {
                 _CharRowsByType = m_CharNumber.Select("1=1");
+            }
+
+            // A type with more characters than the grid has cells gets extra rows, so none is
+            // placed past the last row.
+            while (maxRowNum * colNum < _CharRowsByType.Count())
+            {
+                m_SpeilCharTab.Rows.Add(m_SpeilCharTab.NewRow());
+                maxRowNum++;
             }
 
             // Every cell is cleared first, so a short type leaves no characters from the

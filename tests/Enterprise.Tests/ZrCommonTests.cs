@@ -154,6 +154,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void SpecialCharFormShowsATypeOfMoreThanAHundredCharacters()
+        {
+            var chars = new List<string>();
+            for (int i = 1; i <= 101; i++) chars.Add(i.ToString());
+            BllSpecialChar.SaveChars("序号", chars, FC);
+            var form = new SpecialCharForm();
+            form.Show();
+            Application.DoEvents();
+            Field<ListBox>(form, "listBoxCharType").SelectedItem = "序号";
+            Assert.Equal("101", Field<DataGridView>(form, "dataGridViewTszf").Rows[10].Cells[0].Value);
+            form.Close();
+        }
+
+        [Fact]
         public void FilesTravelToTheFtpServerTheSettingNames()
         {
             string root = Path.Combine(Path.GetTempPath(), "zr-ftp-" + Guid.NewGuid().ToString("N"));
