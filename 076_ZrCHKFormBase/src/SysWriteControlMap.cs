@@ -846,10 +846,9 @@ namespace ZrCHKFormBase
                 for (int j = 0; j < table.Columns.Count; j++)
                 {
                     string columnName = table.Columns[j].ColumnName;
-                    // SampleID and IsDel would clash with the main table's columns. FC is not
-                    // excluded, so the savedData.Columns.Add call for it depends on the main row
-                    // not already having a column of that name.
-                    if (columnName != "SampleID" && columnName != "IsDel")
+                    // SampleID, IsDel and FC would clash with the main table's columns, and every
+                    // numbered table has them.
+                    if (columnName != "SampleID" && columnName != "IsDel" && columnName != "FC")
                     {
                         savedData.Columns.Add(columnName);
                         // Writes into Rows[0], so the main table must have returned at least one

@@ -167,5 +167,21 @@ namespace Enterprise.Tests
             Assert.Equal("40|45|", string.Join("|", Q("SELECT HRC1,HRC2,HRC3 FROM T_CHK_RockB WHERE SampleID='B1'").Rows[0].ItemArray));
             f.Dispose();
         }
+
+        [Fact]
+        public void RockwellFormLoadsTheSavedReadingsOfEveryTable()
+        {
+            foreach (var (table, from) in new[] { ("T_CHK_RockD", 1), ("T_CHK_RockD1", 101) })
+                X($"CREATE TABLE {table}(SampleID varchar(30), IsDel tinyint DEFAULT 0, FC varchar(100), " + string.Join(",", Enumerable.Range(from, 100).Select(i => "HRC" + i + " varchar(20)")) + ")");
+            X("INSERT INTO T_CHK_RockD(SampleID,IsDel,FC,HRC1,HRC2) VALUES('B1',0,'ZR001ZR','41','46')");
+            X("INSERT INTO T_CHK_RockD1(SampleID,IsDel,FC,HRC101) VALUES('B1',0,'ZR001ZR','52')");
+            X("INSERT INTO T_CK_CheckClass(IsDel,FC,ZRCode,TableNamesRockwell) VALUES(0,'ZR001ZR','ZB003','T_CHK_RockD,T_CHK_RockD1')");
+            var f = new RockForm();
+            // The sample's row as the process form reads it: the check table joined with the common info.
+            f.DataInitial(CHKFromTypeEnum.试验公共控件, "ZB003", "钢材", "B1", "", SaveTypeEnum.QuerySavedData, OperationTypeEnum.样品录入, Q("SELECT * FROM T_CHK_RockD, T_CK_CheckCommonInfo WHERE T_CHK_RockD.SampleID=T_CK_CheckCommonInfo.SampleID AND T_CHK_RockD.SampleID='B1'"));
+            f.RockwellInitial(f.Count, f.Per, f.Tc, f.Lbl, f.Sam, new List<string> { "HRC" }, 5);
+            Assert.Equal("52", f.CurrentSampleIDData.Rows[0]["HRC101"]);
+            f.Dispose();
+        }
     }
 }
