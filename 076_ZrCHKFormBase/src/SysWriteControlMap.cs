@@ -434,15 +434,23 @@ namespace ZrCHKFormBase
                     dicOldValues.Add(linetag, new System.Collections.Generic.List<string>());
                 }
             }
-            // This loop only matches column names against the field patterns and stores nothing,
-            // so dicOldValues is still filled from the controls, not from the loaded data.
+            // Column {listField[i]}{n} holds what SaveSqlAddition wrote from dicAllTextBox[n - 1][i],
+            // so its loaded value goes to dicOldValues[n - 1][i]; numbers past the shown sample
+            // controls are skipped.
             for (int index = 0; index < CurrentSampleIDData.Columns.Count; index++)
             {
                 string colsName = CurrentSampleIDData.Columns[index].ColumnName;
                 for (int i = 0; i < listField.Count; i++)
                 {
-                    if (System.Text.RegularExpressions.Regex.IsMatch(colsName, $"^{listField[i]}(\\d+)$"))
+                    System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(colsName, $"^{listField[i]}(\\d+)$");
+                    if (match.Success)
                     {
+                        int linetag = System.Convert.ToInt32(match.Groups[1].Value) - 1;
+                        if (dicOldValues.ContainsKey(linetag))
+                        {
+                            while (dicOldValues[linetag].Count <= i) dicOldValues[linetag].Add("");
+                            dicOldValues[linetag][i] = CurrentSampleIDData.Rows[0][index].ToString();
+                        }
                         break;
                     }
                 }

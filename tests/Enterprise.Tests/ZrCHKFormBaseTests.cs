@@ -181,6 +181,8 @@ namespace Enterprise.Tests
             f.DataInitial(CHKFromTypeEnum.试验公共控件, "ZB003", "钢材", "B1", "", SaveTypeEnum.QuerySavedData, OperationTypeEnum.样品录入, Q("SELECT * FROM T_CHK_RockD, T_CK_CheckCommonInfo WHERE T_CHK_RockD.SampleID=T_CK_CheckCommonInfo.SampleID AND T_CHK_RockD.SampleID='B1'"));
             f.RockwellInitial(f.Count, f.Per, f.Tc, f.Lbl, f.Sam, new List<string> { "HRC" }, 5);
             Assert.Equal("52", f.CurrentSampleIDData.Rows[0]["HRC101"]);
+            // The saved readings show in the groups' boxes they were saved from.
+            Assert.Equal("41|46", string.Join("|", f.Tc.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<RockSample>()).Select(b => b.Controls.OfType<TextBox>().First().Text)));
             f.Dispose();
         }
     }
