@@ -503,11 +503,12 @@ namespace ZrCHKFormBase
         private void createControl()
         {
             //用于创建Label控件
-            int iSamCount = System.Convert.ToInt32(txb试样数量.Text);       //样品数量
-            int iPerPageCount = System.Convert.ToInt32(cmb每页数量.Text);   //每页数量
+            int iSamCount, iPerPageCount;       //样品数量，每页数量
+            // Empty or non-numeric text in either box, or a page size of 0, keeps the current
+            // sample controls until the boxes hold numbers again.
+            if (!int.TryParse(txb试样数量.Text, out iSamCount) || !int.TryParse(cmb每页数量.Text, out iPerPageCount) || iPerPageCount == 0) return;
             // Pages are the sample count divided by the page size, rounded up. Example: 120
-            // samples at 50 per page gives 2 full pages and one of 20, so 3 pages. Zero or
-            // non-numeric text in either box throws here.
+            // samples at 50 per page gives 2 full pages and one of 20, so 3 pages.
             int pageCount = iSamCount / iPerPageCount + (iSamCount % iPerPageCount == 0 ? 0 : 1);//总页数
 
             //清除所有附加页

@@ -169,6 +169,27 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void RockwellFormKeepsItsPagesWhileACountBoxHoldsNoNumber()
+        {
+            X("INSERT INTO T_CK_CheckClass(IsDel,FC,ZRCode,TableNamesRockwell) VALUES(0,'ZR001ZR','ZB004','T_CHK_RockE')");
+            var f = new RockForm();
+            f.DataInitial(CHKFromTypeEnum.试验公共控件, "ZB004", "钢材", "B1", "", SaveTypeEnum.QuerySavedData, OperationTypeEnum.样品录入, Sample("B1"));
+            f.RockwellInitial(f.Count, f.Per, f.Tc, f.Lbl, f.Sam, new List<string> { "HRC" }, 5);
+            Action<string> leave = h => typeof(CHKProcessRockwellFormBase).GetMethod(h, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            Func<string> pages = () => string.Join(",", f.Tc.TabPages.Cast<TabPage>().Select(p => p.Text));
+            f.Count.Text = "";
+            leave("txb试样数量_LostFocus");
+            f.Per.Text = "0";
+            leave("cmb硬度_每页数量_LostFocus");
+            Assert.Equal("1-5,6-7", pages());
+            f.Count.Text = "12";
+            f.Per.Text = "5";
+            leave("txb试样数量_LostFocus");
+            Assert.Equal("1-5,6-10,11-12", pages());
+            f.Dispose();
+        }
+
+        [Fact]
         public void RockwellFormLoadsTheSavedReadingsOfEveryTable()
         {
             foreach (var (table, from) in new[] { ("T_CHK_RockD", 1), ("T_CHK_RockD1", 101) })
