@@ -439,6 +439,30 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheTalmeTorFillingListKeepsToTheTickedReportDates()
+        {
+            var db = Runtime.SQLObbeVik;
+            foreach (var (report, date) in new[] { ("BH046A", "2024-01-10"), ("BH046B", "2024-03-10") })
+            {
+                db.ExecuteSql($"INSERT INTO T_CK_TrustCommonInfo(IsDel,FC,ZRCode,TrustID,ProjectName,TrustDate,TrustTag) VALUES(0,'ZR001ZR','{Code}','W{report}',N'四号楼',getdate(),2)");
+                db.ExecuteSql($"INSERT INTO T_CK_TrustReportInfo(IsDel,FC,ZRCode,TrustID,AgeDay,ReportID,ReportDate) VALUES(0,'ZR001ZR','{Code}','W{report}','28d','{report}','{date}')");
+                db.ExecuteSql($"INSERT INTO T_HM_UploadData(IsDel,FC,ZrCode,CreateUser,ReportID,AgeDay) VALUES(0,'ZR001ZR','{Code}','admin','{report}','28d')");
+            }
+            using (var form = new FenmeFen.IfcDataUpload.TalmeTor.FormTalmeTor_Upload())
+            {
+                form.Show();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData_NoAuto");
+                ModalSteps.Get<TabControl>(form, "tabControl1").SelectedTab = ModalSteps.Get<TabPage>(form, "tabPage_填报信息");
+                ModalSteps.Set(form, "txbTrustID_NoAuto", "WBH046");
+                ModalSteps.Get<CheckBox>(form, "ckb报告日期NoAuto_Check").Checked = true;
+                ModalSteps.Get<DateTimePicker>(form, "dtp报告日期From_NoAuto").Value = new DateTime(2024, 3, 1);
+                ModalSteps.Get<DateTimePicker>(form, "dtp报告日期Tooo_NoAuto").Value = new DateTime(2024, 3, 31);
+                ModalSteps.Get<Button>(form, "btnQuery_NoAuto").PerformClick();
+                Assert.Equal(new[] { "BH046B" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["报告编号"].Value.ToString()));
+            }
+        }
+
+        [Fact]
         public void AnotherSitesReportsAreListedThroughItsService()
         {
             Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_RP_TrustReportData_OtherDB_Config(IsDel,FC,Name,WebApiURL,UserCode,UserPassword,UrlClassify,Status) VALUES(0,'ZR001ZR',N'分站','{standIn.BaseAddress}','admin','{BRARITOR.Base.CommonFunctions.DES.Encrypt("123456")}',0,1)");

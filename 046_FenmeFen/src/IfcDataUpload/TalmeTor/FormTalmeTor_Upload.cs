@@ -661,6 +661,8 @@ namespace FenmeFen.IfcDataUpload.TalmeTor
 
             where_FillingData.AppendSqlWhereDateCheckBox(ckb创建日期_Check, dtp创建日期From, dtp创建日期Tooo, "T1", "CreateDateTime");
 
+            where_FillingData.AppendSqlWhereDateCheckBox(ckb报告日期NoAuto_Check, dtp报告日期From_NoAuto, dtp报告日期Tooo_NoAuto, "T2", "ReportDate");
+
             where_FillingData.AppendSqlWhereDateCheckBox(ckb批准日期NoAuto_Check, dtp批准日期From_NoAuto, dtp批准日期Tooo_NoAuto, "T2", "ApproveDate");
         }
 
