@@ -158,6 +158,18 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TheListByIdsKeepsToThePrintedTrusts()
+        {
+            threeTrusts("原材料", "WR046B");
+            Type bllType = typeof(FormReportPrintList).Assembly.GetType("FenmeFen.Report.BllQueryReport");
+            var page = (ZrDbComponent.PageInfo)bllType.GetMethod("GetPageInfoByIds").Invoke(Activator.CreateInstance(bllType, true), new[] {
+                BRARITOR.Base.SystemInfo.bratalinEnum.IDClassifyEnum.TrustID, new List<string> { Code }, "b.TrustID LIKE 'WR046%'",
+                Enum.Parse(bllType.GetNestedType("PrintStatusEnum"), "IsPrinted"), "原材料", "ZR001ZR" });
+            page.WhereChange = true;
+            Assert.Equal(new[] { "WR046B" }, new ZrDbComponent.DbPage().GetPageList(page).RecordDT.Rows.Cast<System.Data.DataRow>().Select(r => r["委托编号"].ToString()));
+        }
+
+        [Fact]
         public void TheRawMaterialPrintListSearchesEveryClassAgainOnceAPickedClassIsLeft()
         {
             var db = Runtime.SQLObbeVik;

@@ -63,11 +63,11 @@ namespace FenmeFen.Report
             }
             if (printStatus == PrintStatusEnum.IsPrinted)
             {
-                pageInfo.Where += " HAVING isnull(max(c.ReportPrintCount),0)>0";
+                pageInfo.Where += " and isnull(c.ReportPrintCount,0)>0";
             }
             else if (printStatus == PrintStatusEnum.IsNotPrinted)
             {
-                pageInfo.Where += " HAVING isnull(max(c.ReportPrintCount),0)=0";
+                pageInfo.Where += " and isnull(c.ReportPrintCount,0)=0";
             }
             return pageInfo;
         }
