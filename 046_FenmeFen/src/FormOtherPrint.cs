@@ -26,6 +26,7 @@ namespace FenmeFen
     {
         List<ReportItem> listReportItem = null;
         List<string> listReportFile = new List<string>();
+        List<ReportItem> listErrorItem = new List<ReportItem>();
         readonly FenmeFen.Report.BllQueryReport bllQueryReport = new FenmeFen.Report.BllQueryReport();
 
         ZrPrinter.Print printer = null;
@@ -253,6 +254,7 @@ namespace FenmeFen
             tv.Enabled = false;
             // A fresh list per run keeps files from an earlier run from being printed again.
             listReportFile = new List<string>();
+            listErrorItem = new List<ReportItem>();
 
             bw = new BackgroundWorker();
             bw.WorkerReportsProgress = true;
@@ -270,8 +272,8 @@ namespace FenmeFen
         /// <summary>
         /// This runs after DoWork finishes. If DoWork threw, the error is shown and nothing is
         /// printed or logged. Otherwise print is sent first, then the
-        /// operation log and print log are written for every item in listReportItem, including
-        /// items whose PDF was not generated. All log statements go into one ExecuteSqlTran call.
+        /// operation log and print log are written for every item in listReportItem whose PDF
+        /// was generated. All log statements go into one ExecuteSqlTran call.
         /// </summary>
         private void Bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -293,6 +295,7 @@ namespace FenmeFen
             List<string> sqllist = new List<string>();
             for (int i = 0; i < listReportItem.Count; i++)
             {
+                if (listErrorItem.Contains(listReportItem[i])) continue;
                 sqllist.Add(ZrLogFactory.GetSaveOperationLog(LogTypeEnum.打印日志, printType + "打印:" + listReportItem[i].ReportID, ApplicationData.FC1));
                 // GetSavePrintLog appends its statements to sqllist. It does not execute them, so
                 // the order of statements in the list follows the order of items.
@@ -314,7 +317,7 @@ namespace FenmeFen
         /// Runs on the BackgroundWorker thread, so it must not touch controls. Each item's PDF path
         /// is appended PrintCount times, so copies are sent as repeated entries in one list.
         /// Example: two items with PrintCount 2 and 1 give three entries, A, A, B. An item whose
-        /// Result is blank adds nothing, and its error is only logged.
+        /// Result is blank adds nothing; its error is logged and it is not logged as printed.
         /// </summary>
         private void Bw_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -349,6 +352,8 @@ namespace FenmeFen
                         listReportFile.Add(result.Result);
                     }
                 }
+                else
+                    listErrorItem.Add(listReportItem[i]);
 
                 if (result.Error.IsNotBlank())
                 {

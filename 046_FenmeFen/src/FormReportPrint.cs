@@ -68,6 +68,7 @@ namespace FenmeFen
         private FormWaiting formWaiting = new FormWaiting();
         private List<string> listReportFile = new List<string>();
         private Dictionary<string, List<string>> dicReportFile = new Dictionary<string, List<string>>();
+        private Dictionary<ReportItem, string> dicErrorItem = new Dictionary<ReportItem, string>();
         private readonly Dictionary<string, string> dictPrinterName;
         private Dictionary<string, string> cacheFilePath;
 
@@ -316,6 +317,9 @@ namespace FenmeFen
 
             File.WriteLine("FenmeFen.FormReportPrint " + this.handle.ToString() + ": Print command send complete.");
 
+            if (dicErrorItem.HasItem())
+                MsgShow.MsgError(string.Join("\r\n", dicErrorItem.Select(x => x.Key.ReportID + " " + x.Key.AgeDay + "：" + x.Value)), "系统消息");
+
             if (btnReport.Checked && !isSignPrinted)
             {
                 List<string> listReportID = new List<string>();
@@ -324,6 +328,7 @@ namespace FenmeFen
                 List<string> listTrustID = new List<string>();
                 for (int i = 0; i < _listReportItem.Count; i++)
                 {
+                    if (dicErrorItem.ContainsKey(_listReportItem[i])) continue;
                     listReportID.Add(_listReportItem[i].ReportID);
                     listAgeDay.Add(_listReportItem[i].AgeDay);
                     listZrCode.Add(_listReportItem[i].ZrCode);
@@ -344,6 +349,7 @@ namespace FenmeFen
             BRARITOR.Model.Enums.SampleFileEnum nowSelect = getNowSelected();
 
             dicReportFile = new Dictionary<string, List<string>>();
+            dicErrorItem = new Dictionary<ReportItem, string>();
             List<string> lsit = new List<string>();
             for (int i = 0; i < _listReportItem.Count; i++)
             {
@@ -351,6 +357,8 @@ namespace FenmeFen
 
                 if (!string.IsNullOrEmpty(rs.Result))
                     lsit.Add(rs.Result);
+                else
+                    dicErrorItem[_listReportItem[i]] = rs.Error;
                 // Reports i+1. ProgressChanged adds 1 again, so for 3 items the wait form is shown
                 // 2, 3, 4 against a total of 3.
                 bw.ReportProgress(i + 1);
@@ -496,7 +504,8 @@ namespace FenmeFen
             #region 合并打印
 
             // An item with no files yields an error result. In bw_DoWork that item is skipped, so
-            // a print can cover fewer items than the tree lists.
+            // a print can cover fewer items than the tree lists; the user is told and it is not
+            // marked as printed.
             if (lis.Count == 0) 
                 return BaseResultInstance.Error("没有" + sf.ToString() + "文件。");
 

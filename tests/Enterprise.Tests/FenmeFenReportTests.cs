@@ -92,6 +92,32 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AReportWithoutItsFileIsToldAndNotMarkedPrinted()
+        {
+            // One copy on the report printer; the screen is not shown, as its preview plug-in is not beside the tests.
+            string ini = System.IO.Path.Combine(Application.StartupPath, "Printer.ini");
+            System.IO.File.WriteAllText(ini, "[报告打印]\r\n报告打印份数=1\r\n");
+            var item = new ReportItem { ZrCode = Code, TrustID = "WP046", ReportID = "BP046", AgeDay = "28d" };
+            try
+            {
+                using (var form = new FormReportPrint(new List<ReportItem> { item }, false, BRARITOR.Base.SystemInfo.bratalinEnum.PrintTargetEnum.报告打印))
+                using (var steps = new ModalSteps(null, null))
+                {
+                    ((ToolStripButton)typeof(FormReportPrint).GetField("tsbPrint", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                    var bw = typeof(FormReportPrint).GetField("bw", BindingFlags.NonPublic | BindingFlags.Instance);
+                    for (var end = DateTime.Now.AddSeconds(30); DateTime.Now < end && ((System.ComponentModel.BackgroundWorker)bw.GetValue(form)).IsBusy;)
+                        Application.DoEvents();
+                    Assert.Equal(new[] { "确认要确定打印文件么？？", "BP046 28d：没有Report文件。" }, steps.Messages);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(ini);
+            }
+            Assert.Equal("", Q("SELECT ReportID FROM T_CK_ReportPrint WHERE ReportID='BP046'"));
+        }
+
+        [Fact]
         public void ViewingAReportInTheReceiveListIsRefusedByTheLicence()
         {
             using (var form = new FormReportReceive("0"))
