@@ -197,23 +197,21 @@ namespace BRARITOR.Base.CommonFunctions
             PropertyInfo pi = classType.GetProperty("Events", propertyFlags);
             EventHandlerList list = (EventHandlerList)pi.GetValue(control, null);
 
-            // The key field is looked up as "Event" plus the event name on Control itself, e.g.
-            // "Click" gives "EventClick" (Mono names it "ClickEvent"); a name with neither field
-            // makes fi null and the next line throws.
-            FieldInfo fi = typeof(Control).GetField("Event" + eventName, fieldFlags) ?? typeof(Control).GetField(eventName + "Event", fieldFlags);
-            Delegate click;
-            // A null entry means nothing is subscribed, so there is nothing to remove.
-            click = list[fi.GetValue(control)];
-
-            if (click == null)
-                return;
-
             EventInfo ei = classType.GetEvent(eventName);
 
-            // Each delegate in the multicast list is removed one by one through the public remove
-            // accessor, so Control's own bookkeeping stays in step.
-            foreach (Delegate d in click.GetInvocationList())
-                ei.RemoveEventHandler(control, d);
+            // The key field's name does not follow the event's (.NET keys TextChanged as
+            // "EventText", Mono as "TextChangedEvent", and Disposed's key is on Component), so the
+            // handlers under every static key of Control and its base classes are tried. Each
+            // delegate is removed one by one through the public remove accessor, so Control's own
+            // bookkeeping stays in step; one this event does not hold is left alone by it.
+            for (Type t = classType; t != null; t = t.BaseType)
+                foreach (FieldInfo fi in t.GetFields(fieldFlags | BindingFlags.DeclaredOnly))
+                {
+                    Delegate click = list[fi.GetValue(control)];
+                    if (click != null && click.GetType() == ei.EventHandlerType)
+                        foreach (Delegate d in click.GetInvocationList())
+                            ei.RemoveEventHandler(control, d);
+                }
         }
 
 

@@ -94,6 +94,23 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ClearControlEventClearsOnlyTheNamedEvents()
+        {
+            var box = new TextBox();
+            int calls = 0;
+            box.TextChanged += (s, e) => calls++;
+            box.Disposed += (s, e) => calls += 10;
+            box.Click += (s, e) => calls += 100;
+            // Disposed's key sits on Component, not Control.
+            AboutFormControls.ClearControlEvent(box, "TextChanged");
+            AboutFormControls.ClearControlEvent(box, "Disposed");
+            box.Text = "C30";
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+            box.Dispose();
+            Assert.Equal(100, calls);
+        }
+
+        [Fact]
         public void ExcelSheetIsWrittenAndReadBack()
         {
             var dt = new DataTable();
