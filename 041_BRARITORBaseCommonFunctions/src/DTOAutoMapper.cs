@@ -125,8 +125,8 @@ namespace BRARITOR.Base.CommonFunctions
                 PropertyInfo propertyInfo = model.GetType().GetProperty(dr.Table.Columns[i].ColumnName);
                 if (propertyInfo != null && !(dr[i]==DBNull.Value))
                 {
-                    // This overload has no Boolean branch, so a bool property receives the cell
-                    // value unchanged; a string property receives the cell's text.
+                    // As in the DataTable overload, the text values "是" and "否" give true and
+                    // false (the row is left as it is); a string property receives the cell's text.
                     if (propertyInfo.PropertyType.FullName.Contains("Int"))
                     {
                         propertyInfo.SetValue(model, Convert.ChangeType(dr[i], Nullable.GetUnderlyingType(propertyInfo.PropertyType) ?? propertyInfo.PropertyType), null);
@@ -138,6 +138,10 @@ namespace BRARITOR.Base.CommonFunctions
                     else if (propertyInfo.PropertyType.FullName.Contains("Double"))
                     {
                         propertyInfo.SetValue(model, Convert.ToDouble(dr[i]), null);
+                    }
+                    else if (propertyInfo.PropertyType.FullName.Contains("Boolean"))
+                    {
+                        propertyInfo.SetValue(model, dr[i].ToString() == "是" || (dr[i].ToString() != "否" && Convert.ToBoolean(dr[i])), null);
                     }
                     else
                     {

@@ -17,6 +17,7 @@ namespace Enterprise.Tests
             public int RowID { get; set; }
             public string SampleName { get; set; }
             public decimal? Strength { get; set; }
+            public bool IsPass { get; set; }
         }
 
         public class SampleBatch
@@ -108,6 +109,18 @@ namespace Enterprise.Tests
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
             box.Dispose();
             Assert.Equal(100, calls);
+        }
+
+        [Fact]
+        public void DtoAutoMapperReadsYesAndNoTextFromOneRow()
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("IsPass", typeof(string));
+            dt.Rows.Add("是");
+            dt.Rows.Add("否");
+            var mapper = new DTOAutoMapper<Sample>();
+            Assert.True(mapper.FillModel(dt.Rows[0]).IsPass);
+            Assert.False(mapper.FillModel(dt.Rows[1]).IsPass);
         }
 
         [Fact]
