@@ -103,13 +103,15 @@ namespace lorvoVo
             else
             {
                 // Nullable int, decimal or double are converted from the control text; a nullable
-                // type matching none of these is left unset. Empty or non-numeric text makes
-                // Convert throw.
+                // type matching none of these is left unset. Empty text stores null; non-numeric
+                // text makes Convert throw.
                 if (propertyInfo.PropertyType.Name.Contains("Nullable"))
                 {
+                    if (string.IsNullOrWhiteSpace(ctrlValue.ToString()))
+                        propertyInfo.SetValue(model, null, null);
                     // The match is on the type's full name text, so "Int" also matches Int64 and
                     // Int16, which are converted to their own underlying type.
-                    if (propertyInfo.PropertyType.FullName.Contains("Int"))
+                    else if (propertyInfo.PropertyType.FullName.Contains("Int"))
                         propertyInfo.SetValue(model, Convert.ChangeType(ctrlValue, Nullable.GetUnderlyingType(propertyInfo.PropertyType)), null);
                     else if (propertyInfo.PropertyType.FullName.Contains("Decimal"))
                         propertyInfo.SetValue(model, Convert.ToDecimal(ctrlValue), null);

@@ -26,6 +26,11 @@ namespace Enterprise.Tests
         public decimal Strength { get; set; }
     }
 
+    public class SlumpVo
+    {
+        public decimal? Slump { get; set; }
+    }
+
     public class LorvoVoTests
     {
         [Fact]
@@ -85,6 +90,16 @@ namespace Enterprise.Tests
             Assert.Empty(helper.GetModel(back, parents));
             Assert.Equal(7, back.Age);
             Assert.Equal(36.5m, back.Strength);
+        }
+
+        [Fact]
+        public void EmptyTextGivesNullForAnOptionalNumber()
+        {
+            var panel = new Panel();
+            panel.Controls.Add(new TextBox { Name = "txtSlump" });
+            var back = new SlumpVo { Slump = 180m };
+            Assert.Empty(new lorvoVoHelper<SlumpVo>().GetModel(back, new List<Control> { panel }));
+            Assert.Null(back.Slump);
         }
     }
 }
