@@ -318,8 +318,8 @@ namespace BRARITOR.SystemExtendFunction
         {
             if (obj == null)
                 return 0;
-            // Parse failure and values outside 0..255 both give 0, and the fallback value is used
-            // only for null.
+            // Parse failure and values outside 0..255 both give 0; the overload below gives its
+            // fallback value for them instead.
             return obj.ToString().ToByte();
         }
 
@@ -327,7 +327,7 @@ namespace BRARITOR.SystemExtendFunction
         {
             if (obj == null)
                 return default_value;
-            return obj.ToString().ToByte();
+            return byte.TryParse(obj.ToString(), out byte value) ? value : default_value;
         }
 
         /// <summary>
@@ -350,10 +350,10 @@ namespace BRARITOR.SystemExtendFunction
         {
             if (obj == null)
                 return defaultvalue;
-            // defaultvalue is returned only for null; DBNull and unparsable text still give 0.
+            // DBNull and unparsable text give defaultvalue too.
             if (obj.GetType() == typeof(int))
                 return (int)obj;
-            return obj.ToString().ToInt();
+            return int.TryParse(obj.ToString(), out int value) ? value : defaultvalue;
         }
 
         /// <summary>

@@ -147,6 +147,9 @@ namespace Enterprise.Tests
             Assert.True("1".ObjectToBool());
             Assert.False(DBNull.Value.ObjectToBool());
             Assert.Equal(0, ((object)null).ObjectToInt());
+            // A cell with no number gives the caller's default.
+            Assert.Equal(1, DBNull.Value.ObjectToInt(1));
+            Assert.Equal((byte)1, "x".ObjectToByte(1));
             Assert.Equal(12, "12".ToInt());
             Assert.Equal(2.35m, 2.346m.ToRound());
             Assert.Equal("报告编号：R-1，龄期：7d ", "R-1".ReportIdAgeDayToText(7));
