@@ -191,6 +191,14 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void PrintedSampleListIsReadWithAWhereClause()
+        {
+            seedTasks();
+            var dt = new BllQueryWorkingHours().GetSampleList(true, " and SampleID='YP-2'", "ZR001ZR");
+            Assert.Equal("YP-2|李四|管理员", string.Join(";", dt.Rows.Cast<System.Data.DataRow>().Select(r => r["SampleID"] + "|" + r["CheckPersonName"] + "|" + r["CheckOtherPerson"])));
+        }
+
+        [Fact]
         public void WorkingHoursAreTotalledPerTesterAndRatesSummarised()
         {
             seedTasks();
