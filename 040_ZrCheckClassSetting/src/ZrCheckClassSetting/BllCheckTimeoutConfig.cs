@@ -74,7 +74,7 @@ namespace ZrCheckClassSetting
         {
             // The flags are written into the SQL text and the strings are passed as parameters. A
             // parameter whose value is null is treated by ADO.NET as not supplied, so null strings
-            // become empty strings; Condition has no such fallback.
+            // become empty strings.
             var sql =
               string.Format(
                   @"INSERT INTO {0}(FC,ZRCode,IsOpen,CheckItem,AgeDay,TimeoutDays,IsRemoveWeekend,IsRemoveHoliday,IsCustom,Condition)VALUES(@FC,@ZRCode,'{1}',@CheckItem,@AgeDay,@TimeoutDays,'{2}','{3}','{4}',@Condition)",
@@ -86,7 +86,7 @@ namespace ZrCheckClassSetting
                  new SqlParameter("@CheckItem", model.CheckItem ?? string.Empty),
                  new SqlParameter("@AgeDay", model.AgeDay ?? string.Empty),
                  new SqlParameter("@TimeoutDays", (object)model.TimeoutDays ?? string.Empty),
-                 new SqlParameter("@Condition", model.Condition), 
+                 new SqlParameter("@Condition", model.Condition ?? string.Empty), 
           };
 
             return SQLObbeVik.ExecuteSql(sql, param) > 0;
@@ -111,7 +111,7 @@ namespace ZrCheckClassSetting
                  new SqlParameter("@CheckItem", model.CheckItem ?? string.Empty),
                  new SqlParameter("@AgeDay", model.AgeDay ?? string.Empty),
                  new SqlParameter("@TimeoutDays", (object)model.TimeoutDays ?? string.Empty),
-                 new SqlParameter("@Condition", model.Condition),
+                 new SqlParameter("@Condition", model.Condition ?? string.Empty),
           };
 
             return SQLObbeVik.ExecuteSql(sql, param) > 0;
