@@ -155,6 +155,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TagsWithNoBookmarkInTheWordTemplateAreSkipped()
+        {
+            string file = Path.Combine(temp, "报告.docx");
+            File.WriteAllBytes(file, docx(bookmark(1, "样品编号：", "样品编号")));
+            var doc = new Aspose.Words.Document(file);
+            var set = new ZrReport.BookmarkSetValue("28d", null, "ZR023", FC, doc, new Aspose.Words.DocumentBuilder(doc));
+            var row = new System.Data.DataTable();
+            row.Columns.Add("SampleID");
+            row.Rows.Add("YP-023");
+            // An empty slot and an image tag, neither with a bookmark here.
+            set.SetBookmarkNullValue("强度", "", 0);
+            set.SetBookmarkValue(1, 1, row.Rows[0], "ZR023", "", "", "YP-023", "签名", "1", "", "", "", "", "", FC, 0);
+            Assert.Equal("____", doc.Range.Bookmarks["样品编号"].Text);
+        }
+
+        [Fact]
         public void ASampleOfTheShippedClassLoadsItsPlugInAndGetsItsReport()
         {
             // A sample of the class Database/ ships (JC0001), numbered as the trust entry numbers it.

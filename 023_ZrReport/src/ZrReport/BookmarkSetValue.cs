@@ -149,9 +149,11 @@ namespace ZrReport
         {
             if (doc != null)
             {
-                // Indexing a missing bookmark yields null here, and setting its Text then throws;
-                // the text path checks for null first.
-                doc.Range.Bookmarks[TagName].Text = BookmarkGetValue.GetNullValue(FormatDes);
+                // A tag with no bookmark in this template is skipped, as on the text path.
+                Bookmark bookmark = doc.Range.Bookmarks[TagName];
+                if (bookmark == null)
+                    return;
+                bookmark.Text = BookmarkGetValue.GetNullValue(FormatDes);
             }
             else
             {
@@ -396,7 +398,10 @@ namespace ZrReport
         private void SetBookmarkImageFileWord(string TagName, string ImageFile)
         {
             // The bookmark is cleared even when the image file is missing, which leaves it empty.
-            doc.Range.Bookmarks[TagName].Text = "";
+            Bookmark bookmark = doc.Range.Bookmarks[TagName];
+            if (bookmark == null)
+                return;
+            bookmark.Text = "";
             builder.MoveToBookmark(TagName, true, true);
             if (!string.IsNullOrEmpty(ImageFile) && File.Exists(ImageFile))
             {
