@@ -164,8 +164,9 @@ namespace Enterprise.Tests
             var row = new System.Data.DataTable();
             row.Columns.Add("SampleID");
             row.Rows.Add("YP-023");
-            // An empty slot and an image tag, neither with a bookmark here.
+            // An empty slot, an image tag and the page number, none with a bookmark here.
             set.SetBookmarkNullValue("强度", "", 0);
+            set.SetBookmarkValue(1, 1, row.Rows[0], "ZR023", "", "", "YP-023", "页码", "0", "", "", "", "", "", FC, 0);
             set.SetBookmarkValue(1, 1, row.Rows[0], "ZR023", "", "", "YP-023", "签名", "1", "", "", "", "", "", FC, 0);
             Assert.Equal("____", doc.Range.Bookmarks["样品编号"].Text);
         }

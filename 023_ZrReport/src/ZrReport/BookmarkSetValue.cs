@@ -170,7 +170,10 @@ namespace ZrReport
         {
             if (doc != null)
             {
-                doc.Range.Bookmarks[TagName].Text = BookMarkValue;
+                Bookmark bookmark = doc.Range.Bookmarks[TagName];
+                if (bookmark == null)
+                    return;
+                bookmark.Text = BookMarkValue;
             }
             else
             {
