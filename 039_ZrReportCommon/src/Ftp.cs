@@ -209,7 +209,7 @@ namespace ZrReportCommon
                     connected = client.FileExists(ftpPath);
                     if (connected)
                     {
-                        var status = client.DownloadFile(localAbsoultePath, ftpPath, FtpLocalExists.Append);
+                        var status = client.DownloadFile(localAbsoultePath, ftpPath, FtpLocalExists.Overwrite);
                         return (status == FtpStatus.Success) ? null : "下载失败";
                     }
                     return "文件不存在";
@@ -243,7 +243,7 @@ namespace ZrReportCommon
                     {
                         return "ftp 未能连接成功，请检查配置。";
                     }
-                    var status = client.DownloadFile(fileExplain.AbsoultePath, fileExplain.UploadPath, FtpLocalExists.Append);
+                    var status = client.DownloadFile(fileExplain.AbsoultePath, fileExplain.UploadPath, FtpLocalExists.Overwrite);
                     return (status == FtpStatus.Success) ? null : "下载失败";
                 }
             }
@@ -276,7 +276,7 @@ namespace ZrReportCommon
                         callBack.Invoke("ftp 未能连接成功，请检查配置。", fileExplain);
                         return;
                     }
-                    var status = client.DownloadFile(fileExplain.AbsoultePath, fileExplain.UploadPath, FtpLocalExists.Append);
+                    var status = client.DownloadFile(fileExplain.AbsoultePath, fileExplain.UploadPath, FtpLocalExists.Overwrite);
                     callBack.Invoke((status == FtpStatus.Success) ? null : "下载失败", fileExplain);
                 }
             }

@@ -189,6 +189,8 @@ namespace Enterprise.Tests
                 File.WriteAllBytes(report, new byte[] { 1, 2, 3 });
                 var explain = FileExplainInstance.GetBySampleID("YP-F1", FC, "ZR039", "28d", FileExplainTagEnum.SampleReport, absoultePath: report);
                 Assert.Null(Ftp.Upload(explain));
+                // An older local copy of that name is replaced, not added to.
+                File.WriteAllBytes(report + ".back", new byte[] { 9, 9 });
                 Assert.Null(Ftp.Download(explain.UploadPath, report + ".back"));
                 Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(report + ".back"));
                 Assert.Equal("文件不存在", Ftp.Download(FC + "/none.pdf", report + ".none"));
