@@ -434,15 +434,23 @@ namespace ZrCHKFormBase
                     dicOldValues.Add(linetag, new System.Collections.Generic.List<string>());
                 }
             }
-            // This loop only matches column names against the field patterns and stores nothing,
-            // so dicOldValues is still filled from the controls, not from the loaded data.
+            // Column {listField[i]}{n} holds what SaveSqlAddition wrote from dicAllTextBox[n - 1][i],
+            // so its loaded value goes to dicOldValues[n - 1][i]; numbers past the shown sample
+            // controls are skipped.
             for (int index = 0; index < CurrentSampleIDData.Columns.Count; index++)
             {
                 string colsName = CurrentSampleIDData.Columns[index].ColumnName;
                 for (int i = 0; i < listField.Count; i++)
                 {
-                    if (System.Text.RegularExpressions.Regex.IsMatch(colsName, $"^{listField[i]}(\\d+)$"))
+                    System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(colsName, $"^{listField[i]}(\\d+)$");
+                    if (match.Success)
                     {
+                        int linetag = System.Convert.ToInt32(match.Groups[1].Value) - 1;
+                        if (dicOldValues.ContainsKey(linetag))
+                        {
+                            while (dicOldValues[linetag].Count <= i) dicOldValues[linetag].Add("");
+                            dicOldValues[linetag][i] = CurrentSampleIDData.Rows[0][index].ToString();
+                        }
                         break;
                     }
                 }
@@ -495,11 +503,12 @@ namespace ZrCHKFormBase
         private void createControl()
         {
             //用于创建Label控件
-            int iSamCount = System.Convert.ToInt32(txb试样数量.Text);       //样品数量
-            int iPerPageCount = System.Convert.ToInt32(cmb每页数量.Text);   //每页数量
+            int iSamCount, iPerPageCount;       //样品数量，每页数量
+            // Empty or non-numeric text in either box, or a page size of 0, keeps the current
+            // sample controls until the boxes hold numbers again.
+            if (!int.TryParse(txb试样数量.Text, out iSamCount) || !int.TryParse(cmb每页数量.Text, out iPerPageCount) || iPerPageCount == 0) return;
             // Pages are the sample count divided by the page size, rounded up. Example: 120
-            // samples at 50 per page gives 2 full pages and one of 20, so 3 pages. Zero or
-            // non-numeric text in either box throws here.
+            // samples at 50 per page gives 2 full pages and one of 20, so 3 pages.
             int pageCount = iSamCount / iPerPageCount + (iSamCount % iPerPageCount == 0 ? 0 : 1);//总页数
 
             //清除所有附加页
@@ -846,10 +855,9 @@ namespace ZrCHKFormBase
                 for (int j = 0; j < table.Columns.Count; j++)
                 {
                     string columnName = table.Columns[j].ColumnName;
-                    // SampleID and IsDel would clash with the main table's columns. FC is not
-                    // excluded, so the savedData.Columns.Add call for it depends on the main row
-                    // not already having a column of that name.
-                    if (columnName != "SampleID" && columnName != "IsDel")
+                    // SampleID, IsDel and FC would clash with the main table's columns, and every
+                    // numbered table has them.
+                    if (columnName != "SampleID" && columnName != "IsDel" && columnName != "FC")
                     {
                         savedData.Columns.Add(columnName);
                         // Writes into Rows[0], so the main table must have returned at least one

@@ -17,6 +17,7 @@ namespace Enterprise.Tests
             public int RowID { get; set; }
             public string SampleName { get; set; }
             public decimal? Strength { get; set; }
+            public bool IsPass { get; set; }
         }
 
         public class SampleBatch
@@ -94,6 +95,35 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ClearControlEventClearsOnlyTheNamedEvents()
+        {
+            var box = new TextBox();
+            int calls = 0;
+            box.TextChanged += (s, e) => calls++;
+            box.Disposed += (s, e) => calls += 10;
+            box.Click += (s, e) => calls += 100;
+            // Disposed's key sits on Component, not Control.
+            AboutFormControls.ClearControlEvent(box, "TextChanged");
+            AboutFormControls.ClearControlEvent(box, "Disposed");
+            box.Text = "C30";
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+            box.Dispose();
+            Assert.Equal(100, calls);
+        }
+
+        [Fact]
+        public void DtoAutoMapperReadsYesAndNoTextFromOneRow()
+        {
+            var dt = new DataTable();
+            dt.Columns.Add("IsPass", typeof(string));
+            dt.Rows.Add("是");
+            dt.Rows.Add("否");
+            var mapper = new DTOAutoMapper<Sample>();
+            Assert.True(mapper.FillModel(dt.Rows[0]).IsPass);
+            Assert.False(mapper.FillModel(dt.Rows[1]).IsPass);
+        }
+
+        [Fact]
         public void ExcelSheetIsWrittenAndReadBack()
         {
             var dt = new DataTable();
@@ -117,6 +147,9 @@ namespace Enterprise.Tests
             Assert.True("1".ObjectToBool());
             Assert.False(DBNull.Value.ObjectToBool());
             Assert.Equal(0, ((object)null).ObjectToInt());
+            // A cell with no number gives the caller's default.
+            Assert.Equal(1, DBNull.Value.ObjectToInt(1));
+            Assert.Equal((byte)1, "x".ObjectToByte(1));
             Assert.Equal(12, "12".ToInt());
             Assert.Equal(2.35m, 2.346m.ToRound());
             Assert.Equal("报告编号：R-1，龄期：7d ", "R-1".ReportIdAgeDayToText(7));

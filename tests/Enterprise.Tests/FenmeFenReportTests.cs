@@ -92,6 +92,32 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AReportWithoutItsFileIsToldAndNotMarkedPrinted()
+        {
+            // One copy on the report printer; the screen is not shown, as its preview plug-in is not beside the tests.
+            string ini = System.IO.Path.Combine(Application.StartupPath, "Printer.ini");
+            System.IO.File.WriteAllText(ini, "[报告打印]\r\n报告打印份数=1\r\n");
+            var item = new ReportItem { ZrCode = Code, TrustID = "WP046", ReportID = "BP046", AgeDay = "28d" };
+            try
+            {
+                using (var form = new FormReportPrint(new List<ReportItem> { item }, false, BRARITOR.Base.SystemInfo.bratalinEnum.PrintTargetEnum.报告打印))
+                using (var steps = new ModalSteps(null, null))
+                {
+                    ((ToolStripButton)typeof(FormReportPrint).GetField("tsbPrint", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                    var bw = typeof(FormReportPrint).GetField("bw", BindingFlags.NonPublic | BindingFlags.Instance);
+                    for (var end = DateTime.Now.AddSeconds(30); DateTime.Now < end && ((System.ComponentModel.BackgroundWorker)bw.GetValue(form)).IsBusy;)
+                        Application.DoEvents();
+                    Assert.Equal(new[] { "确认要确定打印文件么？？", "BP046 28d：没有Report文件。" }, steps.Messages);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(ini);
+            }
+            Assert.Equal("", Q("SELECT ReportID FROM T_CK_ReportPrint WHERE ReportID='BP046'"));
+        }
+
+        [Fact]
         public void ViewingAReportInTheReceiveListIsRefusedByTheLicence()
         {
             using (var form = new FormReportReceive("0"))
@@ -155,6 +181,18 @@ namespace Enterprise.Tests
                 ModalSteps.Click(form, "btnSearch");
                 Assert.Equal(new[] { "WR046B" }, listed(form, "委托编号"));
             }
+        }
+
+        [Fact]
+        public void TheListByIdsKeepsToThePrintedTrusts()
+        {
+            threeTrusts("原材料", "WR046B");
+            Type bllType = typeof(FormReportPrintList).Assembly.GetType("FenmeFen.Report.BllQueryReport");
+            var page = (ZrDbComponent.PageInfo)bllType.GetMethod("GetPageInfoByIds").Invoke(Activator.CreateInstance(bllType, true), new[] {
+                BRARITOR.Base.SystemInfo.bratalinEnum.IDClassifyEnum.TrustID, new List<string> { Code }, "b.TrustID LIKE 'WR046%'",
+                Enum.Parse(bllType.GetNestedType("PrintStatusEnum"), "IsPrinted"), "原材料", "ZR001ZR" });
+            page.WhereChange = true;
+            Assert.Equal(new[] { "WR046B" }, new ZrDbComponent.DbPage().GetPageList(page).RecordDT.Rows.Cast<System.Data.DataRow>().Select(r => r["委托编号"].ToString()));
         }
 
         [Fact]
@@ -436,6 +474,30 @@ namespace Enterprise.Tests
                 }
             }
             Assert.Equal("True", Q($"SELECT IsDel FROM T_IFC_TalmeTorAutoData WHERE SampleID='{Sample}'"));
+        }
+
+        [Fact]
+        public void TheTalmeTorFillingListKeepsToTheTickedReportDates()
+        {
+            var db = Runtime.SQLObbeVik;
+            foreach (var (report, date) in new[] { ("BH046A", "2024-01-10"), ("BH046B", "2024-03-10") })
+            {
+                db.ExecuteSql($"INSERT INTO T_CK_TrustCommonInfo(IsDel,FC,ZRCode,TrustID,ProjectName,TrustDate,TrustTag) VALUES(0,'ZR001ZR','{Code}','W{report}',N'四号楼',getdate(),2)");
+                db.ExecuteSql($"INSERT INTO T_CK_TrustReportInfo(IsDel,FC,ZRCode,TrustID,AgeDay,ReportID,ReportDate) VALUES(0,'ZR001ZR','{Code}','W{report}','28d','{report}','{date}')");
+                db.ExecuteSql($"INSERT INTO T_HM_UploadData(IsDel,FC,ZrCode,CreateUser,ReportID,AgeDay) VALUES(0,'ZR001ZR','{Code}','admin','{report}','28d')");
+            }
+            using (var form = new FenmeFen.IfcDataUpload.TalmeTor.FormTalmeTor_Upload())
+            {
+                form.Show();
+                var grid = ModalSteps.Get<DataGridView>(form, "dgvData_NoAuto");
+                ModalSteps.Get<TabControl>(form, "tabControl1").SelectedTab = ModalSteps.Get<TabPage>(form, "tabPage_填报信息");
+                ModalSteps.Set(form, "txbTrustID_NoAuto", "WBH046");
+                ModalSteps.Get<CheckBox>(form, "ckb报告日期NoAuto_Check").Checked = true;
+                ModalSteps.Get<DateTimePicker>(form, "dtp报告日期From_NoAuto").Value = new DateTime(2024, 3, 1);
+                ModalSteps.Get<DateTimePicker>(form, "dtp报告日期Tooo_NoAuto").Value = new DateTime(2024, 3, 31);
+                ModalSteps.Get<Button>(form, "btnQuery_NoAuto").PerformClick();
+                Assert.Equal(new[] { "BH046B" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["报告编号"].Value.ToString()));
+            }
         }
 
         [Fact]

@@ -104,7 +104,26 @@ namespace Enterprise.Tests
             var roots = company.Nodes.Cast<TreeNode>().ToList();
             Assert.Equal(new[] { "砂筛分析", "砂含泥量" }, roots.Skip(roots.Count - 2).Select(n => n.Text));
             Assert.Equal("0", ((LorvoVel.TestItem)roots.Last().Tag).ParentCode);
+            // A company node dropped onto the master tree is refused with a message.
+            using (var closer = new DialogCloser(DialogResult.OK))
+            {
+                drop(master, roots.Last(), null);
+                Assert.Equal(new[] { "系统消息" }, closer.Texts);
+            }
+            Assert.Equal(roots.Count, company.Nodes.Count);
             manage.zdForm.Close();
+        }
+
+        [Fact]
+        public void MovingAMasterTreeItemWritesItsNewParentAndPlace()
+        {
+            Runtime.SQLObbeVik.ExecuteSql("INSERT INTO T_BASE_JCTree (Code,ParentCode,ZRCode,Name,CustomName,PinYin,PinYinFirst,IsCheckClass,IsCommon,Status,StandradCode,SortIndex) " +
+                "VALUES ('2101','21','WJ001',N'外加剂','','','',1,0,1,'',1)");
+            object bll = Activator.CreateInstance(typeof(LorvoVel.TestItem).Assembly.GetType("LorvoVel.BllCheckClass"), true);
+            var item = new LorvoVel.TestItem { Code = "2101", ParentCode = "22", ZRCode = "WJ001", Name = "外加剂", IsCheckClass = true, SortIndex = 3 };
+            Assert.True((bool)bll.GetType().GetMethod("Move").Invoke(bll, new object[] { item }));
+            var row = Runtime.SQLObbeVik.QueryTable("SELECT ParentCode,SortIndex FROM T_BASE_JCTree WHERE Code='2101'").Rows[0];
+            Assert.Equal("22,3", row["ParentCode"] + "," + row["SortIndex"]);
         }
 
         [Fact]
