@@ -55,9 +55,9 @@ namespace lorvoVo
             foreach (Control item in parent)
             {
                 // A control matches when its name ends with the property name, so a prefix such as
-                // txtName fits Name. SingleOrDefault throws when two controls in one container
-                // share that suffix.
-                var control = item.Controls.OfType<TextBox>().Where(i => i.Name.EndsWith(propertyInfo.Name)).SingleOrDefault();
+                // txtName fits Name. Where two controls in one container share that suffix, as
+                // txtName and txtProjectName do for Name, the shortest name is taken.
+                var control = item.Controls.OfType<TextBox>().Where(i => i.Name.EndsWith(propertyInfo.Name)).OrderBy(i => i.Name.Length).FirstOrDefault();
                 #region 绑定到   TextBox
                 // Only direct children of each container are searched; nested panels are not
                 // descended into. The first container holding a match wins.
@@ -69,7 +69,7 @@ namespace lorvoVo
                 #endregion
 
                 #region 绑定到 ComboBox
-                var comboBox = item.Controls.OfType<ComboBox>().Where(i => i.Name.EndsWith(propertyInfo.Name)).SingleOrDefault();
+                var comboBox = item.Controls.OfType<ComboBox>().Where(i => i.Name.EndsWith(propertyInfo.Name)).OrderBy(i => i.Name.Length).FirstOrDefault();
                 if (comboBox != null)
                 {
                     ctrlValue = (comboBox as ComboBox).Text;
@@ -78,7 +78,7 @@ namespace lorvoVo
                 #endregion
 
                 #region 绑定DateTimePicker
-                var dateTimePicker = item.Controls.OfType<DateTimePicker>().Where(i => i.Name.EndsWith(propertyInfo.Name)).SingleOrDefault();
+                var dateTimePicker = item.Controls.OfType<DateTimePicker>().Where(i => i.Name.EndsWith(propertyInfo.Name)).OrderBy(i => i.Name.Length).FirstOrDefault();
                 if (dateTimePicker != null)
                 {
                     ctrlValue = (dateTimePicker as DateTimePicker).Value;
@@ -87,7 +87,7 @@ namespace lorvoVo
                 #endregion
 
                 #region 绑定CheckBox
-                var checkBox = item.Controls.OfType<CheckBox>().Where(i => i.Name.EndsWith(propertyInfo.Name)).SingleOrDefault();
+                var checkBox = item.Controls.OfType<CheckBox>().Where(i => i.Name.EndsWith(propertyInfo.Name)).OrderBy(i => i.Name.Length).FirstOrDefault();
                 if (checkBox != null)
                 {
                     ctrlValue = (checkBox as CheckBox).Checked;
@@ -102,9 +102,9 @@ namespace lorvoVo
                 listError.Add(string.Format("{0} 没有找到值", propertyInfo.Name));
             else
             {
-                // Nullable int, decimal or double are converted from the control text; a nullable
-                // type matching none of these is left unset. Empty text stores null; non-numeric
-                // text makes Convert throw.
+                // Nullable int, decimal or double are converted from the control text; another
+                // nullable type, such as a picker's date or a CheckBox's flag, is converted to its
+                // underlying type. Empty text stores null; non-numeric text makes Convert throw.
                 if (propertyInfo.PropertyType.Name.Contains("Nullable"))
                 {
                     if (string.IsNullOrWhiteSpace(ctrlValue.ToString()))
@@ -117,14 +117,16 @@ namespace lorvoVo
                         propertyInfo.SetValue(model, Convert.ToDecimal(ctrlValue), null);
                     else if (propertyInfo.PropertyType.FullName.Contains("Double"))
                         propertyInfo.SetValue(model, Convert.ToDouble(ctrlValue), null);
+                    else
+                        propertyInfo.SetValue(model, Convert.ChangeType(ctrlValue, Nullable.GetUnderlyingType(propertyInfo.PropertyType)), null);
                 }
                 else
                 {
                     if (propertyInfo.PropertyType.IsEnum)
                     {
-                        // Enum.ToObject needs an integral value; a string from a TextBox or
-                        // ComboBox throws here.
-                        object _enum = Enum.ToObject(propertyInfo.PropertyType, ctrlValue);
+                        // Enum.ToObject needs an integral value, so the text of a TextBox or
+                        // ComboBox, a member's name or number, goes through Enum.Parse.
+                        object _enum = ctrlValue is string ? Enum.Parse(propertyInfo.PropertyType, (string)ctrlValue) : Enum.ToObject(propertyInfo.PropertyType, ctrlValue);
                         propertyInfo.SetValue(model, _enum, null);
                     }
                     else
@@ -168,15 +170,14 @@ namespace lorvoVo
         {
             foreach (Control item in parent)
             {
-                // Matching uses the same suffix rule and single-match requirement as the read
-                // direction.
-                var control = item.Controls.OfType<TextBox>().Where(i => i.Name.EndsWith(name)).SingleOrDefault();
+                // Matching uses the same suffix rule, shortest name first, as the read direction.
+                var control = item.Controls.OfType<TextBox>().Where(i => i.Name.EndsWith(name)).OrderBy(i => i.Name.Length).FirstOrDefault();
                 if (control != null)
                 {
                     (control as TextBox).Text = value.ToString();
                     return;
                 }
-                var comboBox = item.Controls.OfType<ComboBox>().Where(i => i.Name.EndsWith(name)).SingleOrDefault();
+                var comboBox = item.Controls.OfType<ComboBox>().Where(i => i.Name.EndsWith(name)).OrderBy(i => i.Name.Length).FirstOrDefault();
                 if (comboBox != null)
                 {
                     // For a drop-down list, an int value is taken as the selected index; any other
@@ -197,7 +198,7 @@ namespace lorvoVo
                         (comboBox as ComboBox).Text = value.ToString();
                     return;
                 }
-                var dateTimePicker = item.Controls.OfType<DateTimePicker>().Where(i => i.Name.EndsWith(name)).SingleOrDefault();
+                var dateTimePicker = item.Controls.OfType<DateTimePicker>().Where(i => i.Name.EndsWith(name)).OrderBy(i => i.Name.Length).FirstOrDefault();
                 if (dateTimePicker != null)
                 {
                     // A non-DateTime value, DBNull included, makes the cast throw, so the picker
@@ -212,10 +213,11 @@ namespace lorvoVo
                     }
                     return;
                 }
-                var checkBox = item.Controls.OfType<CheckBox>().Where(i => i.Name.EndsWith(name)).SingleOrDefault();
+                var checkBox = item.Controls.OfType<CheckBox>().Where(i => i.Name.EndsWith(name)).OrderBy(i => i.Name.Length).FirstOrDefault();
                 if (checkBox != null)
                 {
-                    (checkBox as CheckBox).Checked = (bool)value;
+                    // A null flag comes as DBNull.Value and leaves the box unchecked.
+                    (checkBox as CheckBox).Checked = value is bool && (bool)value;
                     return;
                 }
             }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using lorvoVo;
@@ -29,6 +30,19 @@ namespace Enterprise.Tests
     public class SlumpVo
     {
         public decimal? Slump { get; set; }
+    }
+
+    public class SettingVo
+    {
+        public DateTime? CheckDate { get; set; }
+
+        public bool? IsChecked { get; set; }
+
+        public DayOfWeek Day { get; set; }
+
+        public string Name { get; set; }
+
+        public string SampleName { get; set; }
     }
 
     public class LorvoVoTests
@@ -100,6 +114,37 @@ namespace Enterprise.Tests
             var back = new SlumpVo { Slump = 180m };
             Assert.Empty(new lorvoVoHelper<SlumpVo>().GetModel(back, new List<Control> { panel }));
             Assert.Null(back.Slump);
+        }
+
+        [Fact]
+        public void OptionalDateAndFlagEnumAndLikeNamedBoxesGoToControlsAndBack()
+        {
+            var panel = new Panel();
+            var date = new DateTimePicker { Name = "dtpCheckDate" };
+            var flag = new CheckBox { Name = "chkIsChecked", Checked = true };
+            var day = new ComboBox { Name = "cmbDay" };
+            var name = new TextBox { Name = "txtName" };
+            var sampleName = new TextBox { Name = "txtSampleName" };
+            panel.Controls.AddRange(new Control[] { date, flag, day, name, sampleName });
+            var parents = new List<Control> { panel };
+            var helper = new lorvoVoHelper<SettingVo>();
+
+            // A null flag leaves its box unchecked; Name and SampleName each fill their own box.
+            Assert.Empty(helper.SetModel(new SettingVo { Day = DayOfWeek.Friday, Name = "甲", SampleName = "水泥" }, parents));
+            Assert.False(flag.Checked);
+            Assert.Equal("Friday", day.Text);
+            Assert.Equal("甲", name.Text);
+            Assert.Equal("水泥", sampleName.Text);
+
+            date.Value = new DateTime(2024, 5, 6);
+            flag.Checked = true;
+            var back = new SettingVo();
+            Assert.Empty(helper.GetModel(back, parents));
+            Assert.Equal(new DateTime(2024, 5, 6), back.CheckDate.Value.Date);
+            Assert.True(back.IsChecked);
+            Assert.Equal(DayOfWeek.Friday, back.Day);
+            Assert.Equal("甲", back.Name);
+            Assert.Equal("水泥", back.SampleName);
         }
     }
 }
