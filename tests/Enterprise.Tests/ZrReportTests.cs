@@ -138,8 +138,9 @@ namespace Enterprise.Tests
             trust("ZR023", new[] { "YP-023", "YP-024" }, CheckClassifyEnum.Develop, "报告", "报告.docx",
                 docx("<w:p><w:r><w:t>检测报告</w:t></w:r></w:p>" + bookmark(1, "样品编号：", "样品编号") + bookmark(2, "委托编号：", "委托编号")),
                 "样品编号", "SampleID", "委托编号", "TrustID");
-            // The second sample's own format for its SampleID: 16 pt, centred.
+            // The second sample's own format for its SampleID: 16 pt, centred; for its TrustID 10.5 pt.
             Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_RP_SampleFormat(SampleId,FieldName,FiledFormat,ZrCode,FC) VALUES('YP-024','SampleID','字体大小=16;对齐方式=居中','ZR023','{FC}')");
+            Runtime.SQLObbeVik.ExecuteSql($"INSERT INTO T_RP_SampleFormat(SampleId,FieldName,FiledFormat,ZrCode,FC) VALUES('YP-024','TrustID','字体大小=10.5','ZR023','{FC}')");
 
             BaseResult made = BRARITOR.Report.Create.BySampleID("ZR023", "YP-023", "28d", FC, "报告");
             Assert.True(string.IsNullOrEmpty(made.Error), made.Error);
@@ -151,11 +152,11 @@ namespace Enterprise.Tests
             // sample's format, the TrustID as it is.
             string xml = documentXml(onServer("SourceFileServerPath", "YP-023"));
             Assert.Matches("<w:jc w:val=\"center\" ?/>.*<w:sz w:val=\"32\" ?/>.*YP-024<", xml);
-            Assert.Contains(">WT-YP-023<", xml);
+            Assert.Matches("<w:sz w:val=\"21\" ?/>.*>WT-YP-023<", xml);
         }
 
         [Fact]
-        public void TagsWithNoBookmarkInTheWordTemplateAreSkipped()
+        public void TagsWithNoBookmarkOrImageFileInTheTemplateAreSkipped()
         {
             string file = Path.Combine(temp, "报告.docx");
             File.WriteAllBytes(file, docx(bookmark(1, "样品编号：", "样品编号")));
@@ -169,6 +170,18 @@ namespace Enterprise.Tests
             set.SetBookmarkValue(1, 1, row.Rows[0], "ZR023", "", "", "YP-023", "页码", "0", "", "", "", "", "", FC, 0);
             set.SetBookmarkValue(1, 1, row.Rows[0], "ZR023", "", "", "YP-023", "签名", "1", "", "", "", "", "", FC, 0);
             Assert.Equal("____", doc.Range.Bookmarks["样品编号"].Text);
+
+            // In an Excel template the image tag's note is there, but its value, the null text
+            // "/", is no file.
+            var book = new XSSFWorkbook();
+            var cell = book.CreateSheet("报告").CreateRow(0).CreateCell(0);
+            cell.CellComment = book.GetSheetAt(0).CreateDrawingPatriarch().CreateCellComment(book.GetCreationHelper().CreateClientAnchor());
+            cell.CellComment.String = new XSSFRichTextString("签名");
+            string xlsx = Path.Combine(temp, "报告.xlsx");
+            using (var fs = File.Create(xlsx)) book.Write(fs);
+            var workbook = new Aspose.Cells.Workbook(xlsx);
+            new ZrReport.BookmarkSetValue("28d", null, "ZR023", FC, workbook).SetBookmarkValue(1, 1, row.Rows[0], "ZR023", "", "", "YP-023", "签名", "1", "", "", "", "", "", FC, 0);
+            Assert.Equal(0, workbook.Worksheets[0].Pictures.Count);
         }
 
         [Fact]

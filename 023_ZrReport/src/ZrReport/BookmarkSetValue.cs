@@ -321,8 +321,8 @@ namespace ZrReport
                     builder.MoveToBookmark(TagName);
                     if (!string.IsNullOrEmpty(bf.FontSize))
                     {
-                        // The font size must be an integer string, or Convert.ToInt32 throws.
-                        builder.Font.Size = Convert.ToInt32(bf.FontSize);
+                        // The font size must be a number, such as 10.5, or Convert.ToDouble throws.
+                        builder.Font.Size = Convert.ToDouble(bf.FontSize);
                     }
                     if (!string.IsNullOrEmpty(bf.Align))
                     {
@@ -417,7 +417,8 @@ namespace ZrReport
         private void SetBookmarkImageFileCell(string TagName, string ImageFile, int sheetIndex = 0)
         {
             Comment comment = workbook.Worksheets[sheetIndex].Comments.ToListComment().Find(n => n.Note == TagName);
-            if (comment != null)
+            // As in Word, a missing image file is skipped.
+            if (comment != null && !string.IsNullOrEmpty(ImageFile) && File.Exists(ImageFile))
             {
                 // Only the first matching comment on the given sheet gets the image; MoveAndSize
                 // keeps it attached to that cell.
