@@ -187,11 +187,13 @@ namespace ZrSystemSet
             {
                 list.Add(string.Format("SELECT '{0}' AS ConfigKey, {1} AS Seq", k.ToString(), list.Count));
             }
+            // A key set for several companies gives one value, the greatest, so the list keeps the
+            // length and order of listKey.
             string sql = string.Format("{0} ({1}) {2}",
-                "SELECT t.ConfigValue FROM T_SYS_SystemConfig t  RIGHT JOIN ",
+                "SELECT MAX(t.ConfigValue) AS ConfigValue FROM T_SYS_SystemConfig t  RIGHT JOIN ",
                  string.Join(" UNION ALL ", list),
 
-                "AS b ON b.ConfigKey=t.ConfigKey AND t.IsDel=0 ORDER BY b.Seq");
+                "AS b ON b.ConfigKey=t.ConfigKey AND t.IsDel=0 GROUP BY b.Seq ORDER BY b.Seq");
             List<string> result = SQLObbeVik.QueryTable(sql).AsEnumerable().Select(d => d.Field<string>("ConfigValue")).ToList();
             return result;
         }

@@ -117,7 +117,9 @@ namespace Enterprise.Tests
             Assert.Equal("否", GetValue.Get("报告编号修改格式", "否", null, "ZR001ZR"));
             // SetValue's insert carries the company, so the new setting is read for it.
             Assert.Equal("本报告'仅'对来样负责", GetValue.Get(ConfigKey.报告声明));
-            Assert.Equal(new[] { "本报告'仅'对来样负责" }, GetValue.GetNoFC(new List<ConfigKey> { ConfigKey.报告声明 }));
+            // Another company with the same statement still gives one value a key.
+            Assert.True(new SetValue().Set(new Dictionary<string, string> { { "报告声明", "本报告'仅'对来样负责" } }, "ZR002ZR"));
+            Assert.Equal(new[] { "本报告'仅'对来样负责", "福州" }, GetValue.GetNoFC(new List<ConfigKey> { ConfigKey.报告声明, ConfigKey.报告地址 }));
             Assert.Equal(new[] { "福州", "本报告'仅'对来样负责", null }, GetValue.Get(new List<ConfigKey> { ConfigKey.报告地址, ConfigKey.报告声明, ConfigKey.报告编号修改格式 }, "ZR001ZR"));
 
             DataTable all = GetValue.GetAll("ZR001ZR");
